@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty marker component with no fields or behaviour.
+/// </summary>
+public class AnimStatesMobs : MonoBehaviour 
+{
+}

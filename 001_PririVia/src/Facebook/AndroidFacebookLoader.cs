@@ -1,0 +1,16 @@
+using Facebook;
+using FB;
+namespace Facebook
+{
+    public class AndroidFacebookLoader : CompiledFacebookLoader
+    {
+        protected override IFacebook fb
+        {
+            get
+            {
+                // Adds an AndroidFacebook component when none exists yet.
+                return FBComponentFactory.GetComponent<AndroidFacebook>(FBComponentFactory.IfNotExist.AddNew);
+            }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace FireGui
+{
+	public class FireLabel : FireWidget
+	{
+		public FireLabel( GameObject obj ) : base( obj )
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace PririVia
+{
+	public class CSNotifyMsgHelper : MsgHelper
+	{
+		public CSNotifyMsgHelper()
+		{
+		}
+	}
+}

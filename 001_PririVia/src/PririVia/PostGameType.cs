@@ -1,0 +1,21 @@
+namespace PririVia
+{
+	/// <summary>
+	/// Explicit values 0 to 11; POSTGAME_NONE 0 is the default.
+	/// </summary>
+	public enum PostGameType
+	{
+		POSTGAME_NONE = 0,
+		POSTGAME_PVE_NORMAL_VICTORY = 1,
+		POSTGAME_PVE_FAIL = 2,
+		POSTGAME_PVE_BOSS_VICTORY = 3,
+		POSTGAME_PVE_BOSS_FAILED = 4,
+		POSTGAME_EVENT_VICTORY = 5,
+		POSTGAME_EVENT_FAIL = 6,
+		POSTGAME_PVP_VICTORY = 7,
+		POSTGAME_PVP_FAIL = 8,
+		POSTGAME_REWARD_COMMON = 9,
+		POSTGAME_UNLOCK_ROLE = 10,
+		POSTGAME_UNLOCK_WISP = 11,
+	}
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+using FireEngine;
+using pxprotocol;
+
+namespace PririVia
+{
+    /// <summary>
+    /// Holds no handlers.
+    /// </summary>
+    public class SCGuildMsgHandler
+    {
+    }
+}

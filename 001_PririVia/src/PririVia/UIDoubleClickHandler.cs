@@ -1,0 +1,30 @@
+using FireGui;
+using FireEngine;
+using ProjectX.Proto;
+using ProjectX;
+
+namespace PririVia
+{
+    /// <summary>
+    /// Panel handler bound to the FrameDefine.UIDoudleClick frame; it loads no network data and
+    /// adds nothing on open.
+    /// </summary>
+    class UIDoubleClickHandler:GuiHandler
+    {
+        public UIDoubleClickHandler()
+        {
+            mGuiName = FrameDefine.UIDoudleClick;
+        }
+
+        //NetData processing
+        public override void StartNetData()
+        {
+            base.StartNetData();
+            EndNetData();
+        }
+        public override void OnOpenFrame()
+        {
+            base.OnOpenFrame();
+        }
+    }
+}

@@ -1,0 +1,562 @@
+using System;
+using ProtoBuf;
+namespace dataconfig
+{
+	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"SKILL")]
+	public partial class SKILL : global::ProtoBuf.IExtensible
+	{
+		/// <summary>
+		/// Each field starts at its type's default, so a freshly constructed instance reads as zero
+		/// everywhere until the deserializer overwrites it. Zero must therefore be a usable "not
+		/// set" value for every enum-like code below.
+		/// </summary>
+		private uint _type = default(uint);
+		private uint _pri_attack_category = default(uint);
+		private uint _attack_capability = default(uint);
+		private uint _current_target = default(uint);
+		private uint _icon = default(uint);
+		/// <summary>
+		/// The long runs of fields sharing an ns_perform, ns_fly or ns_reach prefix are one flat
+		/// record. Grouping lives only in the names, so a new field must copy the full prefix of
+		/// its group or it will not sort next to its siblings.
+		/// </summary>
+		private uint _ns_skill_type = default(uint);
+		private uint _ns_perform_perform_motion_art = default(uint);
+		private uint _ns_perform_perform_effect_art = default(uint);
+		private uint _ns_perform_perform_effect_attach_node = default(uint);
+		private uint _ns_perform_whether_go_with_caster = default(uint);
+		private uint _ns_perform_attack_range_asset_enum = default(uint);
+		private uint _ns_perform_object_faction = default(uint);
+		private uint _ns_perform_object_type = default(uint);
+		private uint _ns_perform_perform_sfx_id = default(uint);
+		/// <summary>
+		/// This type code sits next to three alternative groups (ring option 1, wedge option 2,
+		/// fleet option 3). All three groups are always present on the object, whichever type is
+		/// chosen, so readers cannot tell the active shape from which fields are non-zero.
+		/// </summary>
+		private uint _ns_perform_search_range_search_range_type = default(uint);
+		/// <summary>
+		/// From here on most tunables come as a triple of initial, increase_per_level and
+		/// increase_per_level_square. Keep all three together when adding, renaming or reordering,
+		/// because the triple shares one naming pattern that any level-scaling code would have to
+		/// follow.
+		/// </summary>
+		private float _ns_perform_search_range_ring_option_1_min_radius_initial = default(float);
+		private float _ns_perform_search_range_ring_option_1_min_radius_increase_per_level = default(float);
+		private float _ns_perform_search_range_ring_option_1_min_radius_increase_per_level_square = default(float);
+		private float _ns_perform_search_range_ring_option_1_max_radius_initial = default(float);
+		private float _ns_perform_search_range_ring_option_1_max_radius_increase_per_level = default(float);
+		private float _ns_perform_search_range_ring_option_1_max_radius_increase_per_level_square = default(float);
+		private float _ns_perform_search_range_wedge_option_2_min_radius_initial = default(float);
+		private float _ns_perform_search_range_wedge_option_2_min_radius_increase_per_level = default(float);
+		private float _ns_perform_search_range_wedge_option_2_min_radius_increase_per_level_square = default(float);
+		private float _ns_perform_search_range_wedge_option_2_max_radius_initial = default(float);
+		private float _ns_perform_search_range_wedge_option_2_max_radius_increase_per_level = default(float);
+		private float _ns_perform_search_range_wedge_option_2_max_radius_increase_per_level_square = default(float);
+		/// <summary>
+		/// The front and back angles are separate floats with no sign restriction in the type. A
+		/// negative or very large angle is stored as given.
+		/// </summary>
+		private float _ns_perform_search_range_wedge_option_2_front_angle_initial = default(float);
+		private float _ns_perform_search_range_wedge_option_2_front_angle_increase_per_level = default(float);
+		private float _ns_perform_search_range_wedge_option_2_front_angle_increase_per_level_square = default(float);
+		private float _ns_perform_search_range_wedge_option_2_back_angle_initial = default(float);
+		private float _ns_perform_search_range_wedge_option_2_back_angle_increase_per_level = default(float);
+		private float _ns_perform_search_range_wedge_option_2_back_angle_increase_per_level_square = default(float);
+		private float _ns_perform_search_range_fleet_option_3_distance_initial = default(float);
+		private float _ns_perform_search_range_fleet_option_3_distance_increase_per_level = default(float);
+		private float _ns_perform_search_range_fleet_option_3_distance_increase_per_level_square = default(float);
+		/// <summary>
+		/// This count type selects how the multi_num fields that follow are read. Those fields keep
+		/// their values even when another count type is chosen.
+		/// </summary>
+		private uint _ns_perform_affect_object_affect_object_num_type = default(uint);
+		/// <summary>
+		/// The object count is a float, not an integer, so a per-level growth can produce fractions
+		/// such as 2.5. Whatever turns it into a number of targets has to decide how to round.
+		/// </summary>
+		private float _ns_perform_affect_object_multi_num_num_initial = default(float);
+		private float _ns_perform_affect_object_multi_num_num_increase_per_level = default(float);
+		private float _ns_perform_affect_object_multi_num_num_increase_per_level_square = default(float);
+		private uint _ns_perform_affect_object_multi_num_sort_method = default(uint);
+		private float _ns_perform_cooldown_sec_initial = default(float);
+		private float _ns_perform_cooldown_sec_increase_per_level = default(float);
+		private float _ns_perform_cooldown_sec_increase_per_level_square = default(float);
+		/// <summary>
+		/// The cooldown milestones are whole-number levels and whole-number cooldowns (uint). The
+		/// base cooldown above is a float, so the two ways of expressing a cooldown do not share a
+		/// unit precision.
+		/// </summary>
+		private uint _ns_perform_cooldown_sec_milestone_1_level = default(uint);
+		/// <summary>
+		/// Milestones come as four fixed level/cooldown pairs rather than a list. Adding a fifth
+		/// means new fields, and an unused pair stays at zero.
+		/// </summary>
+		private uint _ns_perform_cooldown_sec_cooldown_1 = default(uint);
+		private uint _ns_perform_cooldown_sec_milestone_2_level = default(uint);
+		private uint _ns_perform_cooldown_sec_cooldown_2 = default(uint);
+		private uint _ns_perform_cooldown_sec_milestone_3_level = default(uint);
+		private uint _ns_perform_cooldown_sec_cooldown_3 = default(uint);
+		private uint _ns_perform_cooldown_sec_milestone_4_level = default(uint);
+		private uint _ns_perform_cooldown_sec_cooldown_4 = default(uint);
+		/// <summary>
+		/// This and the other is_ flags below are uint, not bool, so any non-zero value can appear
+		/// in data. Compare against zero rather than against 1 when reading them.
+		/// </summary>
+		private uint _ns_perform_is_cooldown_begin = default(uint);
+		private uint _ns_fly_bullet_art = default(uint);
+		private uint _ns_fly_play_hit_art_when_hit_by_itself = default(uint);
+		private uint _ns_fly_bullet_start_attach_node = default(uint);
+		private uint _ns_fly_bullet_hit_art = default(uint);
+		private uint _ns_fly_hit_sfx_id = default(uint);
+		private uint _ns_fly_bullet_miss_art = default(uint);
+		private uint _ns_fly_miss_sfx_id = default(uint);
+		private float _ns_fly_max_bullet_duration_time_initial = default(float);
+		private float _ns_fly_max_bullet_duration_time_increase_per_level = default(float);
+		private float _ns_fly_max_bullet_duration_time_increase_per_level_square = default(float);
+		/// <summary>
+		/// This bullet-type code picks between the straight (option 3), jump (option 4) and
+		/// magnetic (option 5) groups that follow. All groups remain populated side by side.
+		/// </summary>
+		private uint _ns_fly_bullet_type = default(uint);
+		private float _ns_fly_straight_bullet_option_3_max_fly_distance_initial = default(float);
+		private float _ns_fly_straight_bullet_option_3_max_fly_distance_increase_per_level = default(float);
+		private float _ns_fly_straight_bullet_option_3_max_fly_distance_increase_per_level_square = default(float);
+		/// <summary>
+		/// Pass-through counts are floats for the same reason as the object count. Fractional
+		/// results are possible once level growth is applied.
+		/// </summary>
+		private float _ns_fly_straight_bullet_option_3_through_num_initial = default(float);
+		private float _ns_fly_straight_bullet_option_3_through_num_increase_per_level = default(float);
+		private float _ns_fly_straight_bullet_option_3_through_num_increase_per_level_square = default(float);
+		/// <summary>
+		/// The two decay factors are kept as independent triples. Nothing in this type ties them
+		/// together or bounds them to 0..1.
+		/// </summary>
+		private float _ns_fly_straight_bullet_option_3_decayfactor1_rate_initial = default(float);
+		private float _ns_fly_straight_bullet_option_3_decayfactor1_rate_increase_per_level = default(float);
+		private float _ns_fly_straight_bullet_option_3_decayfactor1_rate_increase_per_level_square = default(float);
+		private float _ns_fly_straight_bullet_option_3_decayfactor2_rate_initial = default(float);
+		private float _ns_fly_straight_bullet_option_3_decayfactor2_rate_increase_per_level = default(float);
+		private float _ns_fly_straight_bullet_option_3_decayfactor2_rate_increase_per_level_square = default(float);
+		private float _ns_fly_jump_bullet_option_4_jump_range_initial = default(float);
+		private float _ns_fly_jump_bullet_option_4_jump_range_increase_per_level = default(float);
+		private float _ns_fly_jump_bullet_option_4_jump_range_increase_per_level_square = default(float);
+		private float _ns_fly_jump_bullet_option_4_through_num_initial = default(float);
+		private float _ns_fly_jump_bullet_option_4_through_num_increase_per_level = default(float);
+		private float _ns_fly_jump_bullet_option_4_through_num_increase_per_level_square = default(float);
+		private float _ns_fly_jump_bullet_option_4_decayfactor1_rate_initial = default(float);
+		private float _ns_fly_jump_bullet_option_4_decayfactor1_rate_increase_per_level = default(float);
+		private float _ns_fly_jump_bullet_option_4_decayfactor1_rate_increase_per_level_square = default(float);
+		private float _ns_fly_jump_bullet_option_4_decayfactor2_rate_initial = default(float);
+		private float _ns_fly_jump_bullet_option_4_decayfactor2_rate_increase_per_level = default(float);
+		private float _ns_fly_jump_bullet_option_4_decayfactor2_rate_increase_per_level_square = default(float);
+		/// <summary>
+		/// These cone fields carry no option number, unlike the jump-bullet groups around them.
+		/// Keep their exact names so serialized names stay matched.
+		/// </summary>
+		private float _ns_fly_jump_bullet_cone_max_distance_initial = default(float);
+		private float _ns_fly_jump_bullet_cone_max_distance_increase_per_level = default(float);
+		private float _ns_fly_jump_bullet_cone_max_distance_increase_per_level_square = default(float);
+		private float _ns_fly_jump_bullet_cone_angle_initial = default(float);
+		private float _ns_fly_jump_bullet_cone_angle_increase_per_level = default(float);
+		private float _ns_fly_jump_bullet_cone_angle_increase_per_level_square = default(float);
+		private float _ns_fly_magnetic_bullet_option_5_far_range_initial = default(float);
+		private float _ns_fly_magnetic_bullet_option_5_far_range_increase_per_level = default(float);
+		private float _ns_fly_magnetic_bullet_option_5_far_range_increase_per_level_square = default(float);
+		private float _ns_fly_magnetic_bullet_option_5_near_range_initial = default(float);
+		private float _ns_fly_magnetic_bullet_option_5_near_range_increase_per_level = default(float);
+		private float _ns_fly_magnetic_bullet_option_5_near_range_increase_per_level_square = default(float);
+		private float _ns_fly_magnetic_bullet_option_5_move_time_initial = default(float);
+		private float _ns_fly_magnetic_bullet_option_5_move_time_increase_per_level = default(float);
+		private float _ns_fly_magnetic_bullet_option_5_move_time_increase_per_level_square = default(float);
+		private float _ns_fly_magnetic_bullet_option_5_remain_time_initial = default(float);
+		private float _ns_fly_magnetic_bullet_option_5_remain_time_increase_per_level = default(float);
+		private float _ns_fly_magnetic_bullet_option_5_remain_time_increase_per_level_square = default(float);
+		private float _ns_fly_bullet_speed_initial = default(float);
+		private float _ns_fly_bullet_speed_increase_per_level = default(float);
+		private float _ns_fly_bullet_speed_increase_per_level_square = default(float);
+		private float _ns_fly_additional_bullet_hit_rate_initial = default(float);
+		private float _ns_fly_additional_bullet_hit_rate_increase_per_level = default(float);
+		private float _ns_fly_additional_bullet_hit_rate_increase_per_level_square = default(float);
+		/// <summary>
+		/// The two critical-angle additions are signed ints, unlike almost every other integer
+		/// here. They are the fields that may legitimately hold negative values.
+		/// </summary>
+		private int _ns_reach_general_cri_angle_addition_two_times = default(int);
+		private int _ns_reach_general_cri_angle_addition_three_times = default(int);
+		private float _ns_reach_general_splash_damage_splash_object_factor = default(float);
+		private uint _ns_reach_general_proc = default(uint);
+		/// <summary>
+		/// The proc chance is a float next to a uint proc id and a uint repeat count. A zero count
+		/// or zero chance stays representable as data.
+		/// </summary>
+		private float _ns_reach_general_proc_chance = default(float);
+		private uint _ns_reach_general_proc_times = default(uint);
+		private uint _ns_reach_bullet_reach_object_num_type = default(uint);
+		private uint _ns_reach_bullet_reach_explosion_effect = default(uint);
+		private uint _ns_reach_bullet_reach_explosion_area_indicator_vfx = default(uint);
+		private uint _ns_reach_bullet_reach_explosion_option_2_object_faction = default(uint);
+		private uint _ns_reach_bullet_reach_explosion_option_2_object_type = default(uint);
+		/// <summary>
+		/// The trailing _1 is part of the field name, not an index into a collection. Each
+		/// reach-stage triple has exactly one instance.
+		/// </summary>
+		private float _ns_reach_bullet_reach_explosion_option_2_explosion_radius_initial_1 = default(float);
+		private float _ns_reach_bullet_reach_explosion_option_2_explosion_radius_increase_per_level_1 = default(float);
+		private float _ns_reach_bullet_reach_explosion_option_2_explosion_radius_increase_per_level_square_1 = default(float);
+		private float _ns_reach_bullet_reach_explosion_option_2_object_num_initial_1 = default(float);
+		private float _ns_reach_bullet_reach_explosion_option_2_object_num_increase_per_level_1 = default(float);
+		private float _ns_reach_bullet_reach_explosion_option_2_object_num_increase_per_level_square_1 = default(float);
+		/// <summary>
+		/// Each reach-stage block opens with an is_valid flag followed by faction and object-type
+		/// filters. The rest of the block keeps its values even when the flag is zero.
+		/// </summary>
+		private uint _ns_reach_direct_effect_is_valid = default(uint);
+		private uint _ns_reach_direct_effect_direct_effect_type = default(uint);
+		private uint _ns_reach_direct_effect_object_faction = default(uint);
+		private uint _ns_reach_direct_effect_object_type = default(uint);
+		/// <summary>
+		/// Damage is described as a ratio plus two flat additions, each with its own level triple.
+		/// That makes nine numbers for one damage formula, and heal mirrors the same layout below.
+		/// </summary>
+		private float _ns_reach_direct_effect_direct_damage_option_1_ratio_initial_1 = default(float);
+		private float _ns_reach_direct_effect_direct_damage_option_1_ratio_increase_per_level_1 = default(float);
+		private float _ns_reach_direct_effect_direct_damage_option_1_ratio_increase_per_level_square_1 = default(float);
+		private float _ns_reach_direct_effect_direct_damage_option_1_plus1_initial_1 = default(float);
+		private float _ns_reach_direct_effect_direct_damage_option_1_plus1_increase_per_level_1 = default(float);
+		private float _ns_reach_direct_effect_direct_damage_option_1_plus1_increase_per_level_square_1 = default(float);
+		private float _ns_reach_direct_effect_direct_damage_option_1_plus2_initial_1 = default(float);
+		private float _ns_reach_direct_effect_direct_damage_option_1_plus2_increase_per_level_1 = default(float);
+		private float _ns_reach_direct_effect_direct_damage_option_1_plus2_increase_per_level_square_1 = default(float);
+		private float _ns_reach_direct_effect_direct_heal_option_2_ratio_initial_1 = default(float);
+		private float _ns_reach_direct_effect_direct_heal_option_2_ratio_increase_per_level_1 = default(float);
+		private float _ns_reach_direct_effect_direct_heal_option_2_ratio_increase_per_level_square_1 = default(float);
+		private float _ns_reach_direct_effect_direct_heal_option_2_plus1_initial_1 = default(float);
+		private float _ns_reach_direct_effect_direct_heal_option_2_plus1_increase_per_level_1 = default(float);
+		private float _ns_reach_direct_effect_direct_heal_option_2_plus1_increase_per_level_square_1 = default(float);
+		private float _ns_reach_direct_effect_direct_heal_option_2_plus2_initial_1 = default(float);
+		private float _ns_reach_direct_effect_direct_heal_option_2_plus2_increase_per_level_1 = default(float);
+		/// <summary>
+		/// This field breaks the initial / per_level / per_level_square triple pattern of its
+		/// neighbours. Leave its name and position as they stand, because renaming changes the
+		/// serialized member.
+		/// </summary>
+		private float _ns_reach_direct_effect_direct_heal_option_2_plus2_increase_per_level_2 = default(float);
+		private float _ns_reach_direct_effect_direct_heal_option_2_plus2_increase_per_level_square_1 = default(float);
+		private uint _ns_reach_overtime_effect_is_valid = default(uint);
+		private uint _ns_reach_overtime_effect_effect_art = default(uint);
+		private uint _ns_reach_overtime_effect_calculate_art = default(uint);
+		private uint _ns_reach_overtime_effect_overtime_effect_type = default(uint);
+		private uint _ns_reach_overtime_effect_object_faction = default(uint);
+		private uint _ns_reach_overtime_effect_object_type = default(uint);
+		/// <summary>
+		/// This flag sits beside the per-tick values. It is stored independently of calculate_cycle
+		/// and total_calculate_times.
+		/// </summary>
+		private uint _ns_reach_overtime_effect_is_calculate_begin = default(uint);
+		private float _ns_reach_overtime_effect_overtime_damage_ratio_per_time_initial_1 = default(float);
+		private float _ns_reach_overtime_effect_overtime_damage_ratio_per_time_increase_per_level_1 = default(float);
+		private float _ns_reach_overtime_effect_overtime_damage_ratio_per_time_increase_per_level_square_1 = default(float);
+		private float _ns_reach_overtime_effect_overtime_damage_plus_per_time_initial_1 = default(float);
+		private float _ns_reach_overtime_effect_overtime_damage_plus_per_time_increase_per_level_1 = default(float);
+		private float _ns_reach_overtime_effect_overtime_damage_plus_per_time_increase_per_level_square_1 = default(float);
+		/// <summary>
+		/// Over-time damage has three growth terms per tick: ratio increase, plus increase and
+		/// total increase. Each is a separate level triple alongside the base per-tick ratio and
+		/// plus.
+		/// </summary>
+		private float _ns_reach_overtime_effect_overtime_damage_ratio_increase_per_time_initial_1 = default(float);
+		private float _ns_reach_overtime_effect_overtime_damage_ratio_increase_per_time_increase_per_level_1 = default(float);
+		private float _ns_reach_overtime_effect_overtime_damage_ratio_increase_per_time_increase_per_level_square_1 = default(float);
+		private float _ns_reach_overtime_effect_overtime_damage_plus_increase_per_time_initial_1 = default(float);
+		private float _ns_reach_overtime_effect_overtime_damage_plus_increase_per_time_increase_per_level_1 = default(float);
+		private float _ns_reach_overtime_effect_overtime_damage_plus_increase_per_time_increase_per_level_square_1 = default(float);
+		private float _ns_reach_overtime_effect_overtime_damage_total_increase_per_time_initial_1 = default(float);
+		private float _ns_reach_overtime_effect_overtime_damage_total_increase_per_time_increase_per_level_1 = default(float);
+		private float _ns_reach_overtime_effect_overtime_damage_total_increase_per_time_increase_per_level_square_1 = default(float);
+		private float _ns_reach_overtime_effect_overtime_heal_ratio_per_time_initial_1 = default(float);
+		private float _ns_reach_overtime_effect_overtime_heal_ratio_per_time_increase_per_level_1 = default(float);
+		private float _ns_reach_overtime_effect_overtime_heal_ratio_per_time_increase_per_level_square_1 = default(float);
+		private float _ns_reach_overtime_effect_overtime_heal_plus_per_time_initial_1 = default(float);
+		private float _ns_reach_overtime_effect_overtime_heal_plus_per_time_increase_per_level_1 = default(float);
+		private float _ns_reach_overtime_effect_overtime_heal_plus_per_time_increase_per_level_square_1 = default(float);
+		private float _ns_reach_overtime_effect_overtime_heal_ratio_increase_per_time_initial_1 = default(float);
+		private float _ns_reach_overtime_effect_overtime_heal_ratio_increase_per_time_increase_per_level_1 = default(float);
+		private float _ns_reach_overtime_effect_overtime_heal_ratio_increase_per_time_increase_per_level_square_1 = default(float);
+		private float _ns_reach_overtime_effect_overtime_heal_plus_increase_per_time_initial_1 = default(float);
+		private float _ns_reach_overtime_effect_overtime_heal_plus_increase_per_time_increase_per_level_1 = default(float);
+		private float _ns_reach_overtime_effect_overtime_heal_plus_increase_per_time_increase_per_level_square_1 = default(float);
+		private float _ns_reach_overtime_effect_overtime_heal_total_increase_per_time_initial_1 = default(float);
+		private float _ns_reach_overtime_effect_overtime_heal_total_increase_per_time_increase_per_level_1 = default(float);
+		private float _ns_reach_overtime_effect_overtime_heal_total_increase_per_time_increase_per_level_square_1 = default(float);
+		/// <summary>
+		/// The cycle length and total tick count are both floats. A fractional tick count is
+		/// representable and has to be rounded by whoever consumes it.
+		/// </summary>
+		private float _ns_reach_overtime_effect_calculate_cycle_initial_1 = default(float);
+		private float _ns_reach_overtime_effect_calculate_cycle_increase_per_level_1 = default(float);
+		private float _ns_reach_overtime_effect_calculate_cycle_increase_per_level_square_1 = default(float);
+		private float _ns_reach_overtime_effect_total_calculate_times_initial_1 = default(float);
+		private float _ns_reach_overtime_effect_total_calculate_times_increase_per_level_1 = default(float);
+		private float _ns_reach_overtime_effect_total_calculate_times_increase_per_level_square_1 = default(float);
+		private float _ns_reach_overtime_effect_hit_rate_initial_1 = default(float);
+		private float _ns_reach_overtime_effect_hit_rate_increase_per_level_1 = default(float);
+		private float _ns_reach_overtime_effect_hit_rate_increase_per_level_square_1 = default(float);
+		/// <summary>
+		/// The first, second and self buff blocks are field-for-field identical apart from the
+		/// prefix. A change to one should be mirrored in the other two to keep them aligned.
+		/// </summary>
+		private uint _ns_reach_first_buff_is_valid = default(uint);
+		private uint _ns_reach_first_buff_buff_logic_type = default(uint);
+		private uint _ns_reach_first_buff_object_faction = default(uint);
+		private uint _ns_reach_first_buff_object_type = default(uint);
+		/// <summary>
+		/// A single attribute type code applies to both the percent and the flat value triples
+		/// below. Both can be non-zero at the same time.
+		/// </summary>
+		private uint _ns_reach_first_buff_effect_attr_type = default(uint);
+		private float _ns_reach_first_buff_effect_percent_initial_1 = default(float);
+		private float _ns_reach_first_buff_effect_percent_increase_per_level_1 = default(float);
+		private float _ns_reach_first_buff_effect_percent_increase_per_level_square_1 = default(float);
+		private float _ns_reach_first_buff_effect_value_initial_1 = default(float);
+		private float _ns_reach_first_buff_effect_value_increase_per_level_1 = default(float);
+		private float _ns_reach_first_buff_effect_value_increase_per_level_square_1 = default(float);
+		private float _ns_reach_first_buff_lasted_sec_initial_1 = default(float);
+		private float _ns_reach_first_buff_lasted_sec_increase_per_level_1 = default(float);
+		private float _ns_reach_first_buff_lasted_sec_increase_per_level_square_1 = default(float);
+		private float _ns_reach_first_buff_hit_rate_initial_1 = default(float);
+		private float _ns_reach_first_buff_hit_rate_increase_per_level_1 = default(float);
+		private float _ns_reach_first_buff_hit_rate_increase_per_level_square_1 = default(float);
+		private uint _ns_reach_second_buff_is_valid = default(uint);
+		private uint _ns_reach_second_buff_buff_logic_type = default(uint);
+		private uint _ns_reach_second_buff_object_faction = default(uint);
+		private uint _ns_reach_second_buff_object_type = default(uint);
+		private uint _ns_reach_second_buff_effect_attr_type = default(uint);
+		private float _ns_reach_second_buff_effect_percent_initial_1 = default(float);
+		private float _ns_reach_second_buff_effect_percent_increase_per_level_1 = default(float);
+		private float _ns_reach_second_buff_effect_percent_increase_per_level_square_1 = default(float);
+		private float _ns_reach_second_buff_effect_value_initial_1 = default(float);
+		private float _ns_reach_second_buff_effect_value_increase_per_level_1 = default(float);
+		private float _ns_reach_second_buff_effect_value_increase_per_level_square_1 = default(float);
+		private float _ns_reach_second_buff_lasted_sec_initial_1 = default(float);
+		private float _ns_reach_second_buff_lasted_sec_increase_per_level_1 = default(float);
+		private float _ns_reach_second_buff_lasted_sec_increase_per_level_square_1 = default(float);
+		private float _ns_reach_second_buff_hit_rate_initial_1 = default(float);
+		private float _ns_reach_second_buff_hit_rate_increase_per_level_1 = default(float);
+		private float _ns_reach_second_buff_hit_rate_increase_per_level_square_1 = default(float);
+		private uint _ns_reach_self_buff_is_valid = default(uint);
+		private uint _ns_reach_self_buff_buff_logic_type = default(uint);
+		private uint _ns_reach_self_buff_object_faction = default(uint);
+		private uint _ns_reach_self_buff_object_type = default(uint);
+		private uint _ns_reach_self_buff_effect_attr_type = default(uint);
+		private float _ns_reach_self_buff_effect_percent_initial_1 = default(float);
+		private float _ns_reach_self_buff_effect_percent_increase_per_level_1 = default(float);
+		private float _ns_reach_self_buff_effect_percent_increase_per_level_square_1 = default(float);
+		private float _ns_reach_self_buff_effect_value_initial_1 = default(float);
+		private float _ns_reach_self_buff_effect_value_increase_per_level_1 = default(float);
+		private float _ns_reach_self_buff_effect_value_increase_per_level_square_1 = default(float);
+		private float _ns_reach_self_buff_lasted_sec_initial_1 = default(float);
+		private float _ns_reach_self_buff_lasted_sec_increase_per_level_1 = default(float);
+		private float _ns_reach_self_buff_lasted_sec_increase_per_level_square_1 = default(float);
+		private float _ns_reach_self_buff_hit_rate_initial_1 = default(float);
+		private float _ns_reach_self_buff_hit_rate_increase_per_level_1 = default(float);
+		private float _ns_reach_self_buff_hit_rate_increase_per_level_square_1 = default(float);
+		/// <summary>
+		/// The master flag for special effects precedes the per-effect is_valid flags. Each effect
+		/// block carries its own flag as well, so the two levels of switches are stored separately.
+		/// </summary>
+		private uint _ns_reach_special_effect_is_valid = default(uint);
+		private uint _ns_reach_special_effect_hematophagia_is_valid = default(uint);
+		private uint _ns_reach_special_effect_hematophagia_art = default(uint);
+		private uint _ns_reach_special_effect_hematophagia_attach_node = default(uint);
+		private uint _ns_reach_special_effect_hematophagia_object_faction = default(uint);
+		private uint _ns_reach_special_effect_hematophagia_object_type = default(uint);
+		private float _ns_reach_special_effect_hematophagia_percent_blood_initial_1 = default(float);
+		private float _ns_reach_special_effect_hematophagia_percent_blood_increase_per_level_1 = default(float);
+		private float _ns_reach_special_effect_hematophagia_percent_blood_increase_per_level_square_1 = default(float);
+		/// <summary>
+		/// Reverse speed and heal times are fixed scalars without level triples. Unlike their
+		/// neighbours, they do not vary with level.
+		/// </summary>
+		private float _ns_reach_special_effect_hematophagia_reverse_speed = default(float);
+		private uint _ns_reach_special_effect_hematophagia_heal_art_id = default(uint);
+		private uint _ns_reach_special_effect_hematophagia_heal_times = default(uint);
+		private float _ns_reach_special_effect_hematophagia_plus_blood_initial_1 = default(float);
+		private float _ns_reach_special_effect_hematophagia_plus_blood_increase_per_level_1 = default(float);
+		private float _ns_reach_special_effect_hematophagia_plus_blood_increase_per_level_square_1 = default(float);
+		private uint _ns_reach_special_effect_hematophagia_heal_fleet = default(uint);
+		private uint _ns_reach_special_effect_moon_tide_is_valid = default(uint);
+		private uint _ns_reach_special_effect_moon_tide_art = default(uint);
+		private uint _ns_reach_special_effect_moon_tide_attach_node = default(uint);
+		private uint _ns_reach_special_effect_moon_tide_object_faction = default(uint);
+		private uint _ns_reach_special_effect_moon_tide_object_type = default(uint);
+		private float _ns_reach_special_effect_moon_tide_percent_blood_initial_1 = default(float);
+		private float _ns_reach_special_effect_moon_tide_percent_blood_increase_per_level_1 = default(float);
+		private float _ns_reach_special_effect_moon_tide_percent_blood_increase_per_level_square_1 = default(float);
+		private float _ns_reach_special_effect_moon_tide_reverse_speed = default(float);
+		private uint _ns_reach_special_effect_moon_tide_heal_art_id = default(uint);
+		private uint _ns_reach_special_effect_moon_tide_heal_times = default(uint);
+		private float _ns_reach_special_effect_moon_tide_plus_blood_initial_1 = default(float);
+		private float _ns_reach_special_effect_moon_tide_plus_blood_increase_per_level_1 = default(float);
+		private float _ns_reach_special_effect_moon_tide_plus_blood_increase_per_level_square_1 = default(float);
+		private float _ns_reach_special_effect_moon_tide_limit_sec_initial_1 = default(float);
+		private float _ns_reach_special_effect_moon_tide_limit_sec_increase_per_level_1 = default(float);
+		private float _ns_reach_special_effect_moon_tide_limit_sec_increase_per_level_square_1 = default(float);
+		/// <summary>
+		/// This block refers to another table by id. The five inputdata_index triples are
+		/// positional inputs, numbered 1 to 5, so their order matters to whatever reads them.
+		/// </summary>
+		private uint _ns_reach_special_effect_new_skill_object_is_valid = default(uint);
+		private uint _ns_reach_special_effect_new_skill_object_table_id = default(uint);
+		private uint _ns_reach_special_effect_new_skill_object_monster_faction = default(uint);
+		private uint _ns_reach_special_effect_new_skill_object_monster_type = default(uint);
+		private float _ns_reach_special_effect_new_skill_object_inputdata_index_1_initial_1 = default(float);
+		private float _ns_reach_special_effect_new_skill_object_inputdata_index_1_increase_per_level_1 = default(float);
+		private float _ns_reach_special_effect_new_skill_object_inputdata_index_1_increase_per_level_square_1 = default(float);
+		private float _ns_reach_special_effect_new_skill_object_inputdata_index_2_initial_1 = default(float);
+		private float _ns_reach_special_effect_new_skill_object_inputdata_index_2_increase_per_level_1 = default(float);
+		private float _ns_reach_special_effect_new_skill_object_inputdata_index_2_increase_per_level_square_1 = default(float);
+		private float _ns_reach_special_effect_new_skill_object_inputdata_index_3_initial_1 = default(float);
+		private float _ns_reach_special_effect_new_skill_object_inputdata_index_3_increase_per_level_1 = default(float);
+		private float _ns_reach_special_effect_new_skill_object_inputdata_index_3_increase_per_level_square_1 = default(float);
+		private float _ns_reach_special_effect_new_skill_object_inputdata_index_4_initial_1 = default(float);
+		private float _ns_reach_special_effect_new_skill_object_inputdata_index_4_increase_per_level_1 = default(float);
+		private float _ns_reach_special_effect_new_skill_object_inputdata_index_4_increase_per_level_square_1 = default(float);
+		private float _ns_reach_special_effect_new_skill_object_inputdata_index_5_initial_1 = default(float);
+		private float _ns_reach_special_effect_new_skill_object_inputdata_index_5_increase_per_level_1 = default(float);
+		private float _ns_reach_special_effect_new_skill_object_inputdata_index_5_increase_per_level_square_1 = default(float);
+		/// <summary>
+		/// Survival time here is whole seconds (uint), whereas every other duration in this type is
+		/// a float.
+		/// </summary>
+		private uint _ns_reach_special_effect_new_skill_object_survival_sec = default(uint);
+		private uint _ns_reach_special_effect_new_skill_object_is_reduce = default(uint);
+		private uint _ns_reach_special_effect_clear_cooldown_is_valid = default(uint);
+		private uint _ns_reach_special_effect_clear_cooldown_object_faction = default(uint);
+		private uint _ns_reach_special_effect_clear_cooldown_object_type = default(uint);
+		private uint _ns_reach_special_effect_shield_is_valid = default(uint);
+		private uint _ns_reach_special_effect_shield_art = default(uint);
+		private uint _ns_reach_special_effect_shield_attach_node = default(uint);
+		private float _ns_reach_special_effect_shield_limit_sec_initial_1 = default(float);
+		private float _ns_reach_special_effect_shield_limit_sec_increase_per_level_1 = default(float);
+		private float _ns_reach_special_effect_shield_limit_sec_increase_per_level_square_1 = default(float);
+		private float _ns_reach_special_effect_shield_reduce_damage_rate_initial_1 = default(float);
+		private float _ns_reach_special_effect_shield_reduce_damage_rate_increase_per_level_1 = default(float);
+		private float _ns_reach_special_effect_shield_reduce_damage_rate_increase_per_level_square_1 = default(float);
+		private float _ns_reach_special_effect_shield_trans_heal_rate_initial_1 = default(float);
+		private float _ns_reach_special_effect_shield_trans_heal_rate_increase_per_level_1 = default(float);
+		private float _ns_reach_special_effect_shield_trans_heal_rate_increase_per_level_square_1 = default(float);
+		private float _ns_reach_special_effect_shield_hit_rate_initial_1 = default(float);
+		private float _ns_reach_special_effect_shield_hit_rate_increase_per_level_1 = default(float);
+		private float _ns_reach_special_effect_shield_hit_rate_increase_per_level_square_1 = default(float);
+		private uint _ns_reach_special_effect_taunt_is_valid = default(uint);
+		private uint _ns_reach_special_effect_taunt_art = default(uint);
+		private uint _ns_reach_special_effect_taunt_attach_node = default(uint);
+		private float _ns_reach_special_effect_taunt_limit_sec_initial_1 = default(float);
+		private float _ns_reach_special_effect_taunt_limit_sec_increase_per_level_1 = default(float);
+		private float _ns_reach_special_effect_taunt_limit_sec_increase_per_level_square_1 = default(float);
+		private float _ns_reach_special_effect_taunt_hit_rate_initial_1 = default(float);
+		private float _ns_reach_special_effect_taunt_hit_rate_increase_per_level_1 = default(float);
+		private float _ns_reach_special_effect_taunt_hit_rate_increase_per_level_square_1 = default(float);
+		private uint _ns_reach_special_effect_stun_is_valid = default(uint);
+		private uint _ns_reach_special_effect_stun_art = default(uint);
+		private uint _ns_reach_special_effect_stun_attach_node = default(uint);
+		private float _ns_reach_special_effect_stun_last_sec_initial_1 = default(float);
+		private float _ns_reach_special_effect_stun_last_sec_increase_per_level_1 = default(float);
+		private float _ns_reach_special_effect_stun_last_sec_increase_per_level_square_1 = default(float);
+		private float _ns_reach_special_effect_stun_hit_rate_initial_1 = default(float);
+		private float _ns_reach_special_effect_stun_hit_rate_increase_per_level_1 = default(float);
+		private float _ns_reach_special_effect_stun_hit_rate_increase_per_level_square_1 = default(float);
+		private uint _ns_reach_special_effect_curse_is_valid = default(uint);
+		private uint _ns_reach_special_effect_curse_art = default(uint);
+		private uint _ns_reach_special_effect_curse_attach_node = default(uint);
+		private float _ns_reach_special_effect_curse_last_sec_initial_1 = default(float);
+		private float _ns_reach_special_effect_curse_last_sec_increase_per_level_1 = default(float);
+		private float _ns_reach_special_effect_curse_last_sec_increase_per_level_square_1 = default(float);
+		private float _ns_reach_special_effect_curse_hit_rate_initial_1 = default(float);
+		private float _ns_reach_special_effect_curse_hit_rate_increase_per_level_1 = default(float);
+		private float _ns_reach_special_effect_curse_hit_rate_increase_per_level_square_1 = default(float);
+		private uint _ns_reach_special_effect_charm_is_valid = default(uint);
+		private uint _ns_reach_special_effect_charm_art = default(uint);
+		private uint _ns_reach_special_effect_charm_attach_node = default(uint);
+		private float _ns_reach_special_effect_charm_last_sec_initial_1 = default(float);
+		private float _ns_reach_special_effect_charm_last_sec_increase_per_level_1 = default(float);
+		private float _ns_reach_special_effect_charm_last_sec_increase_per_level_square_1 = default(float);
+		private float _ns_reach_special_effect_charm_hit_rate_initial_1 = default(float);
+		private float _ns_reach_special_effect_charm_hit_rate_increase_per_level_1 = default(float);
+		private float _ns_reach_special_effect_charm_hit_rate_increase_per_level_square_1 = default(float);
+		/// <summary>
+		/// The location-change effect has only a validity flag and a hit-rate triple, with no art
+		/// or attach node.
+		/// </summary>
+		private uint _ns_reach_special_effect_change_loc_is_valid = default(uint);
+		private float _ns_reach_special_effect_change_loc_hit_rate_initial_1 = default(float);
+		private float _ns_reach_special_effect_change_loc_hit_rate_increase_per_level_1 = default(float);
+		private float _ns_reach_special_effect_change_loc_hit_rate_increase_per_level_square_1 = default(float);
+		private uint _ns_reach_special_effect_heal_by_ratio_is_valid = default(uint);
+		private uint _ns_reach_special_effect_heal_by_ratio_art = default(uint);
+		private uint _ns_reach_special_effect_heal_by_ratio_attach_node = default(uint);
+		private float _ns_reach_special_effect_heal_by_ratio_hit_rate_initial_1 = default(float);
+		private float _ns_reach_special_effect_heal_by_ratio_hit_rate_increase_per_level_1 = default(float);
+		private float _ns_reach_special_effect_heal_by_ratio_hit_rate_increase_per_level_square_1 = default(float);
+		private float _ns_reach_special_effect_heal_by_ratio_ratio_initial_1 = default(float);
+		private float _ns_reach_special_effect_heal_by_ratio_ratio_increase_per_level_1 = default(float);
+		private float _ns_reach_special_effect_heal_by_ratio_ratio_increase_per_level_square_1 = default(float);
+		private uint _ns_reach_special_effect_display_fleet_effect_is_valid = default(uint);
+		private uint _ns_reach_special_effect_display_fleet_effect_art = default(uint);
+		private uint _ns_reach_special_effect_display_fleet_effect_attach_node = default(uint);
+		private float _ns_reach_special_effect_display_fleet_effect_hit_rate_initial_1 = default(float);
+		private float _ns_reach_special_effect_display_fleet_effect_hit_rate_increase_per_level_1 = default(float);
+		private float _ns_reach_special_effect_display_fleet_effect_hit_rate_increase_per_level_square_1 = default(float);
+		private float _ns_reach_special_effect_display_fleet_effect_last_sec_initial_1 = default(float);
+		private float _ns_reach_special_effect_display_fleet_effect_last_sec_increase_per_level_1 = default(float);
+		private float _ns_reach_special_effect_display_fleet_effect_last_sec_increase_per_level_square_1 = default(float);
+		/// <summary>
+		/// Initial and growth values for this attribute are uint. A negative growth cannot be
+		/// expressed here, unlike in the float triples above.
+		/// </summary>
+		private uint _ps_attr_type = default(uint);
+		private uint _ps_attr_initial_num = default(uint);
+		private uint _ps_attr_grow_num = default(uint);
+		private uint _is_jump = default(uint);
+		/// <summary>
+		/// The jump-attack block below applies when is_jump is set. Distances, speeds and times are
+		/// plain floats with no level scaling.
+		/// </summary>
+		private float _attack_jump_sec = default(float);
+		private float _attack_jump_horizontal_distance = default(float);
+		private float _attack_jump_vertical_distance = default(float);
+		private float _attack_jump_return_speed = default(float);
+		private float _attack_jump_max_return_time = default(float);
+		private float _attack_jump_return_turn_speed = default(float);
+		/// <summary>
+		/// This is the only string field. It starts as an empty string, not null, so a record that
+		/// never sets it still yields a non-null value.
+		/// </summary>
+		private string _attack_jump_return_animation_name = "";
+		private uint _attack_jump_is_dive = default(uint);
+		private uint _attack_jump_dive_shadow_id = default(uint);
+		private uint _attack_jump_dive_splash_fx = default(uint);
+		private uint _attack_jump_return_spash_fx = default(uint);
+		/// <summary>
+		/// These hold interface icon codes for one main increase and three minor increases, in
+		/// fixed slots rather than a list.
+		/// </summary>
+		private uint _main_increase_ui = default(uint);
+		private uint _minor_increase_1_ui = default(uint);
+		private uint _minor_increase_2_ui = default(uint);
+		private uint _minor_increase_3_ui = default(uint);
+		/// <summary>
+		/// Caster type and cast time sit outside every prefixed group and are not level-scaled.
+		/// </summary>
+		private uint _speller_type = default(uint);
+		private float _skill_cast_time = default(float);
+		/// <summary>
+		/// protobuf-net builds instances through a public parameterless constructor, so this one
+		/// must stay even though it does nothing. Member values come only from field initialisers
+		/// and deserialization.
+		/// </summary>
+		public SKILL() {}
+	}
+}

@@ -1,0 +1,13 @@
+using System;
+using ProtoBuf;
+
+namespace dataconfig
+{
+    [ProtoContract(Name = @"SKILL")]
+    [Serializable]
+    public partial class SKILL : IExtensible
+    {
+        private uint _id;
+        private IExtension extensionObject;
+    }
+}
