@@ -1,4 +1,3 @@
-using pty;
 using dataconfig;
 using ProtoBuf;
 

@@ -11,68 +11,68 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
         if(((object)obj).GetType() != typeof(dataconfig.TASK)) ThrowUnexpectedSubtype(typeof(dataconfig.TASK), ((object)obj).GetType());
         // Field 1 is written unconditionally, so a zero id still costs two bytes, 08 00.
         uint @id = obj.id;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteUInt32(@id, writer);
         uint @type = obj.type;
         // Zero equals the DefaultValue, so it is omitted; the reader leaves the property at zero
         // when the field is absent.
         if(@type != default(uint))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(@type, writer);
         }
         uint @requirement_id_1 = obj.requirement_id_1;
         if(@requirement_id_1 != default(uint))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(@requirement_id_1, writer);
         }
         uint @requirement_quantity_1 = obj.requirement_quantity_1;
         if(@requirement_quantity_1 != default(uint))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(@requirement_quantity_1, writer);
         }
         uint @requirement_id_2 = obj.requirement_id_2;
         if(@requirement_id_2 != default(uint))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(@requirement_id_2, writer);
         }
         uint @requirement_quantity_2 = obj.requirement_quantity_2;
         if(@requirement_quantity_2 != default(uint))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(@requirement_quantity_2, writer);
         }
         uint @requirement_id_3 = obj.requirement_id_3;
         if(@requirement_id_3 != default(uint))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(@requirement_id_3, writer);
         }
         uint @requirement_quantity_3 = obj.requirement_quantity_3;
         if(@requirement_quantity_3 != default(uint))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(@requirement_quantity_3, writer);
         }
         uint @reward_pearls_1 = obj.reward_pearls_1;
         if(@reward_pearls_1 != default(uint))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(@reward_pearls_1, writer);
         }
         uint @reward_pearls_2 = obj.reward_pearls_2;
         if(@reward_pearls_2 != default(uint))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(@reward_pearls_2, writer);
         }
         uint @reward_pearls_3 = obj.reward_pearls_3;
         if(@reward_pearls_3 != default(uint))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(@reward_pearls_3, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -205,12 +205,12 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
     {
         if(((object)obj).GetType() != typeof(dataconfig.TUTORIAL_TASK)) ThrowUnexpectedSubtype(typeof(dataconfig.TUTORIAL_TASK), ((object)obj).GetType());
         uint @id = obj.id;
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
         global::ProtoBuf.ProtoWriter.WriteUInt32(@id, writer);
         uint @stage = obj.stage;
         if(@stage != default(uint))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(@stage, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);

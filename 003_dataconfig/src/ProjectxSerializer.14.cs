@@ -43,7 +43,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 			// the next value call encodes to match it. Field 1 as Varint gives header (1 << 3) | 0
 			// = 8, a single byte. Fields 1 to 15 fit a one-byte header; fields 16 to 2047 need
 			// two.
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 				
 			// Unsigned varint, seven bits per byte. For example, 150 becomes 0x96 0x01, two bytes,
 			// so with its header this field costs three; uint.MaxValue takes five value bytes.
@@ -54,7 +54,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__2 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__2, writer);
 			
@@ -63,7 +63,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__3 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__3, writer);
 			
@@ -72,7 +72,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__4 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__4, writer);
 			
@@ -81,7 +81,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__5 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__5, writer);
 			
@@ -90,7 +90,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__6 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__6, writer);
 			
@@ -99,7 +99,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__7 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__7, writer);
 			
@@ -108,7 +108,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__8 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__8, writer);
 			
@@ -119,7 +119,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__9 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__9, writer);
 			
@@ -128,7 +128,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__10 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__10, writer);
 			
@@ -137,7 +137,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__11 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__11, writer);
 			
@@ -150,7 +150,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__12 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(12, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__12, writer);
 			
@@ -159,7 +159,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__13 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(13, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__13, writer);
 			
@@ -168,7 +168,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__14 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(14, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(14, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__14, writer);
 			
@@ -177,7 +177,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__15 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(15, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(15, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__15, writer);
 			
@@ -186,7 +186,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__16 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(16, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(16, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__16, writer);
 			
@@ -195,7 +195,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__17 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(17, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(17, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__17, writer);
 			
@@ -204,7 +204,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__18 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(18, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(18, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__18, writer);
 			
@@ -213,7 +213,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__19 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(19, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(19, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__19, writer);
 			
@@ -222,7 +222,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__20 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(20, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(20, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__20, writer);
 			
@@ -231,7 +231,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__21 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(21, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(21, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__21, writer);
 			
@@ -240,7 +240,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__22 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(22, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(22, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__22, writer);
 			
@@ -249,7 +249,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__23 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(23, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(23, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__23, writer);
 			
@@ -258,7 +258,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__24 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(24, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(24, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__24, writer);
 			
@@ -267,7 +267,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__25 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(25, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(25, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__25, writer);
 			
@@ -276,7 +276,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__26 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(26, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(26, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__26, writer);
 			
@@ -285,7 +285,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__27 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(27, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(27, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__27, writer);
 			
@@ -294,7 +294,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__28 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(28, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(28, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__28, writer);
 			
@@ -303,7 +303,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__29 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(29, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(29, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__29, writer);
 			
@@ -312,7 +312,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__30 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(30, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(30, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__30, writer);
 			
@@ -321,7 +321,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__31 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(31, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(31, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__31, writer);
 			
@@ -330,7 +330,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__32 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(32, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(32, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__32, writer);
 			
@@ -339,7 +339,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__33 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(33, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(33, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__33, writer);
 			
@@ -348,7 +348,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__34 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(34, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(34, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__34, writer);
 			
@@ -357,7 +357,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__35 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(35, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(35, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__35, writer);
 			
@@ -366,7 +366,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__36 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(36, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(36, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__36, writer);
 			
@@ -375,7 +375,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__37 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(37, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(37, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__37, writer);
 			
@@ -384,7 +384,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__38 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(38, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(38, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__38, writer);
 			
@@ -393,7 +393,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__39 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(39, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(39, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__39, writer);
 			
@@ -402,7 +402,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__40 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(40, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(40, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__40, writer);
 			
@@ -411,7 +411,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__41 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(41, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(41, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__41, writer);
 			
@@ -420,7 +420,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__42 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(42, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(42, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__42, writer);
 			
@@ -429,7 +429,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__43 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(43, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(43, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__43, writer);
 			
@@ -438,7 +438,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__44 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(44, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(44, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__44, writer);
 			
@@ -447,7 +447,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__45 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(45, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(45, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__45, writer);
 			
@@ -456,7 +456,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__46 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(46, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(46, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__46, writer);
 			
@@ -465,7 +465,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__47 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(47, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(47, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__47, writer);
 			
@@ -474,7 +474,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__48 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(48, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(48, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__48, writer);
 			
@@ -483,7 +483,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__49 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(49, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(49, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__49, writer);
 			
@@ -492,7 +492,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__50 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(50, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(50, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__50, writer);
 			
@@ -501,7 +501,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__51 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(51, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(51, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__51, writer);
 			
@@ -510,7 +510,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__52 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(52, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(52, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__52, writer);
 			
@@ -519,7 +519,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__53 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(53, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(53, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__53, writer);
 			
@@ -528,7 +528,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__54 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(54, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(54, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__54, writer);
 			
@@ -537,7 +537,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__55 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(55, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(55, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__55, writer);
 			
@@ -546,7 +546,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__56 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(56, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(56, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__56, writer);
 			
@@ -555,7 +555,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__57 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(57, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(57, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__57, writer);
 			
@@ -564,7 +564,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__58 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(58, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(58, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__58, writer);
 			
@@ -573,7 +573,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__59 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(59, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(59, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__59, writer);
 			
@@ -582,7 +582,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__60 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(60, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(60, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__60, writer);
 			
@@ -591,7 +591,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__61 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(61, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(61, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__61, writer);
 			
@@ -600,7 +600,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__62 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(62, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(62, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__62, writer);
 			
@@ -609,7 +609,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__63 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(63, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(63, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__63, writer);
 			
@@ -618,7 +618,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__64 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(64, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(64, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__64, writer);
 			
@@ -627,7 +627,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__65 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(65, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(65, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__65, writer);
 			
@@ -636,7 +636,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__66 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(66, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(66, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__66, writer);
 			
@@ -645,7 +645,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__67 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(67, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(67, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__67, writer);
 			
@@ -654,7 +654,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__68 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(68, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(68, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__68, writer);
 			
@@ -663,7 +663,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__69 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(69, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(69, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__69, writer);
 			
@@ -672,7 +672,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__70 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(70, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(70, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__70, writer);
 			
@@ -681,7 +681,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__71 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(71, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(71, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__71, writer);
 			
@@ -690,7 +690,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__72 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(72, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(72, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__72, writer);
 			
@@ -699,7 +699,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__73 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(73, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(73, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__73, writer);
 			
@@ -708,7 +708,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__74 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(74, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(74, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__74, writer);
 			
@@ -717,7 +717,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__75 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(75, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(75, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__75, writer);
 			
@@ -726,7 +726,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__76 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(76, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(76, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__76, writer);
 			
@@ -735,7 +735,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__77 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(77, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(77, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__77, writer);
 			
@@ -744,7 +744,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__78 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(78, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(78, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__78, writer);
 			
@@ -753,7 +753,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__79 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(79, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(79, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__79, writer);
 			
@@ -762,7 +762,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__80 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(80, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(80, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__80, writer);
 			
@@ -771,7 +771,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__81 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(81, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(81, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__81, writer);
 			
@@ -780,7 +780,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__82 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(82, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(82, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__82, writer);
 			
@@ -789,7 +789,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__83 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(83, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(83, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__83, writer);
 			
@@ -798,7 +798,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__84 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(84, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(84, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__84, writer);
 			
@@ -807,7 +807,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__85 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(85, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(85, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__85, writer);
 			
@@ -816,7 +816,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__86 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(86, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(86, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__86, writer);
 			
@@ -825,7 +825,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__87 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(87, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(87, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__87, writer);
 			
@@ -834,7 +834,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__88 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(88, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(88, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__88, writer);
 			
@@ -843,7 +843,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__89 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(89, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(89, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__89, writer);
 			
@@ -852,7 +852,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__90 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(90, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(90, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__90, writer);
 			
@@ -861,7 +861,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__91 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(91, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(91, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__91, writer);
 			
@@ -888,7 +888,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__93 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(93, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(93, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__93, writer);
 			
@@ -906,7 +906,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__95 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(95, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(95, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__95, writer);
 			
@@ -915,7 +915,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__96 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(96, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(96, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__96, writer);
 			
@@ -936,7 +936,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__98 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(98, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(98, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__98, writer);
 			
@@ -945,7 +945,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__99 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(99, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(99, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__99, writer);
 			
@@ -954,7 +954,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__100 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(100, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(100, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__100, writer);
 			
@@ -963,7 +963,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__101 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(101, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(101, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__101, writer);
 			
@@ -972,7 +972,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__102 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(102, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(102, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__102, writer);
 			
@@ -981,7 +981,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__103 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(103, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(103, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__103, writer);
 			
@@ -990,7 +990,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__104 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(104, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(104, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__104, writer);
 			
@@ -999,7 +999,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__105 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(105, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(105, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__105, writer);
 			
@@ -1008,7 +1008,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__106 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(106, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(106, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__106, writer);
 			
@@ -1017,7 +1017,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__107 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(107, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(107, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__107, writer);
 			
@@ -1026,7 +1026,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__108 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(108, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(108, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__108, writer);
 			
@@ -1035,7 +1035,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__109 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(109, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(109, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__109, writer);
 			
@@ -1044,7 +1044,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__110 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(110, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(110, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__110, writer);
 			
@@ -1053,7 +1053,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__111 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(111, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(111, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__111, writer);
 			
@@ -1062,7 +1062,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__112 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(112, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(112, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__112, writer);
 			
@@ -1071,7 +1071,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__113 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(113, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(113, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__113, writer);
 			
@@ -1083,7 +1083,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__114 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(114, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(114, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__114, writer);
 			
@@ -1092,7 +1092,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__115 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(115, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(115, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__115, writer);
 			
@@ -1101,7 +1101,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__116 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(116, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(116, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__116, writer);
 			
@@ -1110,7 +1110,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__117 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(117, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(117, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__117, writer);
 			
@@ -1119,7 +1119,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__118 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(118, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(118, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__118, writer);
 			
@@ -1128,7 +1128,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__119 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(119, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(119, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__119, writer);
 			
@@ -1137,7 +1137,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__120 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(120, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(120, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__120, writer);
 			
@@ -1146,7 +1146,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__121 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(121, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(121, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__121, writer);
 			
@@ -1155,7 +1155,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__122 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(122, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(122, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__122, writer);
 			
@@ -1164,7 +1164,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__123 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(123, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(123, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__123, writer);
 			
@@ -1173,7 +1173,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__124 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(124, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(124, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__124, writer);
 			
@@ -1182,7 +1182,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__125 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(125, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(125, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__125, writer);
 			
@@ -1191,7 +1191,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__126 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(126, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(126, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__126, writer);
 			
@@ -1200,7 +1200,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__127 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(127, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(127, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__127, writer);
 			
@@ -1209,7 +1209,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__128 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(128, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(128, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__128, writer);
 			
@@ -1218,7 +1218,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__129 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(129, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(129, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__129, writer);
 			
@@ -1227,7 +1227,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__130 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(130, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(130, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__130, writer);
 			
@@ -1236,7 +1236,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__131 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(131, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(131, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__131, writer);
 			
@@ -1245,7 +1245,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__132 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(132, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(132, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__132, writer);
 			
@@ -1254,7 +1254,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__133 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(133, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(133, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__133, writer);
 			
@@ -1263,7 +1263,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__134 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(134, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(134, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__134, writer);
 			
@@ -1272,7 +1272,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__135 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(135, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(135, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__135, writer);
 			
@@ -1281,7 +1281,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__136 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(136, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(136, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__136, writer);
 			
@@ -1290,7 +1290,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__137 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(137, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(137, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__137, writer);
 			
@@ -1360,7 +1360,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__144 != default(int))
 		{
 			
-			ProtoWriter.WriteFieldHeader(144, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(144, WireType.Variant, writer);
 				
 			ProtoWriter.WriteInt32(id__144, writer);
 			
@@ -1369,7 +1369,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__145 != default(int))
 		{
 			
-			ProtoWriter.WriteFieldHeader(145, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(145, WireType.Variant, writer);
 				
 			ProtoWriter.WriteInt32(id__145, writer);
 			
@@ -1378,7 +1378,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__146 != default(int))
 		{
 			
-			ProtoWriter.WriteFieldHeader(146, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(146, WireType.Variant, writer);
 				
 			ProtoWriter.WriteInt32(id__146, writer);
 			
@@ -1387,7 +1387,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__147 != default(int))
 		{
 			
-			ProtoWriter.WriteFieldHeader(147, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(147, WireType.Variant, writer);
 				
 			ProtoWriter.WriteInt32(id__147, writer);
 			
@@ -1396,7 +1396,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__148 != default(int))
 		{
 			
-			ProtoWriter.WriteFieldHeader(148, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(148, WireType.Variant, writer);
 				
 			ProtoWriter.WriteInt32(id__148, writer);
 			
@@ -1405,7 +1405,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__149 != default(int))
 		{
 			
-			ProtoWriter.WriteFieldHeader(149, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(149, WireType.Variant, writer);
 				
 			ProtoWriter.WriteInt32(id__149, writer);
 			
@@ -1414,7 +1414,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__150 != default(int))
 		{
 			
-			ProtoWriter.WriteFieldHeader(150, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(150, WireType.Variant, writer);
 				
 			ProtoWriter.WriteInt32(id__150, writer);
 			
@@ -1423,7 +1423,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__151 != default(int))
 		{
 			
-			ProtoWriter.WriteFieldHeader(151, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(151, WireType.Variant, writer);
 				
 			ProtoWriter.WriteInt32(id__151, writer);
 			
@@ -1432,7 +1432,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__152 != default(int))
 		{
 			
-			ProtoWriter.WriteFieldHeader(152, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(152, WireType.Variant, writer);
 				
 			ProtoWriter.WriteInt32(id__152, writer);
 			
@@ -1441,7 +1441,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__153 != default(int))
 		{
 			
-			ProtoWriter.WriteFieldHeader(153, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(153, WireType.Variant, writer);
 				
 			ProtoWriter.WriteInt32(id__153, writer);
 			
@@ -1453,7 +1453,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__154 != default(int))
 		{
 			
-			ProtoWriter.WriteFieldHeader(154, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(154, WireType.Variant, writer);
 				
 			ProtoWriter.WriteInt32(id__154, writer);
 			
@@ -1462,7 +1462,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__155 != default(int))
 		{
 			
-			ProtoWriter.WriteFieldHeader(155, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(155, WireType.Variant, writer);
 				
 			ProtoWriter.WriteInt32(id__155, writer);
 			
@@ -1471,7 +1471,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__156 != default(int))
 		{
 			
-			ProtoWriter.WriteFieldHeader(156, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(156, WireType.Variant, writer);
 				
 			ProtoWriter.WriteInt32(id__156, writer);
 			
@@ -1480,7 +1480,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__157 != default(int))
 		{
 			
-			ProtoWriter.WriteFieldHeader(157, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(157, WireType.Variant, writer);
 				
 			ProtoWriter.WriteInt32(id__157, writer);
 			
@@ -1489,7 +1489,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__158 != default(int))
 		{
 			
-			ProtoWriter.WriteFieldHeader(158, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(158, WireType.Variant, writer);
 				
 			ProtoWriter.WriteInt32(id__158, writer);
 			
@@ -1498,7 +1498,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__159 != default(int))
 		{
 			
-			ProtoWriter.WriteFieldHeader(159, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(159, WireType.Variant, writer);
 				
 			ProtoWriter.WriteInt32(id__159, writer);
 			
@@ -1507,7 +1507,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__160 != default(int))
 		{
 			
-			ProtoWriter.WriteFieldHeader(160, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(160, WireType.Variant, writer);
 				
 			ProtoWriter.WriteInt32(id__160, writer);
 			
@@ -1516,7 +1516,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__161 != default(int))
 		{
 			
-			ProtoWriter.WriteFieldHeader(161, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(161, WireType.Variant, writer);
 				
 			ProtoWriter.WriteInt32(id__161, writer);
 			
@@ -1525,7 +1525,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__162 != default(int))
 		{
 			
-			ProtoWriter.WriteFieldHeader(162, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(162, WireType.Variant, writer);
 				
 			ProtoWriter.WriteInt32(id__162, writer);
 			
@@ -1534,7 +1534,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__163 != default(int))
 		{
 			
-			ProtoWriter.WriteFieldHeader(163, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(163, WireType.Variant, writer);
 				
 			ProtoWriter.WriteInt32(id__163, writer);
 			
@@ -1543,7 +1543,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__164 != default(int))
 		{
 			
-			ProtoWriter.WriteFieldHeader(164, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(164, WireType.Variant, writer);
 				
 			ProtoWriter.WriteInt32(id__164, writer);
 			
@@ -1552,7 +1552,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__165 != default(int))
 		{
 			
-			ProtoWriter.WriteFieldHeader(165, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(165, WireType.Variant, writer);
 				
 			ProtoWriter.WriteInt32(id__165, writer);
 			
@@ -1561,7 +1561,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__166 != default(int))
 		{
 			
-			ProtoWriter.WriteFieldHeader(166, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(166, WireType.Variant, writer);
 				
 			ProtoWriter.WriteInt32(id__166, writer);
 			
@@ -1570,7 +1570,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__167 != default(int))
 		{
 			
-			ProtoWriter.WriteFieldHeader(167, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(167, WireType.Variant, writer);
 				
 			ProtoWriter.WriteInt32(id__167, writer);
 			
@@ -1579,7 +1579,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__168 != default(int))
 		{
 			
-			ProtoWriter.WriteFieldHeader(168, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(168, WireType.Variant, writer);
 				
 			ProtoWriter.WriteInt32(id__168, writer);
 			
@@ -1588,7 +1588,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__169 != default(int))
 		{
 			
-			ProtoWriter.WriteFieldHeader(169, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(169, WireType.Variant, writer);
 				
 			ProtoWriter.WriteInt32(id__169, writer);
 			
@@ -1597,7 +1597,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__170 != default(int))
 		{
 			
-			ProtoWriter.WriteFieldHeader(170, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(170, WireType.Variant, writer);
 				
 			ProtoWriter.WriteInt32(id__170, writer);
 			
@@ -1606,7 +1606,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__171 != default(int))
 		{
 			
-			ProtoWriter.WriteFieldHeader(171, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(171, WireType.Variant, writer);
 				
 			ProtoWriter.WriteInt32(id__171, writer);
 			
@@ -1615,7 +1615,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__172 != default(int))
 		{
 			
-			ProtoWriter.WriteFieldHeader(172, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(172, WireType.Variant, writer);
 				
 			ProtoWriter.WriteInt32(id__172, writer);
 			
@@ -1624,7 +1624,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__173 != default(int))
 		{
 			
-			ProtoWriter.WriteFieldHeader(173, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(173, WireType.Variant, writer);
 				
 			ProtoWriter.WriteInt32(id__173, writer);
 			
@@ -1633,7 +1633,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__174 != default(int))
 		{
 			
-			ProtoWriter.WriteFieldHeader(174, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(174, WireType.Variant, writer);
 				
 			ProtoWriter.WriteInt32(id__174, writer);
 			
@@ -1642,7 +1642,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__175 != default(int))
 		{
 			
-			ProtoWriter.WriteFieldHeader(175, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(175, WireType.Variant, writer);
 				
 			ProtoWriter.WriteInt32(id__175, writer);
 			
@@ -1653,7 +1653,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__176 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(176, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(176, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__176, writer);
 			
@@ -1662,7 +1662,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__177 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(177, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(177, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__177, writer);
 			
@@ -1671,7 +1671,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__178 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(178, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(178, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__178, writer);
 			
@@ -1680,7 +1680,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__179 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(179, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(179, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__179, writer);
 			
@@ -1689,7 +1689,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__180 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(180, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(180, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__180, writer);
 			
@@ -1698,7 +1698,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__181 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(181, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(181, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__181, writer);
 			
@@ -1707,7 +1707,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__182 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(182, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(182, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__182, writer);
 			
@@ -1716,7 +1716,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__183 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(183, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(183, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__183, writer);
 			
@@ -1725,7 +1725,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__184 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(184, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(184, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__184, writer);
 			
@@ -1734,7 +1734,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__185 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(185, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(185, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__185, writer);
 			
@@ -1743,7 +1743,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__186 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(186, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(186, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__186, writer);
 			
@@ -1752,7 +1752,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__187 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(187, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(187, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__187, writer);
 			
@@ -1762,7 +1762,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__188 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(188, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(188, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__188, writer);
 			
@@ -1771,7 +1771,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__189 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(189, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(189, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__189, writer);
 			
@@ -1780,7 +1780,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__190 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(190, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(190, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__190, writer);
 			
@@ -1791,7 +1791,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__191 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(191, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(191, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__191, writer);
 			
@@ -1800,7 +1800,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__192 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(192, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(192, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__192, writer);
 			
@@ -1809,7 +1809,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__193 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(193, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(193, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__193, writer);
 			
@@ -1838,7 +1838,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 				// The header is repeated for every element. Writing it once before the loop would
 				// leave the later varints without a field number and break decoding of everything
 				// after them.
-				ProtoWriter.WriteFieldHeader(194, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(194, WireType.Variant, writer);
 				
 				ProtoWriter.WriteUInt32(id__194__item, writer);
 				
@@ -1848,7 +1848,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__195 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(195, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(195, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__195, writer);
 			
@@ -1868,7 +1868,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__197 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(197, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(197, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__197, writer);
 			
@@ -1877,7 +1877,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__198 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(198, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(198, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__198, writer);
 			
@@ -1958,7 +1958,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__207 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(207, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(207, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__207, writer);
 			
@@ -2095,7 +2095,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__222 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(222, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(222, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__222, writer);
 			
@@ -2106,7 +2106,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__223 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(223, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(223, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__223, writer);
 			
@@ -2115,7 +2115,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__224 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(224, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(224, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__224, writer);
 			
@@ -2124,7 +2124,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__225 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(225, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(225, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__225, writer);
 			
@@ -2135,7 +2135,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__226 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(226, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(226, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__226, writer);
 			
@@ -2144,7 +2144,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__227 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(227, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(227, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__227, writer);
 			
@@ -2153,7 +2153,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__228 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(228, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(228, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__228, writer);
 			
@@ -2162,7 +2162,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__229 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(229, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(229, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__229, writer);
 			
@@ -2171,7 +2171,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__230 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(230, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(230, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__230, writer);
 			
@@ -2180,7 +2180,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__231 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(231, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(231, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__231, writer);
 			
@@ -2189,7 +2189,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__232 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(232, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(232, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__232, writer);
 			
@@ -2198,7 +2198,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__233 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(233, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(233, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__233, writer);
 			
@@ -2207,7 +2207,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__234 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(234, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(234, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__234, writer);
 			
@@ -2216,7 +2216,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__235 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(235, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(235, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__235, writer);
 			
@@ -2225,7 +2225,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__236 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(236, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(236, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__236, writer);
 			
@@ -2234,7 +2234,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__237 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(237, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(237, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__237, writer);
 			
@@ -2243,7 +2243,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__238 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(238, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(238, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__238, writer);
 			
@@ -2252,7 +2252,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__239 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(239, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(239, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__239, writer);
 			
@@ -2261,7 +2261,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__240 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(240, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(240, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__240, writer);
 			
@@ -2270,7 +2270,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__241 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(241, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(241, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__241, writer);
 			
@@ -2279,7 +2279,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__242 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(242, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(242, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__242, writer);
 			
@@ -2288,7 +2288,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__243 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(243, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(243, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__243, writer);
 			
@@ -2297,7 +2297,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__244 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(244, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(244, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__244, writer);
 			
@@ -2371,7 +2371,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__252 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(252, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(252, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__252, writer);
 			
@@ -2380,7 +2380,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__253 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(253, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(253, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__253, writer);
 			
@@ -2398,7 +2398,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__255 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(255, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(255, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__255, writer);
 			
@@ -2409,7 +2409,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__256 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(256, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(256, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__256, writer);
 			
@@ -2420,7 +2420,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__257 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(257, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(257, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__257, writer);
 			
@@ -2429,7 +2429,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__258 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(258, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(258, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__258, writer);
 			
@@ -2438,7 +2438,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__259 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(259, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(259, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__259, writer);
 			
@@ -2447,7 +2447,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__260 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(260, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(260, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__260, writer);
 			
@@ -2456,7 +2456,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__261 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(261, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(261, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__261, writer);
 			
@@ -2467,7 +2467,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__262 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(262, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(262, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__262, writer);
 			
@@ -2476,7 +2476,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__263 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(263, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(263, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__263, writer);
 			
@@ -2485,7 +2485,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__264 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(264, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(264, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__264, writer);
 			
@@ -2494,7 +2494,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__265 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(265, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(265, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__265, writer);
 			
@@ -2503,7 +2503,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__266 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(266, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(266, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__266, writer);
 			
@@ -2512,7 +2512,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__267 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(267, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(267, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__267, writer);
 			
@@ -2579,7 +2579,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__274 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(274, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(274, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__274, writer);
 			
@@ -2588,7 +2588,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__275 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(275, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(275, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__275, writer);
 			
@@ -2597,7 +2597,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__276 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(276, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(276, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__276, writer);
 			
@@ -2606,7 +2606,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__277 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(277, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(277, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__277, writer);
 			
@@ -2615,7 +2615,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__278 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(278, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(278, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__278, writer);
 			
@@ -2624,7 +2624,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__279 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(279, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(279, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__279, writer);
 			
@@ -2633,7 +2633,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__280 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(280, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(280, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__280, writer);
 			
@@ -2642,7 +2642,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__281 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(281, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(281, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__281, writer);
 			
@@ -2651,7 +2651,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__282 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(282, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(282, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__282, writer);
 			
@@ -2660,7 +2660,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__283 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(283, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(283, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__283, writer);
 			
@@ -2670,7 +2670,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__284 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(284, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(284, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__284, writer);
 			
@@ -2679,7 +2679,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__285 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(285, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(285, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__285, writer);
 			
@@ -2688,7 +2688,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__286 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(286, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(286, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__286, writer);
 			
@@ -2697,7 +2697,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__287 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(287, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(287, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__287, writer);
 			
@@ -2707,7 +2707,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__288 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(288, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(288, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__288, writer);
 			
@@ -2727,7 +2727,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 				
 				// One header per element, as for field 194; each varint needs its own field number
 				// in front of it.
-				ProtoWriter.WriteFieldHeader(289, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(289, WireType.Variant, writer);
 				
 				ProtoWriter.WriteUInt32(id__289__item, writer);
 				
@@ -2737,7 +2737,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__290 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(290, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(290, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__290, writer);
 			
@@ -2746,7 +2746,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__291 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(291, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(291, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__291, writer);
 			
@@ -2772,7 +2772,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__293 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(293, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(293, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__293, writer);
 			
@@ -2846,7 +2846,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__301 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(301, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(301, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__301, writer);
 			
@@ -2855,7 +2855,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__302 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(302, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(302, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__302, writer);
 			
@@ -2864,7 +2864,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__303 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(303, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(303, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__303, writer);
 			
@@ -2873,7 +2873,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__304 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(304, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(304, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__304, writer);
 			
@@ -2882,7 +2882,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__305 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(305, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(305, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__305, writer);
 			
@@ -2891,7 +2891,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__306 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(306, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(306, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__306, writer);
 			
@@ -2900,7 +2900,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__307 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(307, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(307, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__307, writer);
 			
@@ -3010,7 +3010,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__319 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(319, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(319, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__319, writer);
 			
@@ -3019,7 +3019,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__320 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(320, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(320, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__320, writer);
 			
@@ -3028,7 +3028,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__321 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(321, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(321, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__321, writer);
 			
@@ -3037,7 +3037,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__322 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(322, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(322, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__322, writer);
 			
@@ -3046,7 +3046,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__323 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(323, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(323, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__323, writer);
 			
@@ -3055,7 +3055,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__324 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(324, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(324, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__324, writer);
 			
@@ -3064,7 +3064,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__325 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(325, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(325, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__325, writer);
 			
@@ -3073,7 +3073,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__326 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(326, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(326, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__326, writer);
 			
@@ -3111,7 +3111,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__330 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(330, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(330, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__330, writer);
 			
@@ -3120,7 +3120,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__331 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(331, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(331, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__331, writer);
 			
@@ -3129,7 +3129,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__332 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(332, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(332, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__332, writer);
 			
@@ -3138,7 +3138,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__333 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(333, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(333, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__333, writer);
 			
@@ -3147,7 +3147,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__334 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(334, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(334, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__334, writer);
 			
@@ -3156,7 +3156,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__335 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(335, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(335, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__335, writer);
 			
@@ -3165,7 +3165,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__336 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(336, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(336, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__336, writer);
 			
@@ -3202,7 +3202,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__340 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(340, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(340, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__340, writer);
 			
@@ -3211,7 +3211,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__341 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(341, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(341, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__341, writer);
 			
@@ -3220,7 +3220,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__342 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(342, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(342, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__342, writer);
 			
@@ -3231,7 +3231,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__343 != default(int))
 		{
 			
-			ProtoWriter.WriteFieldHeader(343, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(343, WireType.Variant, writer);
 				
 			ProtoWriter.WriteInt32(id__343, writer);
 			
@@ -3240,7 +3240,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__344 != default(int))
 		{
 			
-			ProtoWriter.WriteFieldHeader(344, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(344, WireType.Variant, writer);
 				
 			ProtoWriter.WriteInt32(id__344, writer);
 			
@@ -3249,7 +3249,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__345 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(345, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(345, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__345, writer);
 			
@@ -3258,7 +3258,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		if(id__346 != default(uint))
 		{
 			
-			ProtoWriter.WriteFieldHeader(346, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(346, WireType.Variant, writer);
 				
 			ProtoWriter.WriteUInt32(id__346, writer);
 			

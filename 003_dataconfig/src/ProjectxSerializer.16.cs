@@ -103,19 +103,19 @@ public sealed partial class ProjectxSerializer : TypeModel
 	private static void Write(AccountType value, ProtoWriter writer)
 	{
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-		if (value != AccountType.Normal)
+		if (value != AccountType.UUID)
 		{
-			if (value != AccountType.IOS)
+			if (value != AccountType.PHONE)
 			{
-				if (value != AccountType.Andriod)
+				if (value != AccountType.ELMENIA)
 				{
-					if (value != AccountType.Mobile)
+					if (value != AccountType.FACEBOOK)
 					{
-						if (value != AccountType.AsiaX3)
+						if (value != AccountType.TWITTER)
 						{
-							if (value != AccountType.Browser)
+							if (value != AccountType.GOOGLE)
 							{
-								if (value != AccountType.AsiaX5)
+								if (value != AccountType.FACEBOOKBIND)
 								{
 									ProtoWriter.ThrowEnumException(writer, value);
 								}
@@ -161,7 +161,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 	/// </summary>
 	private static AccountType Read(AccountType value, ProtoReader reader)
 	{
-		AccountType result = AccountType.Normal;
+		AccountType result = AccountType.UUID;
 		int num = reader.ReadInt32();
 		if (num != 0)
 		{
@@ -181,37 +181,37 @@ public sealed partial class ProjectxSerializer : TypeModel
 								}
 								else
 								{
-									result = AccountType.AsiaX5;
+									result = AccountType.FACEBOOKBIND;
 								}
 							}
 							else
 							{
-								result = AccountType.Browser;
+								result = AccountType.GOOGLE;
 							}
 						}
 						else
 						{
-							result = AccountType.AsiaX3;
+							result = AccountType.TWITTER;
 						}
 					}
 					else
 					{
-						result = AccountType.Mobile;
+						result = AccountType.FACEBOOK;
 					}
 				}
 				else
 				{
-					result = AccountType.Andriod;
+					result = AccountType.ELMENIA;
 				}
 			}
 			else
 			{
-				result = AccountType.IOS;
+				result = AccountType.PHONE;
 			}
 		}
 		else
 		{
-			result = AccountType.Normal;
+			result = AccountType.UUID;
 		}
 		return result;
 	}
@@ -797,9 +797,9 @@ public sealed partial class ProjectxSerializer : TypeModel
 		Battle.BattleArray.Unit.Type type = value.type;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		Battle.BattleArray.Unit.Type type2 = type;
-		if (type2 != Battle.BattleArray.Unit.Type.USER)
+		if (type2 != Battle.BattleArray.Unit.Type.CAPTAIN)
 		{
-			if (type2 != Battle.BattleArray.Unit.Type.ENEMY)
+			if (type2 != Battle.BattleArray.Unit.Type.SAILOR)
 			{
 				ProtoWriter.ThrowEnumException(writer, type2);
 			}
@@ -852,12 +852,12 @@ public sealed partial class ProjectxSerializer : TypeModel
 					}
 					else
 					{
-						type = Battle.BattleArray.Unit.Type.ENEMY;
+						type = Battle.BattleArray.Unit.Type.SAILOR;
 					}
 				}
 				else
 				{
-					type = Battle.BattleArray.Unit.Type.USER;
+					type = Battle.BattleArray.Unit.Type.CAPTAIN;
 				}
 				unit2.type = type;
 			}
@@ -907,9 +907,9 @@ public sealed partial class ProjectxSerializer : TypeModel
 	private static void Write(Battle.BattleArray.Unit.Type value, ProtoWriter writer)
 	{
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-		if (value != Battle.BattleArray.Unit.Type.USER)
+		if (value != Battle.BattleArray.Unit.Type.CAPTAIN)
 		{
-			if (value != Battle.BattleArray.Unit.Type.ENEMY)
+			if (value != Battle.BattleArray.Unit.Type.SAILOR)
 			{
 				ProtoWriter.ThrowEnumException(writer, value);
 			}
@@ -940,12 +940,12 @@ public sealed partial class ProjectxSerializer : TypeModel
 			}
 			else
 			{
-				result = Battle.BattleArray.Unit.Type.ENEMY;
+				result = Battle.BattleArray.Unit.Type.SAILOR;
 			}
 		}
 		else
 		{
-			result = Battle.BattleArray.Unit.Type.USER;
+			result = Battle.BattleArray.Unit.Type.CAPTAIN;
 		}
 		return result;
 	}
@@ -957,7 +957,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 	private static void Write(Battle.BattleType value, ProtoWriter writer)
 	{
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-		if (value != Battle.BattleType.NORMAL)
+		if (value != Battle.BattleType.STAGE)
 		{
 			if (value != Battle.BattleType.EVENT)
 			{
@@ -1008,7 +1008,7 @@ public sealed partial class ProjectxSerializer : TypeModel
 		}
 		else
 		{
-			result = Battle.BattleType.NORMAL;
+			result = Battle.BattleType.STAGE;
 		}
 		return result;
 	}

@@ -412,11 +412,11 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel {
         ulong id = instance.id;
         // id has no default check, so it is written even when it is 0. A zero id therefore still
         // costs a header byte plus a one-byte varint.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt64(id, dest);
         uint battle_type = instance.battle_type;
         if (battle_type != 0u) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(battle_type, dest);
         }
         float x = instance.x;
@@ -436,34 +436,34 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel {
         }
         uint building_level = instance.building_level;
         if (building_level != 0u) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(building_level, dest);
         }
         uint ugc_type = instance.ugc_type;
         if (ugc_type != 0u) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(ugc_type, dest);
         }
         uint blood = instance.blood;
         if (blood != 0u) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(blood, dest);
         }
         uint init_dir = instance.init_dir;
         if (init_dir != 0u) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(init_dir, dest);
         }
         uint flag = instance.flag;
         if (flag != 0u) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(flag, dest);
         }
         bool is_boss = instance.is_boss;
         // A false is never written, so an absent field 10 and an explicit false look the same on
         // the wire.
         if (is_boss != false) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteBoolean(is_boss, dest);
         }
         // Each element of the list is written as its own field-11 entry in an unpacked,
@@ -486,12 +486,12 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel {
         }
         uint sid = instance.sid;
         if (sid != 0u) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(sid, dest);
         }
         uint store = instance.store;
         if (store != 0u) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(store, dest);
         }
         float available_to_steal = instance.available_to_steal;
@@ -501,7 +501,7 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel {
         }
         uint faction = instance.faction;
         if (faction != 0u) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(15, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(15, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(faction, dest);
         }
         // Unknown fields captured during reading are written back last, after all the known
@@ -703,7 +703,7 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel {
             TypeModel.ThrowUnexpectedSubtype(typeof(pxprotocol.BattleGuard), instance.GetType());
         }
         ulong monster_sid = instance.monster_sid;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt64(monster_sid, dest);
         float x = instance.x;
         ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Fixed32, dest);
@@ -712,7 +712,7 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel {
         ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Fixed32, dest);
         ProtoBuf.ProtoWriter.WriteSingle(y, dest);
         uint monster_tid = instance.monster_tid;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(monster_tid, dest);
         // Any extension data kept from a previous read is appended after the fixed fields, so
         // unknown fields survive a read-then-write round trip.
@@ -786,7 +786,7 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel {
             TypeModel.ThrowUnexpectedSubtype(typeof(pxprotocol.BattleHelper), instance.GetType());
         }
         ulong uid = instance.uid;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt64(uid, dest);
         pxprotocol.Ship ship = instance.ship;
         if (ship != null) {

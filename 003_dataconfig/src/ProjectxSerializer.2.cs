@@ -16,13 +16,13 @@ public sealed partial class ProjectxSerializer : TypeModel
         // so it is rejected rather than written in part.
         if (obj.GetType() != typeof(global::dataconfig.LEADERBOARD_FAKE_SCORE_STAGE)) ThrowUnexpectedSubtype(typeof(global::dataconfig.LEADERBOARD_FAKE_SCORE_STAGE), obj.GetType());
     uint val = obj.id;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
     global::ProtoBuf.ProtoWriter.WriteUInt32(val, writer);
     {
         uint val0 = obj.score1;
         if (val0 != default(uint))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(val0, writer);
         }
     }
@@ -30,7 +30,7 @@ public sealed partial class ProjectxSerializer : TypeModel
         uint val1 = obj.score2;
         if (val1 != default(uint))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(val1, writer);
         }
     }
@@ -38,7 +38,7 @@ public sealed partial class ProjectxSerializer : TypeModel
         uint val2 = obj.score3;
         if (val2 != default(uint))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(val2, writer);
         }
     }
@@ -46,7 +46,7 @@ public sealed partial class ProjectxSerializer : TypeModel
         uint val3 = obj.score4;
         if (val3 != default(uint))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(val3, writer);
         }
     }
@@ -54,7 +54,7 @@ public sealed partial class ProjectxSerializer : TypeModel
         uint val4 = obj.score5;
         if (val4 != default(uint))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(val4, writer);
         }
     }
@@ -62,7 +62,7 @@ public sealed partial class ProjectxSerializer : TypeModel
         uint val5 = obj.score6;
         if (val5 != default(uint))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(val5, writer);
         }
     }
@@ -70,7 +70,7 @@ public sealed partial class ProjectxSerializer : TypeModel
         uint val6 = obj.score7;
         if (val6 != default(uint))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(val6, writer);
         }
     }
@@ -78,7 +78,7 @@ public sealed partial class ProjectxSerializer : TypeModel
         uint val7 = obj.score8;
         if (val7 != default(uint))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(val7, writer);
         }
     }
@@ -86,7 +86,7 @@ public sealed partial class ProjectxSerializer : TypeModel
         uint val8 = obj.score9;
         if (val8 != default(uint))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(val8, writer);
         }
     }
@@ -94,7 +94,7 @@ public sealed partial class ProjectxSerializer : TypeModel
         uint val9 = obj.score10;
         if (val9 != default(uint))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteUInt32(val9, writer);
         }
     }

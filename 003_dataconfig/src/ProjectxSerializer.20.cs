@@ -8,7 +8,7 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
         // sid, levels, the win and revenge flags, rewards and time are written even when zero or
         // false. Every serialized log therefore carries fields 1, 3, 5 to 10 and 13.
         ulong val = obj.sid;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt64(val, dest);
         string val0 = obj.attacker_name;
         // A null name produces no field at all, not an empty string.
@@ -17,7 +17,7 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
             ProtoBuf.ProtoWriter.WriteString(val0, dest);
         }
         uint val1 = obj.attacker_level;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(val1, dest);
         string val2 = obj.defender_name;
         if (val2 != null) {
@@ -25,27 +25,27 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
             ProtoBuf.ProtoWriter.WriteString(val2, dest);
         }
         uint val3 = obj.defender_level;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(val3, dest);
         bool val4 = obj.is_attacker_win;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteBoolean(val4, dest);
         uint val5 = obj.gold;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(val5, dest);
         uint val6 = obj.grog;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(val6, dest);
         uint val7 = obj.star;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(val7, dest);
         bool val8 = obj.revenged;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteBoolean(val8, dest);
         uint val9 = obj.time;
         // Field numbers 11 and 12 have no case in Read. If they arrive, the default branch stores
         // them as extension data and AppendExtensionData writes them back.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(val9, dest);
         pxprotocol.BattleLog.FleetUI val10 = obj.fleet_ui;
         if (val10 != null) {
@@ -60,17 +60,17 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
         // Unlike sid and the other scalars above, the uids and detail_id are written only when
         // non-zero, so 0 and absence look the same on the wire.
         if (val11 != 0UL) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt64(val11, dest);
         }
         ulong val12 = obj.defender_uid;
         if (val12 != 0UL) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt64(val12, dest);
         }
         ulong val13 = obj.detail_id;
         if (val13 != 0UL) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt64(val13, dest);
         }
         // Re-emits unknown fields captured by Read, after the known ones, so a round trip through
@@ -224,7 +224,7 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
             ProtoBuf.ProtoWriter.EndSubItem(token, dest);
         }
         pxprotocol.BattleArray.Unit.Type val1 = obj.type;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
         // Same fixed mapping as Read: MAIN goes out as 1 and SUB as 2. Any other enum value
         // throws, so nothing is written for the field.
         switch (val1) {
@@ -307,18 +307,18 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
     private static void Write(pxprotocol.BattleMonsterGenerator obj, ProtoBuf.ProtoWriter dest) {
         if (obj.GetType() != typeof(pxprotocol.BattleMonsterGenerator)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(pxprotocol.BattleMonsterGenerator), obj.GetType());
         uint val = obj.monster_id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(val, dest);
         uint val0 = obj.x;
         // Zero coordinates are omitted. When field 3 or 4 is absent, the reader leaves x or y at
         // the value set by the constructor.
         if (val0 != 0 && val0 != default(uint)) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(val0, dest);
         }
         uint val1 = obj.y;
         if (val1 != 0 && val1 != default(uint)) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(val1, dest);
         }
         // Each pickup is written as its own length-prefixed field-14 entry, in list order. A null
@@ -392,7 +392,7 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
             try {
                 while (enumerator.MoveNext()) {
                     uint val0 = enumerator.Current;
-                    ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                     ProtoBuf.ProtoWriter.WriteUInt32(val0, dest);
                 }
             }
@@ -417,7 +417,7 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
                         ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
                         // HasSubValue turns false once the sub-item's length is used up, so an
                         // empty packed run adds nothing.
-                        while (ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, source))
+                        while (ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
                             val.Add(source.ReadUInt32());
                         ProtoBuf.ProtoReader.EndSubItem(token, source);
                     }
@@ -447,7 +447,7 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
     private static void Write(pxprotocol.BattleSnakeMonsterGenerator obj, ProtoBuf.ProtoWriter dest) {
         if (obj.GetType() != typeof(pxprotocol.BattleSnakeMonsterGenerator)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(pxprotocol.BattleSnakeMonsterGenerator), obj.GetType());
         uint val = obj.id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(val, dest);
         float val0 = obj.x;
         // Float comparison treats -0 as equal to 0, so both zeros are omitted and a reader keeps

@@ -162,7 +162,7 @@ public sealed partial class ProjectxSerializer : TypeModel
         // side sees the field as absent and falls back to its default of 0.
         if (obj.gm_change_level != default(uint))
         {
-            ProtoWriter.WriteFieldHeader(22, global::ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(22, global::ProtoBuf.WireType.Variant, writer);
             // WriteUInt32 uses a varint, which is 1 to 5 bytes. For example, 300 is written as
             // 0xAC 0x02.
             ProtoWriter.WriteUInt32(obj.gm_change_level, writer);
@@ -276,14 +276,14 @@ public sealed partial class ProjectxSerializer : TypeModel
         // A sequence number of 0 is treated as unset and is not written.
         if (obj.friend_request_seq != default(ulong))
         {
-            ProtoWriter.WriteFieldHeader(37, global::ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(37, global::ProtoBuf.WireType.Variant, writer);
             // A ulong varint takes 1 to 10 bytes. Values of 2^63 and above use the full 10.
             ProtoWriter.WriteUInt64(obj.friend_request_seq, writer);
         }
         // A uid of 0 is treated as unset and is not written.
         if (obj.friend_uid != default(ulong))
         {
-            ProtoWriter.WriteFieldHeader(38, global::ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(38, global::ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteUInt64(obj.friend_uid, writer);
         }
         // The accounts are written unpacked. Each id gets its own Varint header, so n ids cost n
@@ -295,7 +295,7 @@ public sealed partial class ProjectxSerializer : TypeModel
             foreach (var item in list)
             {
                 // Duplicate ids are written as they appear. No de-duplication happens here.
-                ProtoWriter.WriteFieldHeader(39, global::ProtoBuf.WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(39, global::ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteUInt64(item, writer);
             }
         }

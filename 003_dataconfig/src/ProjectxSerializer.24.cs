@@ -2,7 +2,7 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 using System;
 using pxprotocol;
-using pxprotocol.Client;
+using static pxprotocol.Client;
 public sealed partial class ProjectxSerializer : TypeModel {
 	/// <summary>
 	/// Writes AccelerateBC as field 1, a uint64 varint. The same shape serves BattleDetail,
@@ -15,7 +15,7 @@ public sealed partial class ProjectxSerializer : TypeModel {
 			TypeModel.ThrowUnexpectedSubtype(typeof(AccelerateBC), a.GetType());
 		var c = a.id;
 		// Field 1 is always written, even when id is zero, so a reader always sees it.
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		ProtoWriter.WriteUInt64(c, b);
 		// Unknown fields kept from an earlier read are written back after the known ones, so a
 		// newer peer's fields survive a round trip.
@@ -58,7 +58,7 @@ public sealed partial class ProjectxSerializer : TypeModel {
 		if (a.GetType() != typeof(BattleBegin))
 			TypeModel.ThrowUnexpectedSubtype(typeof(BattleBegin), a.GetType());
 		var c = a.stage_id;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		ProtoWriter.WriteUInt32(c, b);
 		ProtoWriter.AppendExtensionData(a, b);
 	}
@@ -88,7 +88,7 @@ public sealed partial class ProjectxSerializer : TypeModel {
 		if (a.GetType() != typeof(BattleDetail))
 			TypeModel.ThrowUnexpectedSubtype(typeof(BattleDetail), a.GetType());
 		var c = a.id;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		ProtoWriter.WriteUInt64(c, b);
 		ProtoWriter.AppendExtensionData(a, b);
 	}
@@ -165,10 +165,10 @@ public sealed partial class ProjectxSerializer : TypeModel {
 			TypeModel.ThrowUnexpectedSubtype(typeof(BuyMarketItem), a.GetType());
 		var c = a.market_type;
 		// market_type and item_enum are both written unconditionally as fields 1 and 2.
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		ProtoWriter.WriteUInt32(c, b);
 		var d = a.item_enum;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 		ProtoWriter.WriteUInt32(d, b);
 		ProtoWriter.AppendExtensionData(a, b);
 	}
@@ -201,7 +201,7 @@ public sealed partial class ProjectxSerializer : TypeModel {
 		if (a.GetType() != typeof(BuyResumeStage))
 			TypeModel.ThrowUnexpectedSubtype(typeof(BuyResumeStage), a.GetType());
 		var c = a.tid;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		ProtoWriter.WriteUInt32(c, b);
 		ProtoWriter.AppendExtensionData(a, b);
 	}
@@ -231,7 +231,7 @@ public sealed partial class ProjectxSerializer : TypeModel {
 		if (a.GetType() != typeof(CancelBC))
 			TypeModel.ThrowUnexpectedSubtype(typeof(CancelBC), a.GetType());
 		var c = a.id;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		ProtoWriter.WriteUInt64(c, b);
 		ProtoWriter.AppendExtensionData(a, b);
 	}
@@ -261,21 +261,21 @@ public sealed partial class ProjectxSerializer : TypeModel {
 		if (a.GetType() != typeof(CaptainSkill))
 			TypeModel.ThrowUnexpectedSubtype(typeof(CaptainSkill), a.GetType());
 		var c = a.ship_id;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		ProtoWriter.WriteUInt32(c, b);
 		var d = a.skill_id;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 		ProtoWriter.WriteUInt32(d, b);
 		var e = a.stage_id;
 		// stage_id and event_id are omitted when zero; a reader then keeps the field's default, so
 		// zero and absent cannot be told apart. Fields 1 and 2 are always written, even when zero.
 		if (e != default(global::System.UInt32)) {
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
 			ProtoWriter.WriteUInt32(e, b);
 		}
 		var f = a.event_id;
 		if (f != default(global::System.UInt32)) {
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
 			ProtoWriter.WriteUInt32(f, b);
 		}
 		ProtoWriter.AppendExtensionData(a, b);
@@ -315,7 +315,7 @@ public sealed partial class ProjectxSerializer : TypeModel {
 		if (a.GetType() != typeof(CheckMarketOrder))
 			TypeModel.ThrowUnexpectedSubtype(typeof(CheckMarketOrder), a.GetType());
 		var c = a.order_sid;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		ProtoWriter.WriteUInt64(c, b);
 		var d = a.signature;
 		// Null strings are skipped rather than written as empty, so null round-trips as absent.
@@ -402,7 +402,7 @@ public sealed partial class ProjectxSerializer : TypeModel {
 		if (a.GetType() != typeof(ClientZone))
 			TypeModel.ThrowUnexpectedSubtype(typeof(ClientZone), a.GetType());
 		var c = a.zone;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		// zone is a signed int written as a plain varint, so a negative zone takes ten bytes on
 		// the wire, e.g. -1 encodes as ten bytes.
 		ProtoWriter.WriteInt32(c, b);
@@ -434,7 +434,7 @@ public sealed partial class ProjectxSerializer : TypeModel {
 		if (a.GetType() != typeof(CollectBuild))
 			TypeModel.ThrowUnexpectedSubtype(typeof(CollectBuild), a.GetType());
 		var c = a.id;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		ProtoWriter.WriteUInt64(c, b);
 		ProtoWriter.AppendExtensionData(a, b);
 	}
@@ -464,7 +464,7 @@ public sealed partial class ProjectxSerializer : TypeModel {
 		if (a.GetType() != typeof(CreateBuild))
 			TypeModel.ThrowUnexpectedSubtype(typeof(CreateBuild), a.GetType());
 		var c = a.id;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		ProtoWriter.WriteUInt64(c, b);
 		var d = a.x;
 		// Coordinates use Fixed32, four bytes each regardless of value, unlike the varint ids.
@@ -507,10 +507,10 @@ public sealed partial class ProjectxSerializer : TypeModel {
 		if (a.GetType() != typeof(CreateRole))
 			TypeModel.ThrowUnexpectedSubtype(typeof(CreateRole), a.GetType());
 		var c = a.seaport_id;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		ProtoWriter.WriteUInt32(c, b);
 		var d = a.class_id;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
 		ProtoWriter.WriteUInt32(d, b);
 		var e = a.nickname;
 		// Null and empty nicknames are both skipped, so an empty nickname reads back as whatever

@@ -9,7 +9,7 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel
     // Only the exact type is accepted. A subclass could carry members this method never writes, so
     // it is rejected here rather than quietly cut down to the base fields.
     if (((object) obj.GetType()) != typeof (pxprotocol.Client.Register))
-      ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (pxprotocol.Client.Register), ((object) obj.GetType()));
+      ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (pxprotocol.Client.Register), obj.GetType());
     pxprotocol.AccountType type = obj.type;
     // A varint header for field 1 is the single byte (1 << 3) | 0 = 0x08. The type is written even
     // for kUsername, so a reader always sees an explicit value.
@@ -18,31 +18,31 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel
     // match the switch in Read, and renumbering a case changes how existing messages decode.
     switch (type)
     {
-      case pxprotocol.AccountType.kUsername:
+      case pxprotocol.AccountType.UUID:
         ProtoBuf.ProtoWriter.WriteInt32(0, dest);
         break;
 
-      case pxprotocol.AccountType.kEmail:
+      case pxprotocol.AccountType.PHONE:
         ProtoBuf.ProtoWriter.WriteInt32(1, dest);
         break;
 
-      case pxprotocol.AccountType.kRenren:
+      case pxprotocol.AccountType.ELMENIA:
         ProtoBuf.ProtoWriter.WriteInt32(2, dest);
         break;
 
-      case pxprotocol.AccountType.kDouban:
+      case pxprotocol.AccountType.FACEBOOK:
         ProtoBuf.ProtoWriter.WriteInt32(3, dest);
         break;
 
-      case pxprotocol.AccountType.kWeibo:
+      case pxprotocol.AccountType.TWITTER:
         ProtoBuf.ProtoWriter.WriteInt32(4, dest);
         break;
 
-      case pxprotocol.AccountType.kQQ:
+      case pxprotocol.AccountType.GOOGLE:
         ProtoBuf.ProtoWriter.WriteInt32(5, dest);
         break;
 
-      case pxprotocol.AccountType.kPhone:
+      case pxprotocol.AccountType.FACEBOOKBIND:
         ProtoBuf.ProtoWriter.WriteInt32(6, dest);
         break;
 
@@ -108,31 +108,31 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel
         switch (value)
         {
           case 0:
-            accountType = pxprotocol.AccountType.kUsername;
+            accountType = pxprotocol.AccountType.UUID;
             break;
 
           case 1:
-            accountType = pxprotocol.AccountType.kEmail;
+            accountType = pxprotocol.AccountType.PHONE;
             break;
 
           case 2:
-            accountType = pxprotocol.AccountType.kRenren;
+            accountType = pxprotocol.AccountType.ELMENIA;
             break;
 
           case 3:
-            accountType = pxprotocol.AccountType.kDouban;
+            accountType = pxprotocol.AccountType.FACEBOOK;
             break;
 
           case 4:
-            accountType = pxprotocol.AccountType.kWeibo;
+            accountType = pxprotocol.AccountType.TWITTER;
             break;
 
           case 5:
-            accountType = pxprotocol.AccountType.kQQ;
+            accountType = pxprotocol.AccountType.GOOGLE;
             break;
 
           case 6:
-            accountType = pxprotocol.AccountType.kPhone;
+            accountType = pxprotocol.AccountType.FACEBOOKBIND;
             break;
 
           // Wire values outside 0 to 6 are rejected rather than cast, so an unlisted account type
@@ -216,7 +216,7 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel
   private static void Write(pxprotocol.Client.RemoveGuard obj, ProtoBuf.ProtoWriter dest)
   {
     if (((object) obj.GetType()) != typeof (pxprotocol.Client.RemoveGuard))
-      ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (pxprotocol.Client.RemoveGuard), ((object) obj.GetType()));
+      ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (pxprotocol.Client.RemoveGuard), obj.GetType());
     ulong monsterSid = obj.monster_sid;
     ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
     ProtoBuf.ProtoWriter.WriteUInt64(monsterSid, dest);
@@ -270,7 +270,7 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel
   private static void Write(pxprotocol.Client.SendFriendRequest obj, ProtoBuf.ProtoWriter dest)
   {
     if (((object) obj.GetType()) != typeof (pxprotocol.Client.SendFriendRequest))
-      ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (pxprotocol.Client.SendFriendRequest), ((object) obj.GetType()));
+      ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (pxprotocol.Client.SendFriendRequest), obj.GetType());
     ulong uid = obj.uid;
     ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
     ProtoBuf.ProtoWriter.WriteUInt64(uid, dest);
@@ -320,7 +320,7 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel
   private static void Write(pxprotocol.Client.SetSea obj, ProtoBuf.ProtoWriter dest)
   {
     if (((object) obj.GetType()) != typeof (pxprotocol.Client.SetSea))
-      ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (pxprotocol.Client.SetSea), ((object) obj.GetType()));
+      ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (pxprotocol.Client.SetSea), obj.GetType());
     uint sea = obj.sea;
     ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
     ProtoBuf.ProtoWriter.WriteUInt32(sea, dest);
@@ -371,7 +371,7 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel
   private static void Write(pxprotocol.Client.SetWisp obj, ProtoBuf.ProtoWriter dest)
   {
     if (((object) obj.GetType()) != typeof (pxprotocol.Client.SetWisp))
-      ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (pxprotocol.Client.SetWisp), ((object) obj.GetType()));
+      ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (pxprotocol.Client.SetWisp), obj.GetType());
     ulong sid = obj.sid;
     ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
     ProtoBuf.ProtoWriter.WriteUInt64(sid, dest);
@@ -434,7 +434,7 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel
   private static void Write(pxprotocol.Client.StageBegin obj, ProtoBuf.ProtoWriter dest)
   {
     if (((object) obj.GetType()) != typeof (pxprotocol.Client.StageBegin))
-      ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (pxprotocol.Client.StageBegin), ((object) obj.GetType()));
+      ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (pxprotocol.Client.StageBegin), obj.GetType());
     uint stageId = obj.stage_id;
     ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
     ProtoBuf.ProtoWriter.WriteUInt32(stageId, dest);
@@ -507,7 +507,7 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel
   private static void Write(pxprotocol.Client.StageEnd obj, ProtoBuf.ProtoWriter dest)
   {
     if (((object) obj.GetType()) != typeof (pxprotocol.Client.StageEnd))
-      ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (pxprotocol.Client.StageEnd), ((object) obj.GetType()));
+      ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (pxprotocol.Client.StageEnd), obj.GetType());
     uint stageId = obj.stage_id;
     ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
     ProtoBuf.ProtoWriter.WriteUInt32(stageId, dest);
@@ -633,7 +633,7 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel
   private static void Write(pxprotocol.Client.StageFriendRanking obj, ProtoBuf.ProtoWriter dest)
   {
     if (((object) obj.GetType()) != typeof (pxprotocol.Client.StageFriendRanking))
-      ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (pxprotocol.Client.StageFriendRanking), ((object) obj.GetType()));
+      ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (pxprotocol.Client.StageFriendRanking), obj.GetType());
     uint stageTid = obj.stage_tid;
     ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
     ProtoBuf.ProtoWriter.WriteUInt32(stageTid, dest);
@@ -683,7 +683,7 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel
   private static void Write(pxprotocol.Client.StatBC obj, ProtoBuf.ProtoWriter dest)
   {
     if (((object) obj.GetType()) != typeof (pxprotocol.Client.StatBC))
-      ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (pxprotocol.Client.StatBC), ((object) obj.GetType()));
+      ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (pxprotocol.Client.StatBC), obj.GetType());
     ulong id = obj.id;
     ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
     ProtoBuf.ProtoWriter.WriteUInt64(id, dest);
@@ -734,7 +734,7 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel
   private static void Write(pxprotocol.Client.TestLevelBattleBegin obj, ProtoBuf.ProtoWriter dest)
   {
     if (((object) obj.GetType()) != typeof (pxprotocol.Client.TestLevelBattleBegin))
-      ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (pxprotocol.Client.TestLevelBattleBegin), ((object) obj.GetType()));
+      ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (pxprotocol.Client.TestLevelBattleBegin), obj.GetType());
     // Unlike Register, an empty name is still written, as header 0x0A plus a zero length byte. So
     // "" survives a round trip, while null writes nothing and leaves the reader's value unchanged.
     string name = obj.name;
@@ -793,7 +793,7 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel
   private static void Write(pxprotocol.Client.TestLevelBegin obj, ProtoBuf.ProtoWriter dest)
   {
     if (((object) obj.GetType()) != typeof (pxprotocol.Client.TestLevelBegin))
-      ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (pxprotocol.Client.TestLevelBegin), ((object) obj.GetType()));
+      ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (pxprotocol.Client.TestLevelBegin), obj.GetType());
     string name = obj.name;
     if (name != null)
     {
@@ -846,7 +846,7 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel
   private static void Write(pxprotocol.Client.TestLevelEnd obj, ProtoBuf.ProtoWriter dest)
   {
     if (((object) obj.GetType()) != typeof (pxprotocol.Client.TestLevelEnd))
-      ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (pxprotocol.Client.TestLevelEnd), ((object) obj.GetType()));
+      ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (pxprotocol.Client.TestLevelEnd), obj.GetType());
     string name = obj.name;
     if (name != null)
     {
@@ -902,7 +902,7 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel
   private static void Write(pxprotocol.Client.UpgradeBuild obj, ProtoBuf.ProtoWriter dest)
   {
     if (((object) obj.GetType()) != typeof (pxprotocol.Client.UpgradeBuild))
-      ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (pxprotocol.Client.UpgradeBuild), ((object) obj.GetType()));
+      ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (pxprotocol.Client.UpgradeBuild), obj.GetType());
     ulong id = obj.id;
     ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
     ProtoBuf.ProtoWriter.WriteUInt64(id, dest);

@@ -23,20 +23,20 @@ public sealed partial class ProjectxSerializer : TypeModel
         // id, end_time and achieved_quality are always written, even when zero, so a zero still
         // puts a header and a one-byte value on the wire.
         uint id = message.id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(id, writer);
         uint end_time = message.end_time;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(end_time, writer);
         uint achieved_quality = message.achieved_quality;
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(achieved_quality, writer);
         uint completed = message.completed;
         // completed is skipped when zero. A reader then keeps the member's default, so zero and
         // "absent" cannot be told apart once received.
         if (completed != 0)
         {
-            ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(completed, writer);
         }
         // Unknown fields captured by Read are written back after all known fields. A round trip
@@ -142,7 +142,7 @@ public sealed partial class ProjectxSerializer : TypeModel
         // id is a ulong and goes out through WriteUInt64. A value above uint.MaxValue needs up to
         // 10 varint bytes.
         ulong id = message.id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt64(id, writer);
         float x = message.x;
         // x and y use Fixed32, so each takes exactly 4 bytes after its header whatever the value,
@@ -153,19 +153,19 @@ public sealed partial class ProjectxSerializer : TypeModel
         ProtoWriter.WriteFieldHeader(3, WireType.Fixed32, writer);
         ProtoWriter.WriteSingle(y, writer);
         uint level = message.level;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(level, writer);
         uint status = message.status;
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(status, writer);
         uint type = message.type;
         // Headers for high field numbers cost more bytes. The header for field 26 is (26 << 3) | 0
         // = 208, which is above 127 and so takes two varint bytes. Field 38 gives 304, also two
         // bytes.
-        ProtoWriter.WriteFieldHeader(26, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(26, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(type, writer);
         uint construction_time = message.construction_time;
-        ProtoWriter.WriteFieldHeader(38, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(38, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(construction_time, writer);
         // Unknown fields go last, after field 38, even if their numbers are lower.
         ProtoWriter.AppendExtensionData(message, writer);
@@ -300,10 +300,10 @@ public sealed partial class ProjectxSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(DropPickup), message.GetType());
         }
         uint id = message.id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(id, writer);
         uint value = message.value;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(value, writer);
         ProtoWriter.AppendExtensionData(message, writer);
     }
@@ -371,13 +371,13 @@ public sealed partial class ProjectxSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(pxprotocol.Event), message.GetType());
         }
         uint id = message.id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(id, writer);
         uint cur_times = message.cur_times;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(cur_times, writer);
         uint cooldown_time = message.cooldown_time;
-        ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(cooldown_time, writer);
         // A null list writes nothing, and so does an empty list. After a round trip both come back
         // the same way.
@@ -510,22 +510,22 @@ public sealed partial class ProjectxSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(pxprotocol.Event.Difficulty), message.GetType());
         }
         uint difficulty_id = message.difficulty_id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(difficulty_id, writer);
         uint gold = message.gold;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(gold, writer);
         uint grog = message.grog;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(grog, writer);
         uint exp = message.exp;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(exp, writer);
         uint obj_count = message.obj_count;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(obj_count, writer);
         uint score = message.score;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(score, writer);
         ProtoWriter.AppendExtensionData(message, writer);
     }
@@ -646,13 +646,13 @@ public sealed partial class ProjectxSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(EventReward), message.GetType());
         }
         uint exp = message.exp;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(exp, writer);
         uint gold = message.gold;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(gold, writer);
         uint grog = message.grog;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(grog, writer);
         List<EventReward.EventObject> objects = message.objects;
         if (objects != null)
@@ -673,7 +673,7 @@ public sealed partial class ProjectxSerializer : TypeModel
             // three headers plus three varints, not a single length-prefixed block.
             foreach (uint num in seashell_counts)
             {
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(num, writer);
             }
         }
@@ -682,7 +682,7 @@ public sealed partial class ProjectxSerializer : TypeModel
         {
             foreach (uint num2 in explorer_exp)
             {
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(num2, writer);
             }
         }
@@ -750,7 +750,7 @@ public sealed partial class ProjectxSerializer : TypeModel
                                         SubItemToken token = ProtoReader.StartSubItem(reader);
                                         // HasSubValue returns false at the end of the block, so an
                                         // empty packed block adds no values.
-                                        while (ProtoReader.HasSubValue(WireType.Varint, reader))
+                                        while (ProtoReader.HasSubValue(WireType.Variant, reader))
                                         {
                                             list.Add(reader.ReadUInt32());
                                         }
@@ -787,7 +787,7 @@ public sealed partial class ProjectxSerializer : TypeModel
                                 else
                                 {
                                     SubItemToken token2 = ProtoReader.StartSubItem(reader);
-                                    while (ProtoReader.HasSubValue(WireType.Varint, reader))
+                                    while (ProtoReader.HasSubValue(WireType.Variant, reader))
                                     {
                                         list2.Add(reader.ReadUInt32());
                                     }
@@ -876,13 +876,13 @@ public sealed partial class ProjectxSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(EventReward.EventObject), message.GetType());
         }
         uint type = message.type;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(type, writer);
         uint quantity = message.quantity;
         // A zero quantity is left off the wire, so the receiver sees the default value.
         if (quantity != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(quantity, writer);
         }
         List<Ship> ships = message.ships;
@@ -916,7 +916,7 @@ public sealed partial class ProjectxSerializer : TypeModel
         // quality is skipped.
         if (quality != 0)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(quality, writer);
         }
         ProtoWriter.AppendExtensionData(message, writer);

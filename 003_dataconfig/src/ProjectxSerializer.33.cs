@@ -261,10 +261,10 @@ public sealed partial class ProjectxSerializer : TypeModel
 		Helper.HelperType helperType = type;
 		switch (helperType)
 		{
-			case Helper.HelperType.KHtBoth:
+			case Helper.HelperType.kFriend:
 				ProtoWriter.WriteInt32(1, b);
 				break;
-			case Helper.HelperType.KHtIncomingOnly:
+			case Helper.HelperType.kStranger:
 				ProtoWriter.WriteInt32(2, b);
 				break;
 			default:
@@ -359,10 +359,10 @@ public sealed partial class ProjectxSerializer : TypeModel
 					switch (num2)
 					{
 						case 1:
-							flag = Helper.HelperType.KHtBoth;
+							flag = Helper.HelperType.kFriend;
 							break;
 						case 2:
-							flag = Helper.HelperType.KHtIncomingOnly;
+							flag = Helper.HelperType.kStranger;
 							break;
 						default:
 							b.ThrowEnumException(typeof(Helper.HelperType), num2);
@@ -408,10 +408,10 @@ public sealed partial class ProjectxSerializer : TypeModel
 		Helper.HelperType helperType = type;
 		switch (helperType)
 		{
-			case Helper.HelperType.KHtBoth:
+			case Helper.HelperType.kFriend:
 				ProtoWriter.WriteInt32(1, b);
 				break;
-			case Helper.HelperType.KHtIncomingOnly:
+			case Helper.HelperType.kStranger:
 				ProtoWriter.WriteInt32(2, b);
 				break;
 			default:
@@ -497,10 +497,10 @@ public sealed partial class ProjectxSerializer : TypeModel
 					switch (num2)
 					{
 						case 1:
-							flag = Helper.HelperType.KHtBoth;
+							flag = Helper.HelperType.kFriend;
 							break;
 						case 2:
-							flag = Helper.HelperType.KHtIncomingOnly;
+							flag = Helper.HelperType.kStranger;
 							break;
 						default:
 							b.ThrowEnumException(typeof(Helper.HelperType), num2);
@@ -537,10 +537,10 @@ public sealed partial class ProjectxSerializer : TypeModel
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 		switch (a)
 		{
-			case Helper.HelperType.KHtBoth:
+			case Helper.HelperType.kFriend:
 				ProtoWriter.WriteInt32(1, b);
 				break;
-			case Helper.HelperType.KHtIncomingOnly:
+			case Helper.HelperType.kStranger:
 				ProtoWriter.WriteInt32(2, b);
 				break;
 			default:
@@ -553,15 +553,15 @@ public sealed partial class ProjectxSerializer : TypeModel
 	{
 		// KHtBoth is only the starting value. Every path that returns has set result from wire
 		// value 1 or 2.
-		Helper.HelperType result = Helper.HelperType.KHtBoth;
+		Helper.HelperType result = Helper.HelperType.kFriend;
 		int num = b.ReadInt32();
 		switch (num)
 		{
 			case 1:
-				result = Helper.HelperType.KHtBoth;
+				result = Helper.HelperType.kFriend;
 				break;
 			case 2:
-				result = Helper.HelperType.KHtIncomingOnly;
+				result = Helper.HelperType.kStranger;
 				break;
 			default:
 				b.ThrowEnumException(typeof(Helper.HelperType), num);

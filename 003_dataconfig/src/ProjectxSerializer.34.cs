@@ -301,49 +301,49 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         switch (value)
         {
-            case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_0:
+            case global::pxprotocol.PVPRevengeStatus.kPVPRevengeOK:
                 global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                 break;
-            case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_1:
+            case global::pxprotocol.PVPRevengeStatus.kPVPRevengeOnline:
                 global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 break;
-            case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_2:
+            case global::pxprotocol.PVPRevengeStatus.kPVPRevengeShield:
                 global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                 break;
-            case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_3:
+            case global::pxprotocol.PVPRevengeStatus.kPVPRevengeAttacked:
                 global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                 break;
-            case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_4:
+            case global::pxprotocol.PVPRevengeStatus.kPVPRevengeNotEnoughGold:
                 global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                 break;
-            case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_5:
+            case global::pxprotocol.PVPRevengeStatus.kPVPRevengeExhaust:
                 global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                 break;
-            case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_6:
+            case global::pxprotocol.PVPRevengeStatus.kPVPRevengeNoStar:
                 global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
                 break;
-            case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_7:
+            case global::pxprotocol.PVPRevengeStatus.kPVPRevengeInCooldown:
                 global::ProtoBuf.ProtoWriter.WriteInt32(7, dest);
                 break;
-            case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_8:
+            case global::pxprotocol.PVPRevengeStatus.kPVPRevengeBattleLogNotFound:
                 global::ProtoBuf.ProtoWriter.WriteInt32(8, dest);
                 break;
-            case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_9:
+            case global::pxprotocol.PVPRevengeStatus.kPVPRevengeSidNotMatch:
                 global::ProtoBuf.ProtoWriter.WriteInt32(9, dest);
                 break;
-            case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_10:
+            case global::pxprotocol.PVPRevengeStatus.kPVPRevengeInvalidRevengeUID:
                 global::ProtoBuf.ProtoWriter.WriteInt32(10, dest);
                 break;
-            case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_11:
+            case global::pxprotocol.PVPRevengeStatus.kPVPRevengeBattleAttacking:
                 global::ProtoBuf.ProtoWriter.WriteInt32(11, dest);
                 break;
-            case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_12:
+            case global::pxprotocol.PVPRevengeStatus.kPVPRevengeMatchError:
                 global::ProtoBuf.ProtoWriter.WriteInt32(12, dest);
                 break;
-            case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_13:
+            case global::pxprotocol.PVPRevengeStatus.kPVPRevengeDataError:
                 global::ProtoBuf.ProtoWriter.WriteInt32(13, dest);
                 break;
-            case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_14:
+            case global::pxprotocol.PVPRevengeStatus.kPVPRevengeTimeout:
                 global::ProtoBuf.ProtoWriter.WriteInt32(14, dest);
                 break;
             default:
@@ -362,49 +362,49 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
         switch (wireValue)
         {
             case 0:
-                result = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_0;
+                result = global::pxprotocol.PVPRevengeStatus.kPVPRevengeOK;
                 break;
             case 1:
-                result = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_1;
+                result = global::pxprotocol.PVPRevengeStatus.kPVPRevengeOnline;
                 break;
             case 2:
-                result = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_2;
+                result = global::pxprotocol.PVPRevengeStatus.kPVPRevengeShield;
                 break;
             case 3:
-                result = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_3;
+                result = global::pxprotocol.PVPRevengeStatus.kPVPRevengeAttacked;
                 break;
             case 4:
-                result = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_4;
+                result = global::pxprotocol.PVPRevengeStatus.kPVPRevengeNotEnoughGold;
                 break;
             case 5:
-                result = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_5;
+                result = global::pxprotocol.PVPRevengeStatus.kPVPRevengeExhaust;
                 break;
             case 6:
-                result = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_6;
+                result = global::pxprotocol.PVPRevengeStatus.kPVPRevengeNoStar;
                 break;
             case 7:
-                result = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_7;
+                result = global::pxprotocol.PVPRevengeStatus.kPVPRevengeInCooldown;
                 break;
             case 8:
-                result = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_8;
+                result = global::pxprotocol.PVPRevengeStatus.kPVPRevengeBattleLogNotFound;
                 break;
             case 9:
-                result = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_9;
+                result = global::pxprotocol.PVPRevengeStatus.kPVPRevengeSidNotMatch;
                 break;
             case 10:
-                result = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_10;
+                result = global::pxprotocol.PVPRevengeStatus.kPVPRevengeInvalidRevengeUID;
                 break;
             case 11:
-                result = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_11;
+                result = global::pxprotocol.PVPRevengeStatus.kPVPRevengeBattleAttacking;
                 break;
             case 12:
-                result = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_12;
+                result = global::pxprotocol.PVPRevengeStatus.kPVPRevengeMatchError;
                 break;
             case 13:
-                result = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_13;
+                result = global::pxprotocol.PVPRevengeStatus.kPVPRevengeDataError;
                 break;
             case 14:
-                result = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_14;
+                result = global::pxprotocol.PVPRevengeStatus.kPVPRevengeTimeout;
                 break;
             default:
                 source.ThrowEnumException(typeof(global::pxprotocol.PVPRevengeStatus), wireValue);
@@ -427,214 +427,214 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         switch (value)
         {
-            case global::pxprotocol.Result.CREW_IN_BLACKLIST:
+            case global::pxprotocol.Result.RET_UNDEFINED_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-100, dest);
                 break;
-            case global::pxprotocol.Result.PVP_NOT_OPEN:
+            case global::pxprotocol.Result.RET_GID_NOT_FOUND:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-41, dest);
                 break;
-            case global::pxprotocol.Result.TABLET_ALREADY_TO_TIMERHUNT:
+            case global::pxprotocol.Result.RET_GIDandUID_NOT_FOUND:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-40, dest);
                 break;
-            case global::pxprotocol.Result.PVP_OPPONENT_BE_BUSY:
+            case global::pxprotocol.Result.RET_GUILD_NAME_NOT_FOUND:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-39, dest);
                 break;
-            case global::pxprotocol.Result.PVP_NOT_ENOUGH_WAMP:
+            case global::pxprotocol.Result.RET_SQL_INNERERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-38, dest);
                 break;
-            case global::pxprotocol.Result.PVP_ON_COOLDOWN:
+            case global::pxprotocol.Result.RET_MINE_FULL:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-37, dest);
                 break;
-            case global::pxprotocol.Result.PVP_NO_COOLDOWN_TIME:
+            case global::pxprotocol.Result.RET_PEER_FULL:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-36, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_MISSION_NO_MISSION_ACTIVE:
+            case global::pxprotocol.Result.RET_TUTORIAL_STAGE_NOEQUAL:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-11, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_MISSION_COUNT_REACHED:
+            case global::pxprotocol.Result.RET_HAS_TUTORIAL:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-10, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_MISSION_FAILED:
+            case global::pxprotocol.Result.RET_NOMORE_STRANGER:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-9, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_MISSION_LOCKED:
+            case global::pxprotocol.Result.RET_SERVER_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-8, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_MISSION_REFRESH:
+            case global::pxprotocol.Result.RET_MISSING_FIELD:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-7, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_NOT_ENOUGH_RESOURCES:
+            case global::pxprotocol.Result.RET_MAKE_FRIEND_UID_NOT_FOUND:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-6, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_STEP_NOT_DONE:
+            case global::pxprotocol.Result.RET_UID_IN_BATTLE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-5, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_ALREADY_DONE:
+            case global::pxprotocol.Result.RET_UID_EXIST:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-4, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_GET_SCENARIO_FAILED:
+            case global::pxprotocol.Result.RET_UID_NOT_FOUND:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-3, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_SERVER_STATUS:
+            case global::pxprotocol.Result.RET_UNKOWN_COMMAND:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-2, dest);
                 break;
-            case global::pxprotocol.Result.FAIL:
+            case global::pxprotocol.Result.RET_OUT_OF_SYC:
                 global::ProtoBuf.ProtoWriter.WriteInt32(-1, dest);
                 break;
-            case global::pxprotocol.Result.OK:
+            case global::pxprotocol.Result.RET_OK:
                 global::ProtoBuf.ProtoWriter.WriteInt32(0, dest);
                 break;
-            case global::pxprotocol.Result.MISSION_START:
+            case global::pxprotocol.Result.RET_NICKNAME_NAMETAKEN:
                 global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 break;
-            case global::pxprotocol.Result.MISSION_END:
+            case global::pxprotocol.Result.RET_NICKNAME_INAPPROPRIATEWORD:
                 global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                 break;
-            case global::pxprotocol.Result.REPEAT_REGISTER:
+            case global::pxprotocol.Result.RET_NICKNAME_CANNOT_MODIFY:
                 global::ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                 break;
-            case global::pxprotocol.Result.LACK_ACCESSORY_PACK_SLOT:
+            case global::pxprotocol.Result.RET_NICKNAME_NONAMEENTERED:
                 global::ProtoBuf.ProtoWriter.WriteInt32(4, dest);
                 break;
-            case global::pxprotocol.Result.LEVEL_NOT_ALLOW:
+            case global::pxprotocol.Result.RET_NICKNAME_FORMATERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(5, dest);
                 break;
-            case global::pxprotocol.Result.CHARACTER_IN_WORSHIP_CD:
+            case global::pxprotocol.Result.RET_NICKNAME_MUSTBEGINWITHLETTER:
                 global::ProtoBuf.ProtoWriter.WriteInt32(6, dest);
                 break;
-            case global::pxprotocol.Result.CHARACTER_NO_WORSHIP_NUME:
+            case global::pxprotocol.Result.RET_PROTO_PARSE_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(100, dest);
                 break;
-            case global::pxprotocol.Result.NOT_FOUND_ENABLE_CREW:
+            case global::pxprotocol.Result.RET_PROTO_LENGTH_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(101, dest);
                 break;
-            case global::pxprotocol.Result.CREW_DEGREE_LIMIT:
+            case global::pxprotocol.Result.RET_NO_SHIP_SID:
                 global::ProtoBuf.ProtoWriter.WriteInt32(200, dest);
                 break;
-            case global::pxprotocol.Result.CARD_PROTOCOL_ERROR_UPGRADE_ON:
+            case global::pxprotocol.Result.RET_NO_SHIP_BASE_TEMPLATE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(201, dest);
                 break;
-            case global::pxprotocol.Result.CARD_PROTOCOL_ERROR_CARD_KIND:
+            case global::pxprotocol.Result.RET_NO_SHIP_LEVEL_CURVE_TEMPLATE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(202, dest);
                 break;
-            case global::pxprotocol.Result.CARD_PROTOCOL_ERROR_EVOLVE:
+            case global::pxprotocol.Result.RET_NO_SHIP_PROGRESSION_TEMPLATE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(203, dest);
                 break;
-            case global::pxprotocol.Result.CARD_PROTOCOL_ERROR_FEEDING_LEVEL:
+            case global::pxprotocol.Result.RET_SHIP_NEET_PROMOTION:
                 global::ProtoBuf.ProtoWriter.WriteInt32(204, dest);
                 break;
-            case global::pxprotocol.Result.CARD_PROTOCOL_ERROR_EVOLVE_RANK_TYPE:
+            case global::pxprotocol.Result.RET_SHIP_MAX_LEVEL:
                 global::ProtoBuf.ProtoWriter.WriteInt32(205, dest);
                 break;
-            case global::pxprotocol.Result.CARD_PROTOCOL_ERROR_WRONG_RARE:
+            case global::pxprotocol.Result.RET_SHIP_NEED_LEVELUP:
                 global::ProtoBuf.ProtoWriter.WriteInt32(206, dest);
                 break;
-            case global::pxprotocol.Result.CARD_PROTOCOL_ERROR_WRONG_CARD_INFO:
+            case global::pxprotocol.Result.RET_SHIP_ALREADY_HIRED:
                 global::ProtoBuf.ProtoWriter.WriteInt32(207, dest);
                 break;
-            case global::pxprotocol.Result.CARD_PROTOCOL_ERROR_COST_NOT_ENOUGH:
+            case global::pxprotocol.Result.RET_SHIP_PASSIVE_1_ID_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(208, dest);
                 break;
-            case global::pxprotocol.Result.CARD_PROTOCOL_ERROR_STAR_CARD_UP_LEVEL:
+            case global::pxprotocol.Result.RET_SHIP_PASSIVE_2_ID_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(209, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_WIZARD_DAY_IS_OVER:
+            case global::pxprotocol.Result.RET_SHIP_SKILL_1_ID_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(210, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_WIZARD_MONTH_IS_OVER:
+            case global::pxprotocol.Result.RET_SHIP_SKILL_2_ID_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(211, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_WIZARD_NEW_DAY_IS_NOT_START:
+            case global::pxprotocol.Result.RET_NO_MONSTER_SID:
                 global::ProtoBuf.ProtoWriter.WriteInt32(212, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_IS_IN_CREW:
+            case global::pxprotocol.Result.RET_SKILL_CANNT_UNLOCK:
                 global::ProtoBuf.ProtoWriter.WriteInt32(300, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_IS_NOT_IN_CREW:
+            case global::pxprotocol.Result.RET_SKILL_LOCKED:
                 global::ProtoBuf.ProtoWriter.WriteInt32(301, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_SCENE_NOT_MATCH:
+            case global::pxprotocol.Result.RET_GROG_NOT_ENOUGH:
                 global::ProtoBuf.ProtoWriter.WriteInt32(400, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_SCENE_CURRENTLY_IN_USE:
+            case global::pxprotocol.Result.RET_GOLD_NOT_ENOUGH:
                 global::ProtoBuf.ProtoWriter.WriteInt32(401, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_TIMES_LIMITED:
+            case global::pxprotocol.Result.RET_PEARL_NOT_ENOUGH:
                 global::ProtoBuf.ProtoWriter.WriteInt32(402, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_UR_TAX_TROOP_EXIST:
+            case global::pxprotocol.Result.RET_TASK_ALREADY_REWARD:
                 global::ProtoBuf.ProtoWriter.WriteInt32(500, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_CREW_IS_BUSY:
+            case global::pxprotocol.Result.RET_NO_TASK_TEMPLATE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(501, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_UR_TAX_TROOP_IS_FULL:
+            case global::pxprotocol.Result.RET_NO_TASK_TID:
                 global::ProtoBuf.ProtoWriter.WriteInt32(502, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_CREW_REST:
+            case global::pxprotocol.Result.RET_NO_TASK_REWARD:
                 global::ProtoBuf.ProtoWriter.WriteInt32(503, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_UT_STAR_NOT_MATCH:
+            case global::pxprotocol.Result.RET_NO_TASK_REWARD_TEMPLATE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(504, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_UNLOCK_BUT_UT_CHARACTER_IS_EMPTY:
+            case global::pxprotocol.Result.RET_CUR_EVENT_ID_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(505, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_ERROR_CARD_LOCKED_ID:
+            case global::pxprotocol.Result.RET_SET_ZONE_TIME_LESS_DAYS:
                 global::ProtoBuf.ProtoWriter.WriteInt32(506, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_ERROR_CARD_OPENED_ID:
+            case global::pxprotocol.Result.RET_SOCIAL_FRIEND_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(507, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_OPEN_LOCK_CARD_ID_TYPE:
+            case global::pxprotocol.Result.RET_LOAD_PROFILE_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(508, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_OPEN_LOCK_CARD_ID_NORMAL_FALSE:
+            case global::pxprotocol.Result.RET_CLIENT_FLEET_CAPTAIN_NUM_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(509, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_CHECK_HOT_ACTIVITY_FALSE:
+            case global::pxprotocol.Result.RET_NO_TASK_TUTORIAL_TEMPLATE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(510, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_NOT_ENOUGH_VIP_LEVEL:
+            case global::pxprotocol.Result.RET_GOOGLE_CHECK_ORDER_FAIL:
                 global::ProtoBuf.ProtoWriter.WriteInt32(511, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_NOT_ENOUGH_LEVEL:
+            case global::pxprotocol.Result.RET_MARKET_ITEM_TID_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(512, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_NOT_ENOUGH_TRADE_SKILL_LEVEL:
+            case global::pxprotocol.Result.RET_NO_MARKET_SID:
                 global::ProtoBuf.ProtoWriter.WriteInt32(513, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_GET_HOT_ACTIVITY_FAILED:
+            case global::pxprotocol.Result.RET_PLATFORM_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(514, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_INVALID_WorkID:
+            case global::pxprotocol.Result.RET_NO_MARKET_TEMPLATE:
                 global::ProtoBuf.ProtoWriter.WriteInt32(515, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_CREW_NOT_FIND:
+            case global::pxprotocol.Result.RET_MARKET_ORDER_ALREADY_FINISHED:
                 global::ProtoBuf.ProtoWriter.WriteInt32(516, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_CARD_NOT_EXIST:
+            case global::pxprotocol.Result.RET_MARKET_ORDER_RECEIPT_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(517, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_CARD_LOCKED:
+            case global::pxprotocol.Result.RET_SOCIAL_BINDING_IDTAKEN_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(518, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_UNLOCK_MODEL_ALREADY_UNLOCK:
+            case global::pxprotocol.Result.RET_SOCIAL_BINDING_ID_VERIFY_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(519, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_DRAGON_BALL_NOT_COMPLETE:
+            case global::pxprotocol.Result.RET_SOCIAL_BINDING_ID_NOTFOUND_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(520, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_STAMINA_JEWEL_INSUFFICIENT:
+            case global::pxprotocol.Result.RET_SOCIAL_BINDING_REDIS_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(521, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_DEGREE_INSUFFICIENT:
+            case global::pxprotocol.Result.RET_SOCIAL_BINDING_DELETE_FRIEND_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(522, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_INVITED_TOKEN_INSUFFICIENT:
+            case global::pxprotocol.Result.RET_SOCIAL_BINDING_ADD_FRIEND_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(523, dest);
                 break;
-            case global::pxprotocol.Result.FAIL_PVP_INVALID_TARGET:
+            case global::pxprotocol.Result.RET_SOCIAL_BINDING_EXITS_ERROR:
                 global::ProtoBuf.ProtoWriter.WriteInt32(524, dest);
                 break;
             default:
@@ -655,214 +655,214 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
         switch (wireValue)
         {
             case -100:
-                result = global::pxprotocol.Result.CREW_IN_BLACKLIST;
+                result = global::pxprotocol.Result.RET_UNDEFINED_ERROR;
                 break;
             case -41:
-                result = global::pxprotocol.Result.PVP_NOT_OPEN;
+                result = global::pxprotocol.Result.RET_GID_NOT_FOUND;
                 break;
             case -40:
-                result = global::pxprotocol.Result.TABLET_ALREADY_TO_TIMERHUNT;
+                result = global::pxprotocol.Result.RET_GIDandUID_NOT_FOUND;
                 break;
             case -39:
-                result = global::pxprotocol.Result.PVP_OPPONENT_BE_BUSY;
+                result = global::pxprotocol.Result.RET_GUILD_NAME_NOT_FOUND;
                 break;
             case -38:
-                result = global::pxprotocol.Result.PVP_NOT_ENOUGH_WAMP;
+                result = global::pxprotocol.Result.RET_SQL_INNERERROR;
                 break;
             case -37:
-                result = global::pxprotocol.Result.PVP_ON_COOLDOWN;
+                result = global::pxprotocol.Result.RET_MINE_FULL;
                 break;
             case -36:
-                result = global::pxprotocol.Result.PVP_NO_COOLDOWN_TIME;
+                result = global::pxprotocol.Result.RET_PEER_FULL;
                 break;
             case -11:
-                result = global::pxprotocol.Result.FAIL_MISSION_NO_MISSION_ACTIVE;
+                result = global::pxprotocol.Result.RET_TUTORIAL_STAGE_NOEQUAL;
                 break;
             case -10:
-                result = global::pxprotocol.Result.FAIL_MISSION_COUNT_REACHED;
+                result = global::pxprotocol.Result.RET_HAS_TUTORIAL;
                 break;
             case -9:
-                result = global::pxprotocol.Result.FAIL_MISSION_FAILED;
+                result = global::pxprotocol.Result.RET_NOMORE_STRANGER;
                 break;
             case -8:
-                result = global::pxprotocol.Result.FAIL_MISSION_LOCKED;
+                result = global::pxprotocol.Result.RET_SERVER_ERROR;
                 break;
             case -7:
-                result = global::pxprotocol.Result.FAIL_MISSION_REFRESH;
+                result = global::pxprotocol.Result.RET_MISSING_FIELD;
                 break;
             case -6:
-                result = global::pxprotocol.Result.FAIL_NOT_ENOUGH_RESOURCES;
+                result = global::pxprotocol.Result.RET_MAKE_FRIEND_UID_NOT_FOUND;
                 break;
             case -5:
-                result = global::pxprotocol.Result.FAIL_STEP_NOT_DONE;
+                result = global::pxprotocol.Result.RET_UID_IN_BATTLE;
                 break;
             case -4:
-                result = global::pxprotocol.Result.FAIL_ALREADY_DONE;
+                result = global::pxprotocol.Result.RET_UID_EXIST;
                 break;
             case -3:
-                result = global::pxprotocol.Result.FAIL_GET_SCENARIO_FAILED;
+                result = global::pxprotocol.Result.RET_UID_NOT_FOUND;
                 break;
             case -2:
-                result = global::pxprotocol.Result.FAIL_SERVER_STATUS;
+                result = global::pxprotocol.Result.RET_UNKOWN_COMMAND;
                 break;
             case -1:
-                result = global::pxprotocol.Result.FAIL;
+                result = global::pxprotocol.Result.RET_OUT_OF_SYC;
                 break;
             case 0:
-                result = global::pxprotocol.Result.OK;
+                result = global::pxprotocol.Result.RET_OK;
                 break;
             case 1:
-                result = global::pxprotocol.Result.MISSION_START;
+                result = global::pxprotocol.Result.RET_NICKNAME_NAMETAKEN;
                 break;
             case 2:
-                result = global::pxprotocol.Result.MISSION_END;
+                result = global::pxprotocol.Result.RET_NICKNAME_INAPPROPRIATEWORD;
                 break;
             case 3:
-                result = global::pxprotocol.Result.REPEAT_REGISTER;
+                result = global::pxprotocol.Result.RET_NICKNAME_CANNOT_MODIFY;
                 break;
             case 4:
-                result = global::pxprotocol.Result.LACK_ACCESSORY_PACK_SLOT;
+                result = global::pxprotocol.Result.RET_NICKNAME_NONAMEENTERED;
                 break;
             case 5:
-                result = global::pxprotocol.Result.LEVEL_NOT_ALLOW;
+                result = global::pxprotocol.Result.RET_NICKNAME_FORMATERROR;
                 break;
             case 6:
-                result = global::pxprotocol.Result.CHARACTER_IN_WORSHIP_CD;
+                result = global::pxprotocol.Result.RET_NICKNAME_MUSTBEGINWITHLETTER;
                 break;
             case 100:
-                result = global::pxprotocol.Result.CHARACTER_NO_WORSHIP_NUME;
+                result = global::pxprotocol.Result.RET_PROTO_PARSE_ERROR;
                 break;
             case 101:
-                result = global::pxprotocol.Result.NOT_FOUND_ENABLE_CREW;
+                result = global::pxprotocol.Result.RET_PROTO_LENGTH_ERROR;
                 break;
             case 200:
-                result = global::pxprotocol.Result.CREW_DEGREE_LIMIT;
+                result = global::pxprotocol.Result.RET_NO_SHIP_SID;
                 break;
             case 201:
-                result = global::pxprotocol.Result.CARD_PROTOCOL_ERROR_UPGRADE_ON;
+                result = global::pxprotocol.Result.RET_NO_SHIP_BASE_TEMPLATE;
                 break;
             case 202:
-                result = global::pxprotocol.Result.CARD_PROTOCOL_ERROR_CARD_KIND;
+                result = global::pxprotocol.Result.RET_NO_SHIP_LEVEL_CURVE_TEMPLATE;
                 break;
             case 203:
-                result = global::pxprotocol.Result.CARD_PROTOCOL_ERROR_EVOLVE;
+                result = global::pxprotocol.Result.RET_NO_SHIP_PROGRESSION_TEMPLATE;
                 break;
             case 204:
-                result = global::pxprotocol.Result.CARD_PROTOCOL_ERROR_FEEDING_LEVEL;
+                result = global::pxprotocol.Result.RET_SHIP_NEET_PROMOTION;
                 break;
             case 205:
-                result = global::pxprotocol.Result.CARD_PROTOCOL_ERROR_EVOLVE_RANK_TYPE;
+                result = global::pxprotocol.Result.RET_SHIP_MAX_LEVEL;
                 break;
             case 206:
-                result = global::pxprotocol.Result.CARD_PROTOCOL_ERROR_WRONG_RARE;
+                result = global::pxprotocol.Result.RET_SHIP_NEED_LEVELUP;
                 break;
             case 207:
-                result = global::pxprotocol.Result.CARD_PROTOCOL_ERROR_WRONG_CARD_INFO;
+                result = global::pxprotocol.Result.RET_SHIP_ALREADY_HIRED;
                 break;
             case 208:
-                result = global::pxprotocol.Result.CARD_PROTOCOL_ERROR_COST_NOT_ENOUGH;
+                result = global::pxprotocol.Result.RET_SHIP_PASSIVE_1_ID_ERROR;
                 break;
             case 209:
-                result = global::pxprotocol.Result.CARD_PROTOCOL_ERROR_STAR_CARD_UP_LEVEL;
+                result = global::pxprotocol.Result.RET_SHIP_PASSIVE_2_ID_ERROR;
                 break;
             case 210:
-                result = global::pxprotocol.Result.FAIL_WIZARD_DAY_IS_OVER;
+                result = global::pxprotocol.Result.RET_SHIP_SKILL_1_ID_ERROR;
                 break;
             case 211:
-                result = global::pxprotocol.Result.FAIL_WIZARD_MONTH_IS_OVER;
+                result = global::pxprotocol.Result.RET_SHIP_SKILL_2_ID_ERROR;
                 break;
             case 212:
-                result = global::pxprotocol.Result.FAIL_WIZARD_NEW_DAY_IS_NOT_START;
+                result = global::pxprotocol.Result.RET_NO_MONSTER_SID;
                 break;
             case 300:
-                result = global::pxprotocol.Result.FAIL_IS_IN_CREW;
+                result = global::pxprotocol.Result.RET_SKILL_CANNT_UNLOCK;
                 break;
             case 301:
-                result = global::pxprotocol.Result.FAIL_IS_NOT_IN_CREW;
+                result = global::pxprotocol.Result.RET_SKILL_LOCKED;
                 break;
             case 400:
-                result = global::pxprotocol.Result.FAIL_SCENE_NOT_MATCH;
+                result = global::pxprotocol.Result.RET_GROG_NOT_ENOUGH;
                 break;
             case 401:
-                result = global::pxprotocol.Result.FAIL_SCENE_CURRENTLY_IN_USE;
+                result = global::pxprotocol.Result.RET_GOLD_NOT_ENOUGH;
                 break;
             case 402:
-                result = global::pxprotocol.Result.FAIL_TIMES_LIMITED;
+                result = global::pxprotocol.Result.RET_PEARL_NOT_ENOUGH;
                 break;
             case 500:
-                result = global::pxprotocol.Result.FAIL_UR_TAX_TROOP_EXIST;
+                result = global::pxprotocol.Result.RET_TASK_ALREADY_REWARD;
                 break;
             case 501:
-                result = global::pxprotocol.Result.FAIL_CREW_IS_BUSY;
+                result = global::pxprotocol.Result.RET_NO_TASK_TEMPLATE;
                 break;
             case 502:
-                result = global::pxprotocol.Result.FAIL_UR_TAX_TROOP_IS_FULL;
+                result = global::pxprotocol.Result.RET_NO_TASK_TID;
                 break;
             case 503:
-                result = global::pxprotocol.Result.FAIL_CREW_REST;
+                result = global::pxprotocol.Result.RET_NO_TASK_REWARD;
                 break;
             case 504:
-                result = global::pxprotocol.Result.FAIL_UT_STAR_NOT_MATCH;
+                result = global::pxprotocol.Result.RET_NO_TASK_REWARD_TEMPLATE;
                 break;
             case 505:
-                result = global::pxprotocol.Result.FAIL_UNLOCK_BUT_UT_CHARACTER_IS_EMPTY;
+                result = global::pxprotocol.Result.RET_CUR_EVENT_ID_ERROR;
                 break;
             case 506:
-                result = global::pxprotocol.Result.FAIL_ERROR_CARD_LOCKED_ID;
+                result = global::pxprotocol.Result.RET_SET_ZONE_TIME_LESS_DAYS;
                 break;
             case 507:
-                result = global::pxprotocol.Result.FAIL_ERROR_CARD_OPENED_ID;
+                result = global::pxprotocol.Result.RET_SOCIAL_FRIEND_ERROR;
                 break;
             case 508:
-                result = global::pxprotocol.Result.FAIL_OPEN_LOCK_CARD_ID_TYPE;
+                result = global::pxprotocol.Result.RET_LOAD_PROFILE_ERROR;
                 break;
             case 509:
-                result = global::pxprotocol.Result.FAIL_OPEN_LOCK_CARD_ID_NORMAL_FALSE;
+                result = global::pxprotocol.Result.RET_CLIENT_FLEET_CAPTAIN_NUM_ERROR;
                 break;
             case 510:
-                result = global::pxprotocol.Result.FAIL_CHECK_HOT_ACTIVITY_FALSE;
+                result = global::pxprotocol.Result.RET_NO_TASK_TUTORIAL_TEMPLATE;
                 break;
             case 511:
-                result = global::pxprotocol.Result.FAIL_NOT_ENOUGH_VIP_LEVEL;
+                result = global::pxprotocol.Result.RET_GOOGLE_CHECK_ORDER_FAIL;
                 break;
             case 512:
-                result = global::pxprotocol.Result.FAIL_NOT_ENOUGH_LEVEL;
+                result = global::pxprotocol.Result.RET_MARKET_ITEM_TID_ERROR;
                 break;
             case 513:
-                result = global::pxprotocol.Result.FAIL_NOT_ENOUGH_TRADE_SKILL_LEVEL;
+                result = global::pxprotocol.Result.RET_NO_MARKET_SID;
                 break;
             case 514:
-                result = global::pxprotocol.Result.FAIL_GET_HOT_ACTIVITY_FAILED;
+                result = global::pxprotocol.Result.RET_PLATFORM_ERROR;
                 break;
             case 515:
-                result = global::pxprotocol.Result.FAIL_INVALID_WorkID;
+                result = global::pxprotocol.Result.RET_NO_MARKET_TEMPLATE;
                 break;
             case 516:
-                result = global::pxprotocol.Result.FAIL_CREW_NOT_FIND;
+                result = global::pxprotocol.Result.RET_MARKET_ORDER_ALREADY_FINISHED;
                 break;
             case 517:
-                result = global::pxprotocol.Result.FAIL_CARD_NOT_EXIST;
+                result = global::pxprotocol.Result.RET_MARKET_ORDER_RECEIPT_ERROR;
                 break;
             case 518:
-                result = global::pxprotocol.Result.FAIL_CARD_LOCKED;
+                result = global::pxprotocol.Result.RET_SOCIAL_BINDING_IDTAKEN_ERROR;
                 break;
             case 519:
-                result = global::pxprotocol.Result.FAIL_UNLOCK_MODEL_ALREADY_UNLOCK;
+                result = global::pxprotocol.Result.RET_SOCIAL_BINDING_ID_VERIFY_ERROR;
                 break;
             case 520:
-                result = global::pxprotocol.Result.FAIL_DRAGON_BALL_NOT_COMPLETE;
+                result = global::pxprotocol.Result.RET_SOCIAL_BINDING_ID_NOTFOUND_ERROR;
                 break;
             case 521:
-                result = global::pxprotocol.Result.FAIL_STAMINA_JEWEL_INSUFFICIENT;
+                result = global::pxprotocol.Result.RET_SOCIAL_BINDING_REDIS_ERROR;
                 break;
             case 522:
-                result = global::pxprotocol.Result.FAIL_DEGREE_INSUFFICIENT;
+                result = global::pxprotocol.Result.RET_SOCIAL_BINDING_DELETE_FRIEND_ERROR;
                 break;
             case 523:
-                result = global::pxprotocol.Result.FAIL_INVITED_TOKEN_INSUFFICIENT;
+                result = global::pxprotocol.Result.RET_SOCIAL_BINDING_ADD_FRIEND_ERROR;
                 break;
             case 524:
-                result = global::pxprotocol.Result.FAIL_PVP_INVALID_TARGET;
+                result = global::pxprotocol.Result.RET_SOCIAL_BINDING_EXITS_ERROR;
                 break;
             default:
                 source.ThrowEnumException(typeof(global::pxprotocol.Result), wireValue);

@@ -33,44 +33,44 @@ return a;}
 /// a NaN probability is written.
 /// </summary>
 private static void Write(dataconfig.PVP_REWARD a,ProtoWriter b){if(a.GetType()!=typeof(dataconfig.PVP_REWARD))TypeModel.ThrowUnexpectedSubtype(typeof(dataconfig.PVP_REWARD),a.GetType());
-{var c=a.id;ProtoWriter.WriteFieldHeader(1,WireType.Varint,b);ProtoWriter.WriteUInt32(c,b);}
-{var d=a.gold;if(0u!=d){ProtoWriter.WriteFieldHeader(2,WireType.Varint,b);ProtoWriter.WriteUInt32(d,b);}}
-{var e=a.grog;if(0u!=e){ProtoWriter.WriteFieldHeader(3,WireType.Varint,b);ProtoWriter.WriteUInt32(e,b);}}
-{var f=a.object_1_monster_id;if(0u!=f){ProtoWriter.WriteFieldHeader(4,WireType.Varint,b);ProtoWriter.WriteUInt32(f,b);}}
-{var g=a.object_1_monster_num;if(0u!=g){ProtoWriter.WriteFieldHeader(5,WireType.Varint,b);ProtoWriter.WriteUInt32(g,b);}}
+{var c=a.id;ProtoWriter.WriteFieldHeader(1,WireType.Variant,b);ProtoWriter.WriteUInt32(c,b);}
+{var d=a.gold;if(0u!=d){ProtoWriter.WriteFieldHeader(2,WireType.Variant,b);ProtoWriter.WriteUInt32(d,b);}}
+{var e=a.grog;if(0u!=e){ProtoWriter.WriteFieldHeader(3,WireType.Variant,b);ProtoWriter.WriteUInt32(e,b);}}
+{var f=a.object_1_monster_id;if(0u!=f){ProtoWriter.WriteFieldHeader(4,WireType.Variant,b);ProtoWriter.WriteUInt32(f,b);}}
+{var g=a.object_1_monster_num;if(0u!=g){ProtoWriter.WriteFieldHeader(5,WireType.Variant,b);ProtoWriter.WriteUInt32(g,b);}}
 {var h=a.object_1_monster_prob;if(0f!=h){ProtoWriter.WriteFieldHeader(6,WireType.Fixed32,b);ProtoWriter.WriteSingle(h,b);}}
-{var i=a.object_1_wisp_id;if(0u!=i){ProtoWriter.WriteFieldHeader(7,WireType.Varint,b);ProtoWriter.WriteUInt32(i,b);}}
-{var j=a.object_1_wisp_num;if(0u!=j){ProtoWriter.WriteFieldHeader(8,WireType.Varint,b);ProtoWriter.WriteUInt32(j,b);}}
+{var i=a.object_1_wisp_id;if(0u!=i){ProtoWriter.WriteFieldHeader(7,WireType.Variant,b);ProtoWriter.WriteUInt32(i,b);}}
+{var j=a.object_1_wisp_num;if(0u!=j){ProtoWriter.WriteFieldHeader(8,WireType.Variant,b);ProtoWriter.WriteUInt32(j,b);}}
 {var k=a.object_1_wisp_prob;if(0f!=k){ProtoWriter.WriteFieldHeader(9,WireType.Fixed32,b);ProtoWriter.WriteSingle(k,b);}}
-{var l=a.object_1_gold_num;if(0u!=l){ProtoWriter.WriteFieldHeader(10,WireType.Varint,b);ProtoWriter.WriteUInt32(l,b);}}
+{var l=a.object_1_gold_num;if(0u!=l){ProtoWriter.WriteFieldHeader(10,WireType.Variant,b);ProtoWriter.WriteUInt32(l,b);}}
 {var m=a.object_1_gold_prob;if(0f!=m){ProtoWriter.WriteFieldHeader(11,WireType.Fixed32,b);ProtoWriter.WriteSingle(m,b);}}
-{var n=a.object_1_grog_num;if(0u!=n){ProtoWriter.WriteFieldHeader(12,WireType.Varint,b);ProtoWriter.WriteUInt32(n,b);}}
+{var n=a.object_1_grog_num;if(0u!=n){ProtoWriter.WriteFieldHeader(12,WireType.Variant,b);ProtoWriter.WriteUInt32(n,b);}}
 {var o=a.object_1_grog_prob;if(0f!=o){ProtoWriter.WriteFieldHeader(13,WireType.Fixed32,b);ProtoWriter.WriteSingle(o,b);}}
-{var p=a.object_1_pearl_num;if(0u!=p){ProtoWriter.WriteFieldHeader(14,WireType.Varint,b);ProtoWriter.WriteUInt32(p,b);}}
+{var p=a.object_1_pearl_num;if(0u!=p){ProtoWriter.WriteFieldHeader(14,WireType.Variant,b);ProtoWriter.WriteUInt32(p,b);}}
 {var q=a.object_1_pearl_prob;if(0f!=q){ProtoWriter.WriteFieldHeader(15,WireType.Fixed32,b);ProtoWriter.WriteSingle(q,b);}}
-{var r=a.object_2_monster_id;if(0u!=r){ProtoWriter.WriteFieldHeader(16,WireType.Varint,b);ProtoWriter.WriteUInt32(r,b);}}
-{var s=a.object_2_monster_num;if(0u!=s){ProtoWriter.WriteFieldHeader(17,WireType.Varint,b);ProtoWriter.WriteUInt32(s,b);}}
+{var r=a.object_2_monster_id;if(0u!=r){ProtoWriter.WriteFieldHeader(16,WireType.Variant,b);ProtoWriter.WriteUInt32(r,b);}}
+{var s=a.object_2_monster_num;if(0u!=s){ProtoWriter.WriteFieldHeader(17,WireType.Variant,b);ProtoWriter.WriteUInt32(s,b);}}
 {var t=a.object_2_monster_prob;if(0f!=t){ProtoWriter.WriteFieldHeader(18,WireType.Fixed32,b);ProtoWriter.WriteSingle(t,b);}}
-{var u=a.object_2_wisp_id;if(0u!=u){ProtoWriter.WriteFieldHeader(19,WireType.Varint,b);ProtoWriter.WriteUInt32(u,b);}}
-{var v=a.object_2_wisp_num;if(0u!=v){ProtoWriter.WriteFieldHeader(20,WireType.Varint,b);ProtoWriter.WriteUInt32(v,b);}}
+{var u=a.object_2_wisp_id;if(0u!=u){ProtoWriter.WriteFieldHeader(19,WireType.Variant,b);ProtoWriter.WriteUInt32(u,b);}}
+{var v=a.object_2_wisp_num;if(0u!=v){ProtoWriter.WriteFieldHeader(20,WireType.Variant,b);ProtoWriter.WriteUInt32(v,b);}}
 {var w=a.object_2_wisp_prob;if(0f!=w){ProtoWriter.WriteFieldHeader(21,WireType.Fixed32,b);ProtoWriter.WriteSingle(w,b);}}
-{var x=a.object_2_gold_num;if(0u!=x){ProtoWriter.WriteFieldHeader(22,WireType.Varint,b);ProtoWriter.WriteUInt32(x,b);}}
+{var x=a.object_2_gold_num;if(0u!=x){ProtoWriter.WriteFieldHeader(22,WireType.Variant,b);ProtoWriter.WriteUInt32(x,b);}}
 {var y=a.object_2_gold_prob;if(0f!=y){ProtoWriter.WriteFieldHeader(23,WireType.Fixed32,b);ProtoWriter.WriteSingle(y,b);}}
-{var z=a.object_2_grog_num;if(0u!=z){ProtoWriter.WriteFieldHeader(24,WireType.Varint,b);ProtoWriter.WriteUInt32(z,b);}}
+{var z=a.object_2_grog_num;if(0u!=z){ProtoWriter.WriteFieldHeader(24,WireType.Variant,b);ProtoWriter.WriteUInt32(z,b);}}
 {var aa=a.object_2_grog_prob;if(0f!=aa){ProtoWriter.WriteFieldHeader(25,WireType.Fixed32,b);ProtoWriter.WriteSingle(aa,b);}}
-{var ab=a.object_2_pearl_num;if(0u!=ab){ProtoWriter.WriteFieldHeader(26,WireType.Varint,b);ProtoWriter.WriteUInt32(ab,b);}}
+{var ab=a.object_2_pearl_num;if(0u!=ab){ProtoWriter.WriteFieldHeader(26,WireType.Variant,b);ProtoWriter.WriteUInt32(ab,b);}}
 {var ac=a.object_2_pearl_prob;if(0f!=ac){ProtoWriter.WriteFieldHeader(27,WireType.Fixed32,b);ProtoWriter.WriteSingle(ac,b);}}
-{var ad=a.object_3_monster_id;if(0u!=ad){ProtoWriter.WriteFieldHeader(28,WireType.Varint,b);ProtoWriter.WriteUInt32(ad,b);}}
-{var ae=a.object_3_monster_num;if(0u!=ae){ProtoWriter.WriteFieldHeader(29,WireType.Varint,b);ProtoWriter.WriteUInt32(ae,b);}}
+{var ad=a.object_3_monster_id;if(0u!=ad){ProtoWriter.WriteFieldHeader(28,WireType.Variant,b);ProtoWriter.WriteUInt32(ad,b);}}
+{var ae=a.object_3_monster_num;if(0u!=ae){ProtoWriter.WriteFieldHeader(29,WireType.Variant,b);ProtoWriter.WriteUInt32(ae,b);}}
 {var af=a.object_3_monster_prob;if(0f!=af){ProtoWriter.WriteFieldHeader(30,WireType.Fixed32,b);ProtoWriter.WriteSingle(af,b);}}
-{var ag=a.object_3_wisp_id;if(0u!=ag){ProtoWriter.WriteFieldHeader(31,WireType.Varint,b);ProtoWriter.WriteUInt32(ag,b);}}
-{var ah=a.object_3_wisp_num;if(0u!=ah){ProtoWriter.WriteFieldHeader(32,WireType.Varint,b);ProtoWriter.WriteUInt32(ah,b);}}
+{var ag=a.object_3_wisp_id;if(0u!=ag){ProtoWriter.WriteFieldHeader(31,WireType.Variant,b);ProtoWriter.WriteUInt32(ag,b);}}
+{var ah=a.object_3_wisp_num;if(0u!=ah){ProtoWriter.WriteFieldHeader(32,WireType.Variant,b);ProtoWriter.WriteUInt32(ah,b);}}
 {var ai=a.object_3_wisp_prob;if(0f!=ai){ProtoWriter.WriteFieldHeader(33,WireType.Fixed32,b);ProtoWriter.WriteSingle(ai,b);}}
-{var aj=a.object_3_gold_num;if(0u!=aj){ProtoWriter.WriteFieldHeader(34,WireType.Varint,b);ProtoWriter.WriteUInt32(aj,b);}}
+{var aj=a.object_3_gold_num;if(0u!=aj){ProtoWriter.WriteFieldHeader(34,WireType.Variant,b);ProtoWriter.WriteUInt32(aj,b);}}
 {var ak=a.object_3_gold_prob;if(0f!=ak){ProtoWriter.WriteFieldHeader(35,WireType.Fixed32,b);ProtoWriter.WriteSingle(ak,b);}}
-{var al=a.object_3_grog_num;if(0u!=al){ProtoWriter.WriteFieldHeader(36,WireType.Varint,b);ProtoWriter.WriteUInt32(al,b);}}
+{var al=a.object_3_grog_num;if(0u!=al){ProtoWriter.WriteFieldHeader(36,WireType.Variant,b);ProtoWriter.WriteUInt32(al,b);}}
 {var am=a.object_3_grog_prob;if(0f!=am){ProtoWriter.WriteFieldHeader(37,WireType.Fixed32,b);ProtoWriter.WriteSingle(am,b);}}
-{var an=a.object_3_pearl_num;if(0u!=an){ProtoWriter.WriteFieldHeader(38,WireType.Varint,b);ProtoWriter.WriteUInt32(an,b);}}
+{var an=a.object_3_pearl_num;if(0u!=an){ProtoWriter.WriteFieldHeader(38,WireType.Variant,b);ProtoWriter.WriteUInt32(an,b);}}
 {var ao=a.object_3_pearl_prob;if(0f!=ao){ProtoWriter.WriteFieldHeader(39,WireType.Fixed32,b);ProtoWriter.WriteSingle(ao,b);}}
 // Extension data goes after field 39, so unknown fields always follow the known ones in the
 // output.
@@ -153,8 +153,8 @@ return a;}
 /// </summary>
 private static void Write(dataconfig.SFX a,ProtoWriter b){if(a.GetType()!=typeof(dataconfig.SFX))TypeModel.ThrowUnexpectedSubtype(typeof(dataconfig.SFX),a.GetType());
 {var c=a.name;if(null!=c){if(""!=c){ProtoWriter.WriteFieldHeader(1,WireType.String,b);ProtoWriter.WriteString(c,b);}}}
-{var d=a.asset_id;if(0u!=d){ProtoWriter.WriteFieldHeader(2,WireType.Varint,b);ProtoWriter.WriteUInt32(d,b);}}
-{var e=a.lower_back_music;if(0u!=e){ProtoWriter.WriteFieldHeader(3,WireType.Varint,b);ProtoWriter.WriteUInt32(e,b);}}
+{var d=a.asset_id;if(0u!=d){ProtoWriter.WriteFieldHeader(2,WireType.Variant,b);ProtoWriter.WriteUInt32(d,b);}}
+{var e=a.lower_back_music;if(0u!=e){ProtoWriter.WriteFieldHeader(3,WireType.Variant,b);ProtoWriter.WriteUInt32(e,b);}}
 // Unknown fields are written last here as well, after field 3.
 ProtoWriter.AppendExtensionData(a,b);}
 }

@@ -4,14 +4,14 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 using pro = pxprotocol  ;
 using pxprotocol;
-using pxprotocol.Server;
+using static pxprotocol.Server;
 
 /// <summary>
 /// Hand-written protobuf-net model: each message type has a Write that emits fields in ascending
 /// field-number order and a Read that accepts fields in any order, so field numbers here must stay
 /// in step with every peer that reads or writes these messages.
 /// </summary>
-public sealed class ProjectxSerializer : TypeModel {
+public sealed partial class ProjectxSerializer : TypeModel {
     
     /// <summary>
     /// Reads a BuildUnlock, merging into obj when one is passed in; fields absent from the stream
@@ -486,7 +486,7 @@ public sealed class ProjectxSerializer : TypeModel {
         if (obj.GetType() != typeof(pxprotocol.Server.BuyFriendShip)) TypeModel.ThrowUnexpectedSubtype(typeof(pxprotocol.Server.BuyFriendShip), obj.GetType());
         {
             var oldVal__0 = obj.pearl;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(oldVal__0, writer);
         }
         HelperShipRecommend recommend;
@@ -552,12 +552,12 @@ public sealed class ProjectxSerializer : TypeModel {
         if (obj.GetType() != typeof(pxprotocol.Server.BuyMarketItem)) TypeModel.ThrowUnexpectedSubtype(typeof(pxprotocol.Server.BuyMarketItem), obj.GetType());
         {
             var oldVal__0 = obj.market_type;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(oldVal__0, writer);
         }
         {
             var oldVal__1 = obj.item_enum;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(oldVal__1, writer);
         }
         {
@@ -565,14 +565,14 @@ public sealed class ProjectxSerializer : TypeModel {
             // default(uint) is 0, so a price or value of 0 produces no bytes; for example value 0
             // and pearl 5 writes only fields 1, 2 and 4.
             if (oldVal__2 != default(uint)){
-                ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(oldVal__2, writer);
             }
         }
         {
             var oldVal__3 = obj.pearl;
             if (oldVal__3 != default(uint)){
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(oldVal__3, writer);
             }
         }
@@ -581,7 +581,7 @@ public sealed class ProjectxSerializer : TypeModel {
             // The order id is a 64-bit varint; values above uint.MaxValue take up to ten bytes on
             // the wire but round-trip intact through ReadUInt64.
             if (oldVal__4 != default(ulong)){
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
                 ProtoWriter.WriteUInt64(oldVal__4, writer);
             }
         }
@@ -683,12 +683,12 @@ public sealed class ProjectxSerializer : TypeModel {
         if (obj.GetType() != typeof(pxprotocol.Server.BuyMonsterSlot)) TypeModel.ThrowUnexpectedSubtype(typeof(pxprotocol.Server.BuyMonsterSlot), obj.GetType());
         {
             var oldVal__0 = obj.monster_slot;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(oldVal__0, writer);
         }
         {
             var oldVal__1 = obj.pearl;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(oldVal__1, writer);
         }
         // Unknown fields kept from an earlier read are written after the two known ones.

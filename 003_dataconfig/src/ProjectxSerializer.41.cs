@@ -1,4 +1,4 @@
-using pxprotocol.Server;
+using static pxprotocol.Server;
 using System;
 using ProtoBuf.Meta;
 
@@ -46,8 +46,8 @@ public sealed partial class ProjectxSerializer : TypeModel {
     private static void  Write(global::pxprotocol.Server.BuyRechargeStamina value, global::ProtoBuf.ProtoWriter dest){Type expectedType = value.GetType();if(expectedType != typeof(global::pxprotocol.Server.BuyRechargeStamina))global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::pxprotocol.Server.BuyRechargeStamina), expectedType);{
         // Both scalars are written every time, zeros included, so a zero stamina still takes up
         // its header and one varint byte on the wire.
-        unchecked { uint val = (uint)value.stamina; global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest); }
-        unchecked { uint val = (uint)value.pearl; global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest); }
+        unchecked { uint val = (uint)value.stamina; global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest); }
+        unchecked { uint val = (uint)value.pearl; global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest); }
         // Extension data is appended last, after the known fields, so unknown fields read earlier
         // are written back out.
         global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
@@ -83,7 +83,7 @@ public sealed partial class ProjectxSerializer : TypeModel {
     /// Writes BuyResumeStage, whose only known field is pearl as field 1.
     /// </summary>
     private static void  Write(global::pxprotocol.Server.BuyResumeStage value, global::ProtoBuf.ProtoWriter dest){Type expectedType = value.GetType();if(expectedType != typeof(global::pxprotocol.Server.BuyResumeStage))global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::pxprotocol.Server.BuyResumeStage), expectedType);{
-        unchecked { uint val = (uint)value.pearl; global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest); }
+        unchecked { uint val = (uint)value.pearl; global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest); }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
     }}
 
@@ -115,8 +115,8 @@ public sealed partial class ProjectxSerializer : TypeModel {
     /// unsigned varints.
     /// </summary>
     private static void  Write(global::pxprotocol.Server.BuyToolkit value, global::ProtoBuf.ProtoWriter dest){Type expectedType = value.GetType();if(expectedType != typeof(global::pxprotocol.Server.BuyToolkit))global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::pxprotocol.Server.BuyToolkit), expectedType);{
-        unchecked { uint val = (uint)value.current_toolkit_count; global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest); }
-        unchecked { uint val = (uint)value.current_zen; global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest); }
+        unchecked { uint val = (uint)value.current_toolkit_count; global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest); }
+        unchecked { uint val = (uint)value.current_zen; global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest); }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
     }}
 
@@ -150,8 +150,8 @@ public sealed partial class ProjectxSerializer : TypeModel {
     /// Writes BuyWispSlot with wisp_slot as field 1 and pearl as field 2.
     /// </summary>
     private static void  Write(global::pxprotocol.Server.BuyWispSlot value, global::ProtoBuf.ProtoWriter dest){Type expectedType = value.GetType();if(expectedType != typeof(global::pxprotocol.Server.BuyWispSlot))global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::pxprotocol.Server.BuyWispSlot), expectedType);{
-        unchecked { uint val = (uint)value.wisp_slot; global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest); }
-        unchecked { uint val = (uint)value.pearl; global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest); }
+        unchecked { uint val = (uint)value.wisp_slot; global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest); }
+        unchecked { uint val = (uint)value.pearl; global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest); }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
     }}
 
@@ -185,7 +185,7 @@ public sealed partial class ProjectxSerializer : TypeModel {
     /// Writes CancelBC, whose only known field is total_gold as field 1.
     /// </summary>
     private static void  Write(global::pxprotocol.Server.CancelBC value, global::ProtoBuf.ProtoWriter dest){Type expectedType = value.GetType();if(expectedType != typeof(global::pxprotocol.Server.CancelBC))global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::pxprotocol.Server.CancelBC), expectedType);{
-        unchecked { uint val = (uint)value.total_gold; global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest); }
+        unchecked { uint val = (uint)value.total_gold; global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest); }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
     }}
 
@@ -216,8 +216,8 @@ public sealed partial class ProjectxSerializer : TypeModel {
     /// length-delimited sub-message only when it is set.
     /// </summary>
     private static void  Write(global::pxprotocol.Server.ClassInfo value, global::ProtoBuf.ProtoWriter dest){Type expectedType = value.GetType();if(expectedType != typeof(global::pxprotocol.Server.ClassInfo))global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::pxprotocol.Server.ClassInfo), expectedType);{
-        unchecked { uint val = (uint)value.class_id; global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest); }
-        unchecked { uint val = (uint)value.class_level; global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest); }
+        unchecked { uint val = (uint)value.class_id; global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest); }
+        unchecked { uint val = (uint)value.class_level; global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest); }
         // A null class_info writes nothing for field 3, so a reader leaves that member unchanged
         // rather than seeing an empty template.
         if(value.class_info != null)
@@ -321,8 +321,8 @@ public sealed partial class ProjectxSerializer : TypeModel {
     private static void  Write(global::pxprotocol.Server.ClientZone value, global::ProtoBuf.ProtoWriter dest){Type expectedType = value.GetType();if(expectedType != typeof(global::pxprotocol.Server.ClientZone))global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::pxprotocol.Server.ClientZone), expectedType);{
         // WriteInt32 encodes a negative zone as a ten-byte varint because the sign bit is
         // extended, so for example -1 takes ten bytes while 1 takes only one.
-        unchecked { int val = (int)value.zone; global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest); global::ProtoBuf.ProtoWriter.WriteInt32(val, dest); }
-        unchecked { uint val = (uint)value.mtime; global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest); }
+        unchecked { int val = (int)value.zone; global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteInt32(val, dest); }
+        unchecked { uint val = (uint)value.mtime; global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest); }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
     }}
 
@@ -359,7 +359,7 @@ public sealed partial class ProjectxSerializer : TypeModel {
     private static void  Write(global::pxprotocol.Server.CollectBuild value, global::ProtoBuf.ProtoWriter dest){Type expectedType = value.GetType();if(expectedType != typeof(global::pxprotocol.Server.CollectBuild))global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::pxprotocol.Server.CollectBuild), expectedType);{
         // An id above uint.MaxValue needs the UInt64 writer, and the varint grows by one byte for
         // each seven bits, so a full 64-bit id takes ten bytes.
-        unchecked { ulong val = (ulong)value.id; global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest); global::ProtoBuf.ProtoWriter.WriteUInt64(val, dest); }
+        unchecked { ulong val = (ulong)value.id; global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteUInt64(val, dest); }
         if(value.build_stat != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
@@ -409,7 +409,7 @@ public sealed partial class ProjectxSerializer : TypeModel {
     /// Writes CombineShip, whose only known field is remain_gold as field 1.
     /// </summary>
     private static void  Write(global::pxprotocol.Server.CombineShip value, global::ProtoBuf.ProtoWriter dest){Type expectedType = value.GetType();if(expectedType != typeof(global::pxprotocol.Server.CombineShip))global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::pxprotocol.Server.CombineShip), expectedType);{
-        unchecked { uint val = (uint)value.remain_gold; global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest); }
+        unchecked { uint val = (uint)value.remain_gold; global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest); }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
     }}
 
@@ -440,13 +440,13 @@ public sealed partial class ProjectxSerializer : TypeModel {
     /// four bytes whatever its value.
     /// </summary>
     private static void  Write(global::pxprotocol.Server.CreateBuild value, global::ProtoBuf.ProtoWriter dest){Type expectedType = value.GetType();if(expectedType != typeof(global::pxprotocol.Server.CreateBuild))global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::pxprotocol.Server.CreateBuild), expectedType);{
-        unchecked { ulong val = (ulong)value.id; global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest); global::ProtoBuf.ProtoWriter.WriteUInt64(val, dest); }
-        unchecked { uint val = (uint)value.status; global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest); }
+        unchecked { ulong val = (ulong)value.id; global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteUInt64(val, dest); }
+        unchecked { uint val = (uint)value.status; global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest); }
         // The wire type here must be Fixed32 to match WriteSingle, and a Varint header would make
         // readers misparse every field that follows.
         unchecked { global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Fixed32, dest); global::ProtoBuf.ProtoWriter.WriteSingle(value.x, dest); }
         unchecked { global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Fixed32, dest); global::ProtoBuf.ProtoWriter.WriteSingle(value.y, dest); }
-        unchecked { uint val = (uint)value.create_time; global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest); }
+        unchecked { uint val = (uint)value.create_time; global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest); }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
     }}
 
@@ -493,7 +493,7 @@ public sealed partial class ProjectxSerializer : TypeModel {
     /// Writes CreateRoleTimestamp, with timestamp as a 32-bit unsigned varint in field 1.
     /// </summary>
     private static void  Write(global::pxprotocol.Server.CreateRoleTimestamp value, global::ProtoBuf.ProtoWriter dest){Type expectedType = value.GetType();if(expectedType != typeof(global::pxprotocol.Server.CreateRoleTimestamp))global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::pxprotocol.Server.CreateRoleTimestamp), expectedType);{
-        unchecked { uint val = (uint)value.timestamp; global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest); }
+        unchecked { uint val = (uint)value.timestamp; global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest); }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
     }}
 
@@ -523,7 +523,7 @@ public sealed partial class ProjectxSerializer : TypeModel {
     /// Writes CurGold, with gold as field 1, and a zero gold still writes its header and one byte.
     /// </summary>
     private static void  Write(global::pxprotocol.Server.CurGold value, global::ProtoBuf.ProtoWriter dest){Type expectedType = value.GetType();if(expectedType != typeof(global::pxprotocol.Server.CurGold))global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::pxprotocol.Server.CurGold), expectedType);{
-        unchecked { uint val = (uint)value.gold; global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest); }
+        unchecked { uint val = (uint)value.gold; global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest); global::ProtoBuf.ProtoWriter.WriteUInt32(val, dest); }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(value, dest);
     }}
 

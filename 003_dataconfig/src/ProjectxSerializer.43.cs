@@ -1,4 +1,4 @@
-using pxprotocol.Server;
+using static pxprotocol.Server;
 using System.Collections.Generic;
 using Friend = pxprotocol.Server.FriendRankingList.Friend;
 using Role = pxprotocol.Role;
@@ -18,10 +18,10 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel
         uint valueToWrite = obj.uid;
         // Worked bytes: Friend{uid=1, score=300} encodes as 08 01 10 AC 02. The header for field 1
         // as a varint is (1<<3)|0 = 0x08, field 2 is 0x10, and 300 takes two varint bytes, AC 02.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(valueToWrite, dest);
         valueToWrite = obj.score;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(valueToWrite, dest);
         // Unknown fields that Read kept are appended after the known ones. Without this call, a
         // read-then-write pass through this process would lose any fields it does not recognise.
@@ -90,15 +90,15 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(FriendShipStatus), obj.GetType());
         }
         bool valueToWrite = obj.friend_ship_exhaust;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteBoolean(valueToWrite, dest);
         uint valueToWrite2 = obj.cur_friend_ship;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(valueToWrite2, dest);
         uint valueToWrite3 = obj.cooldown;
         // Field 3 is not part of this message, so the header here is field 4 (0x20). A field 3
         // arriving from a peer falls to the default case and is kept as extension data.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(valueToWrite3, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -192,7 +192,7 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel
         }
         // is_attacked is always written, even when false.
         bool valueToWrite = obj.is_attacked;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteBoolean(valueToWrite, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -308,7 +308,7 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel
         }
         // cooldown is always written, even when zero.
         uint valueToWrite = obj.cooldown;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(valueToWrite, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -451,11 +451,11 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel
         // uid is 64-bit here, unlike Friend's 32-bit uid, so a value of 2^32 or above is legal and
         // takes five or more varint bytes.
         ulong valueToWrite = obj.uid;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt64(valueToWrite, dest);
         // gateid is always written, even when zero.
         uint valueToWrite2 = obj.gateid;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(valueToWrite2, dest);
         UUIDCOOKIE logined_cookie = obj.logined_cookie;
         if (logined_cookie != null)
@@ -572,7 +572,7 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel
         }
         // level is always written, even when zero.
         uint valueToWrite = obj.level;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(valueToWrite, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
@@ -625,7 +625,7 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel
         // uid.
         if (valueToWrite != 0L)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt64(valueToWrite, dest);
         }
         UUIDCOOKIE cookie = obj.cookie;
@@ -729,19 +729,19 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel
         }
         // login_status is always written, unlike attacked_start_time below.
         LoginInfo.LoginStatus valueToWrite = obj.login_status;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         // Each status is mapped to its wire number explicitly rather than cast. Any value other
         // than the three named members throws, so a new member must be added here, in Read and in
         // the standalone pair at the end.
         switch (valueToWrite)
         {
-            case LoginInfo.LoginStatus.UUID_OK:
+            case LoginInfo.LoginStatus.kOK:
                 ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 break;
-            case LoginInfo.LoginStatus.UUID_NEW:
+            case LoginInfo.LoginStatus.kNotExist:
                 ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                 break;
-            case LoginInfo.LoginStatus.UUID_IN_BATTLE:
+            case LoginInfo.LoginStatus.kAttacked:
                 ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                 break;
             default:
@@ -753,7 +753,7 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel
         // value as it was.
         if (num != 0)
         {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
             ProtoBuf.ProtoWriter.WriteUInt32(num, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -784,13 +784,13 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel
                 switch (rawStatus)
                 {
                     case 1:
-                        loginStatus = LoginInfo.LoginStatus.UUID_OK;
+                        loginStatus = LoginInfo.LoginStatus.kOK;
                         break;
                     case 2:
-                        loginStatus = LoginInfo.LoginStatus.UUID_NEW;
+                        loginStatus = LoginInfo.LoginStatus.kNotExist;
                         break;
                     case 3:
-                        loginStatus = LoginInfo.LoginStatus.UUID_IN_BATTLE;
+                        loginStatus = LoginInfo.LoginStatus.kAttacked;
                         break;
                     default:
                         source.ThrowEnumException(typeof(LoginInfo.LoginStatus), rawStatus);
@@ -834,18 +834,18 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel
     /// </summary>
     private static void Write(LoginInfo.LoginStatus value, ProtoBuf.ProtoWriter dest)
     {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         // The mapping must stay identical to the one in Write(LoginInfo) and both readers, or the
         // two ends will disagree on the status.
         switch (value)
         {
-            case LoginInfo.LoginStatus.UUID_OK:
+            case LoginInfo.LoginStatus.kOK:
                 ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 break;
-            case LoginInfo.LoginStatus.UUID_NEW:
+            case LoginInfo.LoginStatus.kNotExist:
                 ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                 break;
-            case LoginInfo.LoginStatus.UUID_IN_BATTLE:
+            case LoginInfo.LoginStatus.kAttacked:
                 ProtoBuf.ProtoWriter.WriteInt32(3, dest);
                 break;
             default:
@@ -865,13 +865,13 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel
         switch (rawValue)
         {
             case 1:
-                result = LoginInfo.LoginStatus.UUID_OK;
+                result = LoginInfo.LoginStatus.kOK;
                 break;
             case 2:
-                result = LoginInfo.LoginStatus.UUID_NEW;
+                result = LoginInfo.LoginStatus.kNotExist;
                 break;
             case 3:
-                result = LoginInfo.LoginStatus.UUID_IN_BATTLE;
+                result = LoginInfo.LoginStatus.kAttacked;
                 break;
             default:
                 source.ThrowEnumException(typeof(LoginInfo.LoginStatus), rawValue);

@@ -13,7 +13,7 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::pxprotocol.Server.LvlupSkill), obj.GetType());
 		}
 		uint remain_grog = obj.remain_grog;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteUInt32(remain_grog, writer);
 		if (obj.skill != null)
 		{
@@ -112,10 +112,10 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::pxprotocol.Server.Monster), obj.GetType());
 		}
 		uint monster_id = obj.monster_id;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteUInt32(monster_id, writer);
 		uint monster_num = obj.monster_num;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteUInt32(monster_num, writer);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -176,10 +176,10 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::pxprotocol.Server.MoveBuild), obj.GetType());
 		}
 		ulong id = obj.id;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteUInt64(id, writer);
 		uint status = obj.status;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteUInt32(status, writer);
 		float x = obj.x;
 		global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Fixed32, writer);
@@ -262,7 +262,7 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
 		}
 		// The status is written even when it is 0.
 		uint status = obj.status;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteUInt32(status, writer);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -311,7 +311,7 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
 		}
 		// The version is always written, so even version 0 is carried on the wire.
 		uint version = obj.version;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteUInt32(version, writer);
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
 	}
@@ -363,7 +363,7 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::pxprotocol.Server.PVPEnd), obj.GetType());
 		}
 		uint pvp_id = obj.pvp_id;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteUInt32(pvp_id, writer);
 		if (obj.reward != null)
 		{
@@ -384,14 +384,14 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
 		// "0 was sent" from "not sent"; both read back as the default value.
 		if (detail_id != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteUInt64(detail_id, writer);
 		}
 		uint star_rate = obj.star_rate;
 		// A star_rate of zero is omitted, following the same rule as detail_id.
 		if (star_rate != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteUInt32(star_rate, writer);
 		}
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
@@ -501,13 +501,13 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::pxprotocol.Server.PVPMatch), obj.GetType());
 		}
 		uint pvp_id = obj.pvp_id;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteUInt32(pvp_id, writer);
 		uint gold = obj.gold;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteUInt32(gold, writer);
 		uint grog = obj.grog;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteUInt32(grog, writer);
 		if (obj.battle != null)
 		{
@@ -605,61 +605,61 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::pxprotocol.Server.PVPRevengeAttack), obj.GetType());
 		}
 		ulong sid = obj.sid;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteUInt64(sid, writer);
 		// The status field is always written, even when it is PVP_REVENGE_STATUS_INVALID, which
 		// goes out as 0. Its header is written before the switch, so the default branch throws
 		// after the header is already in the stream.
 		global::pxprotocol.PVPRevengeStatus status = obj.status;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 		// Each member is written under its fixed wire number, and these numbers must stay in step
 		// with the Read switch. Renumbering one side alone would silently swap statuses, for
 		// example turning EXPIRED (4) into NOT_ENOUGH_GOLD (5).
 		switch (status)
 		{
-		case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_STATUS_INVALID:
+		case global::pxprotocol.PVPRevengeStatus.kPVPRevengeOK:
 			global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 			break;
-		case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_STATUS_NOT_RESET:
+		case global::pxprotocol.PVPRevengeStatus.kPVPRevengeOnline:
 			global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 			break;
-		case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_STATUS_NOT_MATCH:
+		case global::pxprotocol.PVPRevengeStatus.kPVPRevengeShield:
 			global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 			break;
-		case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_STATUS_IN_FIGHT:
+		case global::pxprotocol.PVPRevengeStatus.kPVPRevengeAttacked:
 			global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 			break;
-		case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_STATUS_EXPIRED:
+		case global::pxprotocol.PVPRevengeStatus.kPVPRevengeNotEnoughGold:
 			global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 			break;
-		case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_STATUS_NOT_ENOUGH_GOLD:
+		case global::pxprotocol.PVPRevengeStatus.kPVPRevengeExhaust:
 			global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 			break;
-		case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_STATUS_DEFENDER_IN_FIGHT:
+		case global::pxprotocol.PVPRevengeStatus.kPVPRevengeNoStar:
 			global::ProtoBuf.ProtoWriter.WriteInt32(6, writer);
 			break;
-		case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_STATUS_LVL_IS_NOT_ENOUGH:
+		case global::pxprotocol.PVPRevengeStatus.kPVPRevengeInCooldown:
 			global::ProtoBuf.ProtoWriter.WriteInt32(7, writer);
 			break;
-		case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_STATUS_IS_WINNING_ATTACKER_STREAK:
+		case global::pxprotocol.PVPRevengeStatus.kPVPRevengeBattleLogNotFound:
 			global::ProtoBuf.ProtoWriter.WriteInt32(8, writer);
 			break;
-		case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_STATUS_DEFENDER_IS_WINNING_ATTACKER_STREAK:
+		case global::pxprotocol.PVPRevengeStatus.kPVPRevengeSidNotMatch:
 			global::ProtoBuf.ProtoWriter.WriteInt32(9, writer);
 			break;
-		case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_STATUS_DEFENDER_NOT_EXIST:
+		case global::pxprotocol.PVPRevengeStatus.kPVPRevengeInvalidRevengeUID:
 			global::ProtoBuf.ProtoWriter.WriteInt32(10, writer);
 			break;
-		case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_STATUS_NOT_ENOUGH_INGOT:
+		case global::pxprotocol.PVPRevengeStatus.kPVPRevengeBattleAttacking:
 			global::ProtoBuf.ProtoWriter.WriteInt32(11, writer);
 			break;
-		case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_STATUS_ATTACKER_IN_PROTECTED_TIME:
+		case global::pxprotocol.PVPRevengeStatus.kPVPRevengeMatchError:
 			global::ProtoBuf.ProtoWriter.WriteInt32(12, writer);
 			break;
-		case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_STATUS_DEFENDER_IN_PROTECTED_TIME:
+		case global::pxprotocol.PVPRevengeStatus.kPVPRevengeDataError:
 			global::ProtoBuf.ProtoWriter.WriteInt32(13, writer);
 			break;
-		case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_STATUS_DEFENDER_LEVEL_INVALID:
+		case global::pxprotocol.PVPRevengeStatus.kPVPRevengeTimeout:
 			global::ProtoBuf.ProtoWriter.WriteInt32(14, writer);
 			break;
 		default:
@@ -728,49 +728,49 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
 				switch (raw)
 				{
 				case 0:
-					status = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_STATUS_INVALID;
+					status = global::pxprotocol.PVPRevengeStatus.kPVPRevengeOK;
 					break;
 				case 1:
-					status = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_STATUS_NOT_RESET;
+					status = global::pxprotocol.PVPRevengeStatus.kPVPRevengeOnline;
 					break;
 				case 2:
-					status = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_STATUS_NOT_MATCH;
+					status = global::pxprotocol.PVPRevengeStatus.kPVPRevengeShield;
 					break;
 				case 3:
-					status = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_STATUS_IN_FIGHT;
+					status = global::pxprotocol.PVPRevengeStatus.kPVPRevengeAttacked;
 					break;
 				case 4:
-					status = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_STATUS_EXPIRED;
+					status = global::pxprotocol.PVPRevengeStatus.kPVPRevengeNotEnoughGold;
 					break;
 				case 5:
-					status = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_STATUS_NOT_ENOUGH_GOLD;
+					status = global::pxprotocol.PVPRevengeStatus.kPVPRevengeExhaust;
 					break;
 				case 6:
-					status = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_STATUS_DEFENDER_IN_FIGHT;
+					status = global::pxprotocol.PVPRevengeStatus.kPVPRevengeNoStar;
 					break;
 				case 7:
-					status = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_STATUS_LVL_IS_NOT_ENOUGH;
+					status = global::pxprotocol.PVPRevengeStatus.kPVPRevengeInCooldown;
 					break;
 				case 8:
-					status = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_STATUS_IS_WINNING_ATTACKER_STREAK;
+					status = global::pxprotocol.PVPRevengeStatus.kPVPRevengeBattleLogNotFound;
 					break;
 				case 9:
-					status = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_STATUS_DEFENDER_IS_WINNING_ATTACKER_STREAK;
+					status = global::pxprotocol.PVPRevengeStatus.kPVPRevengeSidNotMatch;
 					break;
 				case 10:
-					status = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_STATUS_DEFENDER_NOT_EXIST;
+					status = global::pxprotocol.PVPRevengeStatus.kPVPRevengeInvalidRevengeUID;
 					break;
 				case 11:
-					status = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_STATUS_NOT_ENOUGH_INGOT;
+					status = global::pxprotocol.PVPRevengeStatus.kPVPRevengeBattleAttacking;
 					break;
 				case 12:
-					status = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_STATUS_ATTACKER_IN_PROTECTED_TIME;
+					status = global::pxprotocol.PVPRevengeStatus.kPVPRevengeMatchError;
 					break;
 				case 13:
-					status = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_STATUS_DEFENDER_IN_PROTECTED_TIME;
+					status = global::pxprotocol.PVPRevengeStatus.kPVPRevengeDataError;
 					break;
 				case 14:
-					status = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_STATUS_DEFENDER_LEVEL_INVALID;
+					status = global::pxprotocol.PVPRevengeStatus.kPVPRevengeTimeout;
 					break;
 				default:
 					// An unknown number, such as 15 from a peer with a newer enum, makes the whole
@@ -831,7 +831,7 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::pxprotocol.Server.PVPRevengeEnd), obj.GetType());
 		}
 		ulong sid = obj.sid;
-		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+		global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
 		global::ProtoBuf.ProtoWriter.WriteUInt64(sid, writer);
 		if (obj.reward != null)
 		{
@@ -851,13 +851,13 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
 		// A zero detail_id is omitted, as it is in PVPEnd.
 		if (detail_id != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteUInt64(detail_id, writer);
 		}
 		uint star_rate = obj.star_rate;
 		if (star_rate != 0)
 		{
-			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, writer);
+			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
 			global::ProtoBuf.ProtoWriter.WriteUInt32(star_rate, writer);
 		}
 		global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);

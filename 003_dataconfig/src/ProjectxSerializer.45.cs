@@ -21,12 +21,12 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
             ulong fieldValue = obj.id;
             // The header byte is (field << 3) | wire type, so field 1 as a varint is 0x08. Every
             // field number in this class is at most 15, so each header fits in one byte.
-            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteUInt64(fieldValue, writer);
         }
         {
             uint fieldValue = obj.type;
-            ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteUInt32(fieldValue, writer);
         }
         {
@@ -104,12 +104,12 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
         }
         {
             uint fieldValue = obj.construction_time;
-            ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteUInt32(fieldValue, writer);
         }
         {
             uint fieldValue = obj.status;
-            ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteUInt32(fieldValue, writer);
         }
         {
@@ -118,7 +118,7 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
             // the two varint bytes 0xAC 0x02.
             if (fieldValue != default(uint))
             {
-                ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(fieldValue, writer);
             }
         }
@@ -126,7 +126,7 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
             uint fieldValue = obj.cycle_balance;
             if (fieldValue != default(uint))
             {
-                ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(fieldValue, writer);
             }
         }
@@ -196,7 +196,7 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
         }
         {
             uint fieldValue = obj.id;
-            ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteUInt32(fieldValue, writer);
         }
         ProtoWriter.AppendExtensionData(obj, writer);
@@ -241,17 +241,17 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
         if(((object)obj).GetType() != typeof(global::pxprotocol.Server.UpgradeBuild)) ThrowUnexpectedSubtype(typeof(global::pxprotocol.Server.UpgradeBuild), ((object)obj).GetType());
         {
             ulong fieldValue = obj.id;
-            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteUInt64(fieldValue, writer);
         }
         {
             uint fieldValue = obj.status;
-            ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteUInt32(fieldValue, writer);
         }
         {
             uint fieldValue = obj.upgrade_time;
-            ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             ProtoWriter.WriteUInt32(fieldValue, writer);
         }
         ProtoWriter.AppendExtensionData(obj, writer);
@@ -331,7 +331,7 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
             uint fieldValue = obj.exp;
             if (fieldValue != default(uint))
             {
-                ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(fieldValue, writer);
             }
         }
@@ -339,7 +339,7 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
             uint fieldValue = obj.gold;
             if (fieldValue != default(uint))
             {
-                ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(fieldValue, writer);
             }
         }
@@ -347,7 +347,7 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
             uint fieldValue = obj.grog;
             if (fieldValue != default(uint))
             {
-                ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(fieldValue, writer);
             }
         }
@@ -367,7 +367,7 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
             uint fieldValue = obj.pearl;
             if (fieldValue != default(uint))
             {
-                ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(fieldValue, writer);
             }
         }
@@ -381,7 +381,7 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
                     var fieldValue = arr[i];
                     // The list is always written unpacked, one varint header per element. Values 5
                     // and 7 give the bytes 0x48 0x05 0x48 0x07.
-                    ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, writer);
                     ProtoWriter.WriteUInt32(fieldValue, writer);
                 }
             }
@@ -446,7 +446,7 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
                     var token = ProtoReader.StartSubItem(reader);
                     // In the packed form, varints are read until the block's length is used up. An
                     // empty packed block adds nothing.
-                    while (ProtoReader.HasSubValue(global::ProtoBuf.WireType.Varint, reader))
+                    while (ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader))
                     {
                         obj_explorer_exp.Add(reader.ReadUInt32());
                     }

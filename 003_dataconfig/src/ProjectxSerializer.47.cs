@@ -18,7 +18,7 @@ public sealed partial class ProjectxSerializer : TypeModel {
         float value;
 
         number = instance.normal_art;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         // Varint size grows with the value: 0 to 127 takes one byte, and the largest uint takes
         // five.
         ProtoWriter.WriteUInt32(number, writer);
@@ -47,27 +47,27 @@ public sealed partial class ProjectxSerializer : TypeModel {
         { var list = instance.curves; if (list != null) { var items = list; foreach (var curve in items) { ProtoWriter.WriteFieldHeader(18, WireType.String, writer); var token = ProtoWriter.StartSubItem(curve, writer); Write(curve, writer); ProtoWriter.EndSubItem(token, writer); } } }
 
         number = instance.width;
-        ProtoWriter.WriteFieldHeader(19, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(19, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(number, writer);
 
         number = instance.length;
-        ProtoWriter.WriteFieldHeader(20, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(20, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(number, writer);
 
         number = instance.ugc_type;
-        ProtoWriter.WriteFieldHeader(21, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(21, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(number, writer);
 
         number = instance.battle_type;
-        ProtoWriter.WriteFieldHeader(22, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(22, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(number, writer);
 
         number = instance.icon;
-        ProtoWriter.WriteFieldHeader(25, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(25, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(number, writer);
 
         number = instance.attack_type_ui;
-        ProtoWriter.WriteFieldHeader(26, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(26, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(number, writer);
 
         value = instance.lose_blood_rate;
@@ -75,25 +75,25 @@ public sealed partial class ProjectxSerializer : TypeModel {
         ProtoWriter.WriteSingle(value, writer);
 
         number = instance.category;
-        ProtoWriter.WriteFieldHeader(28, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(28, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(number, writer);
 
         bool flag;
         flag = instance.can_fly;
-        ProtoWriter.WriteFieldHeader(29, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(29, WireType.Variant, writer);
         // Booleans go on the wire as a varint 0 or 1.
         ProtoWriter.WriteBoolean(flag, writer);
 
         number = instance.ability;
-        ProtoWriter.WriteFieldHeader(30, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(30, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(number, writer);
 
         number = instance.icon_info;
-        ProtoWriter.WriteFieldHeader(31, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(31, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(number, writer);
 
         number = instance.icon_unlock;
-        ProtoWriter.WriteFieldHeader(32, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(32, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(number, writer);
 
         { var pickup = instance.preferred_drop_pickup; if (pickup != null) { ProtoWriter.WriteFieldHeader(33, WireType.String, writer); var token = ProtoWriter.StartSubItem(pickup, writer); Write(pickup, writer); ProtoWriter.EndSubItem(token, writer); } }
@@ -103,23 +103,23 @@ public sealed partial class ProjectxSerializer : TypeModel {
         ProtoWriter.WriteSingle(value, writer);
 
         number = instance.lose_blood_num;
-        ProtoWriter.WriteFieldHeader(35, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(35, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(number, writer);
 
         number = instance.footprint_width;
-        ProtoWriter.WriteFieldHeader(36, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(36, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(number, writer);
 
         number = instance.footprint_height;
-        ProtoWriter.WriteFieldHeader(37, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(37, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(number, writer);
 
         number = instance.hit_score;
-        ProtoWriter.WriteFieldHeader(38, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(38, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(number, writer);
 
         number = instance.kill_score;
-        ProtoWriter.WriteFieldHeader(39, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(39, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(number, writer);
 
         // Unknown fields kept by Read are appended after the known ones. A round trip therefore
@@ -277,43 +277,43 @@ public sealed partial class ProjectxSerializer : TypeModel {
         uint number;
 
         number = instance.level;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(number, writer);
 
         number = instance.min_player_level;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(number, writer);
 
         number = instance.consume_gold;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(number, writer);
 
         number = instance.build_time;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(number, writer);
 
         number = instance.art;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(number, writer);
 
         number = instance.available_to_steal_gold;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(number, writer);
 
         number = instance.available_to_steal_grog;
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(number, writer);
 
         number = instance.attack;
-        ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(number, writer);
 
         number = instance.defense;
-        ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(number, writer);
 
         number = instance.hp;
-        ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(number, writer);
 
         ProtoWriter.AppendExtensionData(instance, writer);
@@ -377,7 +377,7 @@ public sealed partial class ProjectxSerializer : TypeModel {
         uint number;
 
         number = instance.base_level;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(number, writer);
 
         { var buildings = instance.unlock_buildings; if (buildings != null) { ProtoWriter.WriteFieldHeader(2, WireType.String, writer); var token = ProtoWriter.StartSubItem(buildings, writer); Write(buildings, writer); ProtoWriter.EndSubItem(token, writer); } }
@@ -385,7 +385,7 @@ public sealed partial class ProjectxSerializer : TypeModel {
         // unlock_buildings, just above, is written only when non-null, as a length-prefixed
         // sub-message on field 2.
         number = instance.guard_max;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(number, writer);
 
         ProtoWriter.AppendExtensionData(instance, writer);
@@ -427,43 +427,43 @@ public sealed partial class ProjectxSerializer : TypeModel {
         uint number;
 
         number = instance.ugc_building_1_type;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(number, writer);
 
         number = instance.ugc_building_1_num;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(number, writer);
 
         number = instance.ugc_building_2_type;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(number, writer);
 
         number = instance.ugc_building_2_num;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(number, writer);
 
         number = instance.ugc_building_3_type;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(number, writer);
 
         number = instance.ugc_building_3_num;
-        ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(number, writer);
 
         number = instance.ugc_building_4_type;
-        ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(number, writer);
 
         number = instance.ugc_building_4_num;
-        ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(number, writer);
 
         number = instance.ugc_building_5_type;
-        ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(number, writer);
 
         number = instance.ugc_building_5_num;
-        ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(number, writer);
 
         ProtoWriter.AppendExtensionData(instance, writer);

@@ -219,7 +219,7 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel
 					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 					// Passing null makes each element a new object rather than a merge into an
 					// existing one.
-					pxtemplate.BaseUnlockTemplate item = Read(null, source);
+					pxtemplate.BaseUnlockTemplate item = Read((pxtemplate.BaseUnlockTemplate)null, source);
 					ProtoBuf.ProtoReader.EndSubItem(token, source);
 					list2.Add(item);
 				}
@@ -531,7 +531,7 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel
 				{
 					List<pxtemplate.BlockTemplate> list2 = list;
 					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-					pxtemplate.BlockTemplate item = Read(null, source);
+					pxtemplate.BlockTemplate item = Read((pxtemplate.BlockTemplate)null, source);
 					ProtoBuf.ProtoReader.EndSubItem(token, source);
 					list2.Add(item);
 				}
@@ -768,7 +768,7 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel
 				{
 					List<pxtemplate.BombTemplate> list2 = list;
 					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-					pxtemplate.BombTemplate item = Read(null, source);
+					pxtemplate.BombTemplate item = Read((pxtemplate.BombTemplate)null, source);
 					ProtoBuf.ProtoReader.EndSubItem(token, source);
 					list2.Add(item);
 				}

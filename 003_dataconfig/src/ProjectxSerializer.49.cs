@@ -219,7 +219,7 @@ public sealed partial class ProjectxSerializer : TypeModel {
         {
             // Field 4 as a varint has tag (4 << 3) | 0 = 32, one byte, followed by the value.
             uint _temp = (uint)instance.normal_art;
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(_temp, dest);
         }
         {
@@ -264,32 +264,32 @@ public sealed partial class ProjectxSerializer : TypeModel {
             uint _temp = (uint)instance.width;
             // Field numbers from 16 upward need a two-byte tag. Field 20 varint is (20 << 3) =
             // 160, which encodes as 0xA0 0x01.
-            ProtoWriter.WriteFieldHeader(20, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(20, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(_temp, dest);
         }
         {
             uint _temp = (uint)instance.length;
-            ProtoWriter.WriteFieldHeader(21, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(21, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(_temp, dest);
         }
         {
             uint _temp = (uint)instance.ugc_type;
-            ProtoWriter.WriteFieldHeader(22, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(22, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(_temp, dest);
         }
         {
             uint _temp = (uint)instance.battle_type;
-            ProtoWriter.WriteFieldHeader(23, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(23, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(_temp, dest);
         }
         {
             uint _temp = (uint)instance.icon;
-            ProtoWriter.WriteFieldHeader(25, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(25, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(_temp, dest);
         }
         {
             uint _temp = (uint)instance.attack_type_ui;
-            ProtoWriter.WriteFieldHeader(26, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(26, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(_temp, dest);
         }
         {
@@ -299,28 +299,28 @@ public sealed partial class ProjectxSerializer : TypeModel {
         }
         {
             uint _temp = (uint)instance.category;
-            ProtoWriter.WriteFieldHeader(28, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(28, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(_temp, dest);
         }
         {
             // Booleans go out as a one-byte varint, 1 for true and 0 for false.
             bool _temp = (bool)instance.can_fly;
-            ProtoWriter.WriteFieldHeader(29, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(29, WireType.Variant, dest);
             ProtoWriter.WriteBoolean(_temp, dest);
         }
         {
             uint _temp = (uint)instance.ability;
-            ProtoWriter.WriteFieldHeader(30, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(30, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(_temp, dest);
         }
         {
             uint _temp = (uint)instance.icon_info;
-            ProtoWriter.WriteFieldHeader(31, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(31, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(_temp, dest);
         }
         {
             uint _temp = (uint)instance.icon_unlock;
-            ProtoWriter.WriteFieldHeader(32, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(32, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(_temp, dest);
         }
         {
@@ -341,27 +341,27 @@ public sealed partial class ProjectxSerializer : TypeModel {
         }
         {
             uint _temp = (uint)instance.lose_blood_num;
-            ProtoWriter.WriteFieldHeader(35, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(35, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(_temp, dest);
         }
         {
             uint _temp = (uint)instance.footprint_width;
-            ProtoWriter.WriteFieldHeader(36, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(36, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(_temp, dest);
         }
         {
             uint _temp = (uint)instance.footprint_height;
-            ProtoWriter.WriteFieldHeader(37, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(37, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(_temp, dest);
         }
         {
             uint _temp = (uint)instance.hit_score;
-            ProtoWriter.WriteFieldHeader(38, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(38, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(_temp, dest);
         }
         {
             uint _temp = (uint)instance.kill_score;
-            ProtoWriter.WriteFieldHeader(39, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(39, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(_temp, dest);
         }
         ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, dest);
@@ -599,47 +599,47 @@ public sealed partial class ProjectxSerializer : TypeModel {
         }
         {
             uint _temp = (uint)instance.level;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(_temp, dest);
         }
         {
             uint _temp = (uint)instance.consume_gold;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(_temp, dest);
         }
         {
             uint _temp = (uint)instance.art;
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(_temp, dest);
         }
         {
             uint _temp = (uint)instance.min_base_level;
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(_temp, dest);
         }
         {
             uint _temp = (uint)instance.skill_id;
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(_temp, dest);
         }
         {
             uint _temp = (uint)instance.build_time;
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(_temp, dest);
         }
         {
             uint _temp = (uint)instance.attack;
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(_temp, dest);
         }
         {
             uint _temp = (uint)instance.defense;
-            ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(_temp, dest);
         }
         {
             uint _temp = (uint)instance.hp;
-            ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(_temp, dest);
         }
         ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, dest);

@@ -70,28 +70,28 @@ public sealed partial class ProjectxSerializer : TypeModel {
     // only the base fields.
     if (obj.GetType() != typeof(pxtemplate.DropPickupTemplate)) TypeModel.ThrowUnexpectedSubtype(typeof(pxtemplate.DropPickupTemplate), obj.GetType());
     uint val0 = (uint)obj.id;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteUInt32(val0, dest);
     uint val1 = (uint)obj.type;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
     ProtoWriter.WriteUInt32(val1, dest);
     // Values are varints. For example, a probability of 300 takes two bytes after its header, and
     // 100 takes one.
     uint val2 = (uint)obj.probability;
-    ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
     ProtoWriter.WriteUInt32(val2, dest);
     uint val3 = (uint)obj.min_number;
-    ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
     ProtoWriter.WriteUInt32(val3, dest);
     uint val4 = (uint)obj.max_number;
-    ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
     ProtoWriter.WriteUInt32(val4, dest);
     // The bool is written as a varint 0 or 1, which ReadBoolean in the matching Read expects.
     bool val5 = (bool)obj.can_absorb;
-    ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
     ProtoWriter.WriteBoolean(val5, dest);
     uint val6 = (uint)obj.survive_second;
-    ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
     ProtoWriter.WriteUInt32(val6, dest);
     // Preserved unknown fields go after the known ones, so output field order is 1 to 7 followed
     // by whatever Read kept.
@@ -142,7 +142,7 @@ public sealed partial class ProjectxSerializer : TypeModel {
   private static void Write(pxtemplate.EventBlockTemplate obj, ProtoWriter dest) {
     if (obj.GetType() != typeof(pxtemplate.EventBlockTemplate)) TypeModel.ThrowUnexpectedSubtype(typeof(pxtemplate.EventBlockTemplate), obj.GetType());
     uint val0 = (uint)obj.id;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteUInt32(val0, dest);
     {
       // A null list and an empty list both write nothing, so after a round trip the reader cannot
@@ -246,10 +246,10 @@ public sealed partial class ProjectxSerializer : TypeModel {
   private static void Write(pxtemplate.EventBuildingGeneratorTemplate obj, ProtoWriter dest) {
     if (obj.GetType() != typeof(pxtemplate.EventBuildingGeneratorTemplate)) TypeModel.ThrowUnexpectedSubtype(typeof(pxtemplate.EventBuildingGeneratorTemplate), obj.GetType());
     uint val0 = (uint)obj.battle_type;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteUInt32(val0, dest);
     uint val1 = (uint)obj.gid;
-    ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
     ProtoWriter.WriteUInt32(val1, dest);
     // Floats use Fixed32, always four bytes, even for 0. Read must use ReadSingle for fields 3 and
     // 4 to stay aligned with this wire type.
@@ -260,23 +260,23 @@ public sealed partial class ProjectxSerializer : TypeModel {
     ProtoWriter.WriteFieldHeader(4, WireType.Fixed32, dest);
     ProtoWriter.WriteSingle(val3, dest);
     uint val4 = (uint)obj.faction;
-    ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
     ProtoWriter.WriteUInt32(val4, dest);
     uint val5 = (uint)obj.ugc_type;
-    ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
     ProtoWriter.WriteUInt32(val5, dest);
     uint val6 = (uint)obj.blood;
-    ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
     ProtoWriter.WriteUInt32(val6, dest);
     uint val7 = (uint)obj.init_dir;
-    ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
     ProtoWriter.WriteUInt32(val7, dest);
     uint val8 = (uint)obj.flag;
-    ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
     ProtoWriter.WriteUInt32(val8, dest);
     // Field 10 is the id here, unlike the sibling templates where the id is field 1.
     uint val9 = (uint)obj.id;
-    ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
     ProtoWriter.WriteUInt32(val9, dest);
     ProtoWriter.AppendExtensionData(obj, dest);
   }
@@ -340,7 +340,7 @@ public sealed partial class ProjectxSerializer : TypeModel {
   private static void Write(pxtemplate.EventBuildingTemplate obj, ProtoWriter dest) {
     if (obj.GetType() != typeof(pxtemplate.EventBuildingTemplate)) TypeModel.ThrowUnexpectedSubtype(typeof(pxtemplate.EventBuildingTemplate), obj.GetType());
     uint val0 = (uint)obj.id;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteUInt32(val0, dest);
     {
       IList<pxtemplate.EventBuildingGeneratorTemplate> arr_ = obj.builidng_templates;
@@ -443,7 +443,7 @@ public sealed partial class ProjectxSerializer : TypeModel {
   private static void Write(pxtemplate.EventDropPickupTemplate obj, ProtoWriter dest) {
     if (obj.GetType() != typeof(pxtemplate.EventDropPickupTemplate)) TypeModel.ThrowUnexpectedSubtype(typeof(pxtemplate.EventDropPickupTemplate), obj.GetType());
     uint val0 = (uint)obj.id;
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
     ProtoWriter.WriteUInt32(val0, dest);
     {
       IList<pxtemplate.DropPickupTemplate> arr_ = obj.drop_pickup_templates;

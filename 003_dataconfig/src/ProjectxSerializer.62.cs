@@ -191,13 +191,13 @@ public sealed partial class ProjectxSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(pxtemplate.GroundTemplate), instance.GetType());
 
         uint val = instance.red_value;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val, dest);
         uint val2 = instance.greed_value;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val2, dest);
         uint val3 = instance.blue_value;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val3, dest);
         float val4 = instance.start_ratio;
         // The wire type in each header must match the value writer that follows, Fixed32 for
@@ -398,7 +398,7 @@ public sealed partial class ProjectxSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(pxtemplate.GuardCostTemplate), instance.GetType());
 
         uint val = instance.guard_level;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val, dest);
         var list = instance.cost_quality;
         if (list != null)
@@ -414,7 +414,7 @@ public sealed partial class ProjectxSerializer : TypeModel
                     // Values are written unpacked, one header per element. Example: [3, 200] gives
                     // header, 3, header, 200, which is 1+1+1+2 = 5 bytes. A null or empty list
                     // writes nothing for field 2.
-                    ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
                     ProtoWriter.WriteUInt32(tmp, dest);
                 }
             }
@@ -471,7 +471,7 @@ public sealed partial class ProjectxSerializer : TypeModel
                             SubItemToken token = ProtoReader.StartSubItem(source);
                             // HasSubValue stays true until the reader reaches the end of the
                             // packed block, so an empty block adds no values.
-                            while (ProtoReader.HasSubValue(WireType.Varint, source))
+                            while (ProtoReader.HasSubValue(WireType.Variant, source))
                             {
                                 newValue.Add(source.ReadUInt32());
                             }
@@ -615,19 +615,19 @@ public sealed partial class ProjectxSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(pxtemplate.GuideMessageTemplate), instance.GetType());
 
         uint val = instance.id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val, dest);
         uint val2 = instance.type;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val2, dest);
         uint val3 = instance.priority;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val3, dest);
         uint val4 = instance.name;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val4, dest);
         uint val5 = instance.duration;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val5, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -807,10 +807,10 @@ public sealed partial class ProjectxSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(pxtemplate.GuideTemplate), instance.GetType());
 
         uint val = instance.id;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val, dest);
         uint val2 = instance.need_push;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
         ProtoWriter.WriteUInt32(val2, dest);
         ProtoWriter.AppendExtensionData(instance, dest);
     }

@@ -11,7 +11,7 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel {
         uint _hq_drop_coin_max=obj.headquarter_drop_coin_max;
         // Every scalar here is written even when zero, so a zero value still appears on the wire.
         // The header byte is (field << 3) | wire type; field 1 as varint gives 0x08.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteUInt32(_hq_drop_coin_max, writer);
         // The float goes out as Fixed32, which is always 4 bytes. Read must use ReadSingle for
         // field 3, or the stream falls out of step.
@@ -19,13 +19,13 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel {
         ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Fixed32, writer);
         ProtoBuf.ProtoWriter.WriteSingle(_hp, writer);
         uint _min=obj.amount_drop_coin_random_min;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteUInt32(_min, writer);
         uint _max=obj.amount_drop_coin_random_max;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteUInt32(_max, writer);
         uint _gold_value_per_coin=obj.gold_value_per_coin;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteUInt32(_gold_value_per_coin, writer);
         // Re-emits unknown fields captured by Read's default branch, so a read-then-write round
         // trip keeps fields this code does not handle. It must come after the known fields.
@@ -74,13 +74,13 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel {
     static void Write(pxtemplate.HelperGoldRewardTemplate obj, ProtoBuf.ProtoWriter writer) {
         if(obj.GetType()!=typeof(pxtemplate.HelperGoldRewardTemplate)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(pxtemplate.HelperGoldRewardTemplate), obj.GetType());
         uint _player_level_range_end=obj.player_level_range_end;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteUInt32(_player_level_range_end, writer);
         uint _friend_gold_reward=obj.friend_gold_reward;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteUInt32(_friend_gold_reward, writer);
         uint _ally_gold_reward=obj.ally_gold_reward;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteUInt32(_ally_gold_reward, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -159,16 +159,16 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel {
         // Varint size grows with the value. Values below 128 take 1 byte; 300 takes 2 bytes (0xAC
         // 0x02).
         uint _player_level_range_end=obj.player_level_range_end;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteUInt32(_player_level_range_end, writer);
         uint _treasure_ship_quality=obj.treasure_ship_quality;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteUInt32(_treasure_ship_quality, writer);
         uint _friend_reward_number=obj.friend_reward_number;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteUInt32(_friend_reward_number, writer);
         uint _ally_reward_number=obj.ally_reward_number;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteUInt32(_ally_reward_number, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -240,7 +240,7 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel {
             ProtoBuf.ProtoWriter.EndSubItem(_tk_object, writer);
         }
         uint _rate=obj.main_reward_rating;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteUInt32(_rate, writer);
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);
     }
@@ -311,31 +311,31 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel {
         uint _item_enum=obj.item_enum;
         // Field 1 as a varint gives the header byte 0x08. Field numbers up to 15 fit a one-byte
         // header; field 10 gives (10 << 3) | 0 = 0x50.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteUInt32(_item_enum, writer);
         uint _currency_type_enum=obj.currency_type_enum;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteUInt32(_currency_type_enum, writer);
         float _currency_value=obj.currency_value;
         ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Fixed32, writer);
         ProtoBuf.ProtoWriter.WriteSingle(_currency_value, writer);
         uint _sale_id=obj.sale_id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteUInt32(_sale_id, writer);
         uint _item_type=obj.item_type;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteUInt32(_item_type, writer);
         uint _amount=obj.item_value;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteUInt32(_amount, writer);
         uint _item_art_id=obj.item_art_id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteUInt32(_item_art_id, writer);
         uint _market_type=obj.market_type;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteUInt32(_market_type, writer);
         uint _cooldown_sec=obj.cooldown_sec;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, writer);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteUInt32(_cooldown_sec, writer);
         string _google_product_id=obj.google_product_id;
         // The product id is left out when it is null or empty. After a round trip, an empty id and
@@ -346,7 +346,7 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel {
         uint _need_item_info=obj.need_item_info;
         // need_item_info is written only when nonzero, unlike the other integers in this method. A
         // zero here therefore means the field is absent, and Read keeps the constructor's value.
-        if(_need_item_info != 0) { ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Varint, writer);
+        if(_need_item_info != 0) { ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Variant, writer);
         ProtoBuf.ProtoWriter.WriteUInt32(_need_item_info, writer);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(obj, writer);

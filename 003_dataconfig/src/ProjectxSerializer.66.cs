@@ -841,7 +841,7 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel
                             // Each gem is read starting from null, so every entry is a new DropGem
                             // and no two entries share an instance. An empty sub-message still
                             // adds a default DropGem, never a null element.
-                            pxtemplate.MonsterTemplate.DropGem tmp = Read(null, reader);
+                            pxtemplate.MonsterTemplate.DropGem tmp = Read((pxtemplate.MonsterTemplate.DropGem)null, reader);
 
                             ProtoReader.EndSubItem(tok, reader);
                             // The gem is added only after EndSubItem has closed its sub-item. If
@@ -936,20 +936,20 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel
         // Read(DropGem) expects, with fields 1 to 4 read as UInt32 varints and field 5 as a
         // Boolean. Changing a number or a type here without changing the reader breaks old and new
         // data alike.
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(tmp0, writer);
         uint tmp1 = obj.type;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(tmp1, writer);
         uint tmp2 = obj.min_number;
-        ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(tmp2, writer);
         uint tmp3 = obj.max_number;
-        ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteUInt32(tmp3, writer);
         // The bool is written as a varint 0 or 1, which is the form ReadBoolean reads back.
         bool tmp4 = obj.is_valid;
-        ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
         ProtoWriter.WriteBoolean(tmp4, writer);
         // Unknown fields kept by Read are written last, after the known ones, so a record read and
         // written again still carries them.
@@ -1061,10 +1061,10 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel
         // Scores are signed and use plain Int32 varints rather than zigzag. A negative value is
         // sign-extended to 64 bits before encoding, so -1 takes 10 bytes while 5 takes 1.
         int tmp0 = obj.hit_monster;
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
         ProtoWriter.WriteInt32(tmp0, writer);
         int tmp1 = obj.kill_monster;
-        ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+        ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
         ProtoWriter.WriteInt32(tmp1, writer);
         ProtoWriter.AppendExtensionData(obj, writer);
     }

@@ -71,15 +71,15 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
         uint event_id = instance.event_id;
         // Scalars are written even when zero. An event_id of 0 still costs two bytes: header 0x08
         // (field 1 shifted left by 3, wire type varint 0) and value 0x00.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         // Values are varints. 1 to 127 take one byte, 300 takes two (0xAC 0x02), and uint.MaxValue
         // takes five.
         ProtoBuf.ProtoWriter.WriteUInt32(event_id, dest);
         uint difficulty = instance.difficulty;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(difficulty, dest);
         uint objective = instance.objective;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(objective, dest);
         System.Collections.Generic.List<global::pxtemplate.PoolProbabilityTemplate.Reward> main_rewards = instance.main_reward;
         System.Collections.Generic.List<global::pxtemplate.PoolProbabilityTemplate.Reward> list;
@@ -229,10 +229,10 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::pxtemplate.PoolProbabilityTemplate.Reward), instance.GetType());
         }
         uint rating = instance.rating;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(rating, dest);
         uint ratio = instance.ratio;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(ratio, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -355,10 +355,10 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
             ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::pxtemplate.PreferredDropPickupTemplate), instance.GetType());
         }
         uint probability = instance.probability;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(probability, dest);
         bool just_drop_preferred = instance.just_drop_preferred;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         // The flag goes out as a varint, 1 for true and 0 for false, and false is still written.
         ProtoBuf.ProtoWriter.WriteBoolean(just_drop_preferred, dest);
         System.Collections.Generic.List<global::pxtemplate.PreferredDropPickupTemplate.DropPickup> drop_pickups = instance.drop_pickups;
@@ -451,22 +451,22 @@ public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
         }
         // id and type go out as plain uint varints with no range checks here.
         uint id = instance.id;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(id, dest);
         uint type = instance.type;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(type, dest);
         uint min_number = instance.min_number;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(min_number, dest);
         uint max_number = instance.max_number;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(max_number, dest);
         uint can_absorb = instance.can_absorb;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(can_absorb, dest);
         uint survive_second = instance.survive_second;
-        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
         ProtoBuf.ProtoWriter.WriteUInt32(survive_second, dest);
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }

@@ -17,52 +17,52 @@ public sealed partial class ProjectxSerializer : TypeModel {
             // least one varint byte. Example: time_limit 300 becomes header 0x28 then 0xAC 0x02,
             // three bytes in all.
             uint val = obj.@category;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(val, writer);
         }
         {
             uint val = obj.@object_type;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(val, writer);
         }
         {
             uint val = obj.@three_star_need_seconds;
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(val, writer);
         }
         {
             uint val = obj.@two_star_need_seconds;
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(val, writer);
         }
         {
             uint val = obj.@time_limit;
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(val, writer);
         }
         {
             uint val = obj.@level_base_terrain_art;
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(val, writer);
         }
         {
             uint val = obj.@through_figure;
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(val, writer);
         }
         {
             uint val = obj.@map_logic_width;
-            ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(val, writer);
         }
         {
             uint val = obj.@map_logic_height;
-            ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(val, writer);
         }
         {
             uint val = obj.@bottom_assetid;
-            ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(val, writer);
         }
         {
@@ -152,7 +152,7 @@ public sealed partial class ProjectxSerializer : TypeModel {
         if (obj.GetType() != typeof(global::pxtemplate.PvpHeadquarterDropTemplate)) TypeModel.ThrowUnexpectedSubtype(typeof(global::pxtemplate.PvpHeadquarterDropTemplate), obj.GetType());
         {
             uint val = obj.@headquarter_drop_coin_max;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(val, writer);
         }
         {
@@ -164,17 +164,17 @@ public sealed partial class ProjectxSerializer : TypeModel {
         }
         {
             uint val = obj.@amount_drop_coin_random_min;
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(val, writer);
         }
         {
             uint val = obj.@amount_drop_coin_random_max;
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(val, writer);
         }
         {
             uint val = obj.@gold_value_per_coin;
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(val, writer);
         }
         ProtoWriter.AppendExtensionData(obj, writer);
@@ -223,12 +223,12 @@ public sealed partial class ProjectxSerializer : TypeModel {
         if (obj.GetType() != typeof(global::pxtemplate.PvpRewardTemplate)) TypeModel.ThrowUnexpectedSubtype(typeof(global::pxtemplate.PvpRewardTemplate), obj.GetType());
         {
             uint val = obj.@building_type;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(val, writer);
         }
         {
             uint val = obj.@reward_type;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(val, writer);
         }
         {
@@ -420,19 +420,19 @@ public sealed partial class ProjectxSerializer : TypeModel {
         if (obj.GetType() != typeof(global::pxtemplate.SeaTemplate)) TypeModel.ThrowUnexpectedSubtype(typeof(global::pxtemplate.SeaTemplate), obj.GetType());
         {
             uint val = obj.@id;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(val, writer);
         }
         {
             uint val = obj.@category;
             // Numbers 2 and 3 are not used by this type. On reading, either one goes to the
             // default branch and is kept as extension data.
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(val, writer);
         }
         {
             uint val = obj.@growth_type;
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(val, writer);
         }
         {
@@ -442,12 +442,12 @@ public sealed partial class ProjectxSerializer : TypeModel {
         }
         {
             uint val = obj.@art;
-            ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(val, writer);
         }
         {
             uint val = obj.@icon;
-            ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(val, writer);
         }
         ProtoWriter.AppendExtensionData(obj, writer);
@@ -541,12 +541,12 @@ public sealed partial class ProjectxSerializer : TypeModel {
         if (obj.GetType() != typeof(global::pxtemplate.SeaweedTemplate)) TypeModel.ThrowUnexpectedSubtype(typeof(global::pxtemplate.SeaweedTemplate), obj.GetType());
         {
             uint val = obj.@id;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(val, writer);
         }
         {
             uint val = obj.@asset_id;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(val, writer);
         }
         {
@@ -558,7 +558,7 @@ public sealed partial class ProjectxSerializer : TypeModel {
         }
         {
             uint val = obj.@slowing_fleet_fx;
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(val, writer);
         }
         {
@@ -568,7 +568,7 @@ public sealed partial class ProjectxSerializer : TypeModel {
         }
         {
             uint val = obj.@sfx_asset_id;
-            ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(val, writer);
         }
         ProtoWriter.AppendExtensionData(obj, writer);

@@ -119,7 +119,7 @@ public sealed partial class ProjectxSerializer : TypeModel {
             // The id is written even when it is zero, so a reader always sees field 1. The header
             // byte is (1 << 3) | 0 = 0x08, and an id of 300 follows as the two varint bytes 0xAC
             // 0x02.
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(idValue, dest);
         {
             List<pxtemplate.DropPickupTemplate> list = obj.drop_pickup_templates;
@@ -226,7 +226,7 @@ public sealed partial class ProjectxSerializer : TypeModel {
     private static void Write(pxtemplate.StageFleetTemplate obj, ProtoWriter dest) {
         if(obj.GetType() != typeof(pxtemplate.StageFleetTemplate)) { ThrowUnexpectedSubtype(typeof(pxtemplate.StageFleetTemplate), obj.GetType()); }
             uint idValue = (obj.id);
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(idValue, dest);
         {
             pxtemplate.FleetTemplate tmp1 = obj.stage_fleet;
@@ -327,7 +327,7 @@ public sealed partial class ProjectxSerializer : TypeModel {
     private static void Write(pxtemplate.StageGateTemplate obj, ProtoWriter dest) {
         if(obj.GetType() != typeof(pxtemplate.StageGateTemplate)) { ThrowUnexpectedSubtype(typeof(pxtemplate.StageGateTemplate), obj.GetType()); }
             uint idValue = (obj.id);
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(idValue, dest);
         {
             List<pxtemplate.GateGeneratorTemplate> list = obj.gates;
@@ -434,7 +434,7 @@ public sealed partial class ProjectxSerializer : TypeModel {
     private static void Write(pxtemplate.StageGlobalSkillHelperTemplate obj, ProtoWriter dest) {
         if(obj.GetType() != typeof(pxtemplate.StageGlobalSkillHelperTemplate)) { ThrowUnexpectedSubtype(typeof(pxtemplate.StageGlobalSkillHelperTemplate), obj.GetType()); }
             uint idValue = (obj.id);
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(idValue, dest);
         {
             List<pxtemplate.GlobalSkillHelperTemplate> list = obj.global_skill_helpers;
@@ -540,7 +540,7 @@ public sealed partial class ProjectxSerializer : TypeModel {
     private static void Write(pxtemplate.StageGroundTemplate obj, ProtoWriter dest) {
         if(obj.GetType() != typeof(pxtemplate.StageGroundTemplate)) { ThrowUnexpectedSubtype(typeof(pxtemplate.StageGroundTemplate), obj.GetType()); }
             uint idValue = (obj.id);
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteUInt32(idValue, dest);
         {
             List<pxtemplate.GroundTemplate> list = obj.grounds;

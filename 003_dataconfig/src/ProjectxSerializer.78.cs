@@ -65,7 +65,7 @@ public sealed partial class ProjectxSerializer : TypeModel {
             // id has no default check, so 0 is still written. Field 1 as a varint gives header
             // byte (1<<3)|0 = 0x08, so id 0 costs the two bytes 08 00.
             uint __val=instance.id;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteUInt32(__val, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteUInt32(__val, dest);
         }
         // A null list and an empty list both write nothing. After reading back, the two cases
         // cannot be told apart.
@@ -170,17 +170,17 @@ public sealed partial class ProjectxSerializer : TypeModel {
             // the target's current value unchanged.
             uint __val=instance.player_exp;
             if(__val != default(uint))
-            {ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteUInt32(__val, dest);}
+            {ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteUInt32(__val, dest);}
         }
         {
             uint __val=instance.gold;
             if(__val != default(uint))
-            {ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteUInt32(__val, dest);}
+            {ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteUInt32(__val, dest);}
         }
         {
             // skill_point is always written, including 0, unlike the two fields above.
             uint __val=instance.skill_point;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteUInt32(__val, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteUInt32(__val, dest);
         }
         // A null drop table writes no field at all. Each star level uses its own field number: 4,
         // 5 and 6.
@@ -208,7 +208,7 @@ public sealed partial class ProjectxSerializer : TypeModel {
         // shell_counts is written unpacked, with one header per value. Field 9 as a varint gives
         // header (9<<3)|0 = 0x48, so [1, 2] becomes 48 01 48 02.
         if(instance.shell_counts != null) { List<uint> __list = instance.shell_counts; for(int i = 0, count = __list.Count; i < count; i++) {
-            ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteUInt32(__list[i], dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteUInt32(__list[i], dest);
         }}
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -280,7 +280,7 @@ public sealed partial class ProjectxSerializer : TypeModel {
                         // In packed form, the varints are read until the sub-item's length is used
                         // up. An empty block adds nothing.
                         ProtoBuf.SubItemToken _tmptoken = ProtoBuf.ProtoReader.StartSubItem(source);
-                        while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source)) __list.Add(source.ReadUInt32());
+                        while(ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source)) __list.Add(source.ReadUInt32());
                         ProtoBuf.ProtoReader.EndSubItem(_tmptoken, source);
                     }
                     continue;}
@@ -306,15 +306,15 @@ public sealed partial class ProjectxSerializer : TypeModel {
         if(instance.GetType() != typeof(global::pxtemplate.StageRewardShipDropTable)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::pxtemplate.StageRewardShipDropTable), instance.GetType());
         {
             uint __val=instance.id;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteUInt32(__val, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteUInt32(__val, dest);
         }
         {
             uint __val=instance.min;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteUInt32(__val, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteUInt32(__val, dest);
         }
         {
             uint __val=instance.max;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteUInt32(__val, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteUInt32(__val, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -354,23 +354,23 @@ public sealed partial class ProjectxSerializer : TypeModel {
         if(instance.GetType() != typeof(global::pxtemplate.StageShipDropProbability)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::pxtemplate.StageShipDropProbability), instance.GetType());
         {
             uint __val=instance.probability;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteUInt32(__val, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteUInt32(__val, dest);
         }
         {
             uint __val=instance.ship_id;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteUInt32(__val, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteUInt32(__val, dest);
         }
         {
             uint __val=instance.tier;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteUInt32(__val, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteUInt32(__val, dest);
         }
         {
             uint __val=instance.quality;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteUInt32(__val, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteUInt32(__val, dest);
         }
         {
             uint __val=instance.level;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteUInt32(__val, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteUInt32(__val, dest);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
@@ -411,7 +411,7 @@ public sealed partial class ProjectxSerializer : TypeModel {
         if(instance.GetType() != typeof(global::pxtemplate.StageSnakeMonsterGeneratorTemplate)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::pxtemplate.StageSnakeMonsterGeneratorTemplate), instance.GetType());
         {
             uint __val=instance.id;
-            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest); ProtoBuf.ProtoWriter.WriteUInt32(__val, dest);
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest); ProtoBuf.ProtoWriter.WriteUInt32(__val, dest);
         }
         if(instance.snake_monster_templates != null) { List<global::pxtemplate.SnakeMonsterGeneratorTemplate> __list = instance.snake_monster_templates; for(int i = 0, count = __list.Count; i < count; i++) {
             ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest);

@@ -50,15 +50,15 @@ static void Write(pxtemplate.StageTemplate instance, ProtoBuf.ProtoWriter source
     // Headers for fields 1 to 15 take one byte, and fields 16 and up take two. For example, field
     // 1 varint is (1 << 3) | 0 = 8, a single byte. Field 16 gives 128, which needs a second varint
     // byte.
-    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, source);
     // Varint size grows with the value. For example, 127 fits in one byte and 300 takes two, so
     // larger counts cost more space but never overflow.
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     tmp19 = instance.consume_stamina;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     tmp19 = instance.require_level;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     var tmpReward = instance.reward;
     if(tmpReward != null)
@@ -67,112 +67,112 @@ static void Write(pxtemplate.StageTemplate instance, ProtoBuf.ProtoWriter source
         // be closed by its matching EndSubItem before the next field is written.
         ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.String, source); var token15 = ProtoBuf.ProtoWriter.StartSubItem(tmpReward, source); Write(tmpReward, source); ProtoBuf.ProtoWriter.EndSubItem(token15, source);}
     tmp19 = instance.random_reward_icon;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     // Booleans travel as a varint, 0 or 1. The reader uses ReadBoolean for field 8 to match.
     var tmp222 = instance.show_boss_flag;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteBoolean(tmp222,source);
     tmp19 = instance.defeat_type;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     tmp19 = instance.boss_x_min;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     tmp19 = instance.boss_y_min;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     tmp19 = instance.boss_x_max;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     tmp19 = instance.boss_y_max;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     tmp19 = instance.boss_icon;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(14, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(14, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     tmp19 = instance.gold_drop_times;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(15, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(15, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     tmp19 = instance.grog_drop_times;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(16, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(16, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     tmp19 = instance.mana_drop_times;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(17, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(17, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     tmp19 = instance.eventstar_drop_times;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(18, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(18, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     tmp19 = instance.speedboost_drop_times;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(19, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(19, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     tmp19 = instance.healitem_drop_times;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(20, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(20, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     tmp19 = instance.rage_drop_times;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(21, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(21, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     tmp19 = instance.invincibility_drop_times;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(22, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(22, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     tmp19 = instance.extratime_drop_times;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(23, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(23, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     tmp19 = instance.unlock_id;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(24, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(24, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     tmp19 = instance.ship_wake_captain_art_id;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(25, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(25, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     // Field 26 is skipped here and has no case in Read. Reusing that number for a new field would
     // not collide with anything this code writes.
     tmp19 = instance.unlock_star;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(27, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(27, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     tmp19 = instance.boss_battle_drop_coins_number;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(28, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(28, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     tmp19 = instance.boss_battle_value_for_each_coin;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(29, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(29, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     tmp19 = instance.unlock_type;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(30, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(30, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     tmp19 = instance.qual1_sgem_drop_times;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(31, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(31, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     tmp19 = instance.qual1_lgem_drop_times;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(32, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(32, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     tmp19 = instance.qual2_sgem_drop_times;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(33, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(33, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     tmp19 = instance.qual2_lgem_drop_times;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(34, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(34, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     tmp19 = instance.qual3_sgem_drop_times;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(35, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(35, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     tmp19 = instance.qual3_lgem_drop_times;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(36, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(36, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     tmp19 = instance.qual4_sgem_drop_times;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(37, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(37, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     tmp19 = instance.qual4_lgem_drop_times;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(38, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(38, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     tmp19 = instance.qual5_sgem_drop_times;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(39, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(39, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     tmp19 = instance.qual5_lgem_drop_times;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(40, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(40, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     tmp19 = instance.qual6_sgem_drop_times;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(41, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(41, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     tmp19 = instance.qual6_lgem_drop_times;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(42, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(42, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     if(instance.drop_pickups != null)
     {
@@ -197,13 +197,13 @@ static void Write(pxtemplate.StageTemplate instance, ProtoBuf.ProtoWriter source
     // The wire carries these two second counts and the time limit independently. Nothing here
     // checks how they relate to each other.
     tmp19 = instance.three_star_need_seconds;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(46, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(46, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     tmp19 = instance.two_star_need_seconds;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(47, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(47, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     tmp19 = instance.time_limit;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(48, ProtoBuf.WireType.Varint, source);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(48, ProtoBuf.WireType.Variant, source);
     ProtoBuf.ProtoWriter.WriteUInt32(tmp19,source);
     // Unknown fields captured during reading are written after all known fields. This lets data
     // from a newer schema survive a read and write round trip. They do not need to sit in

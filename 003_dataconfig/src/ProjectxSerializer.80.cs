@@ -18,37 +18,37 @@ public sealed partial class ProjectxSerializer : TypeModel {
 		// Every scalar is written even when it is zero, so the output always carries these fields.
 		// A field header is (field << 3) | wire type. For example, field 1 as a varint gives
 		// header byte 8.
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(fieldValue, dest);
 		}
 		{
 		uint fieldValue = value.object_type;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(fieldValue, dest);
 		}
 		{
 		uint fieldValue = value.level_base_terrain_art;
-		ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(fieldValue, dest);
 		}
 		{
 		uint fieldValue = value.through_figure;
-		ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(fieldValue, dest);
 		}
 		{
 		uint fieldValue = value.map_logic_width;
-		ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(fieldValue, dest);
 		}
 		{
 		uint fieldValue = value.map_logic_height;
-		ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(fieldValue, dest);
 		}
 		{
 		uint fieldValue = value.bottom_assetid;
-		ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(fieldValue, dest);
 		}
 		{
@@ -60,7 +60,7 @@ public sealed partial class ProjectxSerializer : TypeModel {
 		}
 		{
 		uint fieldValue = value.id;
-		ProtoWriter.WriteFieldHeader(12, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(fieldValue, dest);
 		}
 		// A null list and an empty list both write nothing, so the two cannot be told apart after
@@ -177,32 +177,32 @@ public sealed partial class ProjectxSerializer : TypeModel {
 		if (((object)value).GetType() != typeof(pxtemplate.StageTemplate_General.Npc)) TypeModel.ThrowUnexpectedSubtype(typeof(pxtemplate.StageTemplate_General.Npc), ((object)value).GetType());
 		{
 		uint fieldValue = value.asset_id;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(fieldValue, dest);
 		}
 		{
 		uint fieldValue = value.x;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(fieldValue, dest);
 		}
 		{
 		uint fieldValue = value.y;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(fieldValue, dest);
 		}
 		{
 		uint fieldValue = value.no_despawn;
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(fieldValue, dest);
 		}
 		{
 		uint fieldValue = value.npc_born_fx;
-		ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(fieldValue, dest);
 		}
 		{
 		uint fieldValue = value.npc_direction;
-		ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(fieldValue, dest);
 		}
 		ProtoWriter.AppendExtensionData(value, dest);
@@ -304,22 +304,22 @@ public sealed partial class ProjectxSerializer : TypeModel {
 		if (((object)value).GetType() != typeof(pxtemplate.StageTemplate.DropGem)) TypeModel.ThrowUnexpectedSubtype(typeof(pxtemplate.StageTemplate.DropGem), ((object)value).GetType());
 		{
 		uint fieldValue = value.id;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(fieldValue, dest);
 		}
 		{
 		uint fieldValue = value.type;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(fieldValue, dest);
 		}
 		{
 		uint fieldValue = value.min_number;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(fieldValue, dest);
 		}
 		{
 		uint fieldValue = value.max_number;
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(fieldValue, dest);
 		}
 		{
@@ -331,17 +331,17 @@ public sealed partial class ProjectxSerializer : TypeModel {
 		}
 		{
 		uint fieldValue = value.min_value;
-		ProtoWriter.WriteFieldHeader(6, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(fieldValue, dest);
 		}
 		{
 		uint fieldValue = value.max_value;
-		ProtoWriter.WriteFieldHeader(7, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(fieldValue, dest);
 		}
 		{
 		uint fieldValue = value.total_max;
-		ProtoWriter.WriteFieldHeader(8, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(fieldValue, dest);
 		}
 		ProtoWriter.AppendExtensionData(value, dest);
@@ -405,22 +405,22 @@ public sealed partial class ProjectxSerializer : TypeModel {
 		if (((object)value).GetType() != typeof(pxtemplate.StageTemplate.DropPickup)) TypeModel.ThrowUnexpectedSubtype(typeof(pxtemplate.StageTemplate.DropPickup), ((object)value).GetType());
 		{
 		uint fieldValue = value.id;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(fieldValue, dest);
 		}
 		{
 		uint fieldValue = value.type;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(fieldValue, dest);
 		}
 		{
 		uint fieldValue = value.min_number;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(fieldValue, dest);
 		}
 		{
 		uint fieldValue = value.max_number;
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(fieldValue, dest);
 		}
 		{
@@ -516,7 +516,7 @@ public sealed partial class ProjectxSerializer : TypeModel {
 		if (((object)value).GetType() != typeof(pxtemplate.StageThroughFigureTemplate)) TypeModel.ThrowUnexpectedSubtype(typeof(pxtemplate.StageThroughFigureTemplate), ((object)value).GetType());
 		{
 		uint fieldValue = value.id;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		ProtoWriter.WriteUInt32(fieldValue, dest);
 		}
 		// A null array writes no field at all. An empty array still writes field 2 with length 0.

@@ -14,42 +14,42 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel {
     if (obj.GetType() != typeof(UnlockGameModeTemplate)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(UnlockGameModeTemplate), obj.GetType());
     {
       uint value = obj.mode;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
     }
     {
       uint value = obj.message_id;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
     }
     {
       uint value = obj.input_arg1;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
     }
     {
       uint value = obj.input_arg2;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
     }
     {
       uint value = obj.input_arg3;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
     }
     {
       uint value = obj.output_arg1;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
     }
     {
       uint value = obj.output_arg2;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
     }
     {
       uint value = obj.output_arg3;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
     }
     // Unknown fields captured on read are written again after the known ones, so a read-write
@@ -155,7 +155,7 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel {
     if (obj.GetType() != typeof(VaultTemplate)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(VaultTemplate), obj.GetType());
     {
       uint value = obj.normal_art;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
     }
     {
@@ -185,32 +185,32 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel {
     if (obj.curves != null) { List<VaultTemplate.LevelCurve> vals = obj.curves; foreach (var curve in vals) { ProtoBuf.ProtoWriter.WriteFieldHeader(18, ProtoBuf.WireType.String, writer); ProtoBuf.SubItemToken token_curves = ProtoBuf.ProtoWriter.StartSubItem(curve, writer); Write(curve, writer); ProtoBuf.ProtoWriter.EndSubItem(token_curves, writer); } }
     {
       uint value = obj.width;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(19, ProtoBuf.WireType.Varint, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(19, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
     }
     {
       uint value = obj.length;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(20, ProtoBuf.WireType.Varint, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(20, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
     }
     {
       uint value = obj.ugc_type;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(21, ProtoBuf.WireType.Varint, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(21, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
     }
     {
       uint value = obj.battle_type;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(22, ProtoBuf.WireType.Varint, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(22, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
     }
     {
       uint value = obj.icon;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(25, ProtoBuf.WireType.Varint, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(25, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
     }
     {
       uint value = obj.attack_type_ui;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(26, ProtoBuf.WireType.Varint, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(26, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
     }
     {
@@ -220,28 +220,28 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel {
     }
     {
       uint value = obj.category;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(28, ProtoBuf.WireType.Varint, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(28, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
     }
     {
       // The bool is written as a varint 0 or 1.
       bool value = obj.can_fly;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(29, ProtoBuf.WireType.Varint, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(29, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteBoolean(value, writer);
     }
     {
       uint value = obj.ability;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(30, ProtoBuf.WireType.Varint, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(30, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
     }
     {
       uint value = obj.icon_info;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(31, ProtoBuf.WireType.Varint, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(31, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
     }
     {
       uint value = obj.icon_unlock;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(32, ProtoBuf.WireType.Varint, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(32, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
     }
     // A null pickup omits field 33 entirely. Unlike the scalar fields, no default value is written
@@ -254,27 +254,27 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel {
     }
     {
       uint value = obj.lose_blood_num;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(35, ProtoBuf.WireType.Varint, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(35, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
     }
     {
       uint value = obj.footprint_width;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(36, ProtoBuf.WireType.Varint, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(36, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
     }
     {
       uint value = obj.footprint_height;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(37, ProtoBuf.WireType.Varint, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(37, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
     }
     {
       uint value = obj.hit_score;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(38, ProtoBuf.WireType.Varint, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(38, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
     }
     {
       uint value = obj.kill_score;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(39, ProtoBuf.WireType.Varint, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(39, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
     }
     // Unknown fields, including any that fall in the gaps of the numbering, are written last.
@@ -430,27 +430,27 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel {
     if (obj.GetType() != typeof(VaultTemplate.LevelCurve)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(VaultTemplate.LevelCurve), obj.GetType());
     {
       uint value = obj.level;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
     }
     {
       uint value = obj.store_max;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
     }
     {
       uint value = obj.consume_gold;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
     }
     {
       uint value = obj.art;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
     }
     {
       uint value = obj.min_base_level;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
     }
     {
@@ -460,7 +460,7 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel {
     }
     {
       uint value = obj.build_time;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
     }
     {
@@ -470,17 +470,17 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel {
     }
     {
       uint value = obj.attack;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Varint, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
     }
     {
       uint value = obj.defense;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
     }
     {
       uint value = obj.hp;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Varint, writer);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.Variant, writer);
       ProtoBuf.ProtoWriter.WriteUInt32(value, writer);
     }
     // Unknown fields go out after the known ones, so they survive a round trip.

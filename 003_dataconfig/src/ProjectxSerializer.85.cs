@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ProtoBuf.Meta;
-using pxtemplate.pvp;
-using pxtemplate.pvp_ranking;
 using pxtemplate;
 using ProtoBuf;
 
@@ -94,10 +92,10 @@ private static void Write(global::pxtemplate.WhirlpoolTemplate instance, global:
     uint val013 = instance.id;
     // A header is (field << 3) | wire type, written as a varint. Field 1 as Varint gives 8, one
     // byte. A uint value of 300 then takes two more bytes.
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)1, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteUInt32(val013, dest);
     uint val116 = instance.asset_id;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)2, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)2, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteUInt32(val116, dest);
     float val219 = instance.normal_spin_speed;
     // Floats use Fixed32, always 4 bytes after the header. Field 3 gives the header (3 << 3) | 5 =
@@ -129,7 +127,7 @@ private static void Write(global::pxtemplate.WhirlpoolTemplate instance, global:
     global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)11, global::ProtoBuf.WireType.Fixed32, dest);
     global::ProtoBuf.ProtoWriter.WriteSingle(val1044, dest);
     uint val1147 = instance.spinning_fx;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)12, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)12, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteUInt32(val1147, dest);
     float val1250 = instance.absorb_radius;
     global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)13, global::ProtoBuf.WireType.Fixed32, dest);
@@ -141,7 +139,7 @@ private static void Write(global::pxtemplate.WhirlpoolTemplate instance, global:
     global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)15, global::ProtoBuf.WireType.Fixed32, dest);
     global::ProtoBuf.ProtoWriter.WriteSingle(val1456, dest);
     uint val1557 = instance.sfx_asset_id;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)16, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)16, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteUInt32(val1557, dest);
   // Writes back the unknown fields kept by Read, after all known fields.
   global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -303,7 +301,7 @@ private static void Write(global::pxtemplate.WineryTemplate instance, global::Pr
 {
   if(instance.GetType() != typeof(global::pxtemplate.WineryTemplate)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::pxtemplate.WineryTemplate), instance.GetType());
     uint val038 = instance.normal_art;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)3, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)3, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteUInt32(val038, dest);
     float val1141 = instance.init_hit_rate;
     global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)10, global::ProtoBuf.WireType.Fixed32, dest);
@@ -334,41 +332,41 @@ private static void Write(global::pxtemplate.WineryTemplate instance, global::Pr
     }
   }
     uint val1951 = instance.width;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)19, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)19, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteUInt32(val1951, dest);
     uint val2052 = instance.length;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)20, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)20, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteUInt32(val2052, dest);
     uint val2153 = instance.ugc_type;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)21, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)21, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteUInt32(val2153, dest);
     uint val2254 = instance.battle_type;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)22, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)22, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteUInt32(val2254, dest);
     uint val2555 = instance.icon;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)25, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)25, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteUInt32(val2555, dest);
     uint val2656 = instance.attack_type_ui;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)26, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)26, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteUInt32(val2656, dest);
     float val2757 = instance.lose_blood_rate;
     global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)27, global::ProtoBuf.WireType.Fixed32, dest);
     global::ProtoBuf.ProtoWriter.WriteSingle(val2757, dest);
     uint val2858 = instance.category;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)28, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)28, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteUInt32(val2858, dest);
     // A bool goes out as a Varint of 0 or 1, always present even when false.
     bool val2959 = instance.can_fly;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)29, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)29, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteBoolean(val2959, dest);
     uint val3060 = instance.ability;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)30, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)30, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteUInt32(val3060, dest);
     uint val3161 = instance.icon_info;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)31, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)31, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteUInt32(val3161, dest);
     uint val3262 = instance.icon_unlock;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)32, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)32, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteUInt32(val3262, dest);
   // A null preferred_drop_pickup is left out entirely. On read, the field then keeps whatever
   // value a new object has.
@@ -383,19 +381,19 @@ private static void Write(global::pxtemplate.WineryTemplate instance, global::Pr
     global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)34, global::ProtoBuf.WireType.Fixed32, dest);
     global::ProtoBuf.ProtoWriter.WriteSingle(val3564, dest);
     uint val3665 = instance.lose_blood_num;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)35, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)35, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteUInt32(val3665, dest);
     uint val3766 = instance.footprint_width;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)36, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)36, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteUInt32(val3766, dest);
     uint val3867 = instance.footprint_height;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)37, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)37, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteUInt32(val3867, dest);
     uint val3968 = instance.hit_score;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)38, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)38, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteUInt32(val3968, dest);
     uint val4069 = instance.kill_score;
-    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)39, global::ProtoBuf.WireType.Varint, dest);
+    global::ProtoBuf.ProtoWriter.WriteFieldHeader((int)39, global::ProtoBuf.WireType.Variant, dest);
     global::ProtoBuf.ProtoWriter.WriteUInt32(val4069, dest);
   // Extension data always comes last. Field order on the wire does not affect reading, because the
   // reader dispatches on the field number.

@@ -7,7 +7,7 @@ public sealed partial class ProjectxSerializer:ProtoBuf.Meta.TypeModel
     /// key, not the runtime type of value, decides which Write overload runs, so the caller must
     /// pass the key that belongs to value's type.
     /// </summary>
-    protected internal void Serialize(int key, object value,
+    protected override void Serialize(int key, object value,
         global::ProtoBuf.ProtoWriter dest)
     {
         // Every key from 0 to 480 maps to exactly one type. Each case casts value to that type and

@@ -5,7 +5,7 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel {
 	/// produces. The key is this model's own index for a type, not a protobuf field number. The
 	/// switch only routes; every case hands `value` and `source` on unchanged.
 	/// </summary>
-	protected internal override object Deserialize(int key, object value, ProtoBuf.ProtoReader source) {
+	protected override object Deserialize(int key, object value, ProtoBuf.ProtoReader source) {
 		// Keys run without gaps from 0 to 480, in blocks: `dataconfig` tables (0–31), `pxprotocol`
 		// messages (33–250), then `pxtemplate` templates (251–480). A key is bound to its type
 		// only by its position here. Inserting, removing or reordering a case silently reroutes

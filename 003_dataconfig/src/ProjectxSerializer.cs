@@ -19,7 +19,7 @@ private static void Write(dataconfig.DAILY_TASK a, ProtoBuf.ProtoWriter b)
     uint num1 = a.id;
     // Field 1 is written even when zero, so every entry carries at least the two bytes 08 00. The
     // other fields are written only when nonzero.
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
     ProtoWriter.WriteUInt32(num1, b);
     uint num2 = a.type;
     // The int cast only tests for zero. A value above int.MaxValue turns negative but is still
@@ -27,7 +27,7 @@ private static void Write(dataconfig.DAILY_TASK a, ProtoBuf.ProtoWriter b)
     // nothing, so after a read that field keeps whatever the new instance starts with.
     if ((int)num2 != 0)
     {
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
       ProtoWriter.WriteUInt32(num2, b);
     }
     else
@@ -36,7 +36,7 @@ private static void Write(dataconfig.DAILY_TASK a, ProtoBuf.ProtoWriter b)
     uint num3 = a.requirement_id;
     if ((int)num3 != 0)
     {
-      ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+      ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
       ProtoWriter.WriteUInt32(num3, b);
     }
     else
@@ -45,7 +45,7 @@ private static void Write(dataconfig.DAILY_TASK a, ProtoBuf.ProtoWriter b)
     uint num4 = a.requirement_quantity;
     if ((int)num4 != 0)
     {
-      ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+      ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
       ProtoWriter.WriteUInt32(num4, b);
     }
     else
@@ -239,12 +239,12 @@ private static void Write(dataconfig.DAILY_TASK_REWARD a, ProtoBuf.ProtoWriter b
         TypeModel.ThrowUnexpectedSubtype(typeof(dataconfig.DAILY_TASK_REWARD), ((object)a).GetType());
     uint num1 = a.base_level;
     // base_level is always written, even when zero; the two rewards are skipped at zero.
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
     ProtoWriter.WriteUInt32(num1, b);
     uint num2 = a.reward_gold;
     if ((int)num2 != 0)
     {
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
       ProtoWriter.WriteUInt32(num2, b);
     }
     else
@@ -253,7 +253,7 @@ private static void Write(dataconfig.DAILY_TASK_REWARD a, ProtoBuf.ProtoWriter b
     uint num3 = a.reward_grog;
     if ((int)num3 != 0)
     {
-      ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+      ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
       ProtoWriter.WriteUInt32(num3, b);
     }
     else
@@ -408,12 +408,12 @@ private static void Write(dataconfig.HELPER_GOLD_REWARD a, ProtoBuf.ProtoWriter 
     uint num1 = a.base_level_range_end;
     // base_level_range_end is always written, even when zero, so an entry with both rewards at
     // zero is still two bytes long.
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
     ProtoWriter.WriteUInt32(num1, b);
     uint num2 = a.helper_friend_gold_reward;
     if ((int)num2 != 0)
     {
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
       ProtoWriter.WriteUInt32(num2, b);
     }
     else
@@ -422,7 +422,7 @@ private static void Write(dataconfig.HELPER_GOLD_REWARD a, ProtoBuf.ProtoWriter 
     uint num3 = a.helper_ally_gold_reward;
     if ((int)num3 != 0)
     {
-      ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+      ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
       ProtoWriter.WriteUInt32(num3, b);
     }
     else
@@ -574,12 +574,12 @@ private static void Write(dataconfig.LEADERBOARD_FAKE_SCORE_EVENT a, ProtoBuf.Pr
     uint num1 = a.id;
     // id is always written; each score is skipped when zero. The header for the last score, field
     // 11, is 11 << 3 = 88, or 0x58.
-    ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+    ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
     ProtoWriter.WriteUInt32(num1, b);
     uint num2 = a.score1;
     if ((int)num2 != 0)
     {
-      ProtoWriter.WriteFieldHeader(2, WireType.Varint, b);
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, b);
       ProtoWriter.WriteUInt32(num2, b);
     }
     else
@@ -588,7 +588,7 @@ private static void Write(dataconfig.LEADERBOARD_FAKE_SCORE_EVENT a, ProtoBuf.Pr
     uint num3 = a.score2;
     if ((int)num3 != 0)
     {
-      ProtoWriter.WriteFieldHeader(3, WireType.Varint, b);
+      ProtoWriter.WriteFieldHeader(3, WireType.Variant, b);
       ProtoWriter.WriteUInt32(num3, b);
     }
     else
@@ -597,7 +597,7 @@ private static void Write(dataconfig.LEADERBOARD_FAKE_SCORE_EVENT a, ProtoBuf.Pr
     uint num4 = a.score3;
     if ((int)num4 != 0)
     {
-      ProtoWriter.WriteFieldHeader(4, WireType.Varint, b);
+      ProtoWriter.WriteFieldHeader(4, WireType.Variant, b);
       ProtoWriter.WriteUInt32(num4, b);
     }
     else
@@ -606,7 +606,7 @@ private static void Write(dataconfig.LEADERBOARD_FAKE_SCORE_EVENT a, ProtoBuf.Pr
     uint num5 = a.score4;
     if ((int)num5 != 0)
     {
-      ProtoWriter.WriteFieldHeader(5, WireType.Varint, b);
+      ProtoWriter.WriteFieldHeader(5, WireType.Variant, b);
       ProtoWriter.WriteUInt32(num5, b);
     }
     else
@@ -615,7 +615,7 @@ private static void Write(dataconfig.LEADERBOARD_FAKE_SCORE_EVENT a, ProtoBuf.Pr
     uint num6 = a.score5;
     if ((int)num6 != 0)
     {
-      ProtoWriter.WriteFieldHeader(6, WireType.Varint, b);
+      ProtoWriter.WriteFieldHeader(6, WireType.Variant, b);
       ProtoWriter.WriteUInt32(num6, b);
     }
     else
@@ -624,7 +624,7 @@ private static void Write(dataconfig.LEADERBOARD_FAKE_SCORE_EVENT a, ProtoBuf.Pr
     uint num7 = a.score6;
     if ((int)num7 != 0)
     {
-      ProtoWriter.WriteFieldHeader(7, WireType.Varint, b);
+      ProtoWriter.WriteFieldHeader(7, WireType.Variant, b);
       ProtoWriter.WriteUInt32(num7, b);
     }
     else
@@ -633,7 +633,7 @@ private static void Write(dataconfig.LEADERBOARD_FAKE_SCORE_EVENT a, ProtoBuf.Pr
     uint num8 = a.score7;
     if ((int)num8 != 0)
     {
-      ProtoWriter.WriteFieldHeader(8, WireType.Varint, b);
+      ProtoWriter.WriteFieldHeader(8, WireType.Variant, b);
       ProtoWriter.WriteUInt32(num8, b);
     }
     else
@@ -642,7 +642,7 @@ private static void Write(dataconfig.LEADERBOARD_FAKE_SCORE_EVENT a, ProtoBuf.Pr
     uint num9 = a.score8;
     if ((int)num9 != 0)
     {
-      ProtoWriter.WriteFieldHeader(9, WireType.Varint, b);
+      ProtoWriter.WriteFieldHeader(9, WireType.Variant, b);
       ProtoWriter.WriteUInt32(num9, b);
     }
     else
@@ -651,7 +651,7 @@ private static void Write(dataconfig.LEADERBOARD_FAKE_SCORE_EVENT a, ProtoBuf.Pr
     uint num10 = a.score9;
     if ((int)num10 != 0)
     {
-      ProtoWriter.WriteFieldHeader(10, WireType.Varint, b);
+      ProtoWriter.WriteFieldHeader(10, WireType.Variant, b);
       ProtoWriter.WriteUInt32(num10, b);
     }
     else
@@ -660,7 +660,7 @@ private static void Write(dataconfig.LEADERBOARD_FAKE_SCORE_EVENT a, ProtoBuf.Pr
     uint num11 = a.score10;
     if ((int)num11 != 0)
     {
-      ProtoWriter.WriteFieldHeader(11, WireType.Varint, b);
+      ProtoWriter.WriteFieldHeader(11, WireType.Variant, b);
       ProtoWriter.WriteUInt32(num11, b);
     }
     else

@@ -267,13 +267,13 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel
                 default: ProtoBuf.ProtoWriter.ThrowEnumException(writer, val); break;
                 // Here 0 is the value the enum starts with by default. ATGuest is therefore what a
                 // Login reads as when field 1 is absent only if the enum's own default is ATGuest.
-                case pxprotocol.AccountType.ATGuest: ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
-                case pxprotocol.AccountType.ATAccount: ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
-                case pxprotocol.AccountType.ATFacebook: ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
-                case pxprotocol.AccountType.ATiOS: ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
-                case pxprotocol.AccountType.ATAndroid: ProtoBuf.ProtoWriter.WriteInt32((int)4, writer); break;
-                case pxprotocol.AccountType.ATWeChat: ProtoBuf.ProtoWriter.WriteInt32((int)5, writer); break;
-                case pxprotocol.AccountType.ATGoogle: ProtoBuf.ProtoWriter.WriteInt32((int)6, writer); break;
+                case pxprotocol.AccountType.UUID: ProtoBuf.ProtoWriter.WriteInt32((int)0, writer); break;
+                case pxprotocol.AccountType.PHONE: ProtoBuf.ProtoWriter.WriteInt32((int)1, writer); break;
+                case pxprotocol.AccountType.ELMENIA: ProtoBuf.ProtoWriter.WriteInt32((int)2, writer); break;
+                case pxprotocol.AccountType.FACEBOOK: ProtoBuf.ProtoWriter.WriteInt32((int)3, writer); break;
+                case pxprotocol.AccountType.TWITTER: ProtoBuf.ProtoWriter.WriteInt32((int)4, writer); break;
+                case pxprotocol.AccountType.GOOGLE: ProtoBuf.ProtoWriter.WriteInt32((int)5, writer); break;
+                case pxprotocol.AccountType.FACEBOOKBIND: ProtoBuf.ProtoWriter.WriteInt32((int)6, writer); break;
             }
         }
         {
@@ -340,13 +340,13 @@ public sealed partial class ProjectxSerializer : ProtoBuf.Meta.TypeModel
                     switch (value)
                     {
                         default: reader.ThrowEnumException(typeof(global::pxprotocol.AccountType), value); break;
-                        case 0: tmp = pxprotocol.AccountType.ATGuest; break;
-                        case 1: tmp = pxprotocol.AccountType.ATAccount; break;
-                        case 2: tmp = pxprotocol.AccountType.ATFacebook; break;
-                        case 3: tmp = pxprotocol.AccountType.ATiOS; break;
-                        case 4: tmp = pxprotocol.AccountType.ATAndroid; break;
-                        case 5: tmp = pxprotocol.AccountType.ATWeChat; break;
-                        case 6: tmp = pxprotocol.AccountType.ATGoogle; break;
+                        case 0: tmp = pxprotocol.AccountType.UUID; break;
+                        case 1: tmp = pxprotocol.AccountType.PHONE; break;
+                        case 2: tmp = pxprotocol.AccountType.ELMENIA; break;
+                        case 3: tmp = pxprotocol.AccountType.FACEBOOK; break;
+                        case 4: tmp = pxprotocol.AccountType.TWITTER; break;
+                        case 5: tmp = pxprotocol.AccountType.GOOGLE; break;
+                        case 6: tmp = pxprotocol.AccountType.FACEBOOKBIND; break;
                     }
                     obj.type = tmp;
                     break;

@@ -1,6 +1,5 @@
 namespace dataconfig
 {
-  [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"SKILL")]
   public partial class SKILL : global::ProtoBuf.IExtensible
   {
     /// <summary>

@@ -2,7 +2,6 @@ using System;
 using ProtoBuf;
 namespace dataconfig
 {
-	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"SKILL")]
 	public partial class SKILL : global::ProtoBuf.IExtensible
 	{
 		/// <summary>
@@ -10,117 +9,51 @@ namespace dataconfig
 		/// everywhere until the deserializer overwrites it. Zero must therefore be a usable "not
 		/// set" value for every enum-like code below.
 		/// </summary>
-		private uint _type = default(uint);
-		private uint _pri_attack_category = default(uint);
-		private uint _attack_capability = default(uint);
-		private uint _current_target = default(uint);
-		private uint _icon = default(uint);
 		/// <summary>
 		/// The long runs of fields sharing an ns_perform, ns_fly or ns_reach prefix are one flat
 		/// record. Grouping lives only in the names, so a new field must copy the full prefix of
 		/// its group or it will not sort next to its siblings.
 		/// </summary>
-		private uint _ns_skill_type = default(uint);
-		private uint _ns_perform_perform_motion_art = default(uint);
-		private uint _ns_perform_perform_effect_art = default(uint);
-		private uint _ns_perform_perform_effect_attach_node = default(uint);
-		private uint _ns_perform_whether_go_with_caster = default(uint);
-		private uint _ns_perform_attack_range_asset_enum = default(uint);
-		private uint _ns_perform_object_faction = default(uint);
-		private uint _ns_perform_object_type = default(uint);
-		private uint _ns_perform_perform_sfx_id = default(uint);
 		/// <summary>
 		/// This type code sits next to three alternative groups (ring option 1, wedge option 2,
 		/// fleet option 3). All three groups are always present on the object, whichever type is
 		/// chosen, so readers cannot tell the active shape from which fields are non-zero.
 		/// </summary>
-		private uint _ns_perform_search_range_search_range_type = default(uint);
 		/// <summary>
 		/// From here on most tunables come as a triple of initial, increase_per_level and
 		/// increase_per_level_square. Keep all three together when adding, renaming or reordering,
 		/// because the triple shares one naming pattern that any level-scaling code would have to
 		/// follow.
 		/// </summary>
-		private float _ns_perform_search_range_ring_option_1_min_radius_initial = default(float);
-		private float _ns_perform_search_range_ring_option_1_min_radius_increase_per_level = default(float);
-		private float _ns_perform_search_range_ring_option_1_min_radius_increase_per_level_square = default(float);
-		private float _ns_perform_search_range_ring_option_1_max_radius_initial = default(float);
-		private float _ns_perform_search_range_ring_option_1_max_radius_increase_per_level = default(float);
-		private float _ns_perform_search_range_ring_option_1_max_radius_increase_per_level_square = default(float);
-		private float _ns_perform_search_range_wedge_option_2_min_radius_initial = default(float);
-		private float _ns_perform_search_range_wedge_option_2_min_radius_increase_per_level = default(float);
-		private float _ns_perform_search_range_wedge_option_2_min_radius_increase_per_level_square = default(float);
-		private float _ns_perform_search_range_wedge_option_2_max_radius_initial = default(float);
-		private float _ns_perform_search_range_wedge_option_2_max_radius_increase_per_level = default(float);
-		private float _ns_perform_search_range_wedge_option_2_max_radius_increase_per_level_square = default(float);
 		/// <summary>
 		/// The front and back angles are separate floats with no sign restriction in the type. A
 		/// negative or very large angle is stored as given.
 		/// </summary>
-		private float _ns_perform_search_range_wedge_option_2_front_angle_initial = default(float);
-		private float _ns_perform_search_range_wedge_option_2_front_angle_increase_per_level = default(float);
-		private float _ns_perform_search_range_wedge_option_2_front_angle_increase_per_level_square = default(float);
-		private float _ns_perform_search_range_wedge_option_2_back_angle_initial = default(float);
-		private float _ns_perform_search_range_wedge_option_2_back_angle_increase_per_level = default(float);
-		private float _ns_perform_search_range_wedge_option_2_back_angle_increase_per_level_square = default(float);
-		private float _ns_perform_search_range_fleet_option_3_distance_initial = default(float);
-		private float _ns_perform_search_range_fleet_option_3_distance_increase_per_level = default(float);
-		private float _ns_perform_search_range_fleet_option_3_distance_increase_per_level_square = default(float);
 		/// <summary>
 		/// This count type selects how the multi_num fields that follow are read. Those fields keep
 		/// their values even when another count type is chosen.
 		/// </summary>
-		private uint _ns_perform_affect_object_affect_object_num_type = default(uint);
 		/// <summary>
 		/// The object count is a float, not an integer, so a per-level growth can produce fractions
 		/// such as 2.5. Whatever turns it into a number of targets has to decide how to round.
 		/// </summary>
-		private float _ns_perform_affect_object_multi_num_num_initial = default(float);
-		private float _ns_perform_affect_object_multi_num_num_increase_per_level = default(float);
-		private float _ns_perform_affect_object_multi_num_num_increase_per_level_square = default(float);
-		private uint _ns_perform_affect_object_multi_num_sort_method = default(uint);
-		private float _ns_perform_cooldown_sec_initial = default(float);
-		private float _ns_perform_cooldown_sec_increase_per_level = default(float);
-		private float _ns_perform_cooldown_sec_increase_per_level_square = default(float);
 		/// <summary>
 		/// The cooldown milestones are whole-number levels and whole-number cooldowns (uint). The
 		/// base cooldown above is a float, so the two ways of expressing a cooldown do not share a
 		/// unit precision.
 		/// </summary>
-		private uint _ns_perform_cooldown_sec_milestone_1_level = default(uint);
 		/// <summary>
 		/// Milestones come as four fixed level/cooldown pairs rather than a list. Adding a fifth
 		/// means new fields, and an unused pair stays at zero.
 		/// </summary>
-		private uint _ns_perform_cooldown_sec_cooldown_1 = default(uint);
-		private uint _ns_perform_cooldown_sec_milestone_2_level = default(uint);
-		private uint _ns_perform_cooldown_sec_cooldown_2 = default(uint);
-		private uint _ns_perform_cooldown_sec_milestone_3_level = default(uint);
-		private uint _ns_perform_cooldown_sec_cooldown_3 = default(uint);
-		private uint _ns_perform_cooldown_sec_milestone_4_level = default(uint);
-		private uint _ns_perform_cooldown_sec_cooldown_4 = default(uint);
 		/// <summary>
 		/// This and the other is_ flags below are uint, not bool, so any non-zero value can appear
 		/// in data. Compare against zero rather than against 1 when reading them.
 		/// </summary>
-		private uint _ns_perform_is_cooldown_begin = default(uint);
-		private uint _ns_fly_bullet_art = default(uint);
-		private uint _ns_fly_play_hit_art_when_hit_by_itself = default(uint);
-		private uint _ns_fly_bullet_start_attach_node = default(uint);
-		private uint _ns_fly_bullet_hit_art = default(uint);
-		private uint _ns_fly_hit_sfx_id = default(uint);
-		private uint _ns_fly_bullet_miss_art = default(uint);
-		private uint _ns_fly_miss_sfx_id = default(uint);
-		private float _ns_fly_max_bullet_duration_time_initial = default(float);
-		private float _ns_fly_max_bullet_duration_time_increase_per_level = default(float);
-		private float _ns_fly_max_bullet_duration_time_increase_per_level_square = default(float);
 		/// <summary>
 		/// This bullet-type code picks between the straight (option 3), jump (option 4) and
 		/// magnetic (option 5) groups that follow. All groups remain populated side by side.
 		/// </summary>
-		private uint _ns_fly_bullet_type = default(uint);
-		private float _ns_fly_straight_bullet_option_3_max_fly_distance_initial = default(float);
-		private float _ns_fly_straight_bullet_option_3_max_fly_distance_increase_per_level = default(float);
 		private float _ns_fly_straight_bullet_option_3_max_fly_distance_increase_per_level_square = default(float);
 		/// <summary>
 		/// Pass-through counts are floats for the same reason as the object count. Fractional
@@ -204,154 +137,40 @@ namespace dataconfig
 		/// </summary>
 		private float _ns_reach_bullet_reach_explosion_option_2_explosion_radius_initial_1 = default(float);
 		private float _ns_reach_bullet_reach_explosion_option_2_explosion_radius_increase_per_level_1 = default(float);
-		private float _ns_reach_bullet_reach_explosion_option_2_explosion_radius_increase_per_level_square_1 = default(float);
-		private float _ns_reach_bullet_reach_explosion_option_2_object_num_initial_1 = default(float);
-		private float _ns_reach_bullet_reach_explosion_option_2_object_num_increase_per_level_1 = default(float);
-		private float _ns_reach_bullet_reach_explosion_option_2_object_num_increase_per_level_square_1 = default(float);
 		/// <summary>
 		/// Each reach-stage block opens with an is_valid flag followed by faction and object-type
 		/// filters. The rest of the block keeps its values even when the flag is zero.
 		/// </summary>
-		private uint _ns_reach_direct_effect_is_valid = default(uint);
-		private uint _ns_reach_direct_effect_direct_effect_type = default(uint);
-		private uint _ns_reach_direct_effect_object_faction = default(uint);
-		private uint _ns_reach_direct_effect_object_type = default(uint);
 		/// <summary>
 		/// Damage is described as a ratio plus two flat additions, each with its own level triple.
 		/// That makes nine numbers for one damage formula, and heal mirrors the same layout below.
 		/// </summary>
-		private float _ns_reach_direct_effect_direct_damage_option_1_ratio_initial_1 = default(float);
-		private float _ns_reach_direct_effect_direct_damage_option_1_ratio_increase_per_level_1 = default(float);
-		private float _ns_reach_direct_effect_direct_damage_option_1_ratio_increase_per_level_square_1 = default(float);
-		private float _ns_reach_direct_effect_direct_damage_option_1_plus1_initial_1 = default(float);
-		private float _ns_reach_direct_effect_direct_damage_option_1_plus1_increase_per_level_1 = default(float);
-		private float _ns_reach_direct_effect_direct_damage_option_1_plus1_increase_per_level_square_1 = default(float);
-		private float _ns_reach_direct_effect_direct_damage_option_1_plus2_initial_1 = default(float);
-		private float _ns_reach_direct_effect_direct_damage_option_1_plus2_increase_per_level_1 = default(float);
-		private float _ns_reach_direct_effect_direct_damage_option_1_plus2_increase_per_level_square_1 = default(float);
-		private float _ns_reach_direct_effect_direct_heal_option_2_ratio_initial_1 = default(float);
-		private float _ns_reach_direct_effect_direct_heal_option_2_ratio_increase_per_level_1 = default(float);
-		private float _ns_reach_direct_effect_direct_heal_option_2_ratio_increase_per_level_square_1 = default(float);
-		private float _ns_reach_direct_effect_direct_heal_option_2_plus1_initial_1 = default(float);
-		private float _ns_reach_direct_effect_direct_heal_option_2_plus1_increase_per_level_1 = default(float);
-		private float _ns_reach_direct_effect_direct_heal_option_2_plus1_increase_per_level_square_1 = default(float);
-		private float _ns_reach_direct_effect_direct_heal_option_2_plus2_initial_1 = default(float);
-		private float _ns_reach_direct_effect_direct_heal_option_2_plus2_increase_per_level_1 = default(float);
 		/// <summary>
 		/// This field breaks the initial / per_level / per_level_square triple pattern of its
 		/// neighbours. Leave its name and position as they stand, because renaming changes the
 		/// serialized member.
 		/// </summary>
-		private float _ns_reach_direct_effect_direct_heal_option_2_plus2_increase_per_level_2 = default(float);
-		private float _ns_reach_direct_effect_direct_heal_option_2_plus2_increase_per_level_square_1 = default(float);
-		private uint _ns_reach_overtime_effect_is_valid = default(uint);
-		private uint _ns_reach_overtime_effect_effect_art = default(uint);
-		private uint _ns_reach_overtime_effect_calculate_art = default(uint);
-		private uint _ns_reach_overtime_effect_overtime_effect_type = default(uint);
-		private uint _ns_reach_overtime_effect_object_faction = default(uint);
-		private uint _ns_reach_overtime_effect_object_type = default(uint);
 		/// <summary>
 		/// This flag sits beside the per-tick values. It is stored independently of calculate_cycle
 		/// and total_calculate_times.
 		/// </summary>
-		private uint _ns_reach_overtime_effect_is_calculate_begin = default(uint);
-		private float _ns_reach_overtime_effect_overtime_damage_ratio_per_time_initial_1 = default(float);
-		private float _ns_reach_overtime_effect_overtime_damage_ratio_per_time_increase_per_level_1 = default(float);
-		private float _ns_reach_overtime_effect_overtime_damage_ratio_per_time_increase_per_level_square_1 = default(float);
-		private float _ns_reach_overtime_effect_overtime_damage_plus_per_time_initial_1 = default(float);
-		private float _ns_reach_overtime_effect_overtime_damage_plus_per_time_increase_per_level_1 = default(float);
-		private float _ns_reach_overtime_effect_overtime_damage_plus_per_time_increase_per_level_square_1 = default(float);
 		/// <summary>
 		/// Over-time damage has three growth terms per tick: ratio increase, plus increase and
 		/// total increase. Each is a separate level triple alongside the base per-tick ratio and
 		/// plus.
 		/// </summary>
-		private float _ns_reach_overtime_effect_overtime_damage_ratio_increase_per_time_initial_1 = default(float);
-		private float _ns_reach_overtime_effect_overtime_damage_ratio_increase_per_time_increase_per_level_1 = default(float);
-		private float _ns_reach_overtime_effect_overtime_damage_ratio_increase_per_time_increase_per_level_square_1 = default(float);
-		private float _ns_reach_overtime_effect_overtime_damage_plus_increase_per_time_initial_1 = default(float);
-		private float _ns_reach_overtime_effect_overtime_damage_plus_increase_per_time_increase_per_level_1 = default(float);
-		private float _ns_reach_overtime_effect_overtime_damage_plus_increase_per_time_increase_per_level_square_1 = default(float);
-		private float _ns_reach_overtime_effect_overtime_damage_total_increase_per_time_initial_1 = default(float);
-		private float _ns_reach_overtime_effect_overtime_damage_total_increase_per_time_increase_per_level_1 = default(float);
-		private float _ns_reach_overtime_effect_overtime_damage_total_increase_per_time_increase_per_level_square_1 = default(float);
-		private float _ns_reach_overtime_effect_overtime_heal_ratio_per_time_initial_1 = default(float);
-		private float _ns_reach_overtime_effect_overtime_heal_ratio_per_time_increase_per_level_1 = default(float);
-		private float _ns_reach_overtime_effect_overtime_heal_ratio_per_time_increase_per_level_square_1 = default(float);
-		private float _ns_reach_overtime_effect_overtime_heal_plus_per_time_initial_1 = default(float);
-		private float _ns_reach_overtime_effect_overtime_heal_plus_per_time_increase_per_level_1 = default(float);
-		private float _ns_reach_overtime_effect_overtime_heal_plus_per_time_increase_per_level_square_1 = default(float);
-		private float _ns_reach_overtime_effect_overtime_heal_ratio_increase_per_time_initial_1 = default(float);
-		private float _ns_reach_overtime_effect_overtime_heal_ratio_increase_per_time_increase_per_level_1 = default(float);
-		private float _ns_reach_overtime_effect_overtime_heal_ratio_increase_per_time_increase_per_level_square_1 = default(float);
-		private float _ns_reach_overtime_effect_overtime_heal_plus_increase_per_time_initial_1 = default(float);
-		private float _ns_reach_overtime_effect_overtime_heal_plus_increase_per_time_increase_per_level_1 = default(float);
-		private float _ns_reach_overtime_effect_overtime_heal_plus_increase_per_time_increase_per_level_square_1 = default(float);
-		private float _ns_reach_overtime_effect_overtime_heal_total_increase_per_time_initial_1 = default(float);
-		private float _ns_reach_overtime_effect_overtime_heal_total_increase_per_time_increase_per_level_1 = default(float);
-		private float _ns_reach_overtime_effect_overtime_heal_total_increase_per_time_increase_per_level_square_1 = default(float);
 		/// <summary>
 		/// The cycle length and total tick count are both floats. A fractional tick count is
 		/// representable and has to be rounded by whoever consumes it.
 		/// </summary>
-		private float _ns_reach_overtime_effect_calculate_cycle_initial_1 = default(float);
-		private float _ns_reach_overtime_effect_calculate_cycle_increase_per_level_1 = default(float);
-		private float _ns_reach_overtime_effect_calculate_cycle_increase_per_level_square_1 = default(float);
-		private float _ns_reach_overtime_effect_total_calculate_times_initial_1 = default(float);
-		private float _ns_reach_overtime_effect_total_calculate_times_increase_per_level_1 = default(float);
-		private float _ns_reach_overtime_effect_total_calculate_times_increase_per_level_square_1 = default(float);
-		private float _ns_reach_overtime_effect_hit_rate_initial_1 = default(float);
-		private float _ns_reach_overtime_effect_hit_rate_increase_per_level_1 = default(float);
-		private float _ns_reach_overtime_effect_hit_rate_increase_per_level_square_1 = default(float);
 		/// <summary>
 		/// The first, second and self buff blocks are field-for-field identical apart from the
 		/// prefix. A change to one should be mirrored in the other two to keep them aligned.
 		/// </summary>
-		private uint _ns_reach_first_buff_is_valid = default(uint);
-		private uint _ns_reach_first_buff_buff_logic_type = default(uint);
-		private uint _ns_reach_first_buff_object_faction = default(uint);
-		private uint _ns_reach_first_buff_object_type = default(uint);
 		/// <summary>
 		/// A single attribute type code applies to both the percent and the flat value triples
 		/// below. Both can be non-zero at the same time.
 		/// </summary>
-		private uint _ns_reach_first_buff_effect_attr_type = default(uint);
-		private float _ns_reach_first_buff_effect_percent_initial_1 = default(float);
-		private float _ns_reach_first_buff_effect_percent_increase_per_level_1 = default(float);
-		private float _ns_reach_first_buff_effect_percent_increase_per_level_square_1 = default(float);
-		private float _ns_reach_first_buff_effect_value_initial_1 = default(float);
-		private float _ns_reach_first_buff_effect_value_increase_per_level_1 = default(float);
-		private float _ns_reach_first_buff_effect_value_increase_per_level_square_1 = default(float);
-		private float _ns_reach_first_buff_lasted_sec_initial_1 = default(float);
-		private float _ns_reach_first_buff_lasted_sec_increase_per_level_1 = default(float);
-		private float _ns_reach_first_buff_lasted_sec_increase_per_level_square_1 = default(float);
-		private float _ns_reach_first_buff_hit_rate_initial_1 = default(float);
-		private float _ns_reach_first_buff_hit_rate_increase_per_level_1 = default(float);
-		private float _ns_reach_first_buff_hit_rate_increase_per_level_square_1 = default(float);
-		private uint _ns_reach_second_buff_is_valid = default(uint);
-		private uint _ns_reach_second_buff_buff_logic_type = default(uint);
-		private uint _ns_reach_second_buff_object_faction = default(uint);
-		private uint _ns_reach_second_buff_object_type = default(uint);
-		private uint _ns_reach_second_buff_effect_attr_type = default(uint);
-		private float _ns_reach_second_buff_effect_percent_initial_1 = default(float);
-		private float _ns_reach_second_buff_effect_percent_increase_per_level_1 = default(float);
-		private float _ns_reach_second_buff_effect_percent_increase_per_level_square_1 = default(float);
-		private float _ns_reach_second_buff_effect_value_initial_1 = default(float);
-		private float _ns_reach_second_buff_effect_value_increase_per_level_1 = default(float);
-		private float _ns_reach_second_buff_effect_value_increase_per_level_square_1 = default(float);
-		private float _ns_reach_second_buff_lasted_sec_initial_1 = default(float);
-		private float _ns_reach_second_buff_lasted_sec_increase_per_level_1 = default(float);
-		private float _ns_reach_second_buff_lasted_sec_increase_per_level_square_1 = default(float);
-		private float _ns_reach_second_buff_hit_rate_initial_1 = default(float);
-		private float _ns_reach_second_buff_hit_rate_increase_per_level_1 = default(float);
-		private float _ns_reach_second_buff_hit_rate_increase_per_level_square_1 = default(float);
-		private uint _ns_reach_self_buff_is_valid = default(uint);
-		private uint _ns_reach_self_buff_buff_logic_type = default(uint);
-		private uint _ns_reach_self_buff_object_faction = default(uint);
-		private uint _ns_reach_self_buff_object_type = default(uint);
-		private uint _ns_reach_self_buff_effect_attr_type = default(uint);
-		private float _ns_reach_self_buff_effect_percent_initial_1 = default(float);
-		private float _ns_reach_self_buff_effect_percent_increase_per_level_1 = default(float);
 		private float _ns_reach_self_buff_effect_percent_increase_per_level_square_1 = default(float);
 		private float _ns_reach_self_buff_effect_value_initial_1 = default(float);
 		private float _ns_reach_self_buff_effect_value_increase_per_level_1 = default(float);

@@ -7,7 +7,6 @@ namespace dataconfig
     [Serializable]
     public partial class SKILL : IExtensible
     {
-        private uint _id;
         private IExtension extensionObject;
     }
 }

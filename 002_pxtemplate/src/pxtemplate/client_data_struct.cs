@@ -332,6 +332,8 @@ namespace pxtemplate
             IExtension IExtensible.GetExtensionObject(bool createIfMissing)
             { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
         }
+        IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+        { return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
     }
 
     [Serializable, ProtoContract(Name = @"MonsterSlotTemplateList")]

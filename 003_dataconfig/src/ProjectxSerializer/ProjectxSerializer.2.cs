@@ -1,5 +1,3 @@
-namespace ProjectxSerializer
-{
 	using ProtoBuf.Meta;
 	using System;
 	using System.Collections.Generic;
@@ -816,4 +814,3 @@ namespace ProjectxSerializer
 			return instance;
 		}
 	}
-}

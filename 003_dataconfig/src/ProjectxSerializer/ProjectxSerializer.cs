@@ -1,5 +1,3 @@
-namespace ProjectxSerializer
-{
     using System;
     using System.Collections.Generic;
     using ProtoBuf;
@@ -24,7 +22,7 @@ namespace ProjectxSerializer
             }
             // The 64-bit varint takes from 1 to 10 bytes, depending on the size of the value.
             ulong monsterSid = value.monster_sid;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt64(monsterSid, writer);
             float x = value.x;
             // Fixed32 always takes 4 bytes whatever the coordinate, and its tag is 21 (2 << 3 |
@@ -121,7 +119,7 @@ namespace ProjectxSerializer
             // Field 1 here holds a 32-bit monster_id, unlike MoveGuard, where field 1 holds a
             // 64-bit monster_sid.
             uint monsterId = value.monster_id;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(monsterId, writer);
             float x = value.x;
             ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, writer);
@@ -202,7 +200,7 @@ namespace ProjectxSerializer
                 TypeModel.ThrowUnexpectedSubtype(typeof(pxprotocol.Client.PVPBattleBegin), value.GetType());
             }
             uint pvpId = value.pvp_id;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(pvpId, writer);
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -256,10 +254,10 @@ namespace ProjectxSerializer
                 TypeModel.ThrowUnexpectedSubtype(typeof(pxprotocol.Client.PVPEnd), value.GetType());
             }
             uint pvpId = value.pvp_id;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(pvpId, writer);
             uint result = value.result;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(result, writer);
             List<pxprotocol.ResultFactor> factors = value.result_factors;
             // Null and empty lists both write nothing, so a reader cannot tell them apart. Each
@@ -286,20 +284,20 @@ namespace ProjectxSerializer
             }
             // star_rate is written even when zero, unlike gold and grog below.
             uint starRate = value.star_rate;
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(starRate, writer);
             uint gold = value.gold;
             // Zero gold is left off the wire, so a reader sees no field 5 and keeps whatever the
             // new object already holds. Fields 1 to 4, by contrast, are written even when zero.
             if ((gold != 0U))
             {
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(gold, writer);
             }
             uint grog = value.grog;
             if ((grog != 0U))
             {
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(grog, writer);
             }
             byte[] summary = value.summary;
@@ -327,7 +325,7 @@ namespace ProjectxSerializer
                     uint monsterId =  idEnumerator.Current;
                     // Ids are written one tag per id, never packed: tag 72 (9 << 3 | 0) precedes
                     // each varint, so three ids cost three tags.
-                    ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
                     ProtoWriter.WriteUInt32(monsterId, writer);
                 }
             }
@@ -500,7 +498,7 @@ namespace ProjectxSerializer
                     // so the prefix is 4.
                     SubItemToken packedToken = ProtoReader.StartSubItem(reader);
                     for (
-                    ; ProtoReader.HasSubValue(WireType.Varint, reader); 
+                    ; ProtoReader.HasSubValue(WireType.Variant, reader); 
                     )
                     {
                         monsterIds.Add(reader.ReadUInt32());
@@ -536,7 +534,7 @@ namespace ProjectxSerializer
                 TypeModel.ThrowUnexpectedSubtype(typeof(pxprotocol.Client.PVPMatch), value.GetType());
             }
             uint pvpId = value.pvp_id;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(pvpId, writer);
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -587,7 +585,7 @@ namespace ProjectxSerializer
                 TypeModel.ThrowUnexpectedSubtype(typeof(pxprotocol.Client.PVPRevengeAttack), value.GetType());
             }
             ulong sid = value.sid;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt64(sid, writer);
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -640,10 +638,10 @@ namespace ProjectxSerializer
                 TypeModel.ThrowUnexpectedSubtype(typeof(pxprotocol.Client.PVPRevengeEnd), value.GetType());
             }
             ulong sid = value.sid;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt64(sid, writer);
             uint result = value.result;
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(result, writer);
             List<pxprotocol.ResultFactor> factors = value.result_factors;
             if ((factors != null))
@@ -662,19 +660,19 @@ namespace ProjectxSerializer
             }
             uint starRate = value.star_rate;
             // Written even when zero, unlike gold and grog below.
-            ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
             ProtoWriter.WriteUInt32(starRate, writer);
             uint gold = value.gold;
             // Zero gold is not sent, so a reader keeps the new object's value.
             if ((gold != 0U))
             {
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(gold, writer);
             }
             uint grog = value.grog;
             if ((grog != 0U))
             {
-                ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+                ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
                 ProtoWriter.WriteUInt32(grog, writer);
             }
             byte[] summary = value.summary;
@@ -700,7 +698,7 @@ namespace ProjectxSerializer
                 {
                     // Each id gets its own tag 72, and the list is never packed here.
                     uint monsterId =  idEnumerator.Current;
-                    ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+                    ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
                     ProtoWriter.WriteUInt32(monsterId, writer);
                 }
             }
@@ -859,7 +857,7 @@ namespace ProjectxSerializer
                     // The length prefix bounds this run of varints.
                     SubItemToken packedToken = ProtoReader.StartSubItem(reader);
                     for (
-                    ; ProtoReader.HasSubValue(WireType.Varint, reader); 
+                    ; ProtoReader.HasSubValue(WireType.Variant, reader); 
                     )
                     {
                         monsterIds.Add(reader.ReadUInt32());
@@ -894,7 +892,7 @@ namespace ProjectxSerializer
                 TypeModel.ThrowUnexpectedSubtype(typeof(pxprotocol.Client.PVPRevengeScout), value.GetType());
             }
             ulong sid = value.sid;
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteUInt64(sid, writer);
             ProtoWriter.AppendExtensionData(value, writer);
         }
@@ -937,4 +935,3 @@ namespace ProjectxSerializer
             return value;
         }
     }
-}

@@ -1,5 +1,3 @@
-namespace pxtemplate
-{
   using global::System;
   using global::System.Collections.Generic;
   using global::ProtoBuf;
@@ -192,7 +190,7 @@ namespace pxtemplate
       if (instance.GetType() != typeof (global::pxtemplate.SnakeMonsterGroupTemplate))
         ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (global::pxtemplate.SnakeMonsterGroupTemplate), instance.GetType());
       uint num1 = instance.id;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteUInt32(num1, dest);
       // A null gid writes nothing for field 2, the same as an empty list. A reader cannot tell the
       // two apart.
@@ -208,7 +206,7 @@ namespace pxtemplate
           // Each element gets its own header, which is the unpacked form. For gid = [3, 7] this
           // writes the field 2 header twice, each followed by one varint. The reader accepts this
           // form and the packed one.
-          ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
           ProtoBuf.ProtoWriter.WriteUInt32(num2, dest);
           checked { ++index; }
         }
@@ -270,7 +268,7 @@ namespace pxtemplate
             // the block, and EndSubItem must get this same token to return to the enclosing
             // message.
             ProtoBuf.SubItemToken token1 = ProtoBuf.ProtoReader.StartSubItem(source);
-            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source))
+            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
             {
               uintList2.Add(source.ReadUInt32());
             }
@@ -317,7 +315,7 @@ namespace pxtemplate
           // StartSubItem and EndSubItem wrap the nested Write so that the element can be prefixed
           // with its byte length. The pair must stay balanced around the nested call.
           ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)templateListElement, dest);
-          global::pxtemplate.ProjectxSerializer.Write(templateListElement, dest);
+          ProjectxSerializer.Write(templateListElement, dest);
           ProtoBuf.ProtoWriter.EndSubItem(token, dest);
           checked { ++index; }
         }
@@ -354,7 +352,7 @@ namespace pxtemplate
               ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
               // Null is passed so that each element is read into a fresh instance. Two entries
               // never merge into one element.
-              global::pxtemplate.SnakeMonsterGroupTemplate item = global::pxtemplate.ProjectxSerializer.Read((global::pxtemplate.SnakeMonsterGroupTemplate) null, source);
+              global::pxtemplate.SnakeMonsterGroupTemplate item = ProjectxSerializer.Read((global::pxtemplate.SnakeMonsterGroupTemplate) null, source);
               ProtoBuf.ProtoReader.EndSubItem(token, source);
               local.Add(item);
             }
@@ -389,7 +387,7 @@ namespace pxtemplate
       if (instance.GetType() != typeof (global::pxtemplate.SnakeMonsterTemplate))
         ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (global::pxtemplate.SnakeMonsterTemplate), instance.GetType());
       uint num1 = instance.id;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteUInt32(num1, dest);
       // A null monster_id writes nothing for field 2, exactly as an empty list does.
       List<uint> uintList = instance.monster_id;
@@ -401,7 +399,7 @@ namespace pxtemplate
         while (index < count)
         {
           uint num2 = local[index];
-          ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+          ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
           ProtoBuf.ProtoWriter.WriteUInt32(num2, dest);
           checked { ++index; }
         }
@@ -453,7 +451,7 @@ namespace pxtemplate
               continue;
             }
             ProtoBuf.SubItemToken token1 = ProtoBuf.ProtoReader.StartSubItem(source);
-            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Varint, source))
+            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source))
             {
               uintList2.Add(source.ReadUInt32());
             }
@@ -498,7 +496,7 @@ namespace pxtemplate
           global::pxtemplate.SnakeMonsterTemplate templateListElement = local[index];
           ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
           ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)templateListElement, dest);
-          global::pxtemplate.ProjectxSerializer.Write(templateListElement, dest);
+          ProjectxSerializer.Write(templateListElement, dest);
           ProtoBuf.ProtoWriter.EndSubItem(token, dest);
           checked { ++index; }
         }
@@ -531,7 +529,7 @@ namespace pxtemplate
             {
               List<global::pxtemplate.SnakeMonsterTemplate> local = objList2;
               ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-              global::pxtemplate.SnakeMonsterTemplate item = global::pxtemplate.ProjectxSerializer.Read((global::pxtemplate.SnakeMonsterTemplate) null, source);
+              global::pxtemplate.SnakeMonsterTemplate item = ProjectxSerializer.Read((global::pxtemplate.SnakeMonsterTemplate) null, source);
               ProtoBuf.ProtoReader.EndSubItem(token, source);
               local.Add(item);
             }
@@ -565,10 +563,10 @@ namespace pxtemplate
       if (instance.GetType() != typeof (global::pxtemplate.SoundTemplate))
         ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (global::pxtemplate.SoundTemplate), instance.GetType());
       uint num1 = instance.action;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteUInt32(num1, dest);
       uint num2 = instance.sound_asset_id;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteUInt32(num2, dest);
       ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, dest);
     }
@@ -640,7 +638,7 @@ namespace pxtemplate
           global::pxtemplate.SoundTemplate templateListElement = local[index];
           ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
           ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)templateListElement, dest);
-          global::pxtemplate.ProjectxSerializer.Write(templateListElement, dest);
+          ProjectxSerializer.Write(templateListElement, dest);
           ProtoBuf.ProtoWriter.EndSubItem(token, dest);
           checked { ++index; }
         }
@@ -673,7 +671,7 @@ namespace pxtemplate
             {
               List<global::pxtemplate.SoundTemplate> local = objList2;
               ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-              global::pxtemplate.SoundTemplate item = global::pxtemplate.ProjectxSerializer.Read((global::pxtemplate.SoundTemplate) null, source);
+              global::pxtemplate.SoundTemplate item = ProjectxSerializer.Read((global::pxtemplate.SoundTemplate) null, source);
               ProtoBuf.ProtoReader.EndSubItem(token, source);
               local.Add(item);
             }
@@ -714,12 +712,12 @@ namespace pxtemplate
       {
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
         ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object) object1, dest);
-        global::pxtemplate.ProjectxSerializer.Write(object1, dest);
+        ProjectxSerializer.Write(object1, dest);
         ProtoBuf.ProtoWriter.EndSubItem(token, dest);
       }
       // special_reward_rating is always written, even when it is 0.
       uint num = instance.special_reward_rating;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteUInt32(num, dest);
       ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, dest);
     }
@@ -748,7 +746,7 @@ namespace pxtemplate
             // of a singular message field.
             global::pxtemplate.Object object1 = instance.@object;
             ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-            global::pxtemplate.Object object2 = global::pxtemplate.ProjectxSerializer.Read(object1, source);
+            global::pxtemplate.Object object2 = ProjectxSerializer.Read(object1, source);
             ProtoBuf.ProtoReader.EndSubItem(token, source);
             // @object is assigned only when the nested read returns an object. Otherwise the
             // current value stays.
@@ -805,7 +803,7 @@ namespace pxtemplate
           global::pxtemplate.SpecialRewardPoolTemplate templateListElement = local[index];
           ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
           ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)templateListElement, dest);
-          global::pxtemplate.ProjectxSerializer.Write(templateListElement, dest);
+          ProjectxSerializer.Write(templateListElement, dest);
           ProtoBuf.ProtoWriter.EndSubItem(token, dest);
           checked { ++index; }
         }
@@ -838,7 +836,7 @@ namespace pxtemplate
             {
               List<global::pxtemplate.SpecialRewardPoolTemplate> local = objList2;
               ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-              global::pxtemplate.SpecialRewardPoolTemplate item = global::pxtemplate.ProjectxSerializer.Read((global::pxtemplate.SpecialRewardPoolTemplate) null, source);
+              global::pxtemplate.SpecialRewardPoolTemplate item = ProjectxSerializer.Read((global::pxtemplate.SpecialRewardPoolTemplate) null, source);
               ProtoBuf.ProtoReader.EndSubItem(token, source);
               local.Add(item);
             }
@@ -873,7 +871,7 @@ namespace pxtemplate
       if (instance.GetType() != typeof (global::pxtemplate.StageBlockTemplate))
         ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (global::pxtemplate.StageBlockTemplate), instance.GetType());
       uint num1 = instance.id;
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
       ProtoBuf.ProtoWriter.WriteUInt32(num1, dest);
       // A null block_templates writes no field 2 entries, the same as an empty list.
       List<global::pxtemplate.BlockTemplate> blockTemplateList = instance.block_templates;
@@ -889,7 +887,7 @@ namespace pxtemplate
           // element is one length-delimited entry.
           ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest);
           ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)templateListElement, dest);
-          global::pxtemplate.ProjectxSerializer.Write(templateListElement, dest);
+          ProjectxSerializer.Write(templateListElement, dest);
           ProtoBuf.ProtoWriter.EndSubItem(token, dest);
           checked { ++index; }
         }
@@ -897,4 +895,3 @@ namespace pxtemplate
       ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)instance, dest);
     }
   }
-}

@@ -1,6 +1,5 @@
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace ProtoBuf.Meta
-{
+using ProtoBuf.Meta;
     public sealed partial class ProjectxSerializer : global::ProtoBuf.Meta.TypeModel
     {
         /// <summary>
@@ -92,59 +91,59 @@ namespace ProtoBuf.Meta
             var val0 = instance.sid;
             // sid and status are always written, even when zero, unlike the zero checks in
             // RewardAsHelperInfo. Field 1 with varint wire type gives header byte (1<<3)|0 = 0x08.
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteUInt64(val0, dest);
             var val1 = instance.status;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             // This switch only validates: every listed member writes the same cast int. For
             // example, a member whose value is 9 goes out as header byte 0x10 then 0x09. An
             // unlisted value reaches ThrowEnumException after the field 2 header has already gone
             // to dest, so that partial output must be discarded.
             switch (val1)
             {
-                case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_ATTACK_FAILED:
+                case global::pxprotocol.PVPRevengeStatus.kPVPRevengeOK:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)val1, dest);
                     break;
-                case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_DEFEND_FAILED:
+                case global::pxprotocol.PVPRevengeStatus.kPVPRevengeOnline:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)val1, dest);
                     break;
-                case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_TARGET_UNKNOWN:
+                case global::pxprotocol.PVPRevengeStatus.kPVPRevengeShield:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)val1, dest);
                     break;
-                case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_TARGET_BANNED:
+                case global::pxprotocol.PVPRevengeStatus.kPVPRevengeAttacked:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)val1, dest);
                     break;
-                case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_TARGET_OUT_OF_REACH:
+                case global::pxprotocol.PVPRevengeStatus.kPVPRevengeNotEnoughGold:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)val1, dest);
                     break;
-                case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_NEW_MATCH_FAILED:
+                case global::pxprotocol.PVPRevengeStatus.kPVPRevengeExhaust:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)val1, dest);
                     break;
-                case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_INVALID_SHIP_COUNT:
+                case global::pxprotocol.PVPRevengeStatus.kPVPRevengeNoStar:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)val1, dest);
                     break;
-                case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_INVALID_BATTLE_COUNT:
+                case global::pxprotocol.PVPRevengeStatus.kPVPRevengeInCooldown:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)val1, dest);
                     break;
-                case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_INVALID_SHIP:
+                case global::pxprotocol.PVPRevengeStatus.kPVPRevengeBattleLogNotFound:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)val1, dest);
                     break;
-                case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_NO_SCOUT:
+                case global::pxprotocol.PVPRevengeStatus.kPVPRevengeSidNotMatch:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)val1, dest);
                     break;
-                case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_FRIEND_NO_ASSIST_COUNT:
+                case global::pxprotocol.PVPRevengeStatus.kPVPRevengeInvalidRevengeUID:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)val1, dest);
                     break;
-                case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_BUY_PVPCOUNT_FAILED:
+                case global::pxprotocol.PVPRevengeStatus.kPVPRevengeBattleAttacking:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)val1, dest);
                     break;
-                case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_PVP_COUNT_FULL:
+                case global::pxprotocol.PVPRevengeStatus.kPVPRevengeMatchError:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)val1, dest);
                     break;
-                case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_ASSIST_COUNT_FULL:
+                case global::pxprotocol.PVPRevengeStatus.kPVPRevengeDataError:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)val1, dest);
                     break;
-                case global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_SHIP_TYPE_COUNT_EXCEEDED:
+                case global::pxprotocol.PVPRevengeStatus.kPVPRevengeTimeout:
                     global::ProtoBuf.ProtoWriter.WriteInt32((int)val1, dest);
                     break;
                 default:
@@ -197,21 +196,21 @@ namespace ProtoBuf.Meta
                             // its number here. Change both switches together.
                             switch (raw)
                             {
-                                case 0: val2 = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_ATTACK_FAILED; break;
-                                case 1: val2 = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_DEFEND_FAILED; break;
-                                case 2: val2 = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_TARGET_UNKNOWN; break;
-                                case 3: val2 = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_TARGET_BANNED; break;
-                                case 4: val2 = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_TARGET_OUT_OF_REACH; break;
-                                case 5: val2 = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_NEW_MATCH_FAILED; break;
-                                case 6: val2 = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_INVALID_SHIP_COUNT; break;
-                                case 7: val2 = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_INVALID_BATTLE_COUNT; break;
-                                case 8: val2 = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_INVALID_SHIP; break;
-                                case 9: val2 = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_NO_SCOUT; break;
-                                case 10: val2 = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_FRIEND_NO_ASSIST_COUNT; break;
-                                case 11: val2 = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_BUY_PVPCOUNT_FAILED; break;
-                                case 12: val2 = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_PVP_COUNT_FULL; break;
-                                case 13: val2 = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_ASSIST_COUNT_FULL; break;
-                                case 14: val2 = global::pxprotocol.PVPRevengeStatus.PVP_REVENGE_SHIP_TYPE_COUNT_EXCEEDED; break;
+                                case 0: val2 = global::pxprotocol.PVPRevengeStatus.kPVPRevengeOK; break;
+                                case 1: val2 = global::pxprotocol.PVPRevengeStatus.kPVPRevengeOnline; break;
+                                case 2: val2 = global::pxprotocol.PVPRevengeStatus.kPVPRevengeShield; break;
+                                case 3: val2 = global::pxprotocol.PVPRevengeStatus.kPVPRevengeAttacked; break;
+                                case 4: val2 = global::pxprotocol.PVPRevengeStatus.kPVPRevengeNotEnoughGold; break;
+                                case 5: val2 = global::pxprotocol.PVPRevengeStatus.kPVPRevengeExhaust; break;
+                                case 6: val2 = global::pxprotocol.PVPRevengeStatus.kPVPRevengeNoStar; break;
+                                case 7: val2 = global::pxprotocol.PVPRevengeStatus.kPVPRevengeInCooldown; break;
+                                case 8: val2 = global::pxprotocol.PVPRevengeStatus.kPVPRevengeBattleLogNotFound; break;
+                                case 9: val2 = global::pxprotocol.PVPRevengeStatus.kPVPRevengeSidNotMatch; break;
+                                case 10: val2 = global::pxprotocol.PVPRevengeStatus.kPVPRevengeInvalidRevengeUID; break;
+                                case 11: val2 = global::pxprotocol.PVPRevengeStatus.kPVPRevengeBattleAttacking; break;
+                                case 12: val2 = global::pxprotocol.PVPRevengeStatus.kPVPRevengeMatchError; break;
+                                case 13: val2 = global::pxprotocol.PVPRevengeStatus.kPVPRevengeDataError; break;
+                                case 14: val2 = global::pxprotocol.PVPRevengeStatus.kPVPRevengeTimeout; break;
                                 default:
                                     source.ThrowEnumException(typeof(global::pxprotocol.PVPRevengeStatus), raw);
                                     break;
@@ -250,7 +249,7 @@ namespace ProtoBuf.Meta
             // The count is written even when zero, so a receiver always gets an explicit value for
             // available_pvp_count.
             var val0 = instance.available_pvp_count;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteUInt32(val0, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -282,7 +281,7 @@ namespace ProtoBuf.Meta
         {
             if ((instance).GetType() != typeof(global::pxprotocol.Server.RecieveRewardAsHelper)) TypeModel.ThrowUnexpectedSubtype(typeof(global::pxprotocol.Server.RecieveRewardAsHelper), (instance).GetType());
             var val0 = instance.gold;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteUInt32(val0, dest);
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
@@ -334,19 +333,19 @@ namespace ProtoBuf.Meta
             // constructed value is zero. The same holds for ally_count and cooldown.
             if (val0 != default(global::System.UInt32))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(val0, dest);
             }
             var val1 = instance.ally_count;
             if (val1 != default(global::System.UInt32))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(val1, dest);
             }
             var val2 = instance.cooldown;
             if (val2 != default(global::System.UInt32))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(val2, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -430,7 +429,7 @@ namespace ProtoBuf.Meta
                 global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
             }
             var val0 = instance.time;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteUInt32(val0, dest);
             var list1 = instance.treasure_ships;
             if (list1 != null)
@@ -447,14 +446,14 @@ namespace ProtoBuf.Meta
                 }
             }
             var val2 = instance.reward_type;
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteUInt32(val2, dest);
             // Varint size grows with the value. For example, gold 300 encodes as the two bytes
             // 0xAC 0x02 after header 0x28.
             var val3 = instance.gold;
             if (val3 != default(global::System.UInt32))
             {
-                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Varint, dest);
+                global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteUInt32(val3, dest);
             }
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
@@ -497,7 +496,7 @@ namespace ProtoBuf.Meta
                             {
                                 var listItem = list0;
                                 global::ProtoBuf.SubItemToken token2 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                                global::pxprotocol.Ship val1 = ProtoBuf.Meta.ProjectxSerializer.Read((global::pxprotocol.Ship)null, source);
+                                global::pxprotocol.Ship val1 = ProjectxSerializer.Read((global::pxprotocol.Ship)null, source);
                                 global::ProtoBuf.ProtoReader.EndSubItem(token2, source);
                                 listItem.Add(val1);
                             } while (source.TryReadFieldHeader(fieldNumber));
@@ -606,4 +605,3 @@ namespace ProtoBuf.Meta
             global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
         }
     }
-}
