@@ -554,10 +554,11 @@ public partial class ObveRia : MonoBehaviour
             case SUB_CMD_SET_HTTP_ENABLE:
                 {
                     // Each call flips m_bUseHttp, so two calls restore the earlier state. Turning
-                    // it on here does not run SingletonHolder, which only Start calls.
+                    // it on sets up the SDK manager when Start has not.
                     m_bUseHttp = !m_bUseHttp;
                     if (m_bUseHttp)
                     {
+                        if (sdkManager == null) SingletonHolder();
                         strInfo = "Use new ID System!";
                     }
                     else
@@ -807,7 +808,7 @@ public partial class ObveRia : MonoBehaviour
                 iInactiveCnt++;
             }
         }
-        strInfo += "}" + "r" + "\n" + "ActiveObj = " + iActiveCnt + ",inActiveObj = " + iInactiveCnt;
+        strInfo += "}" + "\r" + "\n" + "ActiveObj = " + iActiveCnt + ",inActiveObj = " + iInactiveCnt;
     }
     
     //-----------------------------------
@@ -987,7 +988,7 @@ public partial class ObveRia : MonoBehaviour
             int iCount = 0;
             foreach (UnityEngine.Object obj in objArray)
             {
-                if (obj != this)
+                if (obj != gameObject)
                 {
                     objInfo += GetObjInfoWithoutScene((GameObject)obj);
                     iCount++;

@@ -1,0 +1,150 @@
+// Stand-in for the game server's socket side (a game's server is not rebuilt). It listens on
+// 127.0.0.1 and speaks the client's framing (001 StreamSocket/Header): a 14-byte big-endian header
+// (magic int16 'P', flag int16 0, pktlen uint32 = body length, mid uint16 = opcode, pid int32 0)
+// and a body of at most 512 KB. Each body, a pxprotocol.Client, goes to PlayerStore; its
+// pxprotocol.Server reply goes back framed the same way with the reply opcode: request + 0x4000
+// for the account register/login, + 0x2000 for every other request (StreamSocket's timeout watch,
+// 002 COMMAND's *_ACK numbers). Optionally runs the template HTTP side (TemplateHttpServer) too.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+
+namespace StandInServer
+{
+    public class GameServer
+    {
+        public const int HeaderLength = 14;
+        public const int MaxPacket = 0x80000;
+
+        /// <summary>Where each request and reply is logged; silent unless set.</summary>
+        public static TextWriter Log = TextWriter.Null;
+
+        private TcpListener mListener;
+        private TemplateHttpServer mHttp;
+        private readonly List<TcpClient> mClients = new List<TcpClient>();
+
+        public PlayerStore Players { get; private set; }
+        public int Port { get; private set; }
+        public int HttpPort { get; private set; }
+
+        public GameServer(PlayerStore players = null)
+        {
+            Players = players ?? new PlayerStore();
+        }
+
+        /// <summary>
+        /// Port 0 picks a free port (read it back from Port / HttpPort). A negative httpPort runs
+        /// no HTTP side.
+        /// </summary>
+        public void Start(int port, int httpPort = -1, string templateFolder = null)
+        {
+            mListener = new TcpListener(IPAddress.Loopback, port);
+            mListener.Start();
+            Port = ((IPEndPoint)mListener.LocalEndpoint).Port;
+            new Thread(AcceptLoop) { IsBackground = true, Name = "GameServer" }.Start();
+            if (httpPort >= 0)
+            {
+                mHttp = new TemplateHttpServer(templateFolder);
+                mHttp.Start(httpPort);
+                HttpPort = mHttp.Port;
+            }
+        }
+
+        public void Stop()
+        {
+            if (mListener != null) mListener.Stop();
+            if (mHttp != null) mHttp.Stop();
+            lock (mClients)
+            {
+                foreach (TcpClient c in mClients) c.Close();
+                mClients.Clear();
+            }
+        }
+
+        public static ushort ReplyOpcode(ushort request)
+        {
+            bool account = request == (ushort)pxprotocol.COMMAND.CMD_C2A_REGISTER || request == (ushort)pxprotocol.COMMAND.CMD_C2A_LOGIN;
+            return (ushort)(request + (account ? 0x4000 : 0x2000));
+        }
+
+        private void AcceptLoop()
+        {
+            while (true)
+            {
+                TcpClient c;
+                try
+                {
+                    c = mListener.AcceptTcpClient();
+                }
+                catch (Exception e) when (e is SocketException || e is ObjectDisposedException || e is InvalidOperationException)
+                {
+                    return;
+                }
+                lock (mClients) mClients.Add(c);
+                new Thread(() => Serve(c)) { IsBackground = true, Name = "GameServer client" }.Start();
+            }
+        }
+
+        // One connection is one session: the account its LOGIN names serves its later requests.
+        private void Serve(TcpClient c)
+        {
+            PlayerStore.Session session = new PlayerStore.Session();
+            try
+            {
+                c.NoDelay = true;
+                NetworkStream s = c.GetStream();
+                byte[] head = new byte[HeaderLength];
+                while (ReadFull(s, head))
+                {
+                    int magic = (head[0] << 8) | head[1];
+                    uint bodyLen = (uint)((head[4] << 24) | (head[5] << 16) | (head[6] << 8) | head[7]);
+                    ushort opcode = (ushort)((head[8] << 8) | head[9]);
+                    if (magic != 'P' || bodyLen + HeaderLength > MaxPacket)
+                    {
+                        Log.WriteLine("GameServer: bad header (magic " + magic + ", length " + bodyLen + "), closing");
+                        break;
+                    }
+                    byte[] body = new byte[bodyLen];
+                    if (!ReadFull(s, body)) break;
+
+                    byte[] reply = Players.Handle(session, opcode, body);
+                    s.Write(Frame(ReplyOpcode(opcode), reply));
+                }
+            }
+            catch (Exception e) when (e is IOException || e is ObjectDisposedException || e is SocketException)
+            {
+            }
+            finally
+            {
+                lock (mClients) mClients.Remove(c);
+                c.Close();
+            }
+        }
+
+        public static byte[] Frame(ushort opcode, byte[] body)
+        {
+            byte[] packet = new byte[HeaderLength + body.Length];
+            packet[0] = 0; packet[1] = (byte)'P';                       // magic, flag 0
+            packet[4] = (byte)(body.Length >> 24); packet[5] = (byte)(body.Length >> 16);
+            packet[6] = (byte)(body.Length >> 8); packet[7] = (byte)body.Length;
+            packet[8] = (byte)(opcode >> 8); packet[9] = (byte)opcode;  // pid 0
+            Array.Copy(body, 0, packet, HeaderLength, body.Length);
+            return packet;
+        }
+
+        private static bool ReadFull(Stream s, byte[] buf)
+        {
+            int got = 0;
+            while (got < buf.Length)
+            {
+                int n = s.Read(buf, got, buf.Length - got);
+                if (n <= 0) return false;
+                got += n;
+            }
+            return true;
+        }
+    }
+}

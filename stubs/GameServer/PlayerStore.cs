@@ -1,0 +1,206 @@
+// Stand-in for the game server's player logic (a game's server is not rebuilt): every account and
+// its role live in memory only, and each reply is computed from the request and that state. It
+// answers what the login sends (001 UILoginHandler, LoginHelper, CS*MsgHelper), with the fields
+// the client's handlers read (LoginHandler, SC*MsgHandler): account LOGIN, game LOGIN (login_info:
+// kNotExist until the role exists, then kOK), CREATE_ROLE, ROLE_INFO, GM_GET_CONFIG, SHIP_INFO,
+// FRIEND_INFO, GET_BATTLE_ARRAY, WISP_INFO, STAGE_AREA_INFO, REWARD_AS_HELPER_INFO,
+// GUIDE_SYNC_STAT, KEEP_ALIVE and GET_PROTOVERSION. Any other opcode gets RET_UNKOWN_COMMAND.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using pxprotocol;
+
+namespace StandInServer
+{
+    public class PlayerStore
+    {
+        public class Account
+        {
+            public string Name;
+            public ulong Uid;
+            public Role Role;                                   // null until CREATE_ROLE
+            public List<Ship> Ships = new List<Ship>();
+            public BattleArray BattleArray = new BattleArray();
+            public List<Wisp> Wisps = new List<Wisp>();
+            public List<StageList> StageAreas = new List<StageList>();
+            public List<ulong> Friends = new List<ulong>();
+            public Config Config = new Config();
+        }
+
+        public class Session
+        {
+            public Account Account;
+        }
+
+        private static readonly ProjectxSerializer Ser = new ProjectxSerializer();
+        private readonly Dictionary<string, Account> mAccounts = new Dictionary<string, Account>(StringComparer.Ordinal);
+        private ulong mNextUid = 10001;
+        private ulong mNextShipId = 1;
+
+        /// <summary>The version GET_PROTOVERSION reports; the client expects 10102.</summary>
+        public uint ProtoVersion = 10102;
+
+        /// <summary>Reads one request body, answers it and returns the serialized reply body.</summary>
+        public byte[] Handle(Session session, ushort opcode, byte[] body)
+        {
+            lock (mAccounts)
+            {
+                COMMAND op = (COMMAND)opcode;
+                Client request = null;
+                try
+                {
+                    request = Ser.Deserialize(new MemoryStream(body), null, typeof(Client)) as Client ?? new Client();
+                }
+                catch (Exception e)
+                {
+                    GameServer.Log.WriteLine("GameServer: " + op + " body unreadable: " + e.Message);
+                }
+                Server reply = request == null ? Fail(Result.RET_PROTO_PARSE_ERROR) : Answer(session, op, request);
+                GameServer.Log.WriteLine("GameServer: " + (session.Account != null ? session.Account.Name : "-") + " " + op + " -> " + reply.result);
+
+                MemoryStream ms = new MemoryStream();
+                Ser.Serialize(ms, reply);
+                return ms.ToArray();
+            }
+        }
+
+        private Server Answer(Session session, COMMAND op, Client req)
+        {
+            Account a = session.Account;
+            Func<Func<Server>, Server> withRole = f => a != null && a.Role != null ? f() : NoRole(a);
+            switch (op)
+            {
+                case COMMAND.CMD_C2A_LOGIN:
+                    return Login(session, req.login);
+                case COMMAND.CMD_C2G_LOGIN:
+                    Server r = a == null ? Fail(Result.RET_UID_NOT_FOUND) : new Server();
+                    r.login_info = LoginInfo(a);  // the client reads login_info whatever the result
+                    return r;
+                case COMMAND.CMD_C2G_KEEP_ALIVE:
+                    return new Server();
+                case COMMAND.CMD_C2G_GET_PROTOVERSION:
+                    return new Server { proto_version = new Server.ProtoVersion { version = ProtoVersion } };
+                case COMMAND.CMD_C2G_CREATE_ROLE:
+                    return a == null ? Fail(Result.RET_UID_NOT_FOUND) : CreateRole(a, req.create_role);
+                case COMMAND.CMD_C2G_GM_GET_CONFIG:
+                    return a == null ? Fail(Result.RET_UID_NOT_FOUND) : new Server { config = a.Config };
+                case COMMAND.CMD_C2G_ROLE_INFO:
+                    return withRole(() => new Server { role_info = new Server.RoleInfo { role = a.Role } });
+                case COMMAND.CMD_C2G_SHIP_INFO:
+                    return withRole(() =>
+                    {
+                        Server.ShipInfo info = new Server.ShipInfo();
+                        info.ships.AddRange(a.Ships);
+                        return new Server { ship_info = info };
+                    });
+                case COMMAND.CMD_C2G_FRIEND_INFO:
+                    return withRole(() =>
+                    {
+                        Server.FriendInfo info = new Server.FriendInfo();
+                        foreach (Account f in mAccounts.Values.Where(o => o.Role != null && a.Friends.Contains(o.Uid)))
+                        {
+                            info.friends.Add(new Friend { uid = f.Uid, friend_ui = new FriendUISpec { nickname = f.Role.nickname, base_level = f.Role.base_level } });
+                        }
+                        return new Server { friend_info = info };
+                    });
+                case COMMAND.CMD_C2G_GET_BATTLE_ARRAY:
+                    return withRole(() => new Server { battle_array = a.BattleArray });
+                case COMMAND.CMD_C2G_WISP_INFO:
+                    return withRole(() =>
+                    {
+                        Server.WispInfo info = new Server.WispInfo();
+                        info.wisps.AddRange(a.Wisps);
+                        return new Server { wisp_info = info };
+                    });
+                case COMMAND.CMD_C2G_STAGE_AREA_INFO:
+                    return withRole(() =>
+                    {
+                        Server.StageAreaInfo info = new Server.StageAreaInfo();
+                        info.stage_lists.AddRange(a.StageAreas);
+                        return new Server { stage_area_info = info };
+                    });
+                case COMMAND.CMD_C2G_REWARD_AS_HELPER_INFO:
+                    // No one has used this player's ships as helpers here, so there are no rewards.
+                    return withRole(() => new Server { reward_as_helper_info = new Server.RewardAsHelperInfo { friend_count = (uint)a.Friends.Count } });
+                case COMMAND.CMD_C2G_GUIDE_SYNC_STAT:
+                    return withRole(() =>
+                    {
+                        if (req.guide_sync_stat == null) return Fail(Result.RET_MISSING_FIELD);
+                        a.Role.guide_stat = req.guide_sync_stat.guide_stat_id;
+                        return new Server();
+                    });
+                default:
+                    return Fail(Result.RET_UNKOWN_COMMAND);
+            }
+        }
+
+        /// <summary>
+        /// An account name is 1 to 32 letters, digits or _ - . @ (a typed user id or an email);
+        /// a missing one fails with RET_MISSING_FIELD, any other with RET_NICKNAME_FORMATERROR.
+        /// A new name makes a new account with no role.
+        /// </summary>
+        private Server Login(Session session, Client.Login login)
+        {
+            string name = login != null ? login.account : null;
+            if (string.IsNullOrEmpty(name)) return Fail(Result.RET_MISSING_FIELD);
+            if (name.Length > 32 || !name.All(ch => char.IsLetterOrDigit(ch) || "_-.@".IndexOf(ch) >= 0))
+                return Fail(Result.RET_NICKNAME_FORMATERROR);
+
+            Account a;
+            if (!mAccounts.TryGetValue(name, out a))
+            {
+                a = new Account { Name = name, Uid = mNextUid++ };
+                mAccounts.Add(name, a);
+            }
+            session.Account = a;
+            return new Server { login = new Server.Login { uid = a.Uid } };
+        }
+
+        /// <summary>
+        /// The new role starts at level 1 in the chosen seaport with one ship, of the chosen class,
+        /// as its fleet's captain, no wisps, no friends, and the first stage of campaign 1 open.
+        /// </summary>
+        private Server CreateRole(Account a, Client.CreateRole c)
+        {
+            if (c == null) return Fail(Result.RET_MISSING_FIELD);
+            if (a.Role != null) return Fail(Result.RET_UID_EXIST);
+            string nickname = (c.nickname ?? string.Empty).Trim();
+            if (nickname.Length == 0) return Fail(Result.RET_NICKNAME_NONAMEENTERED);
+            if (mAccounts.Values.Any(o => o.Role != null && o.Role.nickname == nickname)) return Fail(Result.RET_NICKNAME_NAMETAKEN);
+
+            uint now = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            a.Role = new Role
+            {
+                id = a.Uid, nickname = nickname, level = 1, base_level = 1, seaport = c.seaport_id, scene = 1,
+                gold = 1000, max_gold = 5000, grog = 500, max_grog = 2000, stamina = 20, max_stamina = 20,
+                max_ships = 20, max_friends = 50, dock_level = 1, wisp_slot = 2, create_time = now, stamina_timer = now,
+            };
+            Ship captain = new Ship { id = mNextShipId++, uid = a.Uid, tid = c.class_id, level = 1 };
+            a.Ships.Add(captain);
+            a.BattleArray.units.Add(new BattleArray.Unit { type = BattleArray.Unit.Type.MAIN, ship = captain.id });
+            StageList campaign = new StageList { campaign_id = 1 };
+            campaign.stages.Add(new Stage { id = 1 });
+            a.StageAreas.Add(campaign);
+            return new Server { role_info = new Server.RoleInfo { role = a.Role } };
+        }
+
+        private static Server.LoginInfo LoginInfo(Account a)
+        {
+            bool hasRole = a != null && a.Role != null;
+            return new Server.LoginInfo { login_status = hasRole ? Server.LoginInfo.LoginStatus.kOK : Server.LoginInfo.LoginStatus.kNotExist };
+        }
+
+        private static Server NoRole(Account a)
+        {
+            Server r = Fail(Result.RET_UID_NOT_FOUND);
+            r.login_info = LoginInfo(a);
+            return r;
+        }
+
+        private static Server Fail(Result result)
+        {
+            return new Server { result = (int)result };
+        }
+    }
+}

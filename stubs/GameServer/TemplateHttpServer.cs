@@ -1,0 +1,125 @@
+// Stand-in for the resource/template HTTP server at RES_UPDATE_SERVER, as 001's
+// TemplateFileSyncMgr uses it: GET templates/index.html lists every file of the template folder,
+// one "templates/<path> <md5> <size>" line each ('\n' ended, the format the client parses and
+// writes back as its local index), and GET templates/<path> returns that file. Minimal HTTP/1.1
+// over a TcpListener on 127.0.0.1, one request per connection; anything else is 404.
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Security.Cryptography;
+using System.Text;
+using System.Threading;
+
+namespace StandInServer
+{
+    public class TemplateHttpServer
+    {
+        private const string Prefix = "templates/";
+        private readonly string mFolder;
+        private TcpListener mListener;
+
+        public int Port { get; private set; }
+
+        public TemplateHttpServer(string templateFolder)
+        {
+            mFolder = string.IsNullOrEmpty(templateFolder) ? null : Path.GetFullPath(templateFolder);
+        }
+
+        public void Start(int port)
+        {
+            mListener = new TcpListener(IPAddress.Loopback, port);
+            mListener.Start();
+            Port = ((IPEndPoint)mListener.LocalEndpoint).Port;
+            new Thread(AcceptLoop) { IsBackground = true, Name = "TemplateHttpServer" }.Start();
+        }
+
+        public void Stop()
+        {
+            if (mListener != null) mListener.Stop();
+        }
+
+        private void AcceptLoop()
+        {
+            while (true)
+            {
+                TcpClient c;
+                try
+                {
+                    c = mListener.AcceptTcpClient();
+                }
+                catch (Exception e) when (e is SocketException || e is ObjectDisposedException || e is InvalidOperationException)
+                {
+                    return;
+                }
+                new Thread(() => Serve(c)) { IsBackground = true }.Start();
+            }
+        }
+
+        private void Serve(TcpClient c)
+        {
+            using (c)
+            {
+                try
+                {
+                    NetworkStream s = c.GetStream();
+                    string[] request = ReadHead(s).Split(' ');
+                    byte[] body = null;
+                    if (request.Length >= 2 && request[0] == "GET")
+                    {
+                        body = Get(Uri.UnescapeDataString(request[1].Split('?')[0]).TrimStart('/'));
+                    }
+                    GameServer.Log.WriteLine("GameServer: HTTP " + string.Join(" ", request.Take(2)) + " -> " + (body != null ? "200" : "404"));
+                    string head = (body != null ? "HTTP/1.1 200 OK" : "HTTP/1.1 404 Not Found") +
+                        "\r\nContent-Type: application/octet-stream\r\nContent-Length: " + (body != null ? body.Length : 0) +
+                        "\r\nConnection: close\r\n\r\n";
+                    s.Write(Encoding.ASCII.GetBytes(head));
+                    if (body != null) s.Write(body);
+                }
+                catch (IOException)
+                {
+                }
+            }
+        }
+
+        /// <summary>The bytes at a path relative to the server root, or null when there are none.</summary>
+        public byte[] Get(string path)
+        {
+            if (mFolder == null || !Directory.Exists(mFolder) || !path.StartsWith(Prefix, StringComparison.Ordinal)) return null;
+            string rel = path.Substring(Prefix.Length);
+            if (rel == "index.html") return Encoding.UTF8.GetBytes(BuildIndex());
+            string full = Path.GetFullPath(Path.Combine(mFolder, rel));
+            if (!full.StartsWith(mFolder + Path.DirectorySeparatorChar, StringComparison.Ordinal) || !File.Exists(full)) return null;
+            return File.ReadAllBytes(full);
+        }
+
+        public string BuildIndex()
+        {
+            StringBuilder sb = new StringBuilder();
+            foreach (string file in Directory.GetFiles(mFolder, "*", SearchOption.AllDirectories).OrderBy(f => f, StringComparer.Ordinal))
+            {
+                string rel = Path.GetRelativePath(mFolder, file).Replace('\\', '/');
+                if (rel == "index.html") continue;
+                byte[] data = File.ReadAllBytes(file);
+                sb.Append(Prefix).Append(rel).Append(' ').Append(Convert.ToHexStringLower(MD5.HashData(data))).Append(' ').Append(data.Length).Append('\n');
+            }
+            return sb.ToString();
+        }
+
+        // The request line; the header lines after it are read and dropped.
+        private static string ReadHead(Stream s)
+        {
+            StringBuilder sb = new StringBuilder();
+            int b;
+            while (sb.Length < 8192 && (b = s.ReadByte()) >= 0)
+            {
+                sb.Append((char)b);
+                if (sb.Length >= 4 && sb.ToString(sb.Length - 4, 4) == "\r\n\r\n") break;
+            }
+            string text = sb.ToString();
+            int end = text.IndexOf("\r\n", StringComparison.Ordinal);
+            return end >= 0 ? text.Substring(0, end) : text;
+        }
+    }
+}

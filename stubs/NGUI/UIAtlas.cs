@@ -1,0 +1,6 @@
+// Replacement for NGUI's UIAtlas: the component on an atlas prefab that sprites point at.
+using UnityEngine;
+
+public class UIAtlas : MonoBehaviour
+{
+}
