@@ -1,5 +1,5 @@
-// Stand-in for the Unity engine: immediate-mode drawing (GUI, GL, Gizmos) and Event. There is no
-// screen, so drawing calls draw nothing; the state they set is kept.
+// Stand-in for the Unity engine: immediate-mode drawing (GUI, Graphics, GL, Gizmos) and Event.
+// There is no screen, so drawing calls draw nothing; the state they set is kept.
 namespace UnityEngine
 {
     public enum TextAnchor
@@ -77,6 +77,12 @@ namespace UnityEngine
         }
 
         public Vector2 mousePosition;
+    }
+
+    public static class Graphics
+    {
+        public static void Blit(Texture source, RenderTexture dest) { }
+        public static void Blit(Texture source, RenderTexture dest, Material mat) { }
     }
 
     public static class GL

@@ -33,6 +33,7 @@ namespace UnityEngine
         private static bool sLevelPending;
         private static int sPendingLevel;
         private static string sPendingLevelName;
+        private static bool sPendingAdditive;
         private static readonly System.Diagnostics.Stopwatch sRealClock = System.Diagnostics.Stopwatch.StartNew();
 
         /// <summary>Set by Application.Quit; the host stops when it sees it.</summary>
@@ -379,9 +380,10 @@ namespace UnityEngine
             }
         }
 
-        internal static void RequestLevel(int index, string name)
+        internal static void RequestLevel(int index, string name, bool additive = false)
         {
             sLevelPending = true;
+            sPendingAdditive = additive;
             sPendingLevel = index;
             sPendingLevelName = name;
         }
@@ -389,8 +391,11 @@ namespace UnityEngine
         private static void FinishLevelLoad()
         {
             sLevelPending = false;
-            GameObject.DestroySceneForLoad();
-            Application.SetLoadedLevel(sPendingLevel, sPendingLevelName);
+            if (!sPendingAdditive)
+            {
+                GameObject.DestroySceneForLoad();
+                Application.SetLoadedLevel(sPendingLevel, sPendingLevelName);
+            }
             foreach (GameObject go in GameObject.SceneObjects())
                 SendTo(go, "OnLevelWasLoaded", sPendingLevel);
         }
