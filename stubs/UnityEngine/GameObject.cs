@@ -137,10 +137,24 @@ namespace UnityEngine
 
         private static readonly Dictionary<string, Type> sTypeCache = new Dictionary<string, Type>();
 
+        // Scripts are looked up in every loaded assembly; as Unity loads all script assemblies at
+        // start, the ones beside the program are loaded too when the name is not found.
         internal static Type FindType(string className)
         {
             Type found;
             if (sTypeCache.TryGetValue(className, out found) && found != null) return found;
+            found = FindLoadedType(className);
+            if (found != null) return found;
+            foreach (string dll in System.IO.Directory.GetFiles(AppContext.BaseDirectory, "*.dll"))
+            {
+                try { Assembly.LoadFrom(dll); }
+                catch (Exception) { }
+            }
+            return FindLoadedType(className);
+        }
+
+        private static Type FindLoadedType(string className)
+        {
             foreach (Assembly asm in AppDomain.CurrentDomain.GetAssemblies())
             {
                 Type[] types;

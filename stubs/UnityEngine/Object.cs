@@ -115,44 +115,36 @@ namespace UnityEngine
 
         public static Object Instantiate(Object original)
         {
-            return Instantiate(original, null);
+            return Clone(original, false, Vector3.zero, Quaternion.identity);
         }
 
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
-            Object copy = Instantiate(original);
-            GameObject go = copy as GameObject;
-            if (go == null && copy is Component) go = ((Component)copy).gameObject;
-            if (go != null)
-            {
-                go.transform.position = position;
-                go.transform.rotation = rotation;
-            }
-            return copy;
+            return Clone(original, true, position, rotation);
         }
 
         public static T Instantiate<T>(T original) where T : Object
         {
-            return (T)Instantiate((Object)original);
+            return (T)Clone(original, false, Vector3.zero, Quaternion.identity);
         }
 
-        private static Object Instantiate(Object original, Transform parent)
+        // The copy is placed before it joins the scene, so its Awake already sees where it is.
+        private static Object Clone(Object original, bool place, Vector3 position, Quaternion rotation)
         {
             if (IsNull(original)) throw new ArgumentException("The Object you want to instantiate is null.");
-            if (original is GameObject)
+            GameObject source = original as GameObject ?? (original is Component ? ((Component)original).gameObject : null);
+            if (source != null)
             {
-                GameObject go = ObjectCopier.CopyTree((GameObject)original);
-                go.name = original.name + "(Clone)";
+                Component mapped;
+                GameObject go = ObjectCopier.CopyTree(source, out mapped, original as Component);
+                go.name = source.name + "(Clone)";
+                if (place)
+                {
+                    go.transform.position = position;
+                    go.transform.rotation = rotation;
+                }
                 go.EnterScene();
-                return go;
-            }
-            if (original is Component)
-            {
-                Component c = (Component)original;
-                GameObject go = ObjectCopier.CopyTree(c.gameObject, out Component mapped, c);
-                go.name = c.gameObject.name + "(Clone)";
-                go.EnterScene();
-                return mapped;
+                return original is Component ? (Object)mapped : go;
             }
             Object asset = ObjectCopier.CopyAsset(original);
             asset.name = original.name + "(Clone)";
