@@ -39,6 +39,9 @@ public class Host
 
         Agent = new GameObject("ObveRia");
         Agent.AddComponent<ObveRia>();
+
+        // The game's start: Main is internal to its assembly, so it is added by name.
+        new GameObject("Main").AddComponent("Main");
     }
 
     public void Frames(int count)

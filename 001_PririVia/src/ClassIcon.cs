@@ -1,5 +1,4 @@
 using UnityEngine;
-using ProjectxProto;
 
 /// <summary>
 /// Maps role class ids to sprite names with cascaded &lt;= checks. Ids 0 and 1 both give the first

@@ -1,17 +1,9 @@
 using UnityEngine;
 using System.Collections.Generic;
-using ProjectX.Protobuf.ProjectXProto;
-using ProMessage_20893;
-using ProMessage_20849;
 using System.IO;
 using PririVia;
 using System;
-using GameDataType_20000;
 using ProtoBuf;
-using User;
-using Friends;
-using UI;
-using ClientData;
 
 // 船只道具哦
 public class ShipItem

@@ -1,6 +1,4 @@
 using UnityEngine;
-using PririVia.Obj;
-using Fire;
 
 [AddComponentMenu("NGUI/Examples/Item Attachment Point")]
 public class InvAttachmentPoint : MonoBehaviour

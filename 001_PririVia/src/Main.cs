@@ -3,7 +3,6 @@ using System.Collections;
 using System;
 using System.IO;
 using PririVia;
-using Fire.Pb;
 using FireEngine;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using ProjectxProto;
 
 /// <summary>
 /// Row data for a friend or ranking entry. mStar starts at 1.

@@ -3,10 +3,7 @@ using UnityEngine;
 using System;
 using FireEngine;
 using PririVia;
-using PririVia.Obj;
-using PririVia.EnumDef;
-using PririVia.Db;
-using PririVia.Db.Extra;
+using static PririVia.EnumDef;
 using System.Collections.Generic;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using UnityEngine;
-using ProjectxProto;
 
 /// <summary>
 /// Plain seaport record. growth_value is a float, and the other numeric fields are uint.

@@ -1,11 +1,8 @@
 using UnityEngine;
 using System.Collections;
 using FireEngine;
-using protocol.game;
 using PririVia;
-using Snake.UI;
 using pxmsg;
-using pxlogger;
 
 /// <summary>
 /// One ship in the fleet line: loads the ship model, optional crew member, rarity ring, companion

@@ -1,8 +1,7 @@
 using System;
 using UnityEngine;
 
-using PririVia.EnumDef;
-using serializer.xmlserialize;
+using static PririVia.EnumDef;
 using pxtemplate;
 using dataconfig;
 
@@ -60,7 +59,7 @@ public class SkillInfo
     /// Works out one scaled parameter from three config columns: an initial value, a per-level
     /// increase, and an extra increase added once for every 5 whole levels.
     /// </summary>
-    public float GetCurValue(PririVia.EnumDef.SkillValueType type, uint lvl = uint.MaxValue)
+    public float GetCurValue(SkillValueType type, uint lvl = uint.MaxValue)
     {
         // With no config there are no columns to read, so the result is 0 in both modes.
         if (mSkillConfig == null)
@@ -1512,7 +1511,7 @@ public class SkillInfo
     /// Bounds the level to the 1..60 range before computing a parameter. It always takes the
     /// explicit-level path of GetCurValue, so the growth formula applies whatever ns_skill_type is.
     /// </summary>
-    private float GetParameterValue(PririVia.EnumDef.SkillValueType type, uint level)
+    private float GetParameterValue(SkillValueType type, uint level)
     {
         // Level 0 would make the unsigned (lvl - 1) in GetCurValue wrap around, so 0 is treated as
         // level 1. Level 1 gives the initial value plus nothing from growth.

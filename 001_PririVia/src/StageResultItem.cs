@@ -1,5 +1,4 @@
 using UnityEngine;
-using ProjectxProto;
 
 /// <summary>
 /// Plain record for one stage result; every property is a get/set pass-through with no validation.

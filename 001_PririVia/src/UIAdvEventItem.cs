@@ -4,7 +4,6 @@
 // Description: script of UIAdvEventItem
 //----------------------------------------------
 using PririVia;
-using ProtoTable;
 using UnityEngine;
 
 

@@ -19,8 +19,8 @@ public class UIAdvMapStageControl : MonoBehaviour
     public bool mTagAdvStateListState;
     public List<UIStageObject> mAdvStageItemList = new List<UIStageObject>();
     
-    private List<StageData> mStageDataList = new List<StageData>();
-    public List<StageData> PStageDataList
+    private List<PririVia.StageData> mStageDataList = new List<PririVia.StageData>();
+    public List<PririVia.StageData> PStageDataList
     {
         get { return mStageDataList; }
         set
@@ -49,10 +49,10 @@ public class UIAdvMapStageControl : MonoBehaviour
             for (int indexStageItem = 0; indexStageItem < mAdvStageItemList.Count; indexStageItem++)
             {
                 UIStageObject siCurrent = mAdvStageItemList[indexStageItem];
-                StageData sdCurrent = null;
+                PririVia.StageData sdCurrent = null;
                 // The scan continues past the first match, so with duplicate Index values the last
                 // match in the list is used.
-                foreach (StageData sdTmp in mStageDataList)
+                foreach (PririVia.StageData sdTmp in mStageDataList)
                 {
                     if (sdTmp != null && sdTmp.Index == indexStageItem + 1)
                     {
@@ -66,7 +66,7 @@ public class UIAdvMapStageControl : MonoBehaviour
                 }
                 else
                 {
-                    sdCurrent = new StageData();
+                    sdCurrent = new PririVia.StageData();
                     sdCurrent.ID = 999999;
                     // Both branches here give ATTACK_STAGE, so with a non-null list the last
                     // slot's placeholder is not a boss stage.
@@ -90,7 +90,7 @@ public class UIAdvMapStageControl : MonoBehaviour
             for (int indexStageItem = 0; indexStageItem < mAdvStageItemList.Count; indexStageItem++)
             {
                 UIStageObject siCurrent = mAdvStageItemList[indexStageItem];
-                StageData sdCurrent = new StageData();
+                PririVia.StageData sdCurrent = new PririVia.StageData();
                 sdCurrent.ID = 999999;
                 if (indexStageItem < mAdvStageItemList.Count - 1)
                 {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using ProjectX.OBT;
 using PririVia;
 
 /// <summary>

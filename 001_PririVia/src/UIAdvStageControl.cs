@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using ProjectX.OBT;
 using PririVia;
 
 /// <summary>
@@ -24,8 +23,8 @@ public class UIAdvStageControl : MonoBehaviour
     public bool mTagAdvStateListState = false;
     ////////////////// GameObject ///////////////// End //////////
 
-    private List<StageData> mStageDataList = new List<StageData>();                              // 区域界面的关卡数据列表
-    public List<StageData> PStageDataList
+    private List<PririVia.StageData> mStageDataList = new List<PririVia.StageData>();                              // 区域界面的关卡数据列表
+    public List<PririVia.StageData> PStageDataList
     {
         get
         {
@@ -72,7 +71,7 @@ public class UIAdvStageControl : MonoBehaviour
             // 先把新的关卡列表存到这个中，如果这个新列表中有活跃的成员，再在这个列表中添加进去
             List<UIAdvStageItem> tempAdvPvPItemList = new List<UIAdvStageItem>();
 
-            foreach (StageData tempStageData in mStageDataList)
+            foreach (PririVia.StageData tempStageData in mStageDataList)
             {
                 // Index 1 maps to mAdvStageItemList[0]. Entries with Index 0 or an Index past the
                 // pool are dropped.

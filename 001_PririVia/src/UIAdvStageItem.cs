@@ -1,5 +1,4 @@
 using UnityEngine;
-using ProjectX.OBT;
 using PririVia;
 
 /// <summary>
@@ -33,8 +32,8 @@ public class UIAdvStageItem : MonoBehaviour
 
     public bool mStageOpenState = false;
 
-    StageData                           mStageData;
-    public StageData                    PStageData
+    PririVia.StageData                           mStageData;
+    public PririVia.StageData                    PStageData
     {
         get
         {

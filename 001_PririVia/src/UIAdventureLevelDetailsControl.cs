@@ -610,7 +610,7 @@ public class UIAdventureLevelDetailsControl : MonoBehaviour
         if (userList.Count == 1)
         {
             helpUser = userList[0];
-            if (helpUser.mObjectEnum != UserEnum.None)
+            if (helpUser.mObjectEnum != UserObject.OBJECT_ENUM.NONE)
             {
                 helpmore = true;
             }

@@ -191,7 +191,7 @@ public class UIAdventureMapControl : MonoBehaviour
 			}
 			this.SetAdvenMapBgState(true);
 		}
-		else if (this.mStagePageData.PAdvMapState == PririVia.AdvMapState.DEAPPEAR_STATE)
+		else if (this.mStagePageData.PAdvMapState == PririVia.AdvMapState.CLOSE_STATE)
 		{
 			base.gameObject.SetActive(false);
 		}

@@ -548,6 +548,12 @@ public class UIAdventureViewManager : MonoBehaviour
 		}
 	}
 
+	// The page controls' BoolCallBackDelegate has no move argument.
+	public void OnClickFlagItemCallBack(bool state, int index, bool openSelected, string stageType)
+	{
+		OnClickFlagItemCallBack(state, index, openSelected, stageType, false);
+	}
+
 	/// <summary>
 	/// Handles a flag tap relayed from any page. Every page whose Index differs from index has its
 	/// region activity set to the inverse of state. The page that matches opens the list named by

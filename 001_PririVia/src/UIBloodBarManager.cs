@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using PririVia;
-using ProjectX.Garredex;
 
 /// <summary>
 /// User Interface.

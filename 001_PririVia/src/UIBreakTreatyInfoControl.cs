@@ -1,7 +1,6 @@
 using UnityEngine;
 using PririVia;
 using FireGui;
-using ProjectX.LandGame;
 
 public class UIBreakTreatyInfoControl : MonoBehaviour
 {

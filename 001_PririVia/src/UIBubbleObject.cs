@@ -26,8 +26,8 @@ public class UIBubbleObject : MonoBehaviour
 
     private BulleControType mBubbleCType = BulleControType.CT_NONE;
 
-    public Bubble_Type mPreBubbleType = Bubble_Type.BUBBLE_CT_NONE;
-    private Bubble_Type mBubbleType = Bubble_Type.BUBBLE_CT_NONE;
+    public Bubble_Type mPreBubbleType = Bubble_Type.NONE_OBJ;
+    private Bubble_Type mBubbleType = Bubble_Type.NONE_OBJ;
 
     private float scaleDelay = 0.4F;
 
@@ -147,7 +147,7 @@ public class UIBubbleObject : MonoBehaviour
         yield return new WaitForSeconds(0.7f);
         // The control type is reset only when no direction bubble is shown, so an active bubble
         // keeps its control type after the crit ends.
-        if (mBubbleType == Bubble_Type.BUBBLE_CT_NONE)
+        if (mBubbleType == Bubble_Type.NONE_OBJ)
         {
             mBubbleCType = BulleControType.CT_NONE;
         }

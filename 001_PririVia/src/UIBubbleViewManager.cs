@@ -3,7 +3,6 @@
 /// </summary>
 using UnityEngine;
 using System.Collections.Generic;
-using GameCommon;
 using PririVia;
 
 /// <summary>
@@ -710,7 +709,7 @@ public class UIBubbleViewManager : MonoBehaviour
                 IfFind = false;
             }
                      
-            if(UIBubble.PBubbleCType == Bubble_Type.NONE_OBJ && UIBubble.PCriteType == BulleControType.NONE_TYPE)
+            if(UIBubble.PBubbleType == Bubble_Type.NONE_OBJ && UIBubble.PCriteType == BulleControType.CT_NONE)
             {
                   IfFind = false;
             }

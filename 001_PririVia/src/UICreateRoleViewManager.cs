@@ -2,7 +2,6 @@
 /// @ Description :UICreateRoleViewManager 创建角色
 /// </summary>
 using UnityEngine;
-using GameCommon;
 using PririVia;
 
 /// <summary>

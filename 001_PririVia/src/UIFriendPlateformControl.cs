@@ -1,5 +1,4 @@
 using UnityEngine;
-using ProjectX.Version;
 using PririVia;
 
 public class UIFriendPlateformControl : MonoBehaviour {

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using PririVia;
-using ProjectxSerializer;
 
 /// <summary>
 /// Friend list screen; fills header labels from localized strings and forwards back and join clicks

@@ -102,7 +102,7 @@ public class UIMapDrageControl : MonoBehaviour
 			{
 				people_clouds_pos = mTargetMapCloudsAnimation.transform.localPosition;
 			}
-			if (mMoveType == MOVE_TYPE.HORIZATION)
+			if (mMoveType == MOVE_TYPE.HORIZONTAL)
 			{
 				newPos+= new Vector3(delta.x,delta.y, 0);
 	            if (newPos.x >= mRightPoint)
@@ -151,7 +151,7 @@ public class UIMapDrageControl : MonoBehaviour
 				{
 					people_clouds_pos = mTargetMapCloudsAnimation.transform.localPosition;
 				}
-				if (mMoveType == MOVE_TYPE.HORIZATION)
+				if (mMoveType == MOVE_TYPE.HORIZONTAL)
 				{
                     dragVector.y = 0;
                     dragVector.z = 0;

@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using FireGui;
 using UnityEngine;
-using com.proto.common;
-using com.proto.cmsg;
 
 /// <summary>
 /// 第3层地表控件，包含2个子章节的子Item

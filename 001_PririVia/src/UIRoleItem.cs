@@ -3,7 +3,6 @@
 /// </summary>
 using UnityEngine;
 using PririVia;
-using GameCommon;
 
 /// <summary>
 /// A row in a looping list that shows a class's name and icon.

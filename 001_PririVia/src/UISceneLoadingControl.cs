@@ -1,6 +1,5 @@
 using UnityEngine;
 using PririVia;
-using HighlightingSystem;
 using FireEngine;
 
 public class UISceneLoadingControl : MonoBehaviour 

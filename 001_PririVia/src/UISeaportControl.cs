@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using FireGui;
-using HighlightingSystem;
-using SolneFen;
 using PririVia;
 using FireEngine;
 

@@ -1,7 +1,5 @@
 using UnityEngine;
 using FireGui;
-using HighlightingSystem;
-using SolneFen;
 using FireEngine;
 using PririVia;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using ProjectxProto;
 //使用命名空间
 using PririVia;
 

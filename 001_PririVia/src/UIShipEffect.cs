@@ -1,32 +1,8 @@
 using System;
 using System.Linq;
-using ProjectX.Battle.Common;
-using ProjectX.Battle.Client;
-using ProjectX.Battle.Logic;
-using ProjectX.Battle.Proto;
 using FireEngine;
-using FireEngine.Collections;
-using FireEngine.Combat;
-using FireEngine.Diagnostics;
-using FireEngine.Math;
-using FireEngine.Resource;
-using FireEngine.Scripting;
-using FireEngine.Serialization;
-using FireEngine.Serialization.XmlSerialization;
-using ProjectX.Types;
-using ProjectX.Commands;
-using ProjectX.Commands.Commands;
-using ProjectX.SNS;
-using ProjectX.SNS.Sns;
-using ProjectX.Event;
-using ProjectX.Layout;
-using ProjectX.Protocol;
 using ProtoBuf;
 using UnityEngine;
-using ProjectX.ConstVariables;
-using com.tencent;
-using com.tencent.pandora;
-using FireEngine.Resource.Asset;
 
 public class UIShipEffect : MonoBehaviour
 {

@@ -34,7 +34,7 @@ public class UIShipHelper : LoopListSetValue
 				string name = mUserObject.GetName();
 				// A name the local friend list holds for this uid replaces the user's own name. An
 				// empty or null result keeps GetName().
-				string friendName = PririVia.FriendModel.Sington().GetFriendNameById((int)mUserObject.mUid);
+				string friendName = PririVia.FriendModel.Sington().GetFriendNameById(mUserObject.mUid);
 				if(!string.IsNullOrEmpty(friendName))
 				{
 					name = friendName;

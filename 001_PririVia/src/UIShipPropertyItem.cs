@@ -1,5 +1,4 @@
 using UnityEngine;
-using ProjectxProto;
 using FireEngine;
 
 /// <summary>

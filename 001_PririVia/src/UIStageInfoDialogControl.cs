@@ -28,12 +28,12 @@ public class UIStageInfoDialogControl : MonoBehaviour
     public UISlider event_counter_region_slider01;
     public UISlider event_counter_region_slider02;
 
-    StageData mStageData = null;
+    PririVia.StageData mStageData = null;
 
     float mTagCurrTime = 0f;
     bool mUpdateTimeShow = false;
     #region attribute
-    public StageData PStageData
+    public PririVia.StageData PStageData
     {
         get
         {

@@ -135,7 +135,7 @@ public class UIStageObject : MonoBehaviour
 				     mStageInactivitySprite.spriteName = "BtnAdventureCampeignInactivity";
 					 mStageInactivitySprite.MakePixelPerfect();
 				}		
-				else if(mStageData.StageType == STAGE_TYPE.NORMAL_STAGE)
+				else if(mStageData.StageType == STAGE_TYPE.DEFEND_STAGE)
 				{
 					mStageInactivitySprite.spriteName = "BtnAdventureCampeignInactivity";
 					mStageInactivitySprite.MakePixelPerfect();
@@ -177,7 +177,7 @@ public class UIStageObject : MonoBehaviour
 				mStageActivitySprite.spriteName = "BtnAdventureCampeignStars0";
 				mStageActivitySprite.MakePixelPerfect();
 			}		
-			else if(mStageData.StageType == STAGE_TYPE.NORMAL_STAGE)
+			else if(mStageData.StageType == STAGE_TYPE.DEFEND_STAGE)
 			{
 				mStageActivitySprite.spriteName = "BtnAdventureCampeignStars0";
 				mStageActivitySprite.MakePixelPerfect();
@@ -205,7 +205,7 @@ public class UIStageObject : MonoBehaviour
 				mStageActivitySprite.spriteName = "BtnAdventureCampeignStars1";
 				mStageActivitySprite.MakePixelPerfect();
 			}		
-			else if(mStageData.StageType == STAGE_TYPE.NORMAL_STAGE)
+			else if(mStageData.StageType == STAGE_TYPE.DEFEND_STAGE)
 			{
 				mStageActivitySprite.spriteName = "BtnAdventureCampeignStars1";
 				mStageActivitySprite.MakePixelPerfect();
@@ -233,7 +233,7 @@ public class UIStageObject : MonoBehaviour
 				mStageActivitySprite.spriteName = "BtnAdventureCampeignStars2";
 				mStageActivitySprite.MakePixelPerfect();
 			}		
-			else if(mStageData.StageType == STAGE_TYPE.NORMAL_STAGE)
+			else if(mStageData.StageType == STAGE_TYPE.DEFEND_STAGE)
 			{
 				mStageActivitySprite.spriteName = "BtnAdventureCampeignStars2";
 				mStageActivitySprite.MakePixelPerfect();
@@ -261,7 +261,7 @@ public class UIStageObject : MonoBehaviour
 				mStageActivitySprite.spriteName = "BtnAdventureCampeignStars3";
 				mStageActivitySprite.MakePixelPerfect();
 			}		
-			else if(mStageData.StageType == STAGE_TYPE.NORMAL_STAGE)
+			else if(mStageData.StageType == STAGE_TYPE.DEFEND_STAGE)
 			{
 				mStageActivitySprite.spriteName = "BtnAdventureCampeignStars3";
 				mStageActivitySprite.MakePixelPerfect();

@@ -1,7 +1,6 @@
 using UnityEngine;
 using PririVia;
 using ProtoBuf;
-using ProjectX_OBB;
 
 /// <summary>
 /// Drives every building's info and upgrade panel from one BuildingInfoData. Each Open…Dialog

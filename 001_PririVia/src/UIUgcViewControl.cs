@@ -2,12 +2,10 @@ using UnityEngine;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using DataStruct;
-using NetMessage;
 using ProtoBuf;
 using FireEngine;
 using PririVia;
-using PririVia.EnumDef;
+using static PririVia.EnumDef;
 
 
 /// <summary>

@@ -626,7 +626,7 @@ public class UgcBuildingComp : MonoBehaviour
         {
             return;
         }
-        UgcCollectButton ucb = new UgcCollectButton();
+        UgcCollectButton ucb = new UgcCollectButton(0, 0);
         ucb.Name = "UIUgcCollectGold";
         // true marks the gold button. The wine button below passes false.
         ucb.mCollectOrResearch = true;
@@ -643,7 +643,7 @@ public class UgcBuildingComp : MonoBehaviour
         {
             return;
         }
-        UgcCollectButton ucb = new UgcCollectButton();
+        UgcCollectButton ucb = new UgcCollectButton(0, 0);
         ucb.Name = "UIUgcCollectWine";
         ucb.mCollectOrResearch = false;
         ucb.mBaseBuilding = ugcBuildling;

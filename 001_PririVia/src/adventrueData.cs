@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using ProjectxProto;
 
 /// <summary>
 /// Root container. Both getters return the same live list instance each time.

@@ -509,7 +509,7 @@ public class AudioManager : MonoBehaviour
     /// <summary>
     /// Plays at the listener, so the sound follows the music or listener object.
     /// </summary>
-    public void PlaySound(ulong assetID, bool replay)
+    public void PlaySound(ulong assetID, bool replay = false)
     {
         PlaySound(assetID, mListenerGO, replay);
     }
@@ -521,7 +521,7 @@ public class AudioManager : MonoBehaviour
     /// Start position falls back from the target to the listener to the manager itself. The follow
     /// target is still stored, so the sound keeps tracking it.
     /// </summary>
-    public void PlaySound(ulong assetID, GameObject positionGO, bool replay)
+    public void PlaySound(ulong assetID, GameObject positionGO, bool replay = false)
     {
         Vector3 pos;
         if (positionGO != null && positionGO.transform != null)

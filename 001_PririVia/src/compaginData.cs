@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using ProjectxProto;
 
 /// <summary>
 /// A campaign's stage list.

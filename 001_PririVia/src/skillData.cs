@@ -1,5 +1,4 @@
 using UnityEngine;
-using ProjectxProto;
 
 /// <summary>
 /// Skill script references. InitData reads nothing from skill, so all fields stay 0.

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using ProjectxProto;
 
 /// <summary>
 /// Holds the result list and the page list. Both getters return the live lists, so callers mutate

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using ProjectxProto;
 
 /// <summary>
 /// An area on a page. Its record list can be replaced through the setter.

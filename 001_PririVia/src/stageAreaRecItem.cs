@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using ProjectxProto;
 
 /// <summary>
 /// One stage record inside an area. Unlike StageData, no field is explicitly initialised except

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using ProjectxProto;
 
 /// <summary>
 /// One stage's display and reward data. StageState starts at 1 and OpenState at false until set.

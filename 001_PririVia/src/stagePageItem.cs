@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using ProjectxProto;
 
 /// <summary>
 /// One campaign page, made of areas. The fields are public and the list is mutable.

@@ -195,7 +195,7 @@ public class AgentTests
         byte[] m = p.Next();
         Assert.Equal(new short[] { 31, 5 }, new[] { S(m, 0), S(m, 2) });
         Assert.StartsWith("fps=", Text(m, 4));
-        Assert.InRange(float.Parse(Text(m, 8), CultureInfo.InvariantCulture), 29.9f, 30.1f);
+        Assert.Equal(1f / Host.FrameTime, float.Parse(Text(m, 8), CultureInfo.InvariantCulture), 0.1f);
     }
 
     string TestCmd(Peer p, short sub)
@@ -219,7 +219,7 @@ public class AgentTests
         List<string> names = new List<string>(TestCmd(p, 10).TrimEnd('}').Split(','));
         Assert.Equal("{0", names[0]);
         Assert.Equal("{" + (names.IndexOf("Root") - 1) + "/" + (names.IndexOf("Box") - 1) + ",576,224,640,288}", boxes);
-        Assert.Matches(@"^CurrentFPS = ----- (29\.9|30)[0-9.]* -----$", TestCmd(p, 4));
+        Assert.Equal("CurrentFPS = ----- " + (1f / Host.FrameTime) + " -----", TestCmd(p, 4));
         Assert.Equal("", TestCmd(p, 9));
 
         // HTTP mode: a tap on an object is uploaded through the device's SDK manager.

@@ -1,5 +1,4 @@
 using Facebook;
-using FB;
 namespace Facebook
 {
     public class AndroidFacebookLoader : CompiledFacebookLoader

@@ -646,13 +646,13 @@ namespace FireEngine
                 }
             }
 
-            FileSyncInfo localFileInfo = null;
+            FileSyncInfo localFileInfo = default(FileSyncInfo);
 
             foreach (var v in mDicRemoteInfo.Values)
             {
                 if (!mDicLocalInfo.ContainsKey(v.strServerFilePath_))
                 {
-                    if (v.eFileDownTag_ == FILEDOWNTAG.DOWNTAG_RES)
+                    if (v.eFileDownTag_ == FILEDOWNTAG.DOWNTAG_IMMEDIATELY)
                     {
                         // This file was finished in an interrupted run and still matches the
                         // server, so it is taken as installed.
@@ -675,7 +675,7 @@ namespace FireEngine
                     localFileInfo = mDicLocalInfo[v.strServerFilePath_];
                     if (localFileInfo.strMD5_.CompareTo(v.strMD5_) != 0)
                     {
-                        if (v.eFileDownTag_ == FILEDOWNTAG.DOWNTAG_RES)
+                        if (v.eFileDownTag_ == FILEDOWNTAG.DOWNTAG_IMMEDIATELY)
                         {
                             mUpdateList.Add(v);
                         }

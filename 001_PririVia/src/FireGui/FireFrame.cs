@@ -3,10 +3,8 @@ using System.Collections.Generic;
 
 using UnityEngine;
 
-using fire_pb;
 using FireEngine;
 
-using commproto;
 using ProtoBuf;
 
 namespace FireGui

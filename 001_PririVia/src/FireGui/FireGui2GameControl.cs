@@ -1,6 +1,4 @@
 using UnityEngine;
-using IFacebook;
-using xc;
 
 namespace FireGui
 {

@@ -7,7 +7,6 @@ using FireEngine;
 using FireGui;
 
 
-using IFacebook;
 
 namespace PririVia
 {
@@ -119,7 +118,7 @@ namespace PririVia
 		public void UpdateView()
 		{
 			// With no ship list loaded, every widget keeps whatever it showed last.
-			List<Ship> shipList = ShipModel.Sington().mShipList;
+			List<pxprotocol.Ship> shipList = ShipModel.Sington().mShipList;
 			if(shipList == null) return;
 
             int i = 0; 
@@ -127,13 +126,13 @@ namespace PririVia
             // and slots past the end of the list are hidden.
             for(i = 0; i < 8; ++ i)
             {
-				Ship ship = null;
+				pxprotocol.Ship ship = null;
 				if(i >= 0 && i < shipList.Count)
 				{
-					ship = shipList[i] as Ship;
+					ship = shipList[i] as pxprotocol.Ship;
 				}			
 
-                ShowItem("CrewMember0"+(i+1), ship != null && ship.status == (uint)pxprotocol.Ship.Status.STATUS_ACTIVE);
+                ShowItem("CrewMember0"+(i+1), ship != null && ship.status == (uint)EnumDef.ShipStatus.HIRED);
                 if(ship == null) continue;
 
 				string strShipIcon = FireResMgr.Sington().GetBundleFileFullPathFromAssetId(TemplateInfoModel.Sington().GetShipIcon(ship.tid, ship.level));
@@ -141,7 +140,7 @@ namespace PririVia
 				
 				SetItemText("CrewMember0"+(i+1)+"Level", ship.level.ToString());
 				
-				ShowItem("CrewMember0"+(i+1)+"Lock", ship.status != (uint)pxprotocol.Ship.Status.STATUS_ACTIVE);
+				ShowItem("CrewMember0"+(i+1)+"Lock", ship.status != (uint)EnumDef.ShipStatus.HIRED);
 
                 bool selected = false;
                 foreach (ulong shipId in mSelectedShipList)
@@ -176,7 +175,7 @@ namespace PririVia
 
                 // The id may have no matching ship. The slot is still shown, but with a blank
                 // icon, no level text and an empty exp bar.
-                Ship ship = ShipModel.Sington().GetShipByID(shipID) as Ship;
+                pxprotocol.Ship ship = ShipModel.Sington().GetShipByID(shipID) as pxprotocol.Ship;
                 if (ship != null)
                 {
                     strShipIcon = FireResMgr.Sington().GetBundleFileFullPathFromAssetId(TemplateInfoModel.Sington().GetShipIcon(ship.tid, ship.level));
@@ -273,7 +272,7 @@ namespace PririVia
         /// overlay stays hidden when there is no captain. With a ship, the overlay shows unless
         /// skill_2.is_unlock &gt; 0.
         /// </summary>
-        public void UpdateCaptainView(Ship ship, string strIcon)
+        public void UpdateCaptainView(pxprotocol.Ship ship, string strIcon)
         {
             string strSkillIcon0 = string.Empty;
             string strSkillIcon1 = string.Empty;
@@ -378,16 +377,16 @@ namespace PririVia
 		/// </summary>
 		private void AddSelectedShip(int index)
 		{
-			List<Ship> shipList = ShipModel.Sington().mShipList;
+			List<pxprotocol.Ship> shipList = ShipModel.Sington().mShipList;
 			// Taps on a slot past the end of the roster are ignored.
 			if(index >= shipList.Count) return;
 			
-			Ship ship = shipList[index];
+			pxprotocol.Ship ship = shipList[index];
 			if(ship == null) return;
 			
 			// 0 is the empty-slot marker, so a ship with id 0 must never enter the list. Ships
 			// that are not active cannot be picked.
-			if(ship.id == 0 || ship.status != (uint)pxprotocol.Ship.Status.STATUS_ACTIVE) return;
+			if(ship.id == 0 || ship.status != (uint)EnumDef.ShipStatus.HIRED) return;
 
 
 			//! Check already add
@@ -498,7 +497,7 @@ namespace PririVia
                         
 				pxprotocol.BattleArray.Unit unit = new pxprotocol.BattleArray.Unit();
 				unit.ship = mSelectedShipList[i];
-				unit.type = unitList.Count == 0 ?pxprotocol.BattleArray.Unit.Type.ATTACK : pxprotocol.BattleArray.Unit.Type.MEDIC;
+				unit.type = unitList.Count == 0 ?pxprotocol.BattleArray.Unit.Type.MAIN : pxprotocol.BattleArray.Unit.Type.SUB;
 				
 				unitList.Add(unit);
 			}            
@@ -603,7 +602,7 @@ namespace PririVia
 		    {
 		        // The captain is always slot 0. When there is no ship or no skill_1, the panel
 		        // keeps its previous text but still animates.
-		        Ship ship = ShipModel.Sington().GetShipByID(mSelectedShipList[0]) as Ship;
+		        pxprotocol.Ship ship = ShipModel.Sington().GetShipByID(mSelectedShipList[0]) as pxprotocol.Ship;
 		        if (ship != null && ship.skill_1 != null)
 		        {
                     UpdateGlobalSkillStats(playInformation, ship.skill_1.id, ship.skill_1.level);
@@ -627,7 +626,7 @@ namespace PririVia
             if (bIsShow && mSelectedShipList != null && mSelectedShipList.Count > 0)
             {
                 // Same rule as OnGlobalSkill1, using the captain's skill_2.
-                Ship ship = ShipModel.Sington().GetShipByID(mSelectedShipList[0]) as Ship;
+                pxprotocol.Ship ship = ShipModel.Sington().GetShipByID(mSelectedShipList[0]) as pxprotocol.Ship;
                 if (ship != null && ship.skill_2 != null)
                 {
                     UpdateGlobalSkillStats(playInformation, ship.skill_2.id, ship.skill_2.level);
@@ -665,11 +664,11 @@ namespace PririVia
 			
             WispModel.WispInfo wispInfo2 = null;
             uint currentGrog = 0;
-            Ship ship = null;
+            pxprotocol.Ship ship = null;
             
             if(mSelectedShipList != null && mSelectedShipList.Count > 0)
 			{
-				ship = ShipModel.Sington().GetShipByID(mSelectedShipList[0]) as Ship;
+				ship = ShipModel.Sington().GetShipByID(mSelectedShipList[0]) as pxprotocol.Ship;
 				if(ship != null)
 				{
 					wispInfo2 = WispModel.Sington().GetWisp(ship.wisp_sid);

@@ -1,9 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using FireEngine;
-using XLib.XLibFile;
 using System;
-using FireEngine.Version;
 using pxprotocol;
 using System.Text;
 
@@ -801,7 +799,7 @@ namespace PririVia {
                 return;
             }
             // guide
-            if (!FireEngine.GuideMgr.Sington().CanExistFromFleet()) {
+            if (!GuideMgr.Sington().CanExistFromFleet()) {
                 return;
             }
             // Leaving requires a ship in the first fleet slot. Otherwise a warning is shown and

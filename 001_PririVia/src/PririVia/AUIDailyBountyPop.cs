@@ -188,7 +188,7 @@ namespace PririVia
             // one row is collectable, otherwise a notice is shown.
             if(GuideMgr.Sington().CanCollectGuideDailyBounty())
             {
-                CSAchivevementHelper.Sington().SendMsg(pxprotocol.COMMAND.ACHIEVEMENT_GUIDE_DAILY_COLLECT_REWARD);
+                CSAchivevementHelper.Sington().SendMsg(pxprotocol.COMMAND.CMD_C2G_GET_TUTORIAL_REWARD);
 
                 // Local totals are cleared as soon as the request is sent.
                 mCollectList.Clear();
@@ -207,7 +207,7 @@ namespace PririVia
             {
                 if (mCollectList.Count > 0)
                 {
-                    CSAchivevementHelper.Sington().SendMsg(pxprotocol.COMMAND.ACHIEVEMENT_DAILY_COLLECT_REWARD);
+                    CSAchivevementHelper.Sington().SendMsg(pxprotocol.COMMAND.CMD_C2G_GET_DAILY_ACHIEVEMENT_REWARD);
 
                     mCollectList.Clear();
                     mCollectGolds = 0;

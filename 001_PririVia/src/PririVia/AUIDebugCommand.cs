@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using ProjectxProto;
 using System;
 using dataconfig;
 
@@ -727,7 +726,7 @@ namespace PririVia
 						{
 							pxprotocol.Ship tmpShip = shipList[i];
 							// Only ships in the formation are listed.
-							if (tmpShip == null || tmpShip.status != (uint)pxprotocol.Ship.Status.FORMATION)
+							if (tmpShip == null || tmpShip.status != (uint)EnumDef.ShipStatus.FORMATION)
 							{
 								continue;
 							}

@@ -1,9 +1,8 @@
 using UnityEngine;
 using System.Collections.Generic;
 using dataconfig;
-using ProjectxProto;
 using pxprotocol;
-using pxprotocol.Server;
+using static pxprotocol.Server;
 
 namespace PririVia
 {
@@ -76,12 +75,12 @@ namespace PririVia
 
 			int friendShipNum = 0;
 			int rewardCount = RewardModel.Sington().HelperRewardList.Count;
-			List<Ship> shipList = new List<Ship>();
+			List<pxprotocol.Ship> shipList = new List<pxprotocol.Ship>();
 			for (int i = 0; i < rewardCount; ++i)
 			{
 				RewardAsHelperInfo.Reward reward = RewardModel.Sington().HelperRewardList[i];
 				shipList.AddRange(reward.treasure_ships);
-				if (reward.helpee.type == Helper.HelperType.FRIEND)
+				if (reward.helpee.type == Helper.HelperType.kFriend)
 				{
 					friendShipNum += reward.treasure_ships.Count;
 				}

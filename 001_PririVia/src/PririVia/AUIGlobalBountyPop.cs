@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using PririVia;
-using pxml;
 using dataconfig;
 using pxprotocol;
 using Achievement = pxprotocol.Achievement;
@@ -209,7 +208,7 @@ namespace PririVia
         {
             if(mCollectPearlList.Count > 0)
             {
-                CSAchivevementHelper.Sington().SendMsg(COMMAND.COMMAND_ACHIEVEMENT_COLLECT_ALL);
+                CSAchivevementHelper.Sington().SendMsg(COMMAND.CMD_C2G_GET_ACHIEVEMENT_REWARD);
                 // Local totals are cleared right after sending, without waiting for the server
                 // reply.
                 mCollectPearlList.Clear();

@@ -241,28 +241,28 @@ namespace PririVia
 		}
 
 		/// <summary>
-		/// Both the bounty popups wait for SPECIFY_ACHIEVEMENTS_PROGRESS while sending
-		/// GET_ACHIEVEMENTS_PROGRESS. The wait is matched against the reply's id, not the
+		/// Both the bounty popups wait for CMD_G2C_ACHIEVEMENT_INFO_ACK while sending
+		/// CMD_C2G_ACHIEVEMENT_INFO. The wait is matched against the reply's id, not the
 		/// request's.
 		/// </summary>
 		private void WaitProtocol(string name, WaitingInfo info)
 		{
 			if (name == FrameDefine.UICharacterUpgradeView)
 			{
-                info.Wait(COMMAND.GET_ALL_SHIPS);
-                info.Wait(COMMAND.GET_WISP_INFO);
+                info.Wait(COMMAND.CMD_G2C_SHIP_INFO_ACK);
+                info.Wait(COMMAND.CMD_G2C_WISP_INFO_ACK);
                 SendMsgMgr.Sington().SendGetShipInfo();
                 CSWispMsgHelper.Sington().RequestWispInfo();
 			}
             else if (name == FrameDefine.UIGlobalBountyPop)
             {
-                info.Wait(COMMAND.SPECIFY_ACHIEVEMENTS_PROGRESS);
-                CSAchivevementHelper.Sington().SendMsg(COMMAND.GET_ACHIEVEMENTS_PROGRESS);
+                info.Wait(COMMAND.CMD_G2C_ACHIEVEMENT_INFO_ACK);
+                CSAchivevementHelper.Sington().SendMsg(COMMAND.CMD_C2G_ACHIEVEMENT_INFO);
             }
             else if (name == FrameDefine.UIDailyBountyPop)
             {
-                info.Wait(COMMAND.SPECIFY_ACHIEVEMENTS_PROGRESS);
-                CSAchivevementHelper.Sington().SendMsg(COMMAND.GET_ACHIEVEMENTS_PROGRESS);
+                info.Wait(COMMAND.CMD_G2C_ACHIEVEMENT_INFO_ACK);
+                CSAchivevementHelper.Sington().SendMsg(COMMAND.CMD_C2G_ACHIEVEMENT_INFO);
             }
 		}
 	}

@@ -357,7 +357,7 @@ namespace PririVia
                 BattleMgr.Sington().StageId = BattleMgr.Sington().PDefficultyData.PEventData.ID;
                 // The level type is cast to the enum and then sent as uint, so the value sent is
                 // the same number as PEventLeveType.
-                BattleMgr.Sington().EventDifficulty = (EnumEventLevel)BattleMgr.Sington().PDefficultyData.PEventLeveType;
+                BattleMgr.Sington().EventDifficulty = BattleMgr.Sington().PDefficultyData.PEventLeveType;
                 SendMsgMgr.Sington().SendEventBegin(BattleMgr.Sington().StageId, (uint)BattleMgr.Sington().EventDifficulty);
             }
         }

@@ -1,10 +1,9 @@
 using System.Collections.Generic;
 using pxprotocol;
-using pxprotocol.Battle;
+using static pxprotocol.Battle;
 using FireEngine;
 using UnityEngine;
 using FireGui;
-using pxprotocol.Math;
 
 namespace PririVia
 {
@@ -159,7 +158,7 @@ namespace PririVia
         /// send a message to serve to become friends
         /// </summary>
         /// <param name="ship"></param>
-        public void FriendRequest(Ship ship)
+        public void FriendRequest(pxprotocol.Ship ship)
         {
             if (ship == null)
             {
@@ -739,7 +738,7 @@ namespace PririVia
                 mFiendPopUp.Visible = false;
             }
 
-            List<BattleArray.Unit> fleetList = BattleArrayModel.Sington().BattleFleetList;
+            List<pxprotocol.Battle.BattleArray.Unit> fleetList = BattleArrayModel.Sington().BattleFleetList;
             int fleetExpListCount = this.mFleetslist.Count;
             int fleetCount = fleetList.Count;
             int friendFlagCount = 0;
@@ -750,7 +749,7 @@ namespace PririVia
             {
                 if (i < fleetCount)
                 {
-                    Ship shipDta = fleetList[i].ship;
+                    pxprotocol.Ship shipDta = fleetList[i].ship;
                     if (shipDta == null)
                     {
                         this.mFleetslist[i].OnHideRefresh();
@@ -939,7 +938,7 @@ namespace PririVia
 
              #region FleetExperience
 
-            List<BattleArray.Unit> fleetList = BattleArrayModel.Sington().BattleFleetList;
+            List<pxprotocol.Battle.BattleArray.Unit> fleetList = BattleArrayModel.Sington().BattleFleetList;
             int fleetExpListCount = this.mFleetslist.Count;
             int fleetCount = fleetList.Count;
             int friendFlagCount = 0;
@@ -952,7 +951,7 @@ namespace PririVia
             {
                 if (i < fleetCount)
                 {
-                    Ship shipDta = fleetList[i].ship;
+                    pxprotocol.Ship shipDta = fleetList[i].ship;
                     if (shipDta == null)
                     {
                         this.mFleetslist[i].OnHideRefresh();

@@ -2,12 +2,6 @@ using System;
 
 using UnityEngine;
 
-using ProjectX;
-using ProjectX.Protocol;
-using ProjectX.Pve.Protocol;
-using Pve;
-using ProjectX.Pve.DataContainer;
-using ScType = CStringManager.ScType;
 
 namespace PririVia
 {

@@ -1,6 +1,4 @@
 using FireEngine;
-using pxmsg = global::ProjectXMsg;
-using pxresult = global::ProjectXMsg.BaseResult;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -508,16 +506,16 @@ namespace PririVia
                         pCtrl = new ConeBulletController();
                         break;
                     }
-                // The previous magnetic bullet is destroyed and replaced only when one is already
-                // set on BattleMgr; when none is set, the new one is not stored there.
+                // One magnetic field at a time: a previous one on BattleMgr is ended, and the new
+                // one takes its slot.
                 case (uint)BulletType.T_MAGNETIC:
                     {
                         pCtrl = new MagneticBulletController();
                         if (BattleMgr.Sington().MagcBulletController != null)
                         {
                             BattleMgr.Sington().MagcBulletController.DestroyMagneticBullet();
-                            BattleMgr.Sington().MagcBulletController = pCtrl as MagneticBulletController;
                         }
+                        BattleMgr.Sington().MagcBulletController = pCtrl as MagneticBulletController;
 
                         break;
                     }

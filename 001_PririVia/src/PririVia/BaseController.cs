@@ -336,10 +336,10 @@ namespace PririVia
         private bool mEnabled = false;
 
         /// <summary>
-        /// Both start at the DT_TOP direction, so no turn is pending at creation.
+        /// Both start at the DIR_UP direction, so no turn is pending at creation.
         /// </summary>
-        protected Vector3 mDirection = Global.DirEnumToVector(DirectionType.DT_TOP);
-        protected Vector3 mDestDirection = Global.DirEnumToVector(DirectionType.DT_TOP);
+        protected Vector3 mDirection = Global.DirEnumToVector((int)DirEnum.DIR_UP);
+        protected Vector3 mDestDirection = Global.DirEnumToVector((int)DirEnum.DIR_UP);
 
         protected GameObject mDiveShadowGO = null;
         protected bool mShowDiveShadow = false;

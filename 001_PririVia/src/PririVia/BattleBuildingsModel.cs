@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using PxAlgo;
 using pxprotocol;
 using ProtoBuf;
 using UnityEngine;

@@ -1,8 +1,6 @@
 using System;
 using UnityEngine;
 using FireEngine;
-using Account;
-using FGComponent;
 
 namespace PririVia
 {

@@ -77,7 +77,7 @@ namespace PririVia
        }
 
         //血量
-        public void SetProgressValue(float value, HEALTH_TYPE healthType = HEALTH_TYPE.HEALTH)
+        public void SetProgressValue(float value, HEALTH_TYPE healthType = HEALTH_TYPE.FLEET_HEALTH)
         {
             if (mGameObject == null)
             {
@@ -154,7 +154,7 @@ namespace PririVia
             if (RoleModel.Sington().debugInGameCheats)
             {
                 string monsterStatus = string.Empty;
-                if (info.monsterStatus == EnumMonsterMoveStatus.IDLE)
+                if (info.monsterStatus == EnumMonsterMoveStatus.STOP)
                 {
                     monsterStatus = "St:Stop";
                 }

@@ -50,6 +50,10 @@ public enum EnumBattleBeginType
 	BATTLE_BEGIN_TYPE_TESTLEVEL              ,       
 	BATTLE_BEGIN_TYPE_PVP	                 ,    
 	BATTLE_BEGIN_TYPE_REVENGE                ,
+	// Other names the code gives the stage battle.
+	BATTLE_BEGIN_TYPE_STAGE = BATTLE_BGEIN_TYPE_STAGE,
+	BATTLE_BEGIN_TYPE_NORMAL = BATTLE_BGEIN_TYPE_STAGE,
+	BATTLE_BEGIN_TYPE_STAGECAMPAIGN = BATTLE_BGEIN_TYPE_STAGE,
 }
 public enum EnumBattleEndType
 {
@@ -65,6 +69,7 @@ public enum EnumBattleEndType
 	BATTLE_END_TYPE_COLLECT_STAR             , //收集所有宝箱
 	BATTLE_END_TYPE_RETREAT                  , //撤退
     BATTLE_END_TYPE_TOHIT_ROLE_DIE	         , //目标点角色死亡
+	BATTLE_END_TYPE_TIMMER_COMPLETE          , // the stage's time limit ran out
 }
 
 // 战斗的结果

@@ -22,7 +22,7 @@ namespace PririVia
         {
             // The opcode is a field shared by the helper, so it must be set before SendMsg on
             // every call.
-            mOpcode = pxprotocol.Client.MsgId.BATTLE_LOG;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_BATTLE_LOG_INFO;
 
             Client msg = new Client();
 

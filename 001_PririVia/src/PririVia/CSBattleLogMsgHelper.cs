@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using fogs.proto.msg;
 using pxprotocol;
 
 namespace PririVia
@@ -27,7 +26,7 @@ namespace PririVia
         /// </summary>
         public void SendBattleLogInfo()
         {
-            mOpcode = pxprotocol.Client.MsgId.BATTLE_LOG;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_BATTLE_LOG_INFO;
 
             Client msg = new Client();
 
@@ -39,7 +38,7 @@ namespace PririVia
         /// </summary>
         public void SendRemoveShield()
         {
-            mOpcode = pxprotocol.Client.MsgId.PVP_REMOVE_SHIELD;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_REMOVE_SHIELD;
 
             Client msg = new Client();
 
@@ -48,7 +47,7 @@ namespace PririVia
 
         public void SendGetBattleDetail(ulong detailId)
         {
-            mOpcode = pxprotocol.Client.MsgId.BATTLE_DETAIL;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_BATTLE_DETAIL;
 
             Client.BattleDetail detail = new Client.BattleDetail();
             detail.id = detailId;
@@ -65,7 +64,7 @@ namespace PririVia
         /// </summary>
         public void SendRevengeScout(ulong sid)
         {
-            mOpcode = pxprotocol.Client.MsgId.REVENGE_SCOUT;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_REVENGE_SCOUT;
 
             Client.PVPRevengeScout revengeScout = new Client.PVPRevengeScout();
             revengeScout.sid = sid;
@@ -78,7 +77,7 @@ namespace PririVia
 
         public void SendRevengeAttack(ulong sid)
         {
-            mOpcode = pxprotocol.Client.MsgId.REVENGE_ATTACK;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_REVENGE_ATTACK;
 
             Client.PVPRevengeAttack revengeAttack = new Client.PVPRevengeAttack();
             revengeAttack.sid = sid;
@@ -95,7 +94,7 @@ namespace PririVia
         /// </summary>
         public void SendRevengeEnd(ulong id, uint result, uint star, List<ResultFactor> factorList, uint gold, uint grog, byte[] summary, byte[] detail)
         {
-            mOpcode = pxprotocol.Client.MsgId.REVENGE_END;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_REVENGE_END;
 
             Client.PVPRevengeEnd revengeEnd = new Client.PVPRevengeEnd();
             revengeEnd.sid = id;

@@ -1,4 +1,3 @@
-using fogs.proto.msg;
 using pxprotocol;
 
 namespace PririVia
@@ -32,7 +31,7 @@ namespace PririVia
         public void SendEventBegin(uint id, uint difficulty)
         {
             // The difficulty chosen here goes to the server along with the event id.
-            mOpcode = pxprotocol.Client.MsgId.EVENT_BEGIN;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_EVENT_BEGIN;
 
             Client.EventBegin eventBegin = new Client.EventBegin();
             eventBegin.eid = id;
@@ -50,7 +49,7 @@ namespace PririVia
         /// <param name="id"></param>
         public void SendEventBattleBegin(uint id)
         {
-            mOpcode = pxprotocol.Client.MsgId.EVENT_BATTLE_BEGIN;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_EVENT_BATTLE_BEGIN;
 
             Client.EventBattleBegin eventBattleBegin = new Client.EventBattleBegin();
             eventBattleBegin.eid = id;
@@ -72,7 +71,7 @@ namespace PririVia
         {
             // The star rating is always sent as 0 for events; score and obj_count carry the
             // outcome instead.
-            mOpcode = pxprotocol.Client.MsgId.EVENT_END;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_EVENT_END;
 
             Client.EventEnd eventEnd = new Client.EventEnd();
             eventEnd.eid = id;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using fogs.proto.msg;
 using pxprotocol;
 
 namespace PririVia
@@ -26,7 +25,7 @@ namespace PririVia
         /// </summary>
         public void SendBindSocial(string fbId, uint type)
         {
-            mOpcode = pxprotocol.Client.MsgId.BIND_SOCIAL;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_BIND_SOCIAL;
 
             SocialId sId = new SocialId();
             sId.id = fbId;
@@ -47,7 +46,7 @@ namespace PririVia
         /// </summary>
         public void SendMergeSocialInfo(List<SocialId> fbIdList)
         {
-            mOpcode = pxprotocol.Client.MsgId.MERGE_SOCIAL_INFO;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_MERGE_SOCIAL_INFO;
 
             Client.MergeSocialInfo mergeInfo = new Client.MergeSocialInfo();
             mergeInfo.social_ids.AddRange(fbIdList);
@@ -63,7 +62,7 @@ namespace PririVia
         /// </summary>
         public void SendGetFriendInfo()
         {
-            mOpcode = pxprotocol.Client.MsgId.FRIEND_INFO;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_FRIEND_INFO;
 
             pxprotocol.Client msg = new pxprotocol.Client();
             SendMsg(msg);
@@ -75,7 +74,7 @@ namespace PririVia
         /// </summary>
         public void SendFriendRequest(ulong fUid)
         {
-            mOpcode = pxprotocol.Client.MsgId.FRIEND_REQUEST;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_SEND_FRIEND_REQUEST;
 
             Client.SendFriendRequest request = new Client.SendFriendRequest();
             request.uid = fUid;
@@ -94,7 +93,7 @@ namespace PririVia
         public void SendAcceptFriend(ulong seq)
         {
             // Accept and reject send the request sequence number, not the uid of the friend.
-            mOpcode = pxprotocol.Client.MsgId.FRIEND_ACCEPT;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_ACCEPT_FRIEND_REQUEST;
 
             pxprotocol.Client msg = new pxprotocol.Client();
             msg.friend_request_seq = seq;
@@ -110,7 +109,7 @@ namespace PririVia
         /// </summary>
         public void SendRejectFriend(ulong seq)
         {
-            mOpcode = pxprotocol.Client.MsgId.FRIEND_REJECT;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_REJECT_FRIEND_REQUEST;
 
             pxprotocol.Client msg = new pxprotocol.Client();
             msg.friend_request_seq = seq;
@@ -125,7 +124,7 @@ namespace PririVia
         /// </summary>
         public void SendGetFriendRequestsSize()
         {
-            mOpcode = pxprotocol.Client.MsgId.FRIEND_REQUEST_SIZE;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_GET_FRIEND_REQUESTS_SIZE;
             pxprotocol.Client msg = new pxprotocol.Client();
 
             SendMsg(msg);
@@ -133,7 +132,7 @@ namespace PririVia
 
         public void SendRemoveFriend(ulong fUid)
         {
-            mOpcode = pxprotocol.Client.MsgId.REMOVE_FRIEND;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_REMOVE_FRIEND;
 
             pxprotocol.Client msg = new pxprotocol.Client();
             // Removal is keyed by the friend's uid, set straight on the message with no
@@ -149,7 +148,7 @@ namespace PririVia
         public void SendCFaceBookAccessManager(string id, uint type, string token)
         {
             // 绑定FB
-            mOpcode = pxprotocol.Client.MsgId.BIND_SOCIAL;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_BIND_SOCIAL;
             pxprotocol.SocialId sId = new pxprotocol.SocialId();
             sId.id = id;
             sId.type = type;
@@ -168,7 +167,7 @@ namespace PririVia
         /// </summary>
         public void SendPlatformUnBind(string id, uint type)
         {
-            mOpcode = pxprotocol.Client.MsgId.UNBIND_SOCIAL;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_UNBIND_SOCIAL;
 
             pxprotocol.SocialId sId = new pxprotocol.SocialId();
             sId.id = id;
@@ -182,7 +181,7 @@ namespace PririVia
 
         public void SendGetFriendRequests()
         {
-            mOpcode = pxprotocol.Client.MsgId.FRIEND_REQUEST_UIDS;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_GET_FRIEND_REQUESTS;
             pxprotocol.Client msg = new pxprotocol.Client();
             SendMsg(msg);
         }
@@ -191,14 +190,14 @@ namespace PririVia
         //------------------------for helper ship
         public void SendHelperShipRecommend()
         {
-            mOpcode = pxprotocol.Client.MsgId.HELPER_SHIP_RECOMMEND;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_HELPER_SHIP_RECOMMEND;
             pxprotocol.Client msg = new pxprotocol.Client();
             SendMsg(msg);
         }
 
         public void SendFriendShipStatus()
         {
-            mOpcode = pxprotocol.Client.MsgId.FRIENDSHIP_STATUS;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_FRIEND_SHIP_STATUS;
             pxprotocol.Client msg = new pxprotocol.Client();
             SendMsg(msg);
         }
@@ -208,7 +207,7 @@ namespace PririVia
         /// </summary>
         public void GetStageFriendRanking(uint stage_tid)
         {
-            mOpcode = pxprotocol.Client.MsgId.STAGE_FRIEND_RANKING;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_GET_STAGE_FRIEND_RANKING;
             pxprotocol.Client msg = new pxprotocol.Client();
             msg.stage_friend_ranking = new pxprotocol.Client.StageFriendRanking();
             msg.stage_friend_ranking.stage_tid = stage_tid;
@@ -221,7 +220,7 @@ namespace PririVia
         /// </summary>
         public void GetEventFriendRanking(uint event_tid,uint difficulty)
         {
-            mOpcode = pxprotocol.Client.MsgId.EVENT_FRIEND_RANKING;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_GET_EVENT_FRIEND_RANKING;
             pxprotocol.Client msg = new pxprotocol.Client();
             msg.event_friend_ranking = new pxprotocol.Client.EventFriendRanking();
             msg.event_friend_ranking.event_tid = event_tid;

@@ -1,4 +1,3 @@
-using fogs.proto.msg;
 using pxprotocol;
 
 namespace PririVia
@@ -41,7 +40,7 @@ namespace PririVia
         /// </summary>
         public void SendSingleSetGuideId(uint needId, bool completed)
         {
-            mOpcode = fogs.proto.msg.Opcodes.GUIDE_SYNC_STAT;//12624
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_GUIDE_SYNC_STAT;//12624
             pxprotocol.Client.GuideSyncStat stat = new pxprotocol.Client.GuideSyncStat();
             stat.guide_stat_id = needId;
             stat.tutorial_completed = completed;
@@ -54,7 +53,7 @@ namespace PririVia
         {
             // Skipping the guide sends a fixed step id and leaves tutorial_completed at its
             // default.
-            mOpcode = fogs.proto.msg.Opcodes.GUIDE_SYNC_STAT;//12624
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_GUIDE_SYNC_STAT;//12624
             pxprotocol.Client.GuideSyncStat stat = new pxprotocol.Client.GuideSyncStat();
             stat.guide_stat_id = 1182;
             Client msg = new Client();

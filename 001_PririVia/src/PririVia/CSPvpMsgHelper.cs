@@ -20,7 +20,7 @@ namespace PririVia
 
         public void SendGetPvpStatus()
         {
-            mOpcode = pxprotocol.Client.MsgId.PVP_STAT;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_PVP_STATUS;
 
             Client msg = new Client();
 
@@ -33,7 +33,7 @@ namespace PririVia
         /// <param name="id"></param>
         public void SendPvpMatch(uint id)
         {
-            mOpcode = pxprotocol.Client.MsgId.PVP_MATCH;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_PVP_MATCH;
 
             Client.PVPMatch pvpMatch = new Client.PVPMatch();
             pvpMatch.pvp_id = id;
@@ -50,7 +50,7 @@ namespace PririVia
         /// <param name="id"></param>
         public void SendPvpBattleBegin(uint id)
         {
-            mOpcode = pxprotocol.Client.MsgId.PVP_BATTLE_BEGIN;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_PVP_BATTLE_BEGIN;
 
             Client.PVPBattleBegin pvpBattleBegin = new Client.PVPBattleBegin();
             pvpBattleBegin.pvp_id = id;
@@ -70,7 +70,7 @@ namespace PririVia
         {
             // Builds the PvP settlement. The factor list must not be null, because AddRange throws
             // on null. Gold, grog and the summary and detail blobs are sent as given.
-            mOpcode = pxprotocol.Client.MsgId.PVP_END;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_PVP_END;
 
             Client.PVPEnd pvpEnd = new Client.PVPEnd();
             pvpEnd.pvp_id = id;
@@ -95,7 +95,7 @@ namespace PririVia
         /// </summary>
         public void SendRevengeAttack(ulong id)
         {
-            mOpcode = pxprotocol.Client.MsgId.REVENGE_ATTACK;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_REVENGE_ATTACK;
 
             Client.PVPRevengeAttack revengeAttack = new Client.PVPRevengeAttack();
             revengeAttack.sid = id;
@@ -112,7 +112,7 @@ namespace PririVia
         /// </summary>
         public void SendRevengeEnd(ulong id, uint result, List<ResultFactor> factorList)
         {
-            mOpcode = pxprotocol.Client.MsgId.REVENGE_END;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_REVENGE_END;
 
             Client.PVPRevengeEnd revengeEnd = new Client.PVPRevengeEnd();
             revengeEnd.sid = id;

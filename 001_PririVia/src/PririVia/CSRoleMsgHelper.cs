@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using fogs.proto.msg;
 using pxprotocol;
 
 namespace PririVia
@@ -24,7 +23,7 @@ namespace PririVia
         /// </summary>
         public void SendGetRoleInfo()
         {
-            mOpcode = pxprotocol.Client.MsgId.ROLE_INFO;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_ROLE_INFO;
 
             Client msg = new Client();
 
@@ -37,9 +36,9 @@ namespace PririVia
         /// <param name="nickname"></param>
         public void SendSetNickName(string nickname)
         {
-            // Uses the FOGS_SETTING opcode; SetNickName sends the same nickname field with the
-            // NICKNAME opcode.
-            mOpcode = pxprotocol.Client.MsgId.FOGS_SETTING;
+            // Uses the account server's CMD_C2A_SET_NICKNAME opcode; SetNickName sends the same nickname field with the
+            // game server's CMD_C2G_ROLE_SET_NICKNAME opcode.
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2A_SET_NICKNAME;
 
             Client msg = new Client();
             msg.nickname = nickname;
@@ -56,7 +55,7 @@ namespace PririVia
         public void SendCreateRole(string nickname, uint classId, uint seaportId)
         {
             // Sends the name, class id and seaport id chosen at creation.
-            mOpcode = pxprotocol.Client.MsgId.CREATE_ROLE;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_CREATE_ROLE;
 
             Client.CreateRole createRole = new Client.CreateRole();
             createRole.nickname = nickname;
@@ -95,7 +94,7 @@ namespace PririVia
         /// <param name="name"></param>
         public void SetNickName(string name)
         {
-            mOpcode = pxprotocol.Client.MsgId.NICKNAME;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_ROLE_SET_NICKNAME;
 
             Client msg = new Client();
 
@@ -128,7 +127,7 @@ namespace PririVia
         /// <param name="seaId"></param>
         public void SendSetSeaport(uint seaId)
         {
-            mOpcode = pxprotocol.Client.MsgId.SET_SEA;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_SET_SEA;
 
             Client.SetSea sea = new Client.SetSea();
             sea.sea = seaId;
@@ -144,7 +143,7 @@ namespace PririVia
         /// </summary>
         public void GetHelperShipReward()
         {
-            mOpcode = pxprotocol.Client.MsgId.GET_HELPER_SHIP_REWARD;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_REWARD_AS_HELPER_INFO;
 
             Client msg = new Client();
 
@@ -156,7 +155,7 @@ namespace PririVia
         /// </summary>
         public void SendRecieveRewardAsHelper()
         {
-            mOpcode = pxprotocol.Client.MsgId.RECEIVE_REWARD_AS_HELPER;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_RECIEVE_REWARD_AS_HELPER;
 
             Client msg = new Client();
             SendMsg(msg);
@@ -165,8 +164,8 @@ namespace PririVia
 
         public void SendGuideMessageInfo()
         {
-            // The opcode comes from fogs.proto.msg.Opcodes rather than pxprotocol.Client.MsgId.
-            mOpcode = fogs.proto.msg.Opcodes.GUIDE_STATS;
+            // Asks the game server for the guide messages.
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_GUIDE_MESSAGE_INFO;
             Client msg = new Client();
             SendMsg(msg);
         }
@@ -176,7 +175,7 @@ namespace PririVia
         /// </summary>
         public void SendSetClientConfig(byte[] data)
         {
-            mOpcode = pxprotocol.Client.MsgId.CLIENT_CONFIG;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_SET_CLIENT_CONFIG;
             Client msg = new Client();
             msg.client_config = new Client.ClientConfig();
             msg.client_config.config = data;

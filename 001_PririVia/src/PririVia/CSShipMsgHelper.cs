@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using fogs.proto.msg;
 using pxprotocol;
 
 namespace PririVia
@@ -22,7 +21,7 @@ namespace PririVia
 
         public void SendGetShipInfo()
         {
-            mOpcode = pxprotocol.Client.MsgId.SHIP_INFO;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_SHIP_INFO;
 
             pxprotocol.Client msg = new pxprotocol.Client();
 
@@ -53,7 +52,7 @@ namespace PririVia
         /// </summary>
         public void SendPlaceGuard(ulong ship_id, float x, float y)
         {
-            mOpcode = pxprotocol.Client.MsgId.PLACE_GUARD;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_PLACE_GUARD;
             Client msg = new Client();
             msg.place_guard = new Client.PlaceGuard();
             msg.place_guard.x = x;
@@ -63,7 +62,7 @@ namespace PririVia
 
         public void SendRemoveGuard(ulong ship_id)
         {
-            mOpcode = pxprotocol.Client.MsgId.REMOVE_GUARD;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_REMOVE_GUARD;
             Client msg = new Client();
             msg.remove_guard = new Client.RemoveGuard();
             SendMsg(msg);
@@ -71,7 +70,7 @@ namespace PririVia
 
         public void SendMoveGuard(ulong ship_id, float x, float y)
         {
-            mOpcode = pxprotocol.Client.MsgId.MOVE_GUARD;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_MOVE_GUARD;
             Client msg = new Client();
             msg.move_guard = new Client.MoveGuard();
             msg.move_guard.x = x;
@@ -89,7 +88,7 @@ namespace PririVia
 
         public void HireExplorer(ulong id)
         {
-            mOpcode = pxprotocol.Client.MsgId.HIRING_EXPLORER;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_HIRING_EXPLORER;
             Client msg = new Client();
             msg.hiring_explorer = new Client.HiringExplorer();
             msg.hiring_explorer.id = id;
@@ -99,10 +98,10 @@ namespace PririVia
         /// <summary>
         /// A null ship sends nothing. Each upgrade type fills only its own field from the ship.
         /// </summary>
-        public void ExplorerUpgrade(Ship ship, ExplorerUpgradeType type)
+        public void ExplorerUpgrade(pxprotocol.Ship ship, ExplorerUpgradeType type)
         {
             if (null == ship) return;
-            mOpcode = pxprotocol.Client.MsgId.EXPLORER_UPGRADE;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_EXPLORER_UPGRADE;
             Client msg = new Client();
             msg.explorer_upgrade = new Client.ExplorerUpgrade();
             msg.explorer_upgrade.id = ship.id;
@@ -133,7 +132,7 @@ namespace PririVia
 
         public void ExplorerPromotion(ulong id)
         {
-            mOpcode = pxprotocol.Client.MsgId.EXPLORER_PROMOTION;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_EXPLORER_PROMOTION;
             Client msg = new Client();
             msg.explorer_promotion = new Client.ExplorerPromotion();
             msg.explorer_promotion.id = id;

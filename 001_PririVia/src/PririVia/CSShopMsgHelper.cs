@@ -1,5 +1,4 @@
 using System;
-using fogs.proto.msg;
 using pxprotocol;
 
 namespace PririVia
@@ -25,7 +24,7 @@ namespace PririVia
         /// </summary>
         public void SendBuyRechargeStamina()
         {
-            mOpcode = pxprotocol.Client.MsgId.BUY_RECHARGE_STAMINA;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_BUY_RECHARGE_STAMINA;
 
             Client msg = new Client();
 
@@ -38,7 +37,7 @@ namespace PririVia
         public void SendBuyResumeStage(uint tid)
         {
             // Tells the server which item to buy by its tid.
-            mOpcode = pxprotocol.Client.MsgId.BUY_RESTORE_STAGE;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_BUY_RESUME_STAGE;
 
             Client.BuyResumeStage buyResume = new Client.BuyResumeStage();
             buyResume.tid = tid;
@@ -54,7 +53,7 @@ namespace PririVia
         /// </summary>
         public void SendBuyFriendShip()
         {
-            mOpcode = pxprotocol.Client.MsgId.BUY_FRIENDSHIP;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_BUY_FRIEND_SHIP;
 
             Client msg = new Client();
 
@@ -66,7 +65,7 @@ namespace PririVia
         /// </summary>
         public void SendMarketInfo()
         {
-            mOpcode = pxprotocol.Client.MsgId.MARKET_INFO;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_MARKET_INFO;
 
             Client msg = new Client();
 
@@ -78,7 +77,7 @@ namespace PririVia
         /// </summary>
         public void SendBuyToolKit()
         {
-            mOpcode = pxprotocol.Client.MsgId.BUY_TOOLKIT;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_BUY_TOOLKIT;
 
             Client msg = new Client();
 
@@ -90,7 +89,7 @@ namespace PririVia
         /// </summary>
         public void SendBuyMonsterSlot()
         {
-            mOpcode = pxprotocol.Client.MsgId.BUY_MONSTER_SLOT;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_BUY_MONSTER_SLOTS;
 
             Client msg = new Client();
 
@@ -103,7 +102,7 @@ namespace PririVia
         public void SendBuyMarketItem(uint marketType, uint itemType)
         {
             // The item is named by its market type together with an item enum, not by a single id.
-            mOpcode = pxprotocol.Client.MsgId.BUY_MARKET_ITEM;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_BUY_MARKET_ITEM;
 
             Client.BuyMarketItem buyItem = new Client.BuyMarketItem();
             buyItem.market_type = marketType;
@@ -127,7 +126,7 @@ namespace PririVia
             Log.WriteToFilePersistent("SendCheckMarketOrder: ");
             Log.WriteToFilePersistent(developerPayload);
 
-            mOpcode = pxprotocol.Client.MsgId.CHECK_MARKET_ORDER;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_CHECK_MARKET_ORDER;
 
             Client.CheckMarketOrder msgGoogle = new Client.CheckMarketOrder();
             msgGoogle.order_sid = Convert.ToUInt64(developerPayload);

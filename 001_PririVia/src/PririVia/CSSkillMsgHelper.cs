@@ -1,4 +1,3 @@
-using fogs.proto.msg;
 using pxprotocol;
 
 namespace PririVia
@@ -45,7 +44,7 @@ namespace PririVia
         /// <param name="skill_id"></param>
         public void LvlUpSkillBegin(uint skill_id)
         {
-            mOpcode = pxprotocol.Client.MsgId.LVLUP_SKILL;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_LVLUP_SKILL;
 
             Client.LvlupSkill skill = new Client.LvlupSkill();
             // The skill is identified by its template id.

@@ -1,5 +1,4 @@
 using System.Net.Sockets;
-using ProjectVLD;
 using FireEngine;
 namespace PririVia
 {
@@ -30,7 +29,7 @@ namespace PririVia
         {
             // The opcode must be set before SendMsg. A call that skipped it would reuse the
             // previous request's opcode.
-            mOpcode = (int)pxprotocol.COMMAND.STAGE_BEGIN;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_STAGE_BEGIN;
             pxprotocol.Client.StageBegin body = new pxprotocol.Client.StageBegin();
             body.stage_id = stageId;
             // The helper field carries the uid passed in, as a ulong.
@@ -41,7 +40,7 @@ namespace PririVia
         }
         public void SendStageBattleBegin(uint stageId)
         {
-            mOpcode = (int)pxprotocol.COMMAND.BATTLE_BEGIN;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_BATTLE_BEGIN;
             pxprotocol.Client.BattleBegin body = new pxprotocol.Client.BattleBegin();
             body.stage_id = stageId;
             pxprotocol.Client client = new pxprotocol.Client();
@@ -54,7 +53,7 @@ namespace PririVia
         /// </summary>
         public void SendStageEnd(uint stageId, uint result, uint starRate, pxprotocol.ClientReward reward, uint score)
         {
-            mOpcode = (int)pxprotocol.COMMAND.STAGE_END;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_STAGE_END;
             pxprotocol.Client.StageEnd body = new pxprotocol.Client.StageEnd();
             body.stage_id = stageId;
             body.stage_result = result;
@@ -67,7 +66,7 @@ namespace PririVia
         }
         public void UseCaptainSkill(uint ship_id, uint skill_id, uint stage_id, uint event_id)
         {
-            mOpcode = (int)pxprotocol.COMMAND.CAPTAIN_SKILL;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_USE_CAPTAIN_SKILL;
             pxprotocol.Client.CaptainSkill body = new pxprotocol.Client.CaptainSkill();
             body.ship_id = ship_id;
             body.skill_id = skill_id;
@@ -84,7 +83,7 @@ namespace PririVia
         /// </summary>
         public void SendGetStageAreaInfo()
         {
-            mOpcode = (int)pxprotocol.COMMAND.STAGE_AREA_INFO;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_STAGE_AREA_INFO;
             pxprotocol.Client client = new pxprotocol.Client();
             SendMsg(client);
         }
@@ -95,7 +94,7 @@ namespace PririVia
         /// </summary>
         public void SendTestLevelBegin(string name)
         {
-            mOpcode = (int)pxprotocol.COMMAND.TEST_LEVEL_BEGIN;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_TEST_LEVEL_BEGIN;
             pxprotocol.Client.TestLevelBegin begin = new pxprotocol.Client.TestLevelBegin();
             begin.name = name;
             pxprotocol.Client client = new pxprotocol.Client();
@@ -105,7 +104,7 @@ namespace PririVia
 
         public void SendTestLevelBattleBegin(string name)
         {
-            mOpcode = (int)pxprotocol.COMMAND.TEST_LEVEL_BTL_BEGIN;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_TEST_LEVEL_BATTLE_BEGIN;
             pxprotocol.Client.TestLevelBattleBegin begin = new pxprotocol.Client.TestLevelBattleBegin();
             begin.name = name;
             pxprotocol.Client client = new pxprotocol.Client();
@@ -115,7 +114,7 @@ namespace PririVia
 
         public void SendTestLevelEnd(string name)
         {
-            mOpcode = (int)pxprotocol.COMMAND.TEST_LEVEL_END;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_TEST_LEVEL_END;
             pxprotocol.Client.TestLevelEnd end  = new pxprotocol.Client.TestLevelEnd();
             end.name = name;
             pxprotocol.Client client = new pxprotocol.Client();

@@ -1,4 +1,3 @@
-using ProjectVLD;
 using FireEngine;
 
 namespace PririVia
@@ -25,7 +24,7 @@ namespace PririVia
         /// </summary>
         public void SendHeartBeat()
         {
-            mOpcode = (int)pxprotocol.COMMAND.HEART_BEAT;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_KEEP_ALIVE;
             pxprotocol.Client client = new pxprotocol.Client();
             SendMsg(client);
         }

@@ -1,5 +1,4 @@
 using System.Net.Sockets;
-using ProjectVLD;
 using FireEngine;
 namespace PririVia {
     /// <summary>
@@ -20,7 +19,7 @@ namespace PririVia {
         /// Requests the full building list, with an empty body.
         /// </summary>
         public void SendUgcBuildInfo() {
-            mOpcode = (int)pxprotocol.COMMAND.BUILDING_INFO;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_BUILD_INFO;
             pxprotocol.Client client = new pxprotocol.Client();
             SendMsg(client);
         }
@@ -29,7 +28,7 @@ namespace PririVia {
         /// x and y are sent as floats exactly as given. No range is checked on the client side.
         /// </summary>
         public void SendUgcCreateBuild( ulong id, float x, float y ) {
-            mOpcode = (int)pxprotocol.COMMAND.CREATE_BUILDING;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_CREATE_BUILD;
             pxprotocol.Client.CreateBuild body = new pxprotocol.Client.CreateBuild();
             body.id = id;
             body.x = x;
@@ -43,7 +42,7 @@ namespace PririVia {
         /// move_build field.
         /// </summary>
         public void SendUgcMoveBuild( ulong id, float x, float y ) {
-            mOpcode = (int)pxprotocol.COMMAND.MOVE_BUILDING;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_MOVE_BUILD;
             pxprotocol.Client.MoveBuild body = new pxprotocol.Client.MoveBuild();
             body.id = id;
             body.x = x;
@@ -54,7 +53,7 @@ namespace PririVia {
         }
 
         public void SendUgcUpgrade( ulong id ) {
-            mOpcode = (int)pxprotocol.COMMAND.UPGRADE_BUILDING;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_UPGRADE_BUILD;
             pxprotocol.Client.UpgradeBuild body = new pxprotocol.Client.UpgradeBuild();
             body.id = id;
             pxprotocol.Client client = new pxprotocol.Client();
@@ -67,7 +66,7 @@ namespace PririVia {
         /// action.
         /// </summary>
         public void SendUgcBuildingAccelerate( ulong id ) {
-            mOpcode = (int)pxprotocol.COMMAND.ACCELERATE_BC;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_ACCELERATE_BC;
             pxprotocol.Client.AccelerateBC body = new pxprotocol.Client.AccelerateBC();
             body.id = id;
             pxprotocol.Client client = new pxprotocol.Client();
@@ -76,7 +75,7 @@ namespace PririVia {
         }
 
         public void SendUgcBuildingCancel( ulong id ) {
-            mOpcode = (int)pxprotocol.COMMAND.CANCEL_BC;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_CANCLE_BC;
             pxprotocol.Client.CancelBC body = new pxprotocol.Client.CancelBC();
             body.id = id;
             pxprotocol.Client client = new pxprotocol.Client();
@@ -87,7 +86,7 @@ namespace PririVia {
 
         public void SendGetUgcBuildingStat( ulong id )
         {
-            mOpcode = (int)pxprotocol.COMMAND.STAT_BC;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_STAT_BC;
             pxprotocol.Client.StatBC body = new pxprotocol.Client.StatBC();
             body.id = id;
             pxprotocol.Client client = new pxprotocol.Client();
@@ -100,7 +99,7 @@ namespace PririVia {
         /// </summary>
         public void SendUgcCollect( ulong id )
         {
-            mOpcode = (int)pxprotocol.COMMAND.COLLECT_BUILD;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_COLLECT_BUILD;
             pxprotocol.Client.CollectBuild body = new pxprotocol.Client.CollectBuild();
             body.id = id;
             pxprotocol.Client client = new pxprotocol.Client();

@@ -1,4 +1,3 @@
-using ProjectVLD;
 using FireEngine;
 namespace PririVia
 {
@@ -23,7 +22,7 @@ namespace PririVia
         /// </summary>
         public void RequestWispInfo()
         {
-            mOpcode = (int)pxprotocol.COMMAND.WISP_INFO;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_WISP_INFO;
             pxprotocol.Client client = new pxprotocol.Client();
             SendMsg(client);
         }
@@ -33,7 +32,7 @@ namespace PririVia
         /// </summary>
         public void RequestSetWisp(ulong ship_id, ulong wispId)
         {
-            mOpcode = (int)pxprotocol.COMMAND.SET_WISP;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_SET_WISP;
             pxprotocol.Client client = new pxprotocol.Client();
             client.set_wisp = new pxprotocol.Client.SetWisp();
             client.set_wisp.ship_sid = ship_id;
@@ -43,7 +42,7 @@ namespace PririVia
 
         public void RequestBuyWispSlot()
         {
-            mOpcode = (int)pxprotocol.COMMAND.BUY_WISP_SLOT;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_BUY_WISP_SLOTS;
             pxprotocol.Client client = new pxprotocol.Client();
             SendMsg(client);
         }
@@ -51,7 +50,7 @@ namespace PririVia
 
         public void RequestLvUpWisp(ulong wispid)
         {
-            mOpcode = (int)pxprotocol.COMMAND.LEVELUP_WISP;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_LEVELUP_WISP;
             pxprotocol.Client client = new pxprotocol.Client();
             client.levelup_wisp = new pxprotocol.Client.LevelupWisp();
             client.levelup_wisp.sid = wispid;

@@ -1,4 +1,3 @@
-using ProjectxGameDefine;
 using FireEngine;
 using System.Collections.Generic;
 using System;

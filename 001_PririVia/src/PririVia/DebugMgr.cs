@@ -1,12 +1,9 @@
 using UnityEngine;
 using System.Collections;using System.Collections.Generic;
 using ProtoBuf;
-using pxprotocol.Server;
+using static pxprotocol.Server;
 using pxtemplate;
-using pbChat;
 using Object = UnityEngine.Object;
-using PVP;
-using IFacebook;
 
 namespace PririVia
 {

@@ -37,7 +37,7 @@ namespace PririVia
             // null and leaves every ratio and plus at zero.
             InitParameter();
             mIsActive = false;
-            mSkillType = (int)EnumDef.SkillEffectType.DIRECT_SKILL_EFFECT;
+            mSkillType = (int)EnumDef.SkillNS_Reach_EffectType.SKILLNS_REACH_EFFECTTYPE_DIRECTEFFECT;
             mTarget.AddSkillEffectToTarget(this);
         }
 

@@ -477,6 +477,12 @@ namespace PririVia
 		DEFENCE_BUILDING_MONSTER = 7,
 		DEFENCE_RAND_MOVE_MONSTER = 8,
 		DEFENCE_SNAKE = 9,
+		// Direction-changing battle buildings FleetController compares a monster's BuildingType with;
+		// no building template carries these numbers.
+		MONSTER_TYPE_DIRECTION_BREAKER = 101,
+		MONSTER_TYPE_DIRECTION_ACCELERATOR = 102,
+		MONSTER_TYPE_DIRECTION_CHANGER = 103,
+		MONSTER_TYPE_DIRECTION_ROTATOR = 104,
 	}
 
 	public enum NSType
@@ -637,6 +643,8 @@ namespace PririVia
 		LOCKED = 1,
 		NOT_HIRED = 2,
 		HIRED = 3,
+		// Named by the debug EXP command; the server sends no such status number.
+		FORMATION = 4,
 	}
 
 	public enum ShipType
@@ -1029,6 +1037,14 @@ namespace PririVia
 		UGCBUILDINGTYPE_TREASURECHEST = 20,
 		UGCBUILDINGTYPE_GUARD = 21,
 		UGC_All = 22,
+		// Named by UIUgcViewHandler's build tabs; no building template carries these numbers
+		// (23 to 26 are the event portals of BUILDING_TYPE).
+		UGCBUILDINGTYPE_HARBOR = 27,
+		UGCBUILDINGTYPE_WINDMILL = 28,
+		UGCBUILDINGTYPE_GROG = 29,
+		UGCBUILDINGTYPE_BANK = 30,
+		UGCBUILDINGTYPE_WORKSHOP = 31,
+		UGCBUILDINGTYPE_BLACKMARKET = 32,
 	}
 
 	public enum WispEffectType
@@ -1053,6 +1069,34 @@ namespace PririVia
 		WISPEFFECTTYPE_ADD_STAMINA_VALUE = 14,
 		WISPEFFECTTYPE_PRODUCE_MORE_GOLD = 15,
 		WISPEFFECTTYPE_REDUCE_COLLISION_DAMAGE = 16,
+	}
+
+	/// <summary>
+	/// Slot of a wisp effect as WispModel.GetWispEffectIndex returns it: 1 or 2, and 0 for none.
+	/// </summary>
+	public static class WispEffectTglIndex
+	{
+		public const int WISP_POS_1 = 1;
+		public const int WISP_POS_2 = 2;
+	}
+
+	/// <summary>
+	/// Sum of a friend's network binding types (FriendNetworkConnection numbers): Facebook alone, or
+	/// Facebook and the in-game account together.
+	/// </summary>
+	public enum SocialNetworkType
+	{
+		SOCIAL_NETWORK_TYPE_FACEBOOK = FriendNetworkConnection.FRIENDNETWORKCONNECTION_FACEBOOK,
+		SOCIAL_NETWORK_TYPE_MIX = FriendNetworkConnection.FRIENDNETWORKCONNECTION_INGAME + (int)FriendNetworkConnection.FRIENDNETWORKCONNECTION_FACEBOOK,
+	}
+
+	/// <summary>
+	/// Where FleetController plays its heal and victory effects. AddEffectToActor takes the number as
+	/// the attach node (BuffAttachNodeType); BelowHigh is the body node, below the head.
+	/// </summary>
+	public enum EffectPlayQueue
+	{
+		BelowHigh = BuffAttachNodeType.BUFFATTACHNODETYPE_BODY,
 	}
 
 	public enum WispType

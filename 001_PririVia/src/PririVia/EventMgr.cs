@@ -76,7 +76,7 @@ namespace PririVia
         /// </summary>
         public void UnRegisterEventHandler(EventDef ed, EventHandler handler)
         {
-            if (ed == EventDef.None || handler == null)
+            if (ed == EventDef.NONE || handler == null)
             {
                 return;
             }

@@ -466,7 +466,7 @@ namespace PririVia
 						LoadingProcessManager.Sington ().PushItem (1);
 						creature.AddHudBlood ();
 
-						PririVia.MonsterController ctrl = PririVia.ActorCtrlMgr.Sington ().CreateController (ref creature) as MonsterController;
+						PririVia.MonsterController ctrl = PririVia.ActorCtrlMgr.Sington ().CreateController (ref creature, 0) as MonsterController;
 						if (ctrl != null) { 
 								// create right property for monster
 								MonsterProperty prop = new MonsterProperty ();

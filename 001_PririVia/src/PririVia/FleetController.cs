@@ -965,7 +965,7 @@ namespace PririVia
 										{
 											// Healing is applied as negative damage through
 											// LoseHp.
-											ctrl.LoseHp(-1.0f * mHealInfo.eachHealValue);
+											ctrl.LoseHp(-1.0f * mHealInfo.eachHealValue, FactionInBattle);
 											
 											uint queueNum = (uint)EnumDef.EffectPlayQueue.BelowHigh;
 											ctrl.AddNoRedundantEffectToActor(
@@ -982,7 +982,7 @@ namespace PririVia
 								else if (mHealInfo.shipCtrl != null)
 								{
 									ctrl = mHealInfo.shipCtrl;
-									ctrl.LoseHp(-1.0f * mHealInfo.eachHealValue);
+									ctrl.LoseHp(-1.0f * mHealInfo.eachHealValue, FactionInBattle);
 									
 										uint queueNum = (uint)EnumDef.EffectPlayQueue.BelowHigh;
 										ctrl.AddNoRedundantEffectToActor(
@@ -1155,7 +1155,7 @@ namespace PririVia
 				if (ctrl != null)
 				{
 					SpecialEffectPara par = new SpecialEffectPara();
-					par.mType = (uint)EnumDef.SpecialEffect.SE_STUN;
+					par.mType = (uint)EnumDef.SkillNS_Reach_SpecialEffectType.SKILLNS_REACH_SPECIALEFFECTTYPE_STUN;
 					par.mArtId = 0;
 					par.mAttachNode = (uint)EffectAttachNode.AttackNode;
 					par.mTarget = null;
@@ -1453,9 +1453,9 @@ namespace PririVia
 			{
 				Vector3 point = GetGameObject().transform.localPosition;
                 int dirEnum = Global.AdjustDirection(Global.VectorToDirEnum(GetDirection()));
-                // RightDir restores normal speed. A wrong direction stops the fleet. A wrong
+                // ReleaseFleet restores normal speed. A wrong direction stops the fleet. A wrong
                 // position alone keeps it moving.
-                if (GuideMgr.Sington().GetFleetStatus(point, dirEnum) == GuideFleetEnum.RightDir)
+                if (GuideMgr.Sington().GetFleetStatus(point, dirEnum) == GuideFleetEnum.ReleaseFleet)
 				{
 					this.CalculateFleetMoveSpeed();
 					return;
@@ -1924,7 +1924,7 @@ namespace PririVia
 				targetCount = 1;
 			}
 
-			if ( skill != null && skill.mSkillConfig.type == SkillType.A)
+			if ( skill != null && skill.mSkillConfig.type == (uint)EnumDef.SkillType.SKILLTYPE_NS)
 			{
 				if (skill.mSkillConfig.ns_perform_search_range_search_range_type == AttackRange.AR_CIRCLE)
 				{
@@ -2040,10 +2040,10 @@ namespace PririVia
                         if(mstCtrl.IsBattleBuilding)
                         {
 	                        uint buildingType = mstCtrl.BuildingType;
-                        	if (buildingType == (uint)MonsterType.MONSTER_TYPE_DIRECTION_BREAKER
-								|| buildingType == (uint)MonsterType.MONSTER_TYPE_DIRECTION_ACCELERATOR
-								|| buildingType == (uint)MonsterType.MONSTER_TYPE_DIRECTION_CHANGER
-								|| buildingType == (uint)MonsterType.MONSTER_TYPE_DIRECTION_ROTATOR)
+                        	if (buildingType == (uint)EnumDef.MonsterType.MONSTER_TYPE_DIRECTION_BREAKER
+								|| buildingType == (uint)EnumDef.MonsterType.MONSTER_TYPE_DIRECTION_ACCELERATOR
+								|| buildingType == (uint)EnumDef.MonsterType.MONSTER_TYPE_DIRECTION_CHANGER
+								|| buildingType == (uint)EnumDef.MonsterType.MONSTER_TYPE_DIRECTION_ROTATOR)
 							{
 								mSearchList.Clear();
 					            break;
@@ -2104,9 +2104,9 @@ namespace PririVia
 				skill = mManualSkills[index];
 			}
 			
-			// Only type A skills can be used manually. Other types return false without any
+			// Only SKILLTYPE_NS skills can be used manually. Other types return false without any
 			// notice.
-			if ( skill != null && skill.mSkillConfig.type == SkillType.A )
+			if ( skill != null && skill.mSkillConfig.type == (uint)EnumDef.SkillType.SKILLTYPE_NS )
 			{
 				if (mManualSkillsColdTimer[index] > 0)
 				{
@@ -2174,7 +2174,7 @@ namespace PririVia
 					{
 						tmpCoolDown = this.wispCoolDownPlus;
 					}
-					if( mManualSkills[i].mSkillConfig.type == SkillType.A )
+					if( mManualSkills[i].mSkillConfig.type == (uint)EnumDef.SkillType.SKILLTYPE_NS )
 					{
                         if (mIsDebugCooldown)
                         {

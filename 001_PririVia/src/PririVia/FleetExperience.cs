@@ -16,7 +16,7 @@ namespace PririVia
 		private FireImage				mRoleLevelBg;
         private FireTexture				mTextureShipIcon;
         private FireSlider				mSliderExp;
-		private Ship					mShipinfo = null;
+		private pxprotocol.Ship					mShipinfo = null;
         private uint                    mLevelShip = 0;
 		private float					mScaleVal;
 		private TweenScale				mExpBckScale;
@@ -119,7 +119,7 @@ namespace PririVia
         /// end, only the plate, bar value and reward slide are set. This assumes ship.id is present
         /// in ShipPropertyDic, since the indexer throws otherwise.
         /// </summary>
-        public void SetFleetData(Ship ship, int nIndex)
+        public void SetFleetData(pxprotocol.Ship ship, int nIndex)
         {
             if (ship == null)
             {
@@ -247,7 +247,7 @@ namespace PririVia
         /// A static view with no XP reward, no animation and no sound. It shows only the plate,
         /// level and icon.
         /// </summary>
-        public void SetOnlyFleetData(Ship ship, int nIndex)
+        public void SetOnlyFleetData(pxprotocol.Ship ship, int nIndex)
         {
             if (ship == null)
             {

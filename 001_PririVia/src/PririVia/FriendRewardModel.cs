@@ -1,7 +1,7 @@
 namespace PririVia
 {
     using pxprotocol;
-    using pxprotocol.Server;
+    using static pxprotocol.Server;
     using System.Collections.Generic;
 
     /// <summary>
@@ -57,7 +57,7 @@ namespace PririVia
                     // other total.
                     if ((reward.helpee != null) && (reward.helpee.friend_ui != null))
                     {
-                        if (reward.helpee.type == Helper.HelperType.FRIEND)
+                        if (reward.helpee.type == Helper.HelperType.kFriend)
                         {
                             item.mHelperType = 1;
                             this.friendGoldReward += reward.gold;
@@ -78,7 +78,7 @@ namespace PririVia
                         uint index = 0;
                         // The icon comes from the last non-null ship, while mOtherLevel counts all
                         // entries including null ones.
-                        foreach (Ship ship in reward.treasure_ships)
+                        foreach (pxprotocol.Ship ship in reward.treasure_ships)
                         {
                             if (ship != null)
                             {

@@ -758,8 +758,8 @@ namespace PririVia
                     fbObj.mObjectEnum = UserObject.OBJECT_ENUM.FRIEND_OBJ;
                     fbObj.mRank = i;
                     fbObj.mShareName = item.friend_ui != null ? item.friend_ui.nickname : string.Empty;
-                    // Only helpers of type FRIEND_HELPER count as the player's friends.
-                    fbObj.mIsMyFriend = item.type == Helper.HelperType.FRIEND_HELPER ? true : false;
+                    // Only helpers of type kFriend count as the player's friends.
+                    fbObj.mIsMyFriend = item.type == Helper.HelperType.kFriend ? true : false;
                     fbObj.mHaveShipHelper = true;
                     
                     string plateform = string.Empty;

@@ -4,8 +4,6 @@ using System.IO;
 using UnityEngine;
 using FireEngine;
 using FireGui;
-using PX;
-using pxEditor.Asset;
 
 namespace PririVia
 {

@@ -9,5 +9,6 @@ namespace PririVia
 		Up,
 		MovingUp,
 		MovingDown,
+		NotExisting,
 	}
 }

@@ -2,10 +2,6 @@ using System.Collections.Generic;
 
 using UnityEngine;
 
-using ProjectX.Pve;
-using ProjectX.Pve.Protocol;
-using ProjectX.Pve.Filter;
-using ProjectX.Pve.DataContainer;
 
 using FireEngine;
 

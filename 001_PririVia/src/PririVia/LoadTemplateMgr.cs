@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using ProtoBuf;
 using ProtoBuf.Meta;
-using Snake;
 using FireGui;
 using PririVia;
 using pxtemplate;

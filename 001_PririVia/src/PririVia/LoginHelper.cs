@@ -1,4 +1,3 @@
-using ProjectVLD;
 namespace PririVia
 {
     public class LoginHelper : MsgHelper
@@ -18,11 +17,11 @@ namespace PririVia
         }
         /// <summary>
         /// The account type decides which fields are filled. A Google login sends the email, the
-        /// user id and the access token. Otherwise an OFFLINE login sends only the local user id.
+        /// user id and the access token. Otherwise a UUID login sends only the local user id.
         /// </summary>
         public void Login()
         {
-            mOpcode = (int)pxprotocol.COMMAND.LOGIN;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2A_LOGIN;
             pxprotocol.Client client = new pxprotocol.Client();
             client.login = new pxprotocol.Client.Login();
 
@@ -35,7 +34,7 @@ namespace PririVia
             }
             else
             {
-                client.login.type = pxprotocol.AccountType.OFFLINE;
+                client.login.type = pxprotocol.AccountType.UUID;
                 client.login.account = RoleModel.Sington().UserID;
             }
 
@@ -46,14 +45,14 @@ namespace PririVia
         /// </summary>
         public void SendGameLogin()
         {
-            mOpcode = (int)pxprotocol.COMMAND.GAMELOGIN;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_LOGIN;
             pxprotocol.Client client = new pxprotocol.Client();
             SendMsg(client);
         }
 
         public void GetPlayerDebugConfig()
         {
-            mOpcode = (int)pxprotocol.COMMAND.CONFIG;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_GM_GET_CONFIG;
             pxprotocol.Client client = new pxprotocol.Client();
             SendMsg(client);
         }
@@ -63,7 +62,7 @@ namespace PririVia
         /// </summary>
         public void SetPlayerDebugConfig( pxprotocol.Config config )
         {
-            mOpcode = (int)pxprotocol.COMMAND.SET_CONFIG;
+            mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_GM_SET_CONFIG;
             pxprotocol.Client client = new pxprotocol.Client();
             client.config = config;
             SendMsg( client );

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using UnityEngine;
-using ProjectVLD;
 using FireEngine;
 namespace PririVia
 {
@@ -53,7 +52,7 @@ namespace PririVia
             RPCMgr.Sington().SendMsg(insertMsg);
 
             // Every request except the heartbeat raises the connecting view.
-            if (mOpcode != (short)pxprotocol.COMMAND.HEART_BEAT)
+            if (mOpcode != (short)pxprotocol.COMMAND.CMD_C2G_KEEP_ALIVE)
             {
                 Game.Sington().OpenNetConnectingView = true;
             }

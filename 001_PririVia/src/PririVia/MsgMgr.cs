@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 
-using Snake;
 using FireEngine;
 using UnityEngine;
 using pxprotocol;
-using ProjectxProto;
 
 namespace PririVia
 {
@@ -120,7 +118,7 @@ namespace PririVia
                         pxprotocol.Server serverMsg = SCMsgParser.ParseFrom(msgWrapper.Value);
                         if (null != serverMsg)
                         {
-                            if (serverMsg.result != (Int32)pxprotocol.cs.COMMON_ERROR_CODE.SUCCESS && !showProtocol)
+                            if (serverMsg.result != (Int32)pxprotocol.Result.RET_OK && !showProtocol)
                             {
                                 string showContent = StringManager.Sington().GetServerError(serverMsg.result);
                                 Log.Add("Receive protocol " + (pxprotocol.COMMAND)msgWrapper.Opcode + " from server: " + showContent, null, true);

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using FireEngine;
-using ProjectVLD;
 namespace PririVia
 {
     /// <summary>

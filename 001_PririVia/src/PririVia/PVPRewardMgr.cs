@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using pxprotocol.Battle;
+using static pxprotocol.Battle;
 using UnityEngine;
 namespace PririVia
 {

@@ -1,13 +1,4 @@
-using ProjectX.SkillTemplate;
 using UnityEngine;
-using ProjectX.Battle;
-using ProjectX.AI;
-using ProjectX.AI.Action;
-using ProjectX.AI.Judge;
-using ProjectX.AI.ObjectSelector;
-using ProjectX.AI.Operation;
-using ProjectX.AI.SkillProvider;
-using ProjectX.Internal;
 using FireEngine;
 using pxtemplate;
 

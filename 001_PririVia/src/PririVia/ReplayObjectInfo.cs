@@ -21,7 +21,7 @@ namespace PririVia
 
         public ReplayObjectInfo()
         {
-            for (int i = 0, max = (int)ReplayType.MaxCount; i < max; i++)
+            for (int i = 0, max = (int)ReplayType.Num; i < max; i++)
             {
                 mListLastEvent.Add(null);
             }
@@ -239,8 +239,8 @@ namespace PririVia
             return null;
         }
 
-        int[] numArray = new int[(int)ReplayType.MaxCount];
-        public bool[] enableArray = new bool[(int)ReplayType.MaxCount];
+        int[] numArray = new int[(int)ReplayType.Num];
+        public bool[] enableArray = new bool[(int)ReplayType.Num];
         /// <summary>
         /// Logs every event type that occurs more than 5 times for this object, for use while
         /// tuning the recording filters.

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using pxprotocol;
-using pxprotocol.Server;
+using static pxprotocol.Server;
 
 namespace PririVia
 {

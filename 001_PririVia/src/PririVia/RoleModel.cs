@@ -979,8 +979,7 @@ namespace PririVia
             {
                 foreach (pxprotocol.NetworkBinding objInfo in role.network_bindings)
                 {
-                    NetworkBinding netBinding = new NetworkBinding();
-                    netBinding.InitData(objInfo);
+                    NetworkBinding netBinding = objInfo;
                     networkBindingList.Add(netBinding);
                 }
             }

@@ -152,7 +152,7 @@ namespace PririVia
                 game_main.mGameMainControl.mUpdateDataNow = true;
 			}
 
-            CSAchivevementHelper.Sington().SendMsg(COMMAND.CS_GET_ACHIEVEMENTS);
+            CSAchivevementHelper.Sington().SendMsg(COMMAND.CMD_C2G_ACHIEVEMENT_INFO);
 
             AUIGlobalBountyPop ui_global_bounty_pop = AUIManager.Sington().Get(FrameDefine.UIGlobalBountyPop) as AUIGlobalBountyPop;
             if (ui_global_bounty_pop != null && AUIManager.Sington().IsShow(ui_global_bounty_pop.name))
@@ -191,7 +191,7 @@ namespace PririVia
                 game_main.mGameMainControl.mUpdateDataNow = true;
             }
 
-            CSAchivevementHelper.Sington().SendMsg(COMMAND.CS_GET_ACHIEVEMENTS);
+            CSAchivevementHelper.Sington().SendMsg(COMMAND.CMD_C2G_ACHIEVEMENT_INFO);
 
             AUIDailyBountyPop ui_daily_bounty_pop = AUIManager.Sington().Get(FrameDefine.UIDailyBountyPop) as AUIDailyBountyPop;
             if (ui_daily_bounty_pop != null && AUIManager.Sington().IsShow(ui_daily_bounty_pop.name))

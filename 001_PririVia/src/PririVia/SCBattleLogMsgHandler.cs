@@ -62,7 +62,7 @@ namespace PririVia
              if(server.result == 0)
             {
                 // revenge_scout is read without a null check when result is 0.
-                if (server.revenge_scout.status == PVPRevengeStatus.PVP_REVENGE_STATUS_OK)
+                if (server.revenge_scout.status == PVPRevengeStatus.kPVPRevengeOK)
                 {
                     FireEngine.FireLogger.LogMsg("send revenge scout success");
                     // Battle mode and the revenge flags are set before the models are refreshed
@@ -107,62 +107,62 @@ namespace PririVia
                     // Each non-OK status maps to one notification key. The keys are passed exactly
                     // as written; the SID key is spelled MATCK, and changing it breaks the text
                     // lookup. An unknown status shows nothing.
-                    if (server.revenge_scout.status == PVPRevengeStatus.PVP_REVENGE_STATUS_ATTACKING)
+                    if (server.revenge_scout.status == PVPRevengeStatus.kPVPRevengeBattleAttacking)
                     {
                         NotificationMgr.Sington().ShowText("BATTLE_LOG_PVP_REVENGE_BATTLE_ATTACKING" ,null ,null);
                         return;
                     }
-                    else if (server.revenge_scout.status == PVPRevengeStatus.PVP_REVENGE_STATUS_ATTACKED)
+                    else if (server.revenge_scout.status == PVPRevengeStatus.kPVPRevengeAttacked)
                     {
                         NotificationMgr.Sington().ShowText("BATTLE_LOG_PVP_REVENGE_ATTACKED", null, null);
                         return;
                     }
-                    else if (server.revenge_scout.status == PVPRevengeStatus.PVP_REVENGE_STATUS_DATA_ERROR)
+                    else if (server.revenge_scout.status == PVPRevengeStatus.kPVPRevengeDataError)
                     {
                         NotificationMgr.Sington().ShowText("BATTLE_LOG_PVP_REVENGE_DATA_ERROR", null, null);
                         return;
                     }
-                    else if (server.revenge_scout.status == PVPRevengeStatus.PVP_REVENGE_STATUS_EXHAUST)
+                    else if (server.revenge_scout.status == PVPRevengeStatus.kPVPRevengeExhaust)
                     {
                         NotificationMgr.Sington().ShowText("BATTLE_LOG_PVP_REVENGE_EXHAUST", null, null);
                         return;
                     }
-                    else if (server.revenge_scout.status == PVPRevengeStatus.PVP_REVENGE_STATUS_IN_COOLDOWN)
+                    else if (server.revenge_scout.status == PVPRevengeStatus.kPVPRevengeInCooldown)
                     {
                         NotificationMgr.Sington().ShowText("BATTLE_LOG_PVP_REVENGE_IN_COOLDOWN", null, null);
                         return;
                     }
-                    else if (server.revenge_scout.status == PVPRevengeStatus.PVP_REVENGE_STATUS_INVALID_REVENGE_UID)
+                    else if (server.revenge_scout.status == PVPRevengeStatus.kPVPRevengeInvalidRevengeUID)
                     {
                         NotificationMgr.Sington().ShowText("BATTLE_LOG_PVP_REVENGE_INVALID_REVENGE_UID", null, null);
                         return;
                     }
-                    else if (server.revenge_scout.status == PVPRevengeStatus.PVP_REVENGE_STATUS_MATCH_ERROR)
+                    else if (server.revenge_scout.status == PVPRevengeStatus.kPVPRevengeMatchError)
                     {
                         NotificationMgr.Sington().ShowText("BATTLE_LOG_PVP_REVENGE_MATCH_ERROR", null, null);
                         return;
                     }
-                    else if (server.revenge_scout.status == PVPRevengeStatus.PVP_REVENGE_STATUS_NO_STAR)
+                    else if (server.revenge_scout.status == PVPRevengeStatus.kPVPRevengeNoStar)
                     {
                         NotificationMgr.Sington().ShowText("BATTLE_LOG_PVP_REVENGE_NO_STAR", null, null);
                         return;
                     }
-                    else if (server.revenge_scout.status == PVPRevengeStatus.PVP_REVENGE_STATUS_NOT_ENOUGH_GOLD)
+                    else if (server.revenge_scout.status == PVPRevengeStatus.kPVPRevengeNotEnoughGold)
                     {
                         NotificationMgr.Sington().ShowText("BATTLE_LOG_PVP_REVENGE_NOT_ENOUGH_GOLD", null, null);
                         return;
                     }
-                    else if (server.revenge_scout.status == PVPRevengeStatus.PVP_REVENGE_STATUS_TARGET_ONLINE)
+                    else if (server.revenge_scout.status == PVPRevengeStatus.kPVPRevengeOnline)
                     {
                         NotificationMgr.Sington().ShowText("PVP_BATTLE_REVENGE_TARGET_ONLINE", null, null);
                         return;
                     }
-                    else if (server.revenge_scout.status == PVPRevengeStatus.PVP_REVENGE_STATUS_TARGET_TREATY)
+                    else if (server.revenge_scout.status == PVPRevengeStatus.kPVPRevengeShield)
                     {
                         NotificationMgr.Sington().ShowText("PVP_BATTLE_REVENGE_TARGET_TREATY", null, null);
                         return;
                     }
-                    else if (server.revenge_scout.status == PVPRevengeStatus.PVP_REVENGE_STATUS_SID_NOT_MATCH)
+                    else if (server.revenge_scout.status == PVPRevengeStatus.kPVPRevengeSidNotMatch)
                     {
                         NotificationMgr.Sington().ShowText("BATTLE_LOG_PVP_REVENGE_SID_NOT_MATCK", null, null);
                         return;
@@ -185,68 +185,68 @@ namespace PririVia
             {
                 FireEngine.FireLogger.LogMsg("send revenge attack success");
                 // revenge_attack is read without a null check when result is 0.
-                if (server.revenge_attack.status == PVPRevengeStatus.PVP_REVENGE_STATUS_OK)
+                if (server.revenge_attack.status == PVPRevengeStatus.kPVPRevengeOK)
                 {
                     UIBattleScoutHandler.Sington().BeginToSelectAttackPoint();
                 }
                 else
                 {
-                    if (server.revenge_attack.status == PVPRevengeStatus.PVP_REVENGE_STATUS_ATTACKING)
+                    if (server.revenge_attack.status == PVPRevengeStatus.kPVPRevengeBattleAttacking)
                     {
                         NotificationMgr.Sington().ShowText("BATTLE_LOG_PVP_REVENGE_BATTLE_ATTACKING" ,null ,null);
                         return;
                     }
-                    else if(server.revenge_attack.status == PVPRevengeStatus.PVP_REVENGE_STATUS_ATTACKED)
+                    else if(server.revenge_attack.status == PVPRevengeStatus.kPVPRevengeAttacked)
                     {
                         NotificationMgr.Sington().ShowText("BATTLE_LOG_PVP_REVENGE_ATTACKED" ,null ,null);
                         return;
                     }
-                    else if (server.revenge_attack.status == PVPRevengeStatus.PVP_REVENGE_STATUS_DATA_ERROR)
+                    else if (server.revenge_attack.status == PVPRevengeStatus.kPVPRevengeDataError)
                     {
                         NotificationMgr.Sington().ShowText("BATTLE_LOG_PVP_REVENGE_DATA_ERROR" ,null ,null);
                         return;
                     }
-                    else if (server.revenge_attack.status == PVPRevengeStatus.PVP_REVENGE_STATUS_EXHAUST)
+                    else if (server.revenge_attack.status == PVPRevengeStatus.kPVPRevengeExhaust)
                     {
                         NotificationMgr.Sington().ShowText("BATTLE_LOG_PVP_REVENGE_EXHAUST" ,null ,null);
                         return;
                     }
-                    else if (server.revenge_attack.status == PVPRevengeStatus.PVP_REVENGE_STATUS_IN_COOLDOWN)
+                    else if (server.revenge_attack.status == PVPRevengeStatus.kPVPRevengeInCooldown)
                     {
                         NotificationMgr.Sington().ShowText("BATTLE_LOG_PVP_REVENGE_IN_COOLDOWN" ,null ,null);
                         return;
                     }
-                    else if (server.revenge_attack.status == PVPRevengeStatus.PVP_REVENGE_STATUS_INVALID_REVENGE_UID)
+                    else if (server.revenge_attack.status == PVPRevengeStatus.kPVPRevengeInvalidRevengeUID)
                     {
                         NotificationMgr.Sington().ShowText("BATTLE_LOG_PVP_REVENGE_INVALID_REVENGE_UID" ,null ,null);
                         return;
                     }
-                    else if (server.revenge_attack.status == PVPRevengeStatus.PVP_REVENGE_STATUS_MATCH_ERROR)
+                    else if (server.revenge_attack.status == PVPRevengeStatus.kPVPRevengeMatchError)
                     {
                         NotificationMgr.Sington().ShowText("BATTLE_LOG_PVP_REVENGE_MATCH_ERROR" ,null ,null);
                         return;
                     }
-                    else if (server.revenge_attack.status == PVPRevengeStatus.PVP_REVENGE_STATUS_NO_STAR)
+                    else if (server.revenge_attack.status == PVPRevengeStatus.kPVPRevengeNoStar)
                     {
                         NotificationMgr.Sington().ShowText("BATTLE_LOG_PVP_REVENGE_NO_STAR" ,null ,null);
                         return;
                     }
-                    else if (server.revenge_attack.status == PVPRevengeStatus.PVP_REVENGE_STATUS_NOT_ENOUGH_GOLD)
+                    else if (server.revenge_attack.status == PVPRevengeStatus.kPVPRevengeNotEnoughGold)
                     {
                         NotificationMgr.Sington().ShowText("BATTLE_LOG_PVP_REVENGE_NOT_ENOUGH_GOLD", null, null);
                         return;
                     }
-                    else if (server.revenge_attack.status == PVPRevengeStatus.PVP_REVENGE_STATUS_TARGET_ONLINE)
+                    else if (server.revenge_attack.status == PVPRevengeStatus.kPVPRevengeOnline)
                     {
                         NotificationMgr.Sington().ShowText("PVP_BATTLE_REVENGE_TARGET_ONLINE", null, null);
                         return;
                     }
-                    else if (server.revenge_attack.status == PVPRevengeStatus.PVP_REVENGE_STATUS_TARGET_TREATY)
+                    else if (server.revenge_attack.status == PVPRevengeStatus.kPVPRevengeShield)
                     {
                         NotificationMgr.Sington().ShowText("PVP_BATTLE_REVENGE_TARGET_TREATY", null, null);
                         return;
                     }
-                    else if (server.revenge_attack.status == PVPRevengeStatus.PVP_REVENGE_STATUS_SID_NOT_MATCH)
+                    else if (server.revenge_attack.status == PVPRevengeStatus.kPVPRevengeSidNotMatch)
                     {
                         NotificationMgr.Sington().ShowText("BATTLE_LOG_PVP_REVENGE_SID_NOT_MATCK", null, null);
                         return;

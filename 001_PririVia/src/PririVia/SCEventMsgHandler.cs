@@ -1,6 +1,5 @@
 using FireEngine;
 using pxprotocol;
-using AssemblyCSharp;
 using UnityEngine;
 
 namespace PririVia

@@ -158,7 +158,7 @@ namespace PririVia
                 FriendModel.Sington().mFriendRankingList.Clear();
             }
 
-            UIAdventrueHandler UIHandler = GuiMgr.Sington().GetGuiHandlerByName(FrameDefine.UIAdventureNewView) as UIAdventrueHandler;
+            UIAdventrueHandler UIHandler = FireGui.GuiMgr.Sington().GetGuiHandlerByName(FrameDefine.UIAdventureNewView) as UIAdventrueHandler;
             if (UIHandler != null && UIHandler.IsShow())
             {
                 UIHandler.OnGetFriendRanking();

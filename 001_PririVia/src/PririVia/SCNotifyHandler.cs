@@ -1,7 +1,6 @@
 using UnityEngine;
 using FireEngine;
 using pxprotocol;
-using Assets.Scripts.GameCenter.BLL;
 
 namespace PririVia
 {

@@ -28,8 +28,7 @@ namespace PririVia
         {
             if (server.result == 0)
             {
-                // The timestamp is cast to long, so values above long.MaxValue would wrap.
-                Game.Sington().SetPlayerCreateTime((long)server.create_role_timestamp.timestamp);
+                Game.Sington().SetPlayerCreateTime(server.create_role_timestamp.timestamp);
             }
         }
     }

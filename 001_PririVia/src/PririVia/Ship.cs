@@ -3,11 +3,7 @@ using System;
 using UnityEngine;
 
 using FireEngine;
-using FireEngine.Def;
-using GameDefine;
 
-using ProjectX;
-using ProjectX.Def;
 
 namespace PririVia
 {

@@ -11,7 +11,7 @@ namespace PririVia
     /// RefreshShipModel.
     /// </summary>
     class ShipModel {
-        public List<Ship> mShipList = new List<Ship>();
+        public List<pxprotocol.Ship> mShipList = new List<pxprotocol.Ship>();
         private Dictionary<ulong, ShipProperty> mShipPropertyDic;
         private ShipProperty mShipPropAfterOperation;
         private List<ShipProperty> mShipMonsterList = new List<ShipProperty>();
@@ -47,10 +47,10 @@ namespace PririVia
             set { mShipPropertyDic = value; }
         }
 
-        public Ship GetShipByID(ulong id)
+        public pxprotocol.Ship GetShipByID(ulong id)
         {
             if (mShipList == null) return null;
-            foreach (Ship ship in mShipList)
+            foreach (pxprotocol.Ship ship in mShipList)
             {
                 if (ship == null) continue;
                 if (ship.id == id)
@@ -131,9 +131,9 @@ namespace PririVia
                 foreach (Guard guard in PGuardDataList)
                 {
                     if (guard == null) continue;
-                    if (ShipPropertyDic.ContainsKey(guard.ship_id))
+                    if (ShipPropertyDic.ContainsKey(guard.monster_sid))
                     {
-                        ShipProperty sp = ShipPropertyDic[guard.ship_id];
+                        ShipProperty sp = ShipPropertyDic[guard.monster_sid];
                         sp.IsGuard = true;
                         // The guard's 2D x and y become the world X and Z, with Y held at 0.
                         sp.GuardPos = new Vector3(guard.x, 0.0f, guard.y);
@@ -158,9 +158,9 @@ namespace PririVia
             foreach (Guard guard in PGuardDataList)
             {
                 if (guard == null) continue;
-                if (ShipPropertyDic.ContainsKey(guard.ship_id))
+                if (ShipPropertyDic.ContainsKey(guard.monster_sid))
                 {
-                    ShipProperty sp = ShipPropertyDic[guard.ship_id];
+                    ShipProperty sp = ShipPropertyDic[guard.monster_sid];
                     sp.IsGuard = true;
                     sp.GuardPos = new Vector3(guard.x, 0.0f, guard.y);
                     mGuardMonsterList.Add(sp);
@@ -190,7 +190,7 @@ namespace PririVia
                 if (shipList != null)
                 {
                     bool isSame = false;
-                    foreach (Ship ship in shipList)
+                    foreach (pxprotocol.Ship ship in shipList)
                     {
                         if (ship == null) continue;
                         if (ship.tid == i)
@@ -204,7 +204,7 @@ namespace PririVia
                         continue;
                     }
                 }
-                Ship temp = new Ship();
+                pxprotocol.Ship temp = new pxprotocol.Ship();
                 if (temp != null)
                 {
                     // Starter ship ids count down from the top of the ulong range. For i = 1 the
@@ -239,7 +239,7 @@ namespace PririVia
             ShipProperty sp1 = null;
             // Iterates shipList, which is the same list as mShipList, so the starter ships also
             // get properties. A null shipList throws here.
-            foreach (Ship ship in shipList)
+            foreach (pxprotocol.Ship ship in shipList)
             {
                 sp1 = new ShipProperty();
                 sp1.RefreshShipProperty(ship);

@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using pxprotocol;
 using pxtemplate;
-using pxprotocol.Server;
+using static pxprotocol.Server;
 using dataconfig;
 namespace PririVia
 {
@@ -74,7 +74,7 @@ namespace PririVia
                     Guard guard = guards[i];
                     // The loop does not stop at the first match; any guard entry with this ship's
                     // ID marks it as guarding.
-                    if (guard != null && guard.ship_id == ID)
+                    if (guard != null && guard.monster_sid == ID)
                     {
                         isGuard = true;
                     }

@@ -3,10 +3,6 @@ using System;
 using System.Xml.Serialization;
 using System.Collections.Generic;
 using FireEngine;
-using FireEngine.Sound;
-using FireRenderSystem;
-using FireRes;
-using ProjectX.Version;
 
 /*
     NSReachBufInfo.buff_logic_type
@@ -679,7 +675,7 @@ namespace PririVia
 
             // 建筑物随便设置一个方向，不会产生非常大的变动
             MonsterController mc = target as MonsterController;
-            if (mc != null && mc.BuildingType != BuildingType.NOT_BULIDING)
+            if (mc != null && mc.BuildingType != (uint)BuildingType.NOT_BULIDING)
             {
                 return 90.0f;
             }
@@ -725,11 +721,11 @@ namespace PririVia
                     MonsterController mc = target as MonsterController;
                     // Gold and grog battle buildings replace the skill's hit effect with a
                     // system-wide effect.
-                    if (mc.IsBattleBuilding && mc.BuildingType == BuildingType.GOLD_BUILING)
+                    if (mc.IsBattleBuilding && mc.BuildingType == (uint)BuildingType.GOLD_BUILING)
                     {
                         hitArt = SystemInfoModel.Sington().goldExplosionVfx;
                     }
-                    else if (mc.IsBattleBuilding && mc.BuildingType == BuildingType.GROG_BUILING)
+                    else if (mc.IsBattleBuilding && mc.BuildingType == (uint)BuildingType.GROG_BUILING)
                     {
                         hitArt = SystemInfoModel.Sington().grogExplosionVfx;
                     }

@@ -26,7 +26,7 @@ namespace PririVia
         // 贯穿技能的伤害衰减系数
         protected float mThroughDamageRatio = 1.0f;
         // 技能发出者的阵营
-        protected uint mOwnerFaction = (uint)EnumDef.FactionId.FACTION_OPPONENT;
+        protected uint mOwnerFaction = (uint)EnumDef.Skill_ObjectFaction.SKILL_OBJECTFACTION_ENEMY;
 
         // 用于重置有些只能发动一次的技效
         public bool mIsActive;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using pxprotocol.Server;
+using static pxprotocol.Server;
 using pxprotocol;
 
 namespace PririVia

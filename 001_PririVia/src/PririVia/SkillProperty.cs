@@ -2,7 +2,7 @@ using UnityEngine;
 using pxprotocol;
 using pxtemplate;
 using Server = pxprotocol.Server;
-using pxprotocol.Server;
+using static pxprotocol.Server;
 using dataconfig;
 namespace PririVia
 {

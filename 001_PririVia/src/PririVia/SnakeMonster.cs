@@ -4,9 +4,6 @@ using UnityEngine;
 
 using FireEngine;
 
-using ProjectX;
-using ProjectX.Def;
-using GameDefine;
 
 namespace PririVia
 {

@@ -4,8 +4,6 @@ using System.Linq;
 using System.Diagnostics;
 
 using FireEngine;
-using ProjectX.Battle.V1;
-using ProjectX.Battle.V2;
 using pxtemplate;
 
 namespace PririVia

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
-using pxprotocol.Server;
+using static pxprotocol.Server;
 using pxprotocol;
+using pxtemplate;
+using dataconfig;
 using UnityEngine;
 
 namespace PririVia
@@ -115,7 +117,7 @@ namespace PririVia
         /// Refresh the stage model data, which is from server.
         /// </summary>
         /// <param name="areaInfo"></param>
-        public void RefreshStageForMapModel(StageAreaInfo areaInfo)
+        public void RefreshStageForMapModel(pxprotocol.Server.StageAreaInfo areaInfo)
         {
             uint index = 1;
             // Reset first, so a null areaInfo leaves the max unlocked id at 0.
@@ -348,7 +350,7 @@ namespace PririVia
                                 stagePageItemData.PEventDataList.Clear();
                             }
                             List<EventData> tData = new List<EventData>();
-                            foreach (Event sEvent in stageList.events)
+                            foreach (pxprotocol.Event sEvent in stageList.events)
                             {
 
                                 EventTemplate eTemplate = TemplateInfoModel.Sington().GetEventTemplate(sEvent.id);
@@ -374,7 +376,7 @@ namespace PririVia
                                     // Each difficulty records the object count of the difficulty
                                     // before it. The first one gets 1.
                                     uint preObjCount = 1;
-                                    foreach (Event.Difficulty sDiff in sEvent.difficulties)
+                                    foreach (pxprotocol.Event.Difficulty sDiff in sEvent.difficulties)
                                     {
                                         if (sDiff != null)
                                         {

@@ -3,8 +3,6 @@
 using System;
 using pxprotocol;
 using pxtemplate;
-using Battle;
-using Building;
 
 #endregion
 
@@ -73,7 +71,7 @@ namespace PririVia
         public byte[] mapHeightData ;
               byte[] mThroughFigureData;
         // 船长技能携带
-        Ship mGlobalSkillShip = null;
+        pxprotocol.Ship mGlobalSkillShip = null;
         /// <summary>
         /// Stage battles overwrite this from the stage template; PVP and event battles keep the
         /// current value.
@@ -255,7 +253,7 @@ namespace PririVia
             get { return mDropsMaxTimes; }
             set { mDropsMaxTimes = value; }
         }
-        public Ship GlobalSkillShip
+        public pxprotocol.Ship GlobalSkillShip
         {
             get { return mGlobalSkillShip; }
             set { mGlobalSkillShip = value; }

@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Xml.Serialization;
 using FireEngine;
-using FireEngine.Sound;
-using FireRes;
 
 namespace PririVia
 {

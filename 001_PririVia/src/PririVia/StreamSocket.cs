@@ -307,12 +307,12 @@ namespace PririVia
         private void AddMsgToTimeoutWatch(short code)
         {
             short tempCode = 0;
-            if (code == (short)pxprotocol.COMMAND.HEART_BEAT)
+            if (code == (short)pxprotocol.COMMAND.CMD_C2G_KEEP_ALIVE)
             {
                 return;
             }
-            else if (code == (short)pxprotocol.COMMAND.PCLOGIN ||
-                        code == (short)pxprotocol.COMMAND.LOGIN)
+            else if (code == (short)pxprotocol.COMMAND.CMD_C2A_REGISTER ||
+                        code == (short)pxprotocol.COMMAND.CMD_C2A_LOGIN)
             {
                 tempCode = (short)(code + 0x4000);        //增加协议包处理超时
             }
@@ -333,7 +333,7 @@ namespace PririVia
 
         public void Send(MsgWrapper msg)
         {
-            if ( FireEngine.AUIDebugCommand.showProtocol )
+            if ( AUIDebugCommand.showProtocol )
             {
                 Log.Add( "Send protocol " + (pxprotocol.COMMAND)msg.Opcode + " to server" );
             }

@@ -157,7 +157,7 @@ public class TrapFloatingLog : Trap {
                     && bInGate) {
                     continue;
                 }
-                if (gateCtrl.CurrentStatus == DynamicBuildStatus.Close ) {
+                if (gateCtrl.CurrentStatus == GateStatusEnum.Down ) {
                     mPassingThroughGate[gateCtrl] = true;
                     continue;
                 }
@@ -311,7 +311,7 @@ public class TrapFloatingLog : Trap {
                 mManager.Destroy(mClientID);
             }
 
-            ScoreAndStreaks.Sington().StreakCountChanged(TemplateInfoModel.Sington().UniversalDataConfig.score_kill_floating_log );
+            ScoreAndStreaks.Sington().StreakCountChanged(TemplateInfoModel.Sington().UniversalDataConfig.score_kill_floating_log, true);
 
         } else if (mHP >= mTemplate.hp) {
             mHP = mTemplate.hp;

@@ -3,8 +3,6 @@ using System;
 using System.Xml.Serialization;
 using System.Collections.Generic;
 using FireEngine;
-using FireEngine.Sound;
-using FireRes;
 
 namespace PririVia
 {

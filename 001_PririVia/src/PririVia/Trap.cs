@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using FireEngine;
-using Logic;
 using UnityEngine;
 
 namespace PririVia

@@ -1,6 +1,5 @@
 using System;
 using FireEngine;
-using Logic;
 using pxtemplate;
 using UnityEngine;
 

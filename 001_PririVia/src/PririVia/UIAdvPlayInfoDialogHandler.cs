@@ -1,5 +1,4 @@
 using FireGui;
-using FrameWork.Logic;
 using UnityEngine;
 using System.Collections.Generic;
 
@@ -149,7 +148,7 @@ namespace PririVia
             // The select view reads these statics on show, so they must be assigned before Show.
             AUIAdventurePlaySelectView.stageData = stageData as StageData;
             AUIAdventurePlaySelectView.shipHelper = tagUserObj;
-            AUIManager.Sington().Show(FrameDefine.UIAdventurePlaySelectView);
+            AUIManager.Sington().Show(FrameDefine.UIAdventurePlaySelectView, true);
             PlayAnimation("UIAdventurePlayDialogView_LevelDetails_OnUnload");
         }
 

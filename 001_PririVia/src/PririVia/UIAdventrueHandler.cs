@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using FireGui;
 using ProtoBuf;
-using com.game.module.PVPArena;				
 
 namespace PririVia
 {

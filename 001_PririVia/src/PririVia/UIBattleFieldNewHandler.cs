@@ -208,7 +208,7 @@ namespace PririVia
             // multiplier plays the load animation.
             HideMutipleMark();
 
-            ShowItem("ObjectivesPopup");
+            ShowItem("ObjectivesPopup", true);
             PlayAnimation("UIBattleFieldNew_OnLoad");
         }
         #region callback
@@ -702,7 +702,7 @@ namespace PririVia
         public void RefreshBattleUI()
         {
             // This shows the battle screen and makes sure the timer and its label are visible.
-            ShowItem("BattleScreen");
+            ShowItem("BattleScreen", true);
             mBattleFiledScript.TimerNode.SetActive(true);
             mBattleFiledScript.timeLabel.gameObject.SetActive(true);
         }

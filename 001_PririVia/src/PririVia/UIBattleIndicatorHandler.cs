@@ -1,9 +1,7 @@
 using PririVia;
 using UnityEngine;
 using System.Collections.Generic;
-using ProjectxSerializer;
 using FireEngine;
-using ProjectxProto;
 
 namespace PririVia
 {
@@ -208,8 +206,8 @@ namespace PririVia
 				Transform targetTans = script.flagData.targetObject.transform;
 				Vector3 oldPos = script.transform.localPosition;
 				float scaleNumber = 1;
-				var thsHeight = Camera.main.pixelHeight;
-				var thsWidth = Camera.main.pixelWidth;
+				float thsHeight = Camera.main.pixelHeight;
+				float thsWidth = Camera.main.pixelWidth;
 				// This ratio maps camera pixels into UI units; for example, a 640-high UI on a
 				// 1080-pixel camera gives about 0.593.
 				scaleNumber = mScreenHeight/thsHeight;

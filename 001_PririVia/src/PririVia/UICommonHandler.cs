@@ -1,7 +1,5 @@
 using FireEngine;
 using FireGui;
-using ProjectxSerializer;
-using Pb;
 using UnityEngine;
 
 namespace PririVia

@@ -1,7 +1,6 @@
 using System;
 using FireEngine;
 using FireGui;
-using ProjectxPacket;
 using UnityEngine;
 
 namespace PririVia

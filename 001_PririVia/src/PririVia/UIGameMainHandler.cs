@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using dataconfig;
-using EnumDef;
+using static PririVia.EnumDef;
 using FireEngine;
 using UnityEngine;
 namespace PririVia
@@ -30,7 +30,7 @@ internal class UIGameMainHandler : GuiHandler
 			base.StartNetData();
 			SendMsgMgr.Sington().SendGetRoleInfo();
 			SendMsgMgr.Sington().SendGuideMessageInfo();
-			CSAchivevementHelper.Sington().SendMsg(pxprotocol.COMMAND.COMMAND_GET_ACHIEVEMENT);
+			CSAchivevementHelper.Sington().SendMsg(pxprotocol.COMMAND.CMD_C2G_ACHIEVEMENT_INFO);
 		}
 
 		private void EndInitData()

@@ -1,7 +1,5 @@
 using FireGui;
 using FireEngine;
-using ProjectX.Proto;
-using ProjectX;
 using UnityEngine;
 
 namespace PririVia

@@ -1,8 +1,6 @@
 using System;
 using FireGui;
 using FireEngine;
-using ProjectX.Proto;
-using ProjectX;
 using UnityEngine;
 
 namespace PririVia

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using FireGui;
 using FireEngine;
-using ProjectX.Proto;
-using ProjectX;
 using UnityEngine;
 
 namespace PririVia

@@ -1,11 +1,7 @@
 using System;
 using FireGui;
 using UnityEngine;
-using Fire;
-using LitJson;
-using pb;
-using pxToServer;
-using EnumDef;
+using static PririVia.EnumDef;
 using FireEngine;
 
 namespace PririVia
@@ -125,7 +121,7 @@ namespace PririVia
             mBuildingSelectedEnable = false;
             InitView();
             UILoginHandler.mFirstLoginGame = false;
-            PlayAnimation("UIMainMenuExView_OnLoad", null);
+            PlayAnimation("UIMainMenuExView_OnLoad");
         }
 
         private void InitView()
@@ -275,7 +271,7 @@ namespace PririVia
                 // On show, the region state is applied immediately and the load animation plays on
                 // top of it.
                 ShowBuildingRegionAnimationEnd();
-                PlayAnimation("UIMainMenuExView_BuildingSelect_OnLoad", null);
+                PlayAnimation("UIMainMenuExView_BuildingSelect_OnLoad");
             }
             else
             {
@@ -625,7 +621,7 @@ namespace PririVia
 
         private void OnClickSettingCallback(GameObject obj)
         {
-            AUIManager.Sington().Show(FrameDefine.UISettingView);
+            AUIManager.Sington().Show(FrameDefine.UISettingView, true);
         }
 
         private void OnClickShopViewButtonCallBack(GameObject obj)

@@ -1,6 +1,5 @@
 using FireEngine;
 using FireGui;
-using FireChat;
 
 namespace PririVia
 {

@@ -987,7 +987,7 @@ namespace PririVia
                     tagCurrtOpenMainIndex = 0;
                     mCanUpdateSeverData = true;
                     SendMsgMgr.Sington().SendGameLogin();
-                    LoginHelper.Sington().SendMsg(COMMAND.COMMAND_GET_NETWORK_CHECK);
+                    LoginHelper.Sington().SendMsg(COMMAND.CMD_C2G_GET_PROTOVERSION);
                 }
             }
             else if (ev == EventDef.LOGIN_GAME_RESPONSE)
@@ -997,9 +997,9 @@ namespace PririVia
                     tagCurrtOpenMainIndex = 0;
                     mCanUpdateSeverData = true;
                     Game.Sington().attacked_start_time = 0;
-                    CSSystemMsgHelper.Sington().SendMsg(COMMAND.COMMAND_GET_GAMING_SETTING);
-                    CSSystemMsgHelper.Sington().SendMsg(COMMAND.COMMAND_GET_NETWORK_CHECK);
-                    CSSystemMsgHelper.Sington().SendMsg(COMMAND.COMMAND_GET_GRACE_TIME);
+                    CSSystemMsgHelper.Sington().SendMsg(COMMAND.CMD_C2G_GET_CLIENT_CONFIG);
+                    CSSystemMsgHelper.Sington().SendMsg(COMMAND.CMD_C2G_GET_PROTOVERSION);
+                    CSSystemMsgHelper.Sington().SendMsg(COMMAND.CMD_C2G_CREATE_ROLE_TIMESTAMP);
    
                     // IntParam1 picks how login continues. 1 loads an existing role. 2 plays the
                     // guide video and then creates a role. 3 loads the role and also records an

@@ -1,10 +1,7 @@
 using System;
 using UnityEngine;
-using ProjectX;
-using ProjectXProto;
 using FireEngine;
 using FireGui;
-using ProjectXSerializer;
 
 namespace PririVia
 {

@@ -1,6 +1,4 @@
 using UnityEngine;
-using ProjectX;
-using ProjectXProto;
 using FireEngine;
 using FireGui;
 

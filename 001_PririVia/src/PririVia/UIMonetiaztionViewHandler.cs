@@ -2,7 +2,6 @@ using System;
 using FireEngine;
 using FireGui;
 using UnityEngine;
-using ProjectXSerializer;
 
 namespace PririVia
 {

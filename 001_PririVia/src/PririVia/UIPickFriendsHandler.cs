@@ -1,17 +1,11 @@
 using System.Collections.Generic;
 using FireEngine;
 using FireGui;
-using ProjectX;
-using ProjectXSerializer;
-using ProjectXProto;
 using UnityEngine;
 
 
 namespace PririVia
 {
-    //选中好友返回
-    public delegate void DataReturnObjectCallback(PlayerObject player);
-
     /// <summary>
     /// Friend picker that hands the chosen friend to a caller-supplied callback.
     /// </summary>

@@ -1,6 +1,4 @@
 using pxprotocol;
-using pxserialize;
-using pxsys;
 using pxtemplate;
 using FireEngine;
 using System;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using FireGui;
-using StateMachine;
 
 namespace PririVia
 {

@@ -1,5 +1,4 @@
 using ProtoBuf;
-using StateMachine;
 using UnityEngine;
 
 namespace PririVia

@@ -1,5 +1,4 @@
 using FireGui;
-using FireGui.Actions;
 using ProtoBuf;
 using UnityEngine;
 

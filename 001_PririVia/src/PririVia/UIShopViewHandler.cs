@@ -1,7 +1,7 @@
 namespace PririVia
 {
     using pxprotocol;
-    using pxprotocol.Server;
+    using static pxprotocol.Server;
     using pxtemplate;
     using System;
     using System.Collections.Generic;

@@ -1,8 +1,6 @@
 using ProtoBuf;
-using ProjectxProto;
 using UnityEngine;
 using PririVia;
-using GameCore;
 
 namespace PririVia
 {
@@ -84,7 +82,7 @@ namespace PririVia
             // default BUILDING_DIALOG_COUNT.
             if (null != mBuildingInfo)
             {
-                if (mBuildingInfoDialog == BUILDING_IFNO_DIALOG.building_info_brewer_dialog)
+                if (mBuildingInfoDialog == BUILDING_IFNO_DIALOG.building_info_brewery_dialog)
                 {
                     BuildingInfoData buildingInfoData = NewBuildingInfoData(mBuildingInfo);
                     mUgcBuildingInfoControl.OpenBreweryBuildingInfoDialog(buildingInfoData);

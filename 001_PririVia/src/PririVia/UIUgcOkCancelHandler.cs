@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using ProjectX.Network;
 
 
 namespace PririVia

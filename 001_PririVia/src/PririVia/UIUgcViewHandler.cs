@@ -1,13 +1,10 @@
 using System.Collections.Generic;
 using UnityEngine;
-using PD.Common;
-using PDSDK;
 using pxprotocol;
-using pxprotocol.Server;
-using EnumDef;
+using static pxprotocol.Server;
+using static PririVia.EnumDef;
 using pxtemplate;
 using FireEngine;
-using ProjectxSerializer;
 using System;
 namespace PririVia
 {

@@ -2,8 +2,6 @@ using System;
 using FireEngine;
 using FireGui;
 using UnityEngine;
-using pxgameplay;
-using Cyrivan.ProtoStruct;
 
 namespace PririVia
 {

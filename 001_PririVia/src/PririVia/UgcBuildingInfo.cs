@@ -2,8 +2,7 @@ using System.Text;
 using System.Collections.Generic;
 using UnityEngine;
 
-using pro = global::Proto;
-using socketTypeDef = global::EnumDef;
+using socketTypeDef = global::PririVia.EnumDef;
 
 namespace PririVia
 {

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 
-using ObjectPool;
 using FireEngine;
-using Global = FireEngine.Global;
-using FireLight;
+using Global = PririVia.Global;
 using pxtemplate;
 
 using UnityEngine;
@@ -563,8 +561,8 @@ namespace PririVia
 
         public void Reset()
         {
-            // A full reinit is allowed only from MST_UI mode; any other mode just logs.
-            if (mMainSceneType == MainSceneType.MST_UI)
+            // A full reinit is allowed only from MST_MainUI mode; any other mode just logs.
+            if (mMainSceneType == MainSceneType.MST_MainUI)
             {
                 InitMainScene();
             }
@@ -2566,8 +2564,8 @@ namespace PririVia
 
             SceneModeBase smb = null;
 
-            // The main UI view is hidden for every mode except MST_UI.
-            if (ut != MainSceneType.MST_UI)
+            // The main UI view is hidden for every mode except MST_MainUI.
+            if (ut != MainSceneType.MST_MainUI)
             {
                 UIManager.Instance.HideView(FrameDefine.UIGameMain, "UIGameMainView_OnUnload");
             }
@@ -2863,14 +2861,14 @@ namespace PririVia
                 if (Sington().mFleetHolderData[i] != null)
                 {
                     ba.ship = Sington().mFleetHolderData[i].ID;                    
-                    // Slot 0 is always marked LEADER, even when it is empty.
-                    ba.type = i == 0 ? pxprotocol.BattleArray.Unit.Type.LEADER : pxprotocol.BattleArray.Unit.Type.PEOPLE;
+                    // Slot 0 is always marked MAIN, even when it is empty.
+                    ba.type = i == 0 ? pxprotocol.BattleArray.Unit.Type.MAIN : pxprotocol.BattleArray.Unit.Type.SUB;
                     count++;
                 }
                 else
                 {
                     ba.ship = 0;                    
-                    ba.type = i == 0 ? pxprotocol.BattleArray.Unit.Type.LEADER : pxprotocol.BattleArray.Unit.Type.PEOPLE;
+                    ba.type = i == 0 ? pxprotocol.BattleArray.Unit.Type.MAIN : pxprotocol.BattleArray.Unit.Type.SUB;
                 }
                 battleArray.Add(ba);
             }
@@ -2881,7 +2879,7 @@ namespace PririVia
             }
             pxprotocol.BattleArray.Unit b = new pxprotocol.BattleArray.Unit();
             b.ship = shipId;
-            b.type =  pxprotocol.BattleArray.Unit.Type.PEOPLE;
+            b.type =  pxprotocol.BattleArray.Unit.Type.SUB;
             // The new ship goes into the slot at index count, the number of filled slots. This
             // equals the first empty slot only when filled slots are packed from the front.
             battleArray[count] = b;

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using FireEngine;
-using Engine;
-using Engine.Utility;
 
 namespace PririVia
 {

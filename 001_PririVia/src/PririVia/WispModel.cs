@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using FireEngine;
-using Engine;
-using Engine.Utility;
 
 namespace PririVia
 {

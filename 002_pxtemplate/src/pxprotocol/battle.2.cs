@@ -71,7 +71,9 @@ namespace pxprotocol
                     [global::ProtoBuf.ProtoEnum(Name = @"CAPTAIN", Value = 1)]
                     CAPTAIN = 1,
                     [global::ProtoBuf.ProtoEnum(Name = @"SAILOR", Value = 2)]
-                    SAILOR = 2
+                    SAILOR = 2,
+                    [global::ProtoBuf.ProtoEnum(Name = @"HELPER", Value = 3)]
+                    HELPER = 3
                 }
 
                 /// <summary>
