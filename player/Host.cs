@@ -40,6 +40,9 @@ public class Host
         Agent = new GameObject("ObveRia");
         Agent.AddComponent<ObveRia>();
 
+        // The scene's art settings, which the game reads through ArtGlobal.Sington().
+        new GameObject("ArtGlobal").AddComponent("ArtGlobal");
+
         // The game's start: Main is internal to its assembly, so it is added by name.
         new GameObject("Main").AddComponent("Main");
     }

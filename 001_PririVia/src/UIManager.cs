@@ -64,12 +64,26 @@ public class UIManager : MonoBehaviour
                 {
                     GameObject go = new GameObject("UICamera");
                     go.transform.parent = uiRoot;
-                    go.AddComponent<Camera>();
+                    // Orthographic over the views on the NGUI layer, one world unit a pixel.
+                    Camera cam = go.AddComponent<Camera>();
+                    cam.orthographic = true;
+                    cam.orthographicSize = Screen.height * 0.5f;
+                    cam.nearClipPlane = -10f;
+                    cam.farClipPlane = 10f;
+                    cam.depth = 1;
+                    cam.clearFlags = CameraClearFlags.Depth;
+                    cam.cullingMask = 1 << LayerMask.NameToLayer("NGUI");
                     mUMCamera = go.AddComponent<UICamera>();
                 }
             }
             return mUMCamera;
         }
+    }
+
+    private void Awake()
+    {
+        // The views' camera exists from the start, so that they take touches.
+        mUMCamera = UMCamera;
     }
 
     private static GuiHandler GetHandler(string name)
@@ -164,12 +178,12 @@ public class UIManager : MonoBehaviour
         HideFrame(name, handler);
     }
 
-    /// <summary>Hides every open view of both kinds.</summary>
+    /// <summary>Hides every open view of both kinds but the scene loading view (a scene load has just opened it).</summary>
     public void HideAllView()
     {
         foreach (string name in VisibleViews())
         {
-            HideView(name);
+            if (name != FrameDefine.UISceneLoading) HideView(name);
         }
         mLockedViews.Clear();
         AUIManager aui = AUIManager.Sington();

@@ -2,7 +2,8 @@
 // its role live in memory only, and each reply is computed from the request and that state. It
 // answers what the login sends (001 UILoginHandler, LoginHelper, CS*MsgHelper), with the fields
 // the client's handlers read (LoginHandler, SC*MsgHandler): account LOGIN, game LOGIN (login_info:
-// kNotExist until the role exists, then kOK), CREATE_ROLE, ROLE_INFO, GM_GET_CONFIG, SHIP_INFO,
+// kNotExist until the role exists, then kOK), CREATE_ROLE, ROLE_INFO, GET_CLIENT_CONFIG,
+// CREATE_ROLE_TIMESTAMP, GM_GET_CONFIG, SHIP_INFO,
 // FRIEND_INFO, GET_BATTLE_ARRAY, WISP_INFO, STAGE_AREA_INFO, REWARD_AS_HELPER_INFO,
 // GUIDE_SYNC_STAT, KEEP_ALIVE and GET_PROTOVERSION. Any other opcode gets RET_UNKOWN_COMMAND.
 using System;
@@ -85,6 +86,11 @@ namespace StandInServer
                     return a == null ? Fail(Result.RET_UID_NOT_FOUND) : CreateRole(a, req.create_role);
                 case COMMAND.CMD_C2G_GM_GET_CONFIG:
                     return a == null ? Fail(Result.RET_UID_NOT_FOUND) : new Server { config = a.Config };
+                case COMMAND.CMD_C2G_GET_CLIENT_CONFIG:
+                    // No client settings are stored here (SET_CLIENT_CONFIG is not served), so none come back.
+                    return a == null ? Fail(Result.RET_UID_NOT_FOUND) : new Server { client_config = new Server.ClientConfig() };
+                case COMMAND.CMD_C2G_CREATE_ROLE_TIMESTAMP:
+                    return withRole(() => new Server { create_role_timestamp = new Server.CreateRoleTimestamp { timestamp = a.Role.create_time } });
                 case COMMAND.CMD_C2G_ROLE_INFO:
                     return withRole(() => new Server { role_info = new Server.RoleInfo { role = a.Role } });
                 case COMMAND.CMD_C2G_SHIP_INFO:

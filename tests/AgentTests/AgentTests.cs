@@ -41,7 +41,7 @@ public class AgentTests
         Host h = new Host(TextWriter.Null) { RealTime = false };
         Camera cam = new GameObject("Cam").AddComponent<Camera>();
         cam.orthographic = true;
-        cam.depth = 1;
+        cam.depth = 2; // above the game's UI camera (depth 1)
         cam.transform.position = new Vector3(0f, 0f, -10f);
         Root = new GameObject("Root");
         GameObject box = new GameObject("Box");

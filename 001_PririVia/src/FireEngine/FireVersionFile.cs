@@ -154,14 +154,13 @@ namespace FireEngine
                         assetInfo.mExist = false;
                     }
                     // This must finish before the version file is parsed, because bundle rows look
-                    // up file names in this dictionary. Add throws on a repeated ID, and only
-                    // FormatException is caught below.
+                    // up file names in this dictionary.
                     mAssetInfoDic.Add(assetInfo.mAssetID, assetInfo);
                 }
-                catch (FormatException ex1)
+                catch (Exception ex1)
                 {
-                    // A row whose ID or fields fail to parse is logged and skipped, and the loop
-                    // goes on to the next row.
+                    // A row that is short, fails to parse or repeats an ID is logged and skipped,
+                    // and the loop goes on to the next row.
                     Debug.LogError("load: FormatException start"
                     + ex1.ToString());
                     FireLogger.LogException(ex1);
@@ -203,7 +202,7 @@ namespace FireEngine
                     // Strips surrounding quotes and backslashes, for example "\"12,34\"" becomes
                     // "12,34".
                     val = val.Trim(new char[] { '"', '\\' });
-                    List<ulong> vIDList = null;
+                    List<ulong> vIDList = new List<ulong>();
                     ParserAssetIDList(val, ",", ref vIDList);
                     bundleInfo.SetAssetIDs(vIDList);
                     // Each listed asset is registered under this bundle by its lower-case file
@@ -228,16 +227,16 @@ namespace FireEngine
                     // The cache column is an integer, and any non-zero value counts as true.
                     bundleInfo.SetCache(Convert.ToBoolean(Convert.ToInt32(rowData[index++].FieldValueStr)));
                     bundleInfo.SetUpdate(Convert.ToInt32(rowData[index++].FieldValueStr));
-                    // Add throws if a bundle name appears twice. A row that fails before this line
-                    // adds nothing to either collection, but the asset registrations made above
-                    // remain.
+                    // A row that fails (short, unparsable, a bundle name repeated) adds nothing to
+                    // either collection and is logged below, but the asset registrations made
+                    // above remain.
                     mBundleInfoDic.Add(bundleInfo.GetBundleName(), bundleInfo);
                     // The stored path is the plain concatenation of path and name, for example
                     // "bundles/" + "ui.unity3d" gives "bundles/ui.unity3d".
                     string bundlePath = bundleInfo.GetPath() + bundleInfo.GetBundleName();
                     mAllBundleResPathList.Add(bundlePath);
                 }
-                catch (FormatException ex1)
+                catch (Exception ex1)
                 {
                     Debug.LogError(ex1.ToString());
                 }

@@ -247,7 +247,6 @@ namespace PririVia
 			FireCommandMgr.Sington().Destroy();
 			FireVersionFile.Sington().Destroy();
 			SocketMgr.Sington().Destroy();	
-			FireInputMgr.Sington().Destroy();
 			FireEffectMgr.Sington().Destroy();
 			FireResMgr.Sington().Destroy();
 			FireLogger.Destroy();
@@ -258,6 +257,8 @@ namespace PririVia
 			ActorCtrlMgr.Sington().Destroy();
 			BattleMgr.Sington().Destroy();
 			UgcMgr.Sington().Destroy();
+			// After UgcMgr, whose edit mode lets go of the input recognizers as it exits.
+			FireInputMgr.Sington().Destroy();
 			FriendsMgr.Sington().Destroy();
 			StringManager.Sington().Destroy();
 		}

@@ -87,19 +87,6 @@ namespace PririVia
             float deltaTime = Time.deltaTime * speedRatio;
             passedSeconds += deltaTime;
 
-            // Finish fires once. mFinish then blocks further updates until Release or Init.
-            if (passedSeconds >= endBattleSeconds)
-            {
-                mFinish = true;
-
-                if (mOnFinish != null)
-                {
-                    mOnFinish();
-                }
-
-                return;
-            }
-
             foreach (KeyValuePair<ulong, ReplayObjectInfo> pair in mReplayObjectInfoDic)
             {
                 if(pair.Value == null || pair.Value.listEvent == null || pair.Value.listEvent.Count <= 0)
@@ -142,6 +129,18 @@ namespace PririVia
             }
 
             mLastCheckSeconds = passedSeconds;
+
+            // Finish fires once, after the frame's events (the last ones included) are applied.
+            // mFinish then blocks further updates until Release or Init.
+            if (passedSeconds >= endBattleSeconds)
+            {
+                mFinish = true;
+
+                if (mOnFinish != null)
+                {
+                    mOnFinish();
+                }
+            }
         }
 
         /// <summary>

@@ -30,8 +30,8 @@ namespace PririVia
         private float mStartTime = 0;
 
         /// <summary>
-        /// Starts a new stream. The battle-wide object is created first, so playback has an
-        /// object to hand those events to.
+        /// Starts a new stream. The battle-wide object and the audio manager's object are created
+        /// first, so playback has an object to hand those events to.
         /// </summary>
         public void StartRecord()
         {
@@ -39,6 +39,8 @@ namespace PririVia
             mStartTime = Time.time;
             mRecording = true;
             Add(specialClientID, new ReplayEventCreateObject(0, Vector3.zero, Vector3.forward, ReplayObjectType.SingleObject));
+            // Music and sounds are recorded under the audio manager's own id, which needs one too.
+            Add(AudioManager.Sington().clientID, new ReplayEventCreateObject(0, Vector3.zero, Vector3.forward, ReplayObjectType.SingleObject));
         }
 
         /// <summary>Stops recording and returns the recorded stream (null when none was running).</summary>

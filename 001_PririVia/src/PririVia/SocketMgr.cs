@@ -42,8 +42,8 @@ namespace PririVia
             mRun = false;
             if (mSocketThread != null)
             {
-                // Abort lands in Run as a ThreadAbortException, which Run does not log.
-                mSocketThread.Abort();
+                // Run sees mRun cleared and ends after its current pass (.NET has no Thread.Abort).
+                mSocketThread.Join();
                 mSocketThread = null;
             }
             mSocketMap.Clear();

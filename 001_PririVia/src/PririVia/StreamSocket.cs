@@ -62,12 +62,20 @@ namespace PririVia
         private System.Action mConnectedDelegate;
 
         /// <summary>
-        /// When zero bytes arrive, which means the peer closed the connection, no new receive is
-        /// started, so reading stops.
+        /// When zero bytes arrive, which means the peer closed the connection, or the socket is
+        /// gone, no new receive is started, so reading stops.
         /// </summary>
         private void OnReceiveComplete(System.IAsyncResult ar)
         {
-            int iNumberOfBytesReceived = mSocket.EndReceive(ar);
+            int iNumberOfBytesReceived = 0;
+            try
+            {
+                iNumberOfBytesReceived = mSocket.EndReceive(ar);
+            }
+            catch (System.Exception)
+            {
+                // Closed meanwhile (Close clears mSocket) or reset by the peer: reading stops.
+            }
             byte[] theBuffer = ar.AsyncState as byte[];
 
             if (iNumberOfBytesReceived > 0)

@@ -271,6 +271,8 @@ namespace PririVia
             ScoreAndStreaks.Sington().Init();
             BattleCameraMovement.Sington().InitCameraProps();
 
+            // The sea's islands and rocks, laid from the stage's blocks (camera and movement wait for them).
+            TerrainTiles.CreateTerrainTilesWithData(BattleArrayModel.Sington().GetBlocksInBattle(), StageInfoModel.Sington().mapHeightData, BattleArrayModel.Sington().listGrounds);
             CreateFleet();
             TrapManager.Sington().LoadResource();
             BattleTap.Sington().CreateRingObject();
@@ -519,10 +521,10 @@ namespace PririVia
                 }
                 ShipProperty sp = new ShipProperty();
                 sp.RefreshShipProperty(units[i].ship);
-                string art = FireVersionFile.Sington().GetAssetByID(sp.ShipArtId);
+                string art = FireVersionFile.Sington().GetAssetByID(sp.CharacterArtId != 0 ? sp.CharacterArtId : sp.ShipArtId);
                 if (string.IsNullOrEmpty(art))
                 {
-                    FireLogger.LogError("no art for ship " + sp.ShipArtId);
+                    FireLogger.LogError("no art for ship " + sp.CharacterArtId);
                     continue;
                 }
                 Creature crt = ActorCtrlMgr.Sington().CreateCreature(ObjTypeDef.CST_SHIP, art, startPos, rotation);

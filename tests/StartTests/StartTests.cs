@@ -1,0 +1,61 @@
+// Jobs 1 and 2 from the program's start against the game server stand-in (StartUp), in order:
+// the login view, a player's login through it into the home harbour, then a rejected login.
+using System.IO;
+using PririVia;
+using pxprotocol;
+using StandInServer;
+using Xunit;
+
+[TestCaseOrderer("ByName", "StartTests")]
+public class StartTests
+{
+    private const string Login = StartUp.Login;
+    private readonly Host host = StartUp.Host;
+
+    // Job 1: the start opens the login view, and its controls are on the UI camera's screen.
+    [Fact]
+    public void Job1_StartOpensLoginView()
+    {
+        Assert.True(StartUp.Shown(Login));
+        Assert.Equal("Play", host.Find(Login + "/LoginNode/load_aws_button/label").GetComponent<UILabel>().text);
+        UnityEngine.Vector2 at;
+        Assert.True(host.ScreenPosition(host.Find(Login + "/LoginNode/user_id_input"), out at));
+    }
+
+    // Job 2: the typed id, the Play button, template sync over HTTP, LOGIN ... CREATE_ROLE ...
+    // GET_HELPER_SHIP_REWARD through SocketMgr/RPCMgr and the handlers, ending in the harbour
+    // with the role kept by the server.
+    [Fact]
+    public void Job2_LoginCreatesRoleAndEntersHarbour()
+    {
+        host.Execute("type " + Login + "/LoginNode/user_id_input \"alice\"");
+        host.Execute("click " + Login + "/LoginNode/load_aws_button");
+        Assert.True(StartUp.Until(() => Game.Sington().GameStatus == GameStatus.UGC));
+
+        PlayerStore.Session session = new PlayerStore.Session();
+        Ask(session, COMMAND.CMD_C2A_LOGIN, new Client { login = new Client.Login { account = "alice" } });
+        Assert.Equal(Server.LoginInfo.LoginStatus.kOK, Ask(session, COMMAND.CMD_C2G_LOGIN, new Client()).login_info.login_status);
+    }
+
+    // Job 2's failure path: the server refuses the account name (result 5); the client shows
+    // the Login Error dialog with the server's message.
+    [Fact]
+    public void Job2_RejectedAccountShowsLoginError()
+    {
+        RoleModel.Sington().UserID = "bad name!";
+        RPCMgr.Sington().ConnectServer("127.0.0.1", StartUp.Server.Port, 0, LoginHelper.Sington().Login);
+        string dialog = "UIManager/UIMonetiaztionView(Clone)/RestoreStaminaRegion/";
+        Assert.True(StartUp.Until(() => StartUp.Shown(dialog + "restore_stamina_title_label")));
+        Assert.Equal("Login Error", host.Find(dialog + "restore_stamina_title_label").GetComponent<UILabel>().text);
+        Assert.EndsWith("[Error Code:5]", host.Find(dialog + "restore_stamina_center_msg_label").GetComponent<UILabel>().text);
+    }
+
+    private static Server Ask(PlayerStore.Session session, COMMAND op, Client request)
+    {
+        ProjectxSerializer ser = new ProjectxSerializer();
+        MemoryStream body = new MemoryStream();
+        ser.Serialize(body, request);
+        byte[] reply = StartUp.Server.Players.Handle(session, (ushort)op, body.ToArray());
+        return (Server)ser.Deserialize(new MemoryStream(reply), null, typeof(Server));
+    }
+}

@@ -1,0 +1,68 @@
+// Starts the program once for the test assembly, as start.sh does: the game server stand-in on
+// free loopback ports, a fresh copy of 001_PririVia/GameData whose config.bytes points at them,
+// then the host with Main runs (in real time, the network answers in real time) until the login
+// view is up.
+using System;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using UnityEngine;
+using Xunit.Abstractions;
+using Xunit.Sdk;
+
+static class StartUp
+{
+    public const string Login = "UIManager/UILoginView(Clone)";
+    private static readonly Lazy<Host> sHost = new Lazy<Host>(Start);
+
+    public static Host Host { get { return sHost.Value; } }
+    public static StandInServer.GameServer Server { get; private set; }
+
+    private static Host Start()
+    {
+        string dir = AppContext.BaseDirectory;
+        while (!File.Exists(Path.Combine(dir, "PririVia.sln"))) dir = Path.GetDirectoryName(dir);
+        string root = Path.Combine(Path.GetTempPath(), "StartTests_" + Guid.NewGuid().ToString("N"));
+        Copy(Path.Combine(dir, "001_PririVia", "GameData"), root);
+
+        Server = new StandInServer.GameServer();
+        Server.Start(0, 0, Path.Combine(root, "templates"));
+        string config = Path.Combine(root, "Bin", "Windows", "config.bytes");
+        string text = Regex.Replace(File.ReadAllText(config), @"(?m)^(\w*PORT) = \d+", "$1 = " + Server.Port);
+        File.WriteAllText(config, Regex.Replace(text, @"127\.0\.0\.1:\d+/", "127.0.0.1:" + Server.HttpPort + "/"));
+        Environment.SetEnvironmentVariable("UNITY_DATA_ROOT", root);
+
+        Host host = new Host(TextWriter.Null);
+        for (int i = 0; i < 600 && !Shown(Login, host); i++) host.Frames(1);
+        return host;
+    }
+
+    public static bool Shown(string path, Host host = null)
+    {
+        GameObject go = (host ?? Host).Find(path);
+        return go != null && go.activeInHierarchy;
+    }
+
+    /// <summary>Runs frames until the condition holds (at most max frames, 1/30 s each).</summary>
+    public static bool Until(Func<bool> done, int max = 900)
+    {
+        for (int i = 0; i < max && !done(); i++) Host.Frames(1);
+        return done();
+    }
+
+    private static void Copy(string from, string to)
+    {
+        Directory.CreateDirectory(to);
+        foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)));
+        foreach (string d in Directory.GetDirectories(from)) Copy(d, Path.Combine(to, Path.GetFileName(d)));
+    }
+}
+
+/// <summary>Runs a class's tests in name order: they go through one program, one step after another.</summary>
+public class ByName : ITestCaseOrderer
+{
+    public System.Collections.Generic.IEnumerable<T> OrderTestCases<T>(System.Collections.Generic.IEnumerable<T> cases) where T : ITestCase
+    {
+        return cases.OrderBy(c => c.TestMethod.Method.Name, StringComparer.Ordinal);
+    }
+}
