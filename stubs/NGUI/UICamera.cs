@@ -1,6 +1,7 @@
 // Replacement for NGUI's UICamera: put on a camera, it turns the host's mouse and touch input into
 // messages on the object under the pointer (found by a raycast through the camera): OnPress(bool),
-// OnDrag(Vector2 delta), OnClick() when released over the pressed object without dragging, and
+// OnDrag(Vector2 delta), OnClick() when released over the pressed object without dragging, OnDrop(GameObject)
+// on the object under the pointer when a drag ends there, and
 // OnSelect(bool) as the selection moves. The first enabled UICamera handles input for all of them,
 // trying cameras from the highest depth down.
 using System.Collections.Generic;
@@ -153,7 +154,10 @@ public class UICamera : MonoBehaviour
         p.pressed = null;
         if (pressed == null) return;
         Notify(pressed, "OnPress", false);
-        if (allowClick && !p.dragged && Raycast(pos) == pressed) Notify(pressed, "OnClick", null);
+        GameObject under = Raycast(pos);
+        if (allowClick && !p.dragged && under == pressed) Notify(pressed, "OnClick", null);
+        // A drag ends with a drop on the object under the finger, which gets the dragged object.
+        if (allowClick && p.dragged && under != null) Notify(under, "OnDrop", pressed);
     }
 
     // The object under the screen point: among the colliders hit through the cameras (highest

@@ -1,13 +1,17 @@
 // Replacement for NGUI's UIEventListener: a component that turns the messages UICamera and UIInput
-// send to its object (OnClick, OnSubmit) into delegate calls. A disabled listener calls nothing.
+// send to its object (OnClick, OnSubmit, OnDrag, OnDrop) into delegate calls. A disabled listener calls nothing.
 using UnityEngine;
 
 public class UIEventListener : MonoBehaviour
 {
     public delegate void VoidDelegate(GameObject go);
+    public delegate void VectorDelegate(GameObject go, Vector2 delta);
+    public delegate void ObjectDelegate(GameObject go, GameObject obj);
 
     public VoidDelegate onClick;
     public VoidDelegate onSubmit;
+    public VectorDelegate onDrag;
+    public ObjectDelegate onDrop;
 
     public static UIEventListener Get(GameObject go)
     {
@@ -24,5 +28,15 @@ public class UIEventListener : MonoBehaviour
     private void OnSubmit()
     {
         if (enabled && onSubmit != null) onSubmit(gameObject);
+    }
+
+    private void OnDrag(Vector2 delta)
+    {
+        if (enabled && onDrag != null) onDrag(gameObject, delta);
+    }
+
+    private void OnDrop(GameObject dragged)
+    {
+        if (enabled && onDrop != null) onDrop(gameObject, dragged);
     }
 }

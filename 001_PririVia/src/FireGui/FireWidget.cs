@@ -132,7 +132,7 @@ namespace FireGui
 				return;
 			}
 			mOnLeftDrag += handler;
-			FireWidgetDragListener.Get(mGameObject).onDrag = OnDrag;
+			UIEventListener.Get(mGameObject).onDrag = OnDrag;
 		}
 
 		public void RegLeftDropHandler(_VoidDelegate handler)
@@ -142,7 +142,7 @@ namespace FireGui
 				return;
 			}
 			mOnLeftDrop += handler;
-			FireWidgetDragListener.Get(mGameObject).onDrop = OnDrop;
+			UIEventListener.Get(mGameObject).onDrop = OnDrop;
 		}
 
 		public virtual void RegSubmitHandler(_VoidDelegate handler)
