@@ -345,6 +345,7 @@ public class UIManager : MonoBehaviour
         List<string> loading = new List<string>(mLoadingViews);
         foreach (string name in loading)
         {
+            if (!mLoadingViews.Contains(name)) continue;   // hidden meanwhile (a view shown before it may hide all)
             GuiHandler handler = GetHandler(name);
             if (handler == null || handler.Frame == null)
             {

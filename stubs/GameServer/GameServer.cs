@@ -41,6 +41,7 @@ namespace StandInServer
         /// </summary>
         public void Start(int port, int httpPort = -1, string templateFolder = null)
         {
+            Players.TemplateFolder = templateFolder;
             mListener = new TcpListener(IPAddress.Loopback, port);
             mListener.Start();
             Port = ((IPEndPoint)mListener.LocalEndpoint).Port;

@@ -5,7 +5,8 @@
 // kNotExist until the role exists, then kOK), CREATE_ROLE, ROLE_INFO, GET_CLIENT_CONFIG,
 // CREATE_ROLE_TIMESTAMP, GM_GET_CONFIG, SHIP_INFO,
 // FRIEND_INFO, GET_BATTLE_ARRAY, WISP_INFO, STAGE_AREA_INFO, REWARD_AS_HELPER_INFO,
-// GUIDE_SYNC_STAT, KEEP_ALIVE and GET_PROTOVERSION. Any other opcode gets RET_UNKOWN_COMMAND.
+// GUIDE_SYNC_STAT, KEEP_ALIVE and GET_PROTOVERSION; the harbour requests in PlayerStore.Ugc.cs.
+// Any other opcode gets RET_UNKOWN_COMMAND.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -14,7 +15,7 @@ using pxprotocol;
 
 namespace StandInServer
 {
-    public class PlayerStore
+    public partial class PlayerStore
     {
         public class Account
         {
@@ -136,6 +137,15 @@ namespace StandInServer
                         a.Role.guide_stat = req.guide_sync_stat.guide_stat_id;
                         return new Server();
                     });
+                case COMMAND.CMD_C2G_BUILD_INFO:
+                case COMMAND.CMD_C2G_CREATE_BUILD:
+                case COMMAND.CMD_C2G_MOVE_BUILD:
+                case COMMAND.CMD_C2G_UPGRADE_BUILD:
+                case COMMAND.CMD_C2G_ACCELERATE_BC:
+                case COMMAND.CMD_C2G_CANCLE_BC:
+                case COMMAND.CMD_C2G_STAT_BC:
+                case COMMAND.CMD_C2G_COLLECT_BUILD:
+                    return withRole(() => AnswerUgc(a, op, req));
                 default:
                     return Fail(Result.RET_UNKOWN_COMMAND);
             }

@@ -76,7 +76,6 @@ public class GameTests
         stream.Save(new BinaryWriter(ms));
 
         string dir = FireResMgr.Sington().FileRelativePath + "template/replay/";
-        Directory.CreateDirectory(dir);   // the shipped data has no replay folder
         int files = Directory.GetFiles(dir).Length;
         using (Loopback server = new Loopback())
         {
@@ -117,6 +116,10 @@ public class GameTests
                 Assert.NotNull(replay.Get(AudioManager.Sington().clientID));
                 Assert.True(GameStart.Until(() => Game.Sington().GameStatus == GameStatus.UGC, 45 * 10));
                 Assert.Empty(ReplayManager.Instance().list);
+                // Back in the harbour the main menu opens and asks for the role: let it, then put it away.
+                Assert.True(GameStart.Until(() => !UIManager.Instance.IsLoading(FrameDefine.UIGameMain)));
+                host.Frames(10);
+                UIManager.Instance.HideView(FrameDefine.UIGameMain);
             }
             finally
             {
@@ -146,7 +149,6 @@ public class GameTests
         bad[4 + 4 + 8 + 2] = 200;   // version, count, client id, event count: the first event's type
         Assert.False(new ReplayStream().Load(bad));
 
-        Directory.CreateDirectory(FireResMgr.Sington().FileRelativePath + "template/replay");
         ms = new MemoryStream();
         BinaryWriter w = new BinaryWriter(ms);
         w.Write(945198118);
@@ -159,6 +161,22 @@ public class GameTests
         Assert.False(ReplayFile.Instance().Load(out summary, out read, "newer.replay"));
         Assert.Null(summary);
         Assert.Null(read);
+    }
+
+    // Job 17: the Debug button opens the console; a line typed and submitted there is echoed
+    // and its command runs (gmon: god mode on); the close button hides the console.
+    [Fact]
+    public void DebugConsoleRunsTypedCommand()
+    {
+        const string console = "UIManager/UIDebugCommand";
+        host.Click("UIManager/UIDebugEntrance/Button");
+        Assert.True(GameStart.Until(() => GameStart.Shown(console)));
+        host.TypeText(console + "/Input", "gmon\n");
+        Assert.True(RoleModel.Sington().debugGodModeOn);
+        Assert.Equal("\ngmon", host.Find(console + "/panel/Label_panel").GetComponent<UILabel>().text);
+        host.Click(console + "/Button_close");
+        Assert.False(GameStart.Shown(console));
+        RoleModel.Sington().debugGodModeOn = false;
     }
 
     // Job 15: the client config goes to the server packed (ZipCompress) and comes back through

@@ -7,7 +7,7 @@ using StandInServer;
 using Xunit;
 
 [TestCaseOrderer("ByName", "StartTests")]
-public class StartTests
+public partial class StartTests
 {
     private const string Login = StartUp.Login;
     private readonly Host host = StartUp.Host;

@@ -1,0 +1,222 @@
+// Stand-in for the game server's home harbour (UGC) logic (a game's server is not rebuilt): the
+// rest of PlayerStore. Each role's buildings live in memory, made on first use from the initial
+// buildings template (ugc/initial_buildings.pb: the base and the dock); upgrade costs and times
+// come from each type's level curves (ugc/base.pb, dock.pb, ... : consume_gold, build_time) in
+// the templates folder. It answers what 001 CSUgcMsgHelper sends, with the fields
+// SCUgcMsgHandler and UgcModel read: BUILD_INFO, CREATE_BUILD (places a packed building),
+// MOVE_BUILD, UPGRADE_BUILD (pays the gold, starts the timer), ACCELERATE_BC (ends the timer now;
+// no premium currency is kept here, so it is free), CANCEL_BC (refunds the gold), STAT_BC and
+// COLLECT_BUILD (a gold mine or winery yields 1 a second since its last collect, up to the role's
+// maximum; other buildings have nothing to collect). A timer that has run out finishes the work.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using pxprotocol;
+
+namespace StandInServer
+{
+    public partial class PlayerStore
+    {
+        // EnumDef.UgcBuildingType / BuildingStatus numbers as the client reads them.
+        private const uint Dock = 6, GoldMine = 8, Winery = 9, Base = 16;
+        private const uint Packed = 0, Normal = 1, Creating = 2, Upgrading = 3;
+        private const uint Builders = 2;
+
+        public class Building
+        {
+            public ulong Id;
+            public uint Type, Level, Status, Timer, Cost, Collected;
+            public float X, Y;
+        }
+
+        /// <summary>The templates folder (ugc/*.pb); GameServer.Start sets it.</summary>
+        public string TemplateFolder;
+
+        private readonly Dictionary<ulong, List<Building>> mHarbours = new Dictionary<ulong, List<Building>>();
+        private ulong mNextBuildingId = 1;
+
+        private Server AnswerUgc(Account a, COMMAND op, Client req)
+        {
+            List<Building> harbour = Harbour(a);
+            uint now = Now();
+            foreach (Building b in harbour) Finish(a, b, now);
+            switch (op)
+            {
+                case COMMAND.CMD_C2G_BUILD_INFO:
+                    return new Server { build_info = Info(a, harbour) };
+                case COMMAND.CMD_C2G_CREATE_BUILD:
+                {
+                    Client.CreateBuild c = req.create_build;
+                    if (c == null) return Fail(Result.RET_MISSING_FIELD);
+                    Building b = harbour.FirstOrDefault(o => o.Id == c.id && o.Status == Packed);
+                    if (b == null) return Fail(Result.RET_GID_NOT_FOUND);
+                    b.X = c.x; b.Y = c.y; b.Status = Creating; b.Timer = now + BuildTime(b.Type, b.Level); b.Collected = now;
+                    return new Server { create_build = new Server.CreateBuild { id = b.Id, status = b.Status, x = b.X, y = b.Y, create_time = b.Timer } };
+                }
+                case COMMAND.CMD_C2G_MOVE_BUILD:
+                {
+                    Client.MoveBuild m = req.move_build;
+                    if (m == null) return Fail(Result.RET_MISSING_FIELD);
+                    Building b = harbour.FirstOrDefault(o => o.Id == m.id && o.Status != Packed);
+                    if (b == null) return Fail(Result.RET_GID_NOT_FOUND);
+                    b.X = m.x; b.Y = m.y;
+                    return new Server { move_build = new Server.MoveBuild { id = b.Id, status = b.Status, x = b.X, y = b.Y } };
+                }
+                case COMMAND.CMD_C2G_UPGRADE_BUILD:
+                {
+                    Building b = req.upgrade_build == null ? null : harbour.FirstOrDefault(o => o.Id == req.upgrade_build.id);
+                    if (b == null) return Fail(req.upgrade_build == null ? Result.RET_MISSING_FIELD : Result.RET_GID_NOT_FOUND);
+                    object next = Curve(b.Type, b.Level + 1);
+                    if (b.Status != Normal || next == null || harbour.Count(o => o.Status == Creating || o.Status == Upgrading) >= Builders)
+                        return Fail(Result.RET_UNDEFINED_ERROR);
+                    uint cost = Field(next, "consume_gold");
+                    if (a.Role.gold < cost) return Fail(Result.RET_GOLD_NOT_ENOUGH);
+                    a.Role.gold -= cost;
+                    b.Cost = cost; b.Status = Upgrading; b.Timer = now + Field(next, "build_time");
+                    return new Server { upgrade_build = new Server.UpgradeBuild { id = b.Id, status = b.Status, upgrade_time = b.Timer } };
+                }
+                case COMMAND.CMD_C2G_ACCELERATE_BC:
+                {
+                    Building b = req.accelerate_bc == null ? null : harbour.FirstOrDefault(o => o.Id == req.accelerate_bc.id);
+                    if (b == null) return Fail(req.accelerate_bc == null ? Result.RET_MISSING_FIELD : Result.RET_GID_NOT_FOUND);
+                    if (b.Status != Creating && b.Status != Upgrading) return Fail(Result.RET_UNDEFINED_ERROR);
+                    b.Timer = now;
+                    Finish(a, b, now);
+                    Server.AccelerateBC r = new Server.AccelerateBC { id = b.Id, type = b.Type, status = b.Status };
+                    if (b.Type == Base) r.baz = ToBase(b); else if (b.Type == Dock) r.dock = ToDock(b); else r.building = ToBuilding(b);
+                    return new Server { accelerate_bc = r };
+                }
+                case COMMAND.CMD_C2G_CANCLE_BC:
+                {
+                    Building b = req.cancel_bc == null ? null : harbour.FirstOrDefault(o => o.Id == req.cancel_bc.id);
+                    if (b == null) return Fail(req.cancel_bc == null ? Result.RET_MISSING_FIELD : Result.RET_GID_NOT_FOUND);
+                    if (b.Status != Upgrading) return Fail(Result.RET_UNDEFINED_ERROR);
+                    a.Role.gold = Math.Min(a.Role.gold + b.Cost, Math.Max(a.Role.max_gold, a.Role.gold));
+                    b.Status = Normal; b.Timer = 0; b.Cost = 0;
+                    return new Server { cancel_bc = new Server.CancelBC { total_gold = a.Role.gold } };
+                }
+                case COMMAND.CMD_C2G_STAT_BC:
+                {
+                    Building b = req.stat_bc == null ? null : harbour.FirstOrDefault(o => o.Id == req.stat_bc.id);
+                    if (b == null) return Fail(req.stat_bc == null ? Result.RET_MISSING_FIELD : Result.RET_GID_NOT_FOUND);
+                    Server.StatBC r = new Server.StatBC { id = b.Id, type = b.Type, status = b.Status, construction_time = b.Timer };
+                    if (b.Type == Base) r.baz = ToBase(b); else if (b.Type == Dock) r.dock = ToDock(b); else r.building = ToBuilding(b);
+                    return new Server { stat_bc = r };
+                }
+                case COMMAND.CMD_C2G_COLLECT_BUILD:
+                {
+                    Building b = req.collect_build == null ? null : harbour.FirstOrDefault(o => o.Id == req.collect_build.id);
+                    if (b == null) return Fail(req.collect_build == null ? Result.RET_MISSING_FIELD : Result.RET_GID_NOT_FOUND);
+                    if ((b.Type != GoldMine && b.Type != Winery) || b.Status != Normal) return Fail(Result.RET_UNDEFINED_ERROR);
+                    uint yield = now - b.Collected;
+                    b.Collected = now;
+                    if (b.Type == GoldMine) a.Role.gold = Math.Max(a.Role.gold, Math.Min(a.Role.gold + yield, a.Role.max_gold));
+                    else a.Role.grog = Math.Max(a.Role.grog, Math.Min(a.Role.grog + yield, a.Role.max_grog));
+                    return new Server { collect_build = new Server.CollectBuild { id = b.Id, build_stat = Stat(a) } };
+                }
+            }
+            return Fail(Result.RET_UNKOWN_COMMAND);
+        }
+
+        private List<Building> Harbour(Account a)
+        {
+            List<Building> harbour;
+            if (mHarbours.TryGetValue(a.Uid, out harbour)) return harbour;
+            harbour = new List<Building>();
+            pxtemplate.UgcInitialTemplate initial = Template<pxtemplate.UgcInitialTemplate>("initial_buildings.pb");
+            foreach (pxtemplate.UgcInitialTemplate.Building t in initial != null ? initial.buildings : new List<pxtemplate.UgcInitialTemplate.Building>())
+            {
+                harbour.Add(new Building { Id = mNextBuildingId++, Type = t.type, X = t.x, Y = t.y, Level = Math.Max(1, t.level), Status = Normal, Collected = Now() });
+            }
+            mHarbours.Add(a.Uid, harbour);
+            return harbour;
+        }
+
+        // A timer that has run out ends the work: creating gives a normal building, upgrading one more level.
+        private static void Finish(Account a, Building b, uint now)
+        {
+            if ((b.Status != Creating && b.Status != Upgrading) || b.Timer > now) return;
+            if (b.Status == Upgrading) b.Level++;
+            b.Status = Normal; b.Timer = 0; b.Cost = 0;
+            if (b.Type == Base) a.Role.base_level = b.Level;
+            if (b.Type == Dock) a.Role.dock_level = b.Level;
+        }
+
+        private Server.BuildInfo Info(Account a, List<Building> harbour)
+        {
+            Server.BuildInfo info = new Server.BuildInfo { current_toolkit_count = Builders, build_stat = Stat(a) };
+            foreach (Building b in harbour)
+            {
+                if (b.Type == Base) info.baz = ToBase(b);
+                else if (b.Type == Dock) info.dock = ToDock(b);
+                else info.buildings.Add(ToBuilding(b));
+            }
+            info.baz = info.baz ?? new pxprotocol.Base();
+            info.dock = info.dock ?? new pxprotocol.Dock();
+            return info;
+        }
+
+        private static Server.BuildStat Stat(Account a)
+        {
+            return new Server.BuildStat { total_gold = a.Role.gold, total_grog = a.Role.grog };
+        }
+
+        private static pxprotocol.Base ToBase(Building b)
+        {
+            return new pxprotocol.Base { id = b.Id, type = b.Type, x = b.X, y = b.Y, level = b.Level, status = b.Status, construction_time = b.Timer };
+        }
+
+        private static pxprotocol.Dock ToDock(Building b)
+        {
+            return new pxprotocol.Dock { id = b.Id, type = b.Type, x = b.X, y = b.Y, level = b.Level, status = b.Status, construction_time = b.Timer };
+        }
+
+        private static pxprotocol.Building ToBuilding(Building b)
+        {
+            return new pxprotocol.Building { id = b.Id, type = b.Type, x = b.X, y = b.Y, level = b.Level, status = b.Status, construction_time = b.Timer };
+        }
+
+        private uint BuildTime(uint type, uint level)
+        {
+            object c = Curve(type, level);
+            return c == null ? 0 : Field(c, "build_time");
+        }
+
+        // The level curve of a building type from its template (field names as in 002 pxtemplate).
+        private object Curve(uint type, uint level)
+        {
+            object t = null;
+            switch (type)
+            {
+                case Base: t = Template<pxtemplate.BaseTemplate>("base.pb"); break;
+                case Dock: t = Template<pxtemplate.DockTemplate>("dock.pb"); break;
+                case GoldMine: t = Template<pxtemplate.GoldMineTemplate>("goldmine.pb"); break;
+                case Winery: t = Template<pxtemplate.WineryTemplate>("winery.pb"); break;
+            }
+            IEnumerable curves = t == null ? null : t.GetType().GetProperty("curves").GetValue(t) as IEnumerable;
+            return curves == null ? null : curves.Cast<object>().FirstOrDefault(c => Field(c, "level") == level);
+        }
+
+        private static uint Field(object o, string name)
+        {
+            return Convert.ToUInt32(o.GetType().GetProperty(name).GetValue(o));
+        }
+
+        private T Template<T>(string file) where T : class
+        {
+            string path = TemplateFolder == null ? null : Path.Combine(TemplateFolder, "ugc", file);
+            if (path == null || !File.Exists(path)) return null;
+            using (FileStream s = File.OpenRead(path))
+            {
+                return Ser.Deserialize(s, null, typeof(T)) as T;
+            }
+        }
+
+        private static uint Now()
+        {
+            return (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+        }
+    }
+}
