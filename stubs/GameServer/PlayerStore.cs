@@ -214,6 +214,10 @@ namespace StandInServer
             return r;
         }
 
+        /// <summary>A stage of user's was played with owner's captain as its helper: owner's helper
+        /// rewards count it (PlayerStore.Friends.cs).</summary>
+        partial void HelperUsed(Account user, Account owner);
+
         private static Server Fail(Result result)
         {
             return new Server { result = (int)result };
