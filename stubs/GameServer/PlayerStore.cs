@@ -146,6 +146,15 @@ namespace StandInServer
                 case COMMAND.CMD_C2G_STAT_BC:
                 case COMMAND.CMD_C2G_COLLECT_BUILD:
                     return withRole(() => AnswerUgc(a, op, req));
+                case COMMAND.CMD_C2G_STAGE_BEGIN:
+                case COMMAND.CMD_C2G_BATTLE_BEGIN:
+                case COMMAND.CMD_C2G_STAGE_END:
+                case COMMAND.CMD_C2G_USE_CAPTAIN_SKILL:
+                case COMMAND.CMD_C2G_BUY_RESUME_STAGE:
+                case COMMAND.CMD_C2G_HELPER_SHIP_RECOMMEND:
+                case COMMAND.CMD_C2G_FRIEND_SHIP_STATUS:
+                case COMMAND.CMD_C2G_GET_STAGE_FRIEND_RANKING:
+                    return withRole(() => AnswerPve(a, op, req));
                 default:
                     return Fail(Result.RET_UNKOWN_COMMAND);
             }

@@ -1,0 +1,154 @@
+// Stand-in for the game server's PvE (stage) logic (a game's server is not rebuilt): the rest of
+// PlayerStore. It answers what 001 CSStageMsgHelper, CSFriendMsgHelper's helper requests and
+// CSShopMsgHelper.SendBuyResumeStage send, with the fields SCStageMsgHandler, SCFriendMsgHandler
+// and SCShopMsgHandler read: STAGE_BEGIN (an open stage of the account's StageAreas, with enough
+// stamina; the battle's fleet is the battle array, its helper the chosen friend's captain),
+// BATTLE_BEGIN, STAGE_END (stars, score and drops as the client sends them; a win adds the stage's
+// reward row (dataconfig_stage_reward) and opens the next stage of stage_lists.pb; the stage's
+// consume_stamina (stages.pb) is spent), USE_CAPTAIN_SKILL, BUY_RESUME_STAGE (10 pearls, the price
+// UIResumeGameHandler shows), HELPER_SHIP_RECOMMEND and FRIEND_SHIP_STATUS (the friends' captains),
+// GET_STAGE_FRIEND_RANKING (the friends' scores on the stage; the client adds the fake ones).
+using System.Collections.Generic;
+using System.Linq;
+using pxprotocol;
+
+namespace StandInServer
+{
+    public partial class PlayerStore
+    {
+        private const uint ResumePearls = 10;
+
+        /// <summary>The stage each account has begun and the owner of its helper (0: none).</summary>
+        private readonly Dictionary<ulong, KeyValuePair<uint, ulong>> mStageRuns = new Dictionary<ulong, KeyValuePair<uint, ulong>>();
+
+        private Server AnswerPve(Account a, COMMAND op, Client req)
+        {
+            switch (op)
+            {
+                case COMMAND.CMD_C2G_STAGE_BEGIN:
+                {
+                    Client.StageBegin b = req.stage_begin;
+                    if (b == null) return Fail(Result.RET_MISSING_FIELD);
+                    if (FindStage(a, b.stage_id) == null) return Fail(Result.RET_GID_NOT_FOUND);
+                    if (a.Role.stamina < StageRow(b.stage_id).consume_stamina) return Fail(Result.RET_UNDEFINED_ERROR);   // no stamina result exists
+                    Account owner = b.helper == 0 ? null : mAccounts.Values.FirstOrDefault(o => o.Uid == b.helper && a.Friends.Contains(o.Uid));
+                    mStageRuns[a.Uid] = new KeyValuePair<uint, ulong>(b.stage_id, owner != null ? owner.Uid : 0);
+                    Battle.BattleArray array = new Battle.BattleArray();
+                    foreach (BattleArray.Unit u in a.BattleArray.units)
+                        array.units.Add(new Battle.BattleArray.Unit { type = u.type == BattleArray.Unit.Type.MAIN ? Battle.BattleArray.Unit.Type.CAPTAIN : Battle.BattleArray.Unit.Type.SAILOR, ship = a.Ships.First(s => s.id == u.ship) });
+                    Battle battle = new Battle
+                    {
+                        general_info = new Battle.General { seed = (uint)System.Environment.TickCount, battle_array = array },
+                        stage_info = new Battle.StageType { helper = owner == null ? null : new BattleHelper { uid = owner.Uid, ship = Captain(owner) } },
+                    };
+                    return new Server { stage_begin = new Server.StageBegin { id = b.stage_id, battle = battle } };
+                }
+                case COMMAND.CMD_C2G_STAGE_END:
+                    return StageEnd(a, req.stage_end);
+                case COMMAND.CMD_C2G_BUY_RESUME_STAGE:
+                    if (a.Role.zen < ResumePearls) return Fail(Result.RET_PEARL_NOT_ENOUGH);
+                    a.Role.zen -= ResumePearls;
+                    return new Server { buy_resume_stage = new Server.BuyResumeStage { pearl = a.Role.zen } };
+                case COMMAND.CMD_C2G_HELPER_SHIP_RECOMMEND:
+                {
+                    Server.HelperShipRecommend r = new Server.HelperShipRecommend();
+                    foreach (Account f in Friends(a))
+                    {
+                        Ship c = Captain(f);
+                        r.helpers.Add(new Helper { uid = f.Uid, type = Helper.HelperType.kFriend, friend_ui = new FriendUISpec { nickname = f.Role.nickname, base_level = f.Role.base_level, captain_level = c.level } });
+                    }
+                    return new Server { helper_ship_recommend = r };
+                }
+                case COMMAND.CMD_C2G_FRIEND_SHIP_STATUS:
+                    return new Server { friend_ship_status = new Server.FriendShipStatus { cur_friend_ship = (uint)Friends(a).Count() } };
+                case COMMAND.CMD_C2G_GET_STAGE_FRIEND_RANKING:
+                {
+                    uint id = req.stage_friend_ranking != null ? req.stage_friend_ranking.stage_tid : 0;
+                    Server.FriendRankingList list = new Server.FriendRankingList();
+                    foreach (Account f in Friends(a))
+                    {
+                        Stage s = FindStage(f, id);
+                        if (s != null && s.score > 0) list.friends.Add(new Server.FriendRankingList.Friend { uid = (uint)f.Uid, score = s.score });
+                    }
+                    return new Server { friend_ranking_list = list };
+                }
+                default:    // BATTLE_BEGIN, USE_CAPTAIN_SKILL: nothing to keep
+                    return new Server();
+            }
+        }
+
+        private Server StageEnd(Account a, Client.StageEnd e)
+        {
+            KeyValuePair<uint, ulong> run;
+            if (e == null) return Fail(Result.RET_MISSING_FIELD);
+            if (!mStageRuns.TryGetValue(a.Uid, out run) || run.Key != e.stage_id) return Fail(Result.RET_GID_NOT_FOUND);
+            mStageRuns.Remove(a.Uid);
+            Stage stage = FindStage(a, e.stage_id);
+            bool won = e.stage_result == 0;   // EnumDef.BattleResult.BATTLERESULT_SUCCESS
+            uint stamina = StageRow(e.stage_id).consume_stamina;
+            a.Role.stamina = a.Role.stamina > stamina ? a.Role.stamina - stamina : 0;
+
+            ClientReward drops = e.reward ?? new ClientReward();
+            dataconfig.STAGE_REWARD row = won ? RootTemplate<dataconfig.STAGE_REWARD_ARRAY>("dataconfig_stage_reward.bytes").items.FirstOrDefault(r => r.id == e.stage_id) : null;
+            ServerReward reward = new ServerReward { gold = drops.gold, grog = drops.grog, exp = drops.exp };
+            if (row != null) { reward.gold += row.gold; reward.grog += row.grog; reward.exp += row.exp; }
+            a.Role.gold = System.Math.Min(a.Role.max_gold, a.Role.gold + reward.gold);
+            a.Role.grog = System.Math.Min(a.Role.max_grog, a.Role.grog + reward.grog);
+            a.Role.exp += reward.exp;
+
+            bool highest = e.score > stage.score;
+            if (won)
+            {
+                stage.star_rate = System.Math.Max(stage.star_rate, e.star_rate);
+                if (highest) stage.score = e.score;
+                OpenNextStage(a, e.stage_id);
+            }
+            Account owner = run.Value == 0 ? null : mAccounts.Values.FirstOrDefault(o => o.Uid == run.Value);
+            if (owner != null) HelperUsed(a, owner);
+            return new Server { stage_end = new Server.StageEnd
+            {
+                role = a.Role, reward = reward,
+                result = new Server.StageEnd.Result { star_rate = e.star_rate, score = e.score, is_highest_score = won && highest },
+            } };
+        }
+
+        /// <summary>The stage after id in stage_lists.pb (the next campaign's first after a campaign's last).</summary>
+        private void OpenNextStage(Account a, uint id)
+        {
+            List<pxtemplate.StageListTemplate> lists = RootTemplate<pxtemplate.StageListTemplateList>("stage_lists.pb").stage_list_templates;
+            var order = lists.SelectMany(l => l.stage_ids.Select(s => new { l.campaign_id, s })).ToList();
+            var next = order.SkipWhile(o => o.s != id).Skip(1).FirstOrDefault();
+            if (next == null || FindStage(a, next.s) != null) return;
+            StageList campaign = a.StageAreas.FirstOrDefault(l => l.campaign_id == next.campaign_id);
+            if (campaign == null) a.StageAreas.Add(campaign = new StageList { campaign_id = next.campaign_id });
+            campaign.stages.Add(new Stage { id = next.s });
+        }
+
+        private static Stage FindStage(Account a, uint id)
+        {
+            return a.StageAreas.SelectMany(l => l.stages).FirstOrDefault(s => s.id == id);
+        }
+
+        private pxtemplate.StageTemplate StageRow(uint id)
+        {
+            return RootTemplate<pxtemplate.StageTemplateList>("stages.pb").stage_templates.FirstOrDefault(t => t.id == id) ?? new pxtemplate.StageTemplate();
+        }
+
+        private IEnumerable<Account> Friends(Account a)
+        {
+            return mAccounts.Values.Where(o => o.Role != null && a.Friends.Contains(o.Uid));
+        }
+
+        private static Ship Captain(Account a)
+        {
+            BattleArray.Unit main = a.BattleArray.units.FirstOrDefault(u => u.type == BattleArray.Unit.Type.MAIN);
+            return a.Ships.FirstOrDefault(s => main != null && s.id == main.ship) ?? a.Ships.First();
+        }
+
+        /// <summary>A template of the templates folder itself (Template reads its ugc folder).</summary>
+        private T RootTemplate<T>(string file) where T : class, new()
+        {
+            return Template<T>("../" + file) ?? new T();
+        }
+    }
+}
