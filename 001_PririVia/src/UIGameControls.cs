@@ -146,10 +146,15 @@ public class UIHarborAttactedViewControl : MonoBehaviour
     }
 }
 
-/// <summary>A stage button on the adventure map, carrying its stage.</summary>
-public class UIAdvStageObject : MonoBehaviour
+/// <summary>A stage item of the adventure play dialog's stage list, carrying its stage.</summary>
+public class UIAdvStageObject : LoopListSetValue
 {
     public PririVia.StageData PStageData { get; set; }
+
+    public override void SetValue(object o)
+    {
+        PStageData = (PririVia.StageData)o;
+    }
 }
 
 /// <summary>An event button on the adventure map, carrying its event.</summary>
