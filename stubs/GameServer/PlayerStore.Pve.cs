@@ -1,7 +1,7 @@
 // Stand-in for the game server's PvE (stage) logic (a game's server is not rebuilt): the rest of
 // PlayerStore. It answers what 001 CSStageMsgHelper, CSFriendMsgHelper's helper requests and
 // CSShopMsgHelper.SendBuyResumeStage send, with the fields SCStageMsgHandler, SCFriendMsgHandler
-// and SCShopMsgHandler read: STAGE_BEGIN (an open stage of the account's StageAreas, with enough
+// and SCShopMsgHandler read: SET_BATTLE_ARRAY (the play view's fleet), STAGE_BEGIN (an open stage of the account's StageAreas, with enough
 // stamina; the battle's fleet is the battle array, its helper the chosen friend's captain),
 // BATTLE_BEGIN, STAGE_END (stars, score and drops as the client sends them; a win adds the stage's
 // reward row (dataconfig_stage_reward) and opens the next stage of stage_lists.pb; the stage's
@@ -25,6 +25,12 @@ namespace StandInServer
         {
             switch (op)
             {
+                case COMMAND.CMD_C2G_SET_BATTLE_ARRAY:
+                    if (req.battle_array == null) return Fail(Result.RET_MISSING_FIELD);
+                    if (req.battle_array.units.Any(u => !a.Ships.Any(s => s.id == u.ship))) return Fail(Result.RET_NO_SHIP_SID);
+                    a.BattleArray.units.Clear();
+                    a.BattleArray.units.AddRange(req.battle_array.units);
+                    return new Server { battle_array = a.BattleArray };
                 case COMMAND.CMD_C2G_STAGE_BEGIN:
                 {
                     Client.StageBegin b = req.stage_begin;
@@ -122,6 +128,17 @@ namespace StandInServer
             StageList campaign = a.StageAreas.FirstOrDefault(l => l.campaign_id == next.campaign_id);
             if (campaign == null) a.StageAreas.Add(campaign = new StageList { campaign_id = next.campaign_id });
             campaign.stages.Add(new Stage { id = next.s });
+        }
+
+        /// <summary>A new role's second ship (dataconfig_universal's new_player_second_ship_id) sails
+        /// as its fleet's sailor: the play view starts a stage with two ships at least.</summary>
+        private void JoinSecondShip(Account a)
+        {
+            uint tid = RootTemplate<dataconfig.UNIVERSAL_ARRAY>("dataconfig_universal.bytes").items.Select(u => u.new_player_second_ship_id).FirstOrDefault();
+            if (tid == 0) return;
+            Ship ship = new Ship { id = mNextShipId++, uid = a.Uid, tid = tid, level = 1 };
+            a.Ships.Add(ship);
+            a.BattleArray.units.Add(new BattleArray.Unit { type = BattleArray.Unit.Type.SUB, ship = ship.id });
         }
 
         private static Stage FindStage(Account a, uint id)

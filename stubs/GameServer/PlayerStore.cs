@@ -146,6 +146,7 @@ namespace StandInServer
                 case COMMAND.CMD_C2G_STAT_BC:
                 case COMMAND.CMD_C2G_COLLECT_BUILD:
                     return withRole(() => AnswerUgc(a, op, req));
+                case COMMAND.CMD_C2G_SET_BATTLE_ARRAY:
                 case COMMAND.CMD_C2G_STAGE_BEGIN:
                 case COMMAND.CMD_C2G_BATTLE_BEGIN:
                 case COMMAND.CMD_C2G_STAGE_END:
@@ -204,6 +205,7 @@ namespace StandInServer
             Ship captain = new Ship { id = mNextShipId++, uid = a.Uid, tid = c.class_id, level = 1 };
             a.Ships.Add(captain);
             a.BattleArray.units.Add(new BattleArray.Unit { type = BattleArray.Unit.Type.MAIN, ship = captain.id });
+            JoinSecondShip(a);
             StageList campaign = new StageList { campaign_id = 1 };
             campaign.stages.Add(new Stage { id = 1 });
             a.StageAreas.Add(campaign);
