@@ -179,6 +179,7 @@ namespace UnityEngine
             if (type == typeof(Shader)) return Shader.Named(name);
             if (type == typeof(Mesh)) return new Mesh { name = name };
             if (type == typeof(AnimationClip)) return new AnimationClip { name = name };
+            if (type == typeof(RuntimeAnimatorController)) return new RuntimeAnimatorController { name = name };
             return null;
         }
     }
