@@ -1,0 +1,125 @@
+// Job 5 and 7 from the program's start (StartUp): a player whose friend has a role logs in, opens
+// the adventure map, picks stage 1 and the friend's captain as helper, sinks the stage's enemies
+// and sees the rewards; then the rules that rest on it: the stamina spent and the next stage
+// opened, and the continue refused without pearls. The class runs in name order.
+using System.IO;
+using PririVia;
+using pxprotocol;
+using StandInServer;
+using Xunit;
+
+[TestCaseOrderer("ByName", "PveTests")]
+public class PveTests
+{
+    private const string Main = "UIManager/UIGameMainView(Clone)";
+    private const string Dialog = "UIManager/UIAdventurePlayDialogView(Clone)/";
+    private const string Victory = "UIManager/AUIGameRewardViewEx/game_pve_victory_region/";
+    private readonly Host host = StartUp.Host;
+    private static ulong sFriend;
+
+    private static BattleMgr Mgr { get { return BattleMgr.Sington(); } }
+
+    private void Click(string path)
+    {
+        Assert.True(StartUp.Until(() => StartUp.Shown(path)), path);
+        host.Execute("click " + path);
+    }
+
+    private static bool BattleStarted()
+    {
+        return Mgr.IsBattleStarted && !Mgr.IsBattleEnded && !BattleInfoModel.Sington().IsBattleInPause();
+    }
+
+    [Fact]
+    public void A_Stage1FromTheAdvMapButtonToItsRewardWithAFriendAsHelper()
+    {
+        // The player and two friends with roles (what the friends' requests would leave; one
+        // helper alone is shown as the paid offer instead of the list).
+        PlayerStore.Session[] roles = { new PlayerStore.Session(), new PlayerStore.Session(), new PlayerStore.Session() };
+        string[] names = { "pve", "pvefriend", "pvefriend2" };
+        for (int i = 0; i < roles.Length; i++)
+        {
+            Ask(roles[i], COMMAND.CMD_C2A_LOGIN, new Client { login = new Client.Login { account = names[i] } });
+            Ask(roles[i], COMMAND.CMD_C2G_CREATE_ROLE, new Client { create_role = new Client.CreateRole { nickname = names[i], class_id = 1 } });
+            if (i > 0)
+            {
+                roles[0].Account.Friends.Add(roles[i].Account.Uid);
+                roles[i].Account.Friends.Add(roles[0].Account.Uid);
+            }
+        }
+        sFriend = roles[1].Account.Uid;
+
+        host.Execute("type " + StartUp.Login + "/LoginNode/user_id_input \"pve\"");
+        host.Execute("click " + StartUp.Login + "/LoginNode/load_aws_button");
+        Assert.True(StartUp.Until(() => StartUp.Shown(Main) && RoleModel.Sington().Gold > 0));
+        GuideMgr.Sington().IsGuiding = false;   // a player past the tutorial
+        uint gold = RoleModel.Sington().Gold;
+
+        Click(Main + "/bottom_buttons_region/AdvMapImageButtonRegion/AdvMap_Image_Button");
+        Click("UIManager/UIAdventureNewView(Clone)/map_drag_region/map_index01_region/stage_land_region");
+        Click(Dialog + "adventure_stage_list_region/stage_list/listRoot/stage_item_00/enter_button");
+        // The friend's captain is offered; tapped, it is the helper.
+        Click(Dialog + "adventure_level_details_region/ally_friends_region/ally_list/listRoot/ship_helper_00");
+        Assert.Equal("pvefriend", host.Find(Dialog + "adventure_level_details_region/ally_friends_region/ally_list/listRoot/ship_helper_00/ship_helper_region/friend_name_Label").GetComponent<UILabel>().text);
+        Click(Dialog + "adventure_level_details_region/selected_ally_button");
+        Click("UIManager/UIAdventurePlaySelectView/Btn_PLAY");
+        Assert.True(StartUp.Until(BattleStarted, 1800));
+        Assert.Equal(sFriend, StageInfoModel.Sington().BattleHelpInfo.uid);
+
+        foreach (MonsterSpawnData d in MonsterSpawnModel.Sington().MonsterSpawnList) d.MonsterCtrl.LoseHp(1000f, 1u);
+        Assert.True(StartUp.Until(() => StartUp.Shown(Victory + "CurrencyRewards")));
+        // The stage's reward row (dataconfig_stage_reward: 100 gold, 50 grog) plus what was picked up.
+        Assert.Equal(RewardModel.Sington().Gold.ToString(), host.Find(Victory + "CurrencyRewards/currency_pve_victory_reward02_coin_region/reward_coin_value").GetComponent<UILabel>().text);
+        Assert.True(RewardModel.Sington().Gold >= 100);
+        Assert.Equal(gold + RewardModel.Sington().Gold, RoleModel.Sington().Gold);
+
+        Click(Victory + "Button_Navegation/bottom_left_region/game_pve_reward_dock_button");
+        string label = Main + "/role_gold_label";
+        Assert.True(StartUp.Until(() => StartUp.Shown(label) && host.Find(label).GetComponent<UILabel>().text == RoleModel.Sington().Gold.ToString()));
+    }
+
+    // Rules
+
+    [Fact]
+    public void B_TheWonStageSpentItsStaminaAndOpenedTheNextStage()
+    {
+        Assert.Equal(20u - 1u, RoleModel.Sington().Stamina);   // stages.pb: stage 1 consumes 1
+        SendMsgMgr.Sington().SendGetStageAreaInfo();
+        Assert.True(StartUp.Until(() => StageAreaModel.Sington().GetStageDataBySID(2) != null));
+        Assert.True(StageAreaModel.Sington().GetStageDataBySID(2).StageOpenStage);
+        Assert.True(StageAreaModel.Sington().GetStageDataBySID(1).StarRate > 0);
+    }
+
+    [Fact]
+    public void C_TheContinueIsRefusedWithoutPearls()
+    {
+        Mgr.BattleMode = EnumBattleMode.BATTLE_MODE_STAGE;
+        Mgr.StageId = 2;
+        Mgr.PStageData = StageAreaModel.Sington().GetStageDataBySID(2);
+        SendMsgMgr.Sington().SendStageBegin(2, 0);
+        Assert.True(StartUp.Until(BattleStarted, 1800));
+        foreach (ShipController ship in ActorCtrlMgr.Sington().FleetCtrl.ShipCtrlList.ToArray())
+            if (ship.isCaptainShip) Mgr.LoseShip(ship);
+        Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/UIResumeGameView(Clone)/resume_battle_btn")));
+        Assert.Equal(0u, RoleModel.Sington().Pearl);
+
+        // Asked anyway, the server refuses it: the battle stays paused, the offer open.
+        SendMsgMgr.Sington().SendBuyResumeStage(2);
+        StartUp.Until(() => false, 60);
+        Assert.True(BattleInfoModel.Sington().IsBattleInPause() && !Mgr.IsBattleEnded);
+        Assert.True(StartUp.Shown("UIManager/UIResumeGameView(Clone)/resume_battle_btn"));
+
+        Click("UIManager/UIResumeGameView(Clone)/give_up_btn");
+        Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/AUIGameRewardViewEx/game_pve_Fail_region")));
+        Assert.Equal(20u - 1u - 10u, RoleModel.Sington().Stamina);   // stage 2 consumes 10, won or lost
+    }
+
+    private static Server Ask(PlayerStore.Session session, COMMAND op, Client request)
+    {
+        ProjectxSerializer ser = new ProjectxSerializer();
+        MemoryStream body = new MemoryStream();
+        ser.Serialize(body, request);
+        byte[] reply = StartUp.Server.Players.Handle(session, (ushort)op, body.ToArray());
+        return (Server)ser.Deserialize(new MemoryStream(reply), null, typeof(Server));
+    }
+}
