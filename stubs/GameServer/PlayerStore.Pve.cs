@@ -1,13 +1,15 @@
 // Stand-in for the game server's PvE (stage) logic (a game's server is not rebuilt): the rest of
-// PlayerStore. It answers what 001 CSStageMsgHelper, CSFriendMsgHelper's helper requests and
-// CSShopMsgHelper.SendBuyResumeStage send, with the fields SCStageMsgHandler, SCFriendMsgHandler
-// and SCShopMsgHandler read: SET_BATTLE_ARRAY (the play view's fleet), STAGE_BEGIN (an open stage of the account's StageAreas, with enough
-// stamina; the battle's fleet is the battle array, its helper the chosen friend's captain),
-// BATTLE_BEGIN, STAGE_END (stars, score and drops as the client sends them; a win adds the stage's
-// reward row (dataconfig_stage_reward) and opens the next stage of stage_lists.pb; the stage's
-// consume_stamina (stages.pb) is spent), USE_CAPTAIN_SKILL, BUY_RESUME_STAGE (10 pearls, the price
-// UIResumeGameHandler shows), HELPER_SHIP_RECOMMEND and FRIEND_SHIP_STATUS (the friends' captains),
-// GET_STAGE_FRIEND_RANKING (the friends' scores on the stage; the client adds the fake ones).
+// PlayerStore. It answers what 001 CSStageMsgHelper, CSRoleMsgHelper.SetBattleArray, the helper
+// requests of CSFriendMsgHelper and CSShopMsgHelper.SendBuyResumeStage send, with the fields
+// SCStageMsgHandler, SCRoleMsgHandler, SCFriendMsgHandler and SCShopMsgHandler read:
+// SET_BATTLE_ARRAY (the play view's fleet, of the account's ships), STAGE_BEGIN (an open stage of
+// the account's StageAreas, with enough stamina; the fleet is the battle array, the helper the
+// chosen friend's captain), BATTLE_BEGIN, STAGE_END (stars, score and drops as the client sends
+// them; a win adds the stage's reward row (dataconfig_stage_reward) and opens the next stage of
+// stage_lists.pb; the stage's consume_stamina (stages.pb) is spent), USE_CAPTAIN_SKILL,
+// BUY_RESUME_STAGE (10 pearls, the price UIResumeGameHandler asks), HELPER_SHIP_RECOMMEND and
+// FRIEND_SHIP_STATUS (the friends' captains), GET_STAGE_FRIEND_RANKING (the friends' scores on the
+// stage; the client adds the fake ones of dataconfig_leaderboard_fake_score_stage).
 using System.Collections.Generic;
 using System.Linq;
 using pxprotocol;

@@ -185,7 +185,8 @@ namespace StandInServer
 
         /// <summary>
         /// The new role starts at level 1 in the chosen seaport with one ship, of the chosen class,
-        /// as its fleet's captain, no wisps, no friends, and the first stage of campaign 1 open.
+        /// as its fleet's captain (and a second as its sailor, PlayerStore.Pve.cs), no wisps, no
+        /// friends, and the first stage of campaign 1 open.
         /// </summary>
         private Server CreateRole(Account a, Client.CreateRole c)
         {
