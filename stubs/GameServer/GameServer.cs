@@ -37,9 +37,9 @@ namespace StandInServer
 
         /// <summary>
         /// Port 0 picks a free port (read it back from Port / HttpPort). A negative httpPort runs
-        /// no HTTP side.
+        /// no HTTP side; it serves templateFolder as templates/ and clientFolder as client/<platform>/.
         /// </summary>
-        public void Start(int port, int httpPort = -1, string templateFolder = null)
+        public void Start(int port, int httpPort = -1, string templateFolder = null, string clientFolder = null)
         {
             Players.TemplateFolder = templateFolder;
             mListener = new TcpListener(IPAddress.Loopback, port);
@@ -48,7 +48,7 @@ namespace StandInServer
             new Thread(AcceptLoop) { IsBackground = true, Name = "GameServer" }.Start();
             if (httpPort >= 0)
             {
-                mHttp = new TemplateHttpServer(templateFolder);
+                mHttp = new TemplateHttpServer(templateFolder, clientFolder);
                 mHttp.Start(httpPort);
                 HttpPort = mHttp.Port;
             }

@@ -1,8 +1,9 @@
 // Console entry of the game server stand-in (GameServer + TemplateHttpServer).
-//   GameServer [--config <config.bytes>] [--port N] [--http-port N] [--templates <folder>] [--proto-version N]
+//   GameServer [--config <config.bytes>] [--port N] [--http-port N] [--templates <folder>] [--client <folder>] [--proto-version N]
 // The game port defaults to 8000 and the HTTP port to 8080 (the client's own FireSysConf defaults);
 // --config reads SERVER_PORT and the port of RES_UPDATE_SERVER from the game's config.bytes, and
-// options after it override. --templates is the folder whose files are served as templates/*.
+// options after it override. --templates is the folder whose files are served as templates/*,
+// --client the one served as client/<platform>/* (the resources a phone downloads).
 // Runs until Ctrl+C or SIGTERM, logging each request.
 using System;
 using System.IO;
@@ -16,7 +17,7 @@ namespace StandInServer
         {
             int port = 8000;
             int httpPort = 8080;
-            string templates = null;
+            string templates = null, client = null;
             PlayerStore players = new PlayerStore();
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
@@ -27,6 +28,7 @@ namespace StandInServer
                     case "--port": port = int.Parse(value); break;
                     case "--http-port": httpPort = int.Parse(value); break;
                     case "--templates": templates = value; break;
+                    case "--client": client = value; break;
                     case "--proto-version": players.ProtoVersion = uint.Parse(value); break;
                     default: Console.Error.WriteLine("unknown option " + args[i]); return 2;
                 }
@@ -34,7 +36,7 @@ namespace StandInServer
 
             GameServer.Log = TextWriter.Synchronized(Console.Out);
             GameServer server = new GameServer(players);
-            server.Start(port, httpPort, templates);
+            server.Start(port, httpPort, templates, client);
             Console.WriteLine("GameServer: game 127.0.0.1:" + server.Port + ", templates http://127.0.0.1:" + server.HttpPort +
                 "/templates/ from " + (templates != null ? Path.GetFullPath(templates) : "(no folder)"));
 

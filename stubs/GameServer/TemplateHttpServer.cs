@@ -1,7 +1,11 @@
 // Stand-in for the resource/template HTTP server at RES_UPDATE_SERVER, as 001's
 // TemplateFileSyncMgr uses it: GET templates/index.html lists every file of the template folder,
 // one "templates/<path> <md5> <size>" line each ('\n' ended, the format the client parses and
-// writes back as its local index), and GET templates/<path> returns that file. Minimal HTTP/1.1
+// writes back as its local index), and GET templates/<path> returns that file. The client's
+// resources, as 001's FileSyncMgr fetches them on a phone: GET client/<platform>/assetindex.html
+// lists every file of the client folder, one "<path> 0 0 1 <md5> <size> 0 0" line
+// each (path, download tag, compression, version, md5, size, time, level: FileSyncInfo's cells),
+// and GET client/<platform>/<path> returns that file. Minimal HTTP/1.1
 // over a TcpListener on 127.0.0.1, one request per connection; anything else is 404.
 using System;
 using System.IO;
@@ -18,13 +22,15 @@ namespace StandInServer
     {
         private const string Prefix = "templates/";
         private readonly string mFolder;
+        private readonly string mClientFolder;
         private TcpListener mListener;
 
         public int Port { get; private set; }
 
-        public TemplateHttpServer(string templateFolder)
+        public TemplateHttpServer(string templateFolder, string clientFolder = null)
         {
             mFolder = string.IsNullOrEmpty(templateFolder) ? null : Path.GetFullPath(templateFolder);
+            mClientFolder = string.IsNullOrEmpty(clientFolder) ? null : Path.GetFullPath(clientFolder);
         }
 
         public void Start(int port)
@@ -86,25 +92,38 @@ namespace StandInServer
         /// <summary>The bytes at a path relative to the server root, or null when there are none.</summary>
         public byte[] Get(string path)
         {
-            if (mFolder == null || !Directory.Exists(mFolder) || !path.StartsWith(Prefix, StringComparison.Ordinal)) return null;
+            string[] parts = path.Split('/');
+            if (parts.Length > 2 && parts[0] == "client")
+            {
+                string platform = parts[0] + "/" + parts[1] + "/";
+                return parts[2] == "assetindex.html" && parts.Length == 3 ? Index(mClientFolder, "", " 0 0 1 {0} {1} 0 0") : File(mClientFolder, path.Substring(platform.Length));
+            }
+            if (!path.StartsWith(Prefix, StringComparison.Ordinal)) return null;
             string rel = path.Substring(Prefix.Length);
-            if (rel == "index.html") return Encoding.UTF8.GetBytes(BuildIndex());
-            string full = Path.GetFullPath(Path.Combine(mFolder, rel));
-            if (!full.StartsWith(mFolder + Path.DirectorySeparatorChar, StringComparison.Ordinal) || !File.Exists(full)) return null;
-            return File.ReadAllBytes(full);
+            return rel == "index.html" ? Index(mFolder, Prefix, " {0} {1}") : File(mFolder, rel);
         }
 
-        public string BuildIndex()
+        private static byte[] File(string folder, string rel)
         {
+            if (folder == null || !Directory.Exists(folder)) return null;
+            string full = Path.GetFullPath(Path.Combine(folder, rel));
+            if (!full.StartsWith(folder + Path.DirectorySeparatorChar, StringComparison.Ordinal) || !System.IO.File.Exists(full)) return null;
+            return System.IO.File.ReadAllBytes(full);
+        }
+
+        // Each file of the folder under its served prefix, with its md5 and size in the line's format.
+        private static byte[] Index(string folder, string prefix, string format)
+        {
+            if (folder == null || !Directory.Exists(folder)) return null;
             StringBuilder sb = new StringBuilder();
-            foreach (string file in Directory.GetFiles(mFolder, "*", SearchOption.AllDirectories).OrderBy(f => f, StringComparer.Ordinal))
+            foreach (string file in Directory.GetFiles(folder, "*", SearchOption.AllDirectories).OrderBy(f => f, StringComparer.Ordinal))
             {
-                string rel = Path.GetRelativePath(mFolder, file).Replace('\\', '/');
+                string rel = Path.GetRelativePath(folder, file).Replace('\\', '/');
                 if (rel == "index.html") continue;
-                byte[] data = File.ReadAllBytes(file);
-                sb.Append(Prefix).Append(rel).Append(' ').Append(Convert.ToHexStringLower(MD5.HashData(data))).Append(' ').Append(data.Length).Append('\n');
+                byte[] data = System.IO.File.ReadAllBytes(file);
+                sb.Append(prefix).Append(rel).AppendFormat(format, Convert.ToHexStringLower(MD5.HashData(data)), data.Length).Append('\n');
             }
-            return sb.ToString();
+            return Encoding.UTF8.GetBytes(sb.ToString());
         }
 
         // The request line; the header lines after it are read and dropped.

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: WWW, fetching file:// URLs and http:// URLs on this machine
+// Stand-in for the Unity engine: WWW, fetching file:// (and a phone's jar:file://) URLs and http:// URLs on this machine
 // (loopback only). Files are read at once; HTTP runs in the background and isDone turns true when
 // the reply is in.
 using System;
@@ -23,6 +23,7 @@ namespace UnityEngine
         {
             this.url = url;
             if (url.StartsWith("file://", StringComparison.OrdinalIgnoreCase)) ReadFile(url.Substring(7));
+            else if (url.StartsWith("jar:file://", StringComparison.OrdinalIgnoreCase)) ReadFile(url.Substring(11));
             else if (url.StartsWith("http://", StringComparison.OrdinalIgnoreCase)) Task.Run(() => Fetch(url));
             else Finish(null, "Unsupported URL: " + url);
         }

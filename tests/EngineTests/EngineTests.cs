@@ -81,7 +81,7 @@ public class EngineTests
         Engine.On(() =>
         {
             string file = File.ReadAllText(Path.Combine(Application.dataPath, "wave_raiders_log.txt"));
-            Assert.Contains("Full client version: 1 SVN version:1", file);
+            Assert.Contains("Minimized client version: 1 SVN version:1", file);
             FireLogger.LogWarning("engine test warning");
             Assert.Contains("engine test warning", Log.Get());
         });

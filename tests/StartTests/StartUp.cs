@@ -25,8 +25,11 @@ static class StartUp
         string root = Path.Combine(Path.GetTempPath(), "StartTests_" + Guid.NewGuid().ToString("N"));
         Copy(Path.Combine(dir, "001_PririVia", "GameData"), root);
 
+        // A phone (UNITY_PLATFORM=Android) reads the same data as its streaming assets, as start.sh lays it.
+        Directory.CreateDirectory(Path.Combine(root, "Project", "Assets", "StreamingAssets"));
+        Directory.CreateSymbolicLink(Path.Combine(root, "Project", "Assets", "StreamingAssets", "Android"), Path.Combine(root, "Bin", "Windows"));
         Server = new StandInServer.GameServer();
-        Server.Start(0, 0, Path.Combine(root, "templates"));
+        Server.Start(0, 0, Path.Combine(root, "templates"), Path.Combine(root, "Bin", "Windows"));
         string config = Path.Combine(root, "Bin", "Windows", "config.bytes");
         string text = Regex.Replace(File.ReadAllText(config), @"(?m)^(\w*PORT) = \d+", "$1 = " + Server.Port);
         File.WriteAllText(config, Regex.Replace(text, @"127\.0\.0\.1:\d+/", "127.0.0.1:" + Server.HttpPort + "/"));
