@@ -146,6 +146,11 @@ namespace StandInServer
                 case COMMAND.CMD_C2G_STAT_BC:
                 case COMMAND.CMD_C2G_COLLECT_BUILD:
                     return withRole(() => AnswerUgc(a, op, req));
+                case COMMAND.CMD_C2G_MARKET_INFO:
+                case COMMAND.CMD_C2G_BUY_MARKET_ITEM:
+                case COMMAND.CMD_C2G_CHECK_MARKET_ORDER:
+                case COMMAND.CMD_C2G_BUY_RECHARGE_STAMINA:
+                    return withRole(() => AnswerShop(a, op, req));
                 default:
                     return Fail(Result.RET_UNKOWN_COMMAND);
             }

@@ -1061,8 +1061,8 @@ namespace PririVia
         #endregion
 
         #region Public Attribute
-        public List<pxprotocol.MarketItem> marketSeaList;
-        public List<pxprotocol.MarketItem> marketTreatyList;
+        public List<pxprotocol.MarketItem> marketSeaList = new List<pxprotocol.MarketItem>();
+        public List<pxprotocol.MarketItem> marketTreatyList = new List<pxprotocol.MarketItem>();
         #endregion
 
         public void RefreshMarketInfo(pxprotocol.Market market)

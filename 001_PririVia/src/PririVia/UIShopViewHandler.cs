@@ -520,6 +520,9 @@ namespace PririVia
                         if (this.mWillOpenShopView)
                         {
                             this.EndInitData();
+                            // The view opened before its data came (UIManager.ShowLoaded): the
+                            // list is drawn now.
+                            this.InitView(this.mTabViewType);
                         }
                         else
                         {
