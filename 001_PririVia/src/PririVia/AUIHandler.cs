@@ -534,6 +534,9 @@ namespace PririVia
             for (int i = 0; i < item_num; ++i)
             {
                 GameObject go = Global.Instantiate(org_item_trans.gameObject) as GameObject;
+                // The copy keeps the template's name (not "(Clone)"), so the clicks registered by
+                // that name reach it below.
+                go.name = org_item_trans.gameObject.name;
                 createItemList.Add(go);
             }
 
