@@ -3,9 +3,10 @@
 // answers what the login sends (001 UILoginHandler, LoginHelper, CS*MsgHelper), with the fields
 // the client's handlers read (LoginHandler, SC*MsgHandler): account LOGIN, game LOGIN (login_info:
 // kNotExist until the role exists, then kOK), CREATE_ROLE, ROLE_INFO, GET_CLIENT_CONFIG,
-// CREATE_ROLE_TIMESTAMP, GM_GET_CONFIG, SHIP_INFO,
+// CREATE_ROLE_TIMESTAMP, GM_GET_CONFIG,
 // FRIEND_INFO, GET_BATTLE_ARRAY, WISP_INFO, STAGE_AREA_INFO, REWARD_AS_HELPER_INFO,
-// GUIDE_SYNC_STAT, KEEP_ALIVE and GET_PROTOVERSION; the harbour requests in PlayerStore.Ugc.cs.
+// GUIDE_SYNC_STAT, KEEP_ALIVE and GET_PROTOVERSION; the harbour requests in PlayerStore.Ugc.cs,
+// SHIP_INFO and the fleet's in PlayerStore.Fleet.cs.
 // Any other opcode gets RET_UNKOWN_COMMAND.
 using System;
 using System.Collections.Generic;
@@ -94,13 +95,6 @@ namespace StandInServer
                     return withRole(() => new Server { create_role_timestamp = new Server.CreateRoleTimestamp { timestamp = a.Role.create_time } });
                 case COMMAND.CMD_C2G_ROLE_INFO:
                     return withRole(() => new Server { role_info = new Server.RoleInfo { role = a.Role } });
-                case COMMAND.CMD_C2G_SHIP_INFO:
-                    return withRole(() =>
-                    {
-                        Server.ShipInfo info = new Server.ShipInfo();
-                        info.ships.AddRange(a.Ships);
-                        return new Server { ship_info = info };
-                    });
                 case COMMAND.CMD_C2G_FRIEND_INFO:
                     return withRole(() =>
                     {
@@ -146,6 +140,20 @@ namespace StandInServer
                 case COMMAND.CMD_C2G_STAT_BC:
                 case COMMAND.CMD_C2G_COLLECT_BUILD:
                     return withRole(() => AnswerUgc(a, op, req));
+                case COMMAND.CMD_C2G_SHIP_INFO:
+                case COMMAND.CMD_C2G_HIRING_EXPLORER:
+                case COMMAND.CMD_C2G_EXPLORER_UPGRADE:
+                case COMMAND.CMD_C2G_EXPLORER_PROMOTION:
+                case COMMAND.CMD_C2G_SET_WISP:
+                case COMMAND.CMD_C2G_LEVELUP_WISP:
+                case COMMAND.CMD_C2G_BUY_WISP_SLOTS:
+                case COMMAND.CMD_C2G_LVLUP_SKILL:
+                case COMMAND.CMD_C2G_SET_BATTLE_ARRAY:
+                case COMMAND.CMD_C2G_PLACE_GUARD:
+                case COMMAND.CMD_C2G_MOVE_GUARD:
+                case COMMAND.CMD_C2G_REMOVE_GUARD:
+                case COMMAND.CMD_C2G_BUY_MONSTER_SLOTS:
+                    return withRole(() => AnswerFleet(a, op, req));
                 default:
                     return Fail(Result.RET_UNKOWN_COMMAND);
             }
