@@ -1,0 +1,118 @@
+// Job 9, the fleet, from the program's start against the game server stand-in (StartUp), in name
+// order: a player logs in and opens Fleet from the main menu, promotes and upgrades the captain,
+// levels its skill, hires a second ship, levels and equips a wisp, and places a harbour guard;
+// then the cost and cap rules the view and its requests rest on.
+using System.Linq;
+using PririVia;
+using Xunit;
+
+[TestCaseOrderer("ByName", "FleetTests")]
+public class FleetTests
+{
+    private const string View = "UIManager/UICharacterUpgradeView/";
+    private const string Skills = View + "RightCenter/UpgradableSkills/";
+    private readonly Host host = StartUp.Host;
+
+    private static pxprotocol.Ship Ship(uint tid)
+    {
+        return ShipModel.Sington().mShipList.First(s => s.tid == tid);
+    }
+
+    private void Click(string path)
+    {
+        Assert.True(StartUp.Until(() => StartUp.Shown(path)), path);
+        host.Execute("click " + path);
+    }
+
+    // Log in, Fleet: the captain (class 6, level 1, its row promotes) shows the promote panel;
+    // promoting it pays the row's gold and raises it to the target row's level.
+    [Fact]
+    public void A_OpenFleetAndPromoteCaptain()
+    {
+        host.Execute("type " + StartUp.Login + "/LoginNode/user_id_input \"fleet\"");
+        host.Execute("click " + StartUp.Login + "/LoginNode/load_aws_button");
+        Click("UIManager/UIGameMainView(Clone)/bottom_buttons_region/FleetImageButtonRegion/Fleet_Image_Button");
+        Assert.True(StartUp.Until(() => RoleModel.Sington().Gold > 0));
+        uint gold = RoleModel.Sington().Gold, cost = TemplateInfoModel.Sington().GetShipProgression(6, 1).promo_cost;
+        Click(View + "RightCenter/Promote/ButtonPromote");
+        Assert.True(StartUp.Until(() => Ship(6).level == 2));
+        Assert.Equal(gold - cost, RoleModel.Sington().Gold);
+    }
+
+    // An attribute and a skill up to the ship's level, each paid in grog from the level's row.
+    [Fact]
+    public void B_UpgradeAttributeAndSkill()
+    {
+        uint grog = RoleModel.Sington().Grog;
+        dataconfig.SHIP_PROGRESSION row = TemplateInfoModel.Sington().GetShipProgression(6, 1);
+        Click(Skills + "Attribute1/Buttons/ButtonActive/ButtonBGPassive1");
+        Assert.True(StartUp.Until(() => Ship(6).passive_1_level == 2));
+        Click(Skills + "GlobalSkill1/Buttons/ButtonActive/ButtonBGSkill1");
+        Assert.True(StartUp.Until(() => Ship(6).skill_1.level == 2));
+        Assert.True(StartUp.Until(() => RoleModel.Sington().Grog == grog - row.passive_upgrade_1_cost - row.skill_upgrade_1_cost));
+    }
+
+    // The ship for hire (status 2) is selected in the list and hired for its base row's gold.
+    [Fact]
+    public void C_HireSecondShip()
+    {
+        uint gold = RoleModel.Sington().Gold;
+        Click(View + "FleetCharacter/grid/explorerItem2");
+        Click(View + "PopUp_HireExplorer/HireExplorerButton");
+        Assert.True(StartUp.Until(() => Ship(2).status == 3));
+        Assert.Equal(gold - TemplateInfoModel.Sington().GetShipBase(2).cost, RoleModel.Sington().Gold);
+    }
+
+    // The wisp slot opens above level 50 (no stage raises a ship here, so the test lifts the
+    // captain's level in the client): level the first wisp, then equip it.
+    [Fact]
+    public void D_LevelAndEquipWisp()
+    {
+        Click(View + "FleetCharacter/grid/explorerItem1");
+        Ship(6).level = 51;
+        (AUIManager.Sington().Get(FrameDefine.UICharacterUpgradeView) as AUICharacterUpgradeView).UpdateView();
+        Click(View + "Wisp/WispNone");
+        Click(View + "PopUp_WispSelect/wisp_package_grid/WispPackageItem1");
+        ulong sid = WispModel.Sington().mListWisp[0].wisp.sid;
+        Click(View + "PopUp_WispSelect/WispUpgradeTotalButton/WispUpgradeButton");
+        Assert.True(StartUp.Until(() => WispModel.Sington().GetWisp(sid).GetLevel() == 2));
+        Click(View + "PopUp_WispSelect/WispEquipButton");
+        Assert.True(StartUp.Until(() => Ship(6).wisp_sid == sid));
+    }
+
+    // A guard placed in the harbour comes back in the ship info's guards.
+    [Fact]
+    public void E_PlaceGuard()
+    {
+        SendMsgMgr.Sington().SendUgcPlaceGuard(0, 12, 34);
+        SendMsgMgr.Sington().SendGetShipInfo();
+        Assert.True(StartUp.Until(() => ShipModel.Sington().PGuardDataList.Any(g => g.x == 12 && g.y == 34)));
+    }
+
+    // Cost: a ship that costs more gold than the player has is not hired; the no-gold dialog opens.
+    [Fact]
+    public void F_HireWithoutGoldOpensNoGoldDialog()
+    {
+        uint gold = RoleModel.Sington().Gold;
+        Assert.True(TemplateInfoModel.Sington().GetShipBase(3).cost > gold);
+        Click(View + "FleetCharacter/grid/explorerItem3");
+        Click(View + "PopUp_HireExplorer/HireExplorerButton");
+        Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/UIModalDialogView(Clone)/center_msg_label")));
+        StartUp.Until(() => false, 60);
+        Assert.Equal(2, (int)Ship(3).status);
+        Assert.Equal(gold, RoleModel.Sington().Gold);
+    }
+
+    // Cap: an attribute at the ship's level shows the level lock, and a request for it is refused.
+    [Fact]
+    public void G_AttributeAtShipLevelIsCapped()
+    {
+        Click(View + "FleetCharacter/grid/explorerItem1");
+        Assert.True(StartUp.Until(() => StartUp.Shown(Skills + "Attribute1/Buttons/ButtonLevelLocked")));
+        uint grog = RoleModel.Sington().Grog;
+        CSShipMsgHelper.Sington().ExplorerUpgrade(Ship(6), CSShipMsgHelper.ExplorerUpgradeType.BasicAttribute1);
+        StartUp.Until(() => false, 60);
+        Assert.Equal(2u, Ship(6).passive_1_level);
+        Assert.Equal(grog, RoleModel.Sington().Grog);
+    }
+}
