@@ -177,27 +177,29 @@ namespace StandInServer
             mGuards.Add(a.Uid, guards = new List<Guard>());
             foreach (Ship s in a.Ships.Where(o => o.status == 0))
             {
-                SHIP_BASE b = ShipBase(s.tid);
                 s.status = Hired;
-                s.passive_1_id = b.passive1_id; s.passive_2_id = b.passive2_id; s.passive_1_level = 1; s.passive_2_level = 1;
-                s.skill_1 = new Skill { id = b.global_skill1_id, level = 1, is_unlock = 1 };
-                s.skill_2 = new Skill { id = b.global_skill2_id, level = 1 };
-                Unlock(s);
+                Equip(s);
             }
             foreach (ClassTemplate c in Rows<ClassTemplateList>("classes.pb")?.class_templates ?? new List<ClassTemplate>())
             {
                 if (ShipBase(c.ship_id).cost == 0 || a.Ships.Any(o => o.tid == c.ship_id)) continue;
-                SHIP_BASE b = ShipBase(c.ship_id);
-                a.Ships.Add(new Ship
-                {
-                    id = mNextShipId++, uid = a.Uid, tid = c.ship_id, level = 1, status = NotHired,
-                    passive_1_id = b.passive1_id, passive_2_id = b.passive2_id, passive_1_level = 1, passive_2_level = 1,
-                    skill_1 = new Skill { id = b.global_skill1_id, level = 1, is_unlock = 1 }, skill_2 = new Skill { id = b.global_skill2_id, level = 1 },
-                });
+                Ship s = new Ship { id = mNextShipId++, uid = a.Uid, tid = c.ship_id, level = 1, status = NotHired };
+                Equip(s);
+                a.Ships.Add(s);
             }
             foreach (WispTemplate t in Rows<WispTemplateList>("wisps.pb")?.wisp_templates ?? new List<WispTemplate>())
                 a.Wisps.Add(new Wisp { sid = mNextWispId++, tid = t.id, level = 1 });
             return guards;
+        }
+
+        // A ship of a class starts with its base row's attributes and skills at level 1.
+        private void Equip(Ship s)
+        {
+            SHIP_BASE b = ShipBase(s.tid);
+            s.passive_1_id = b.passive1_id; s.passive_2_id = b.passive2_id; s.passive_1_level = 1; s.passive_2_level = 1;
+            s.skill_1 = new Skill { id = b.global_skill1_id, level = 1, is_unlock = 1 };
+            s.skill_2 = new Skill { id = b.global_skill2_id, level = 1 };
+            Unlock(s);
         }
 
         private void Unlock(Ship s)
