@@ -101,16 +101,6 @@ namespace StandInServer
                         info.ships.AddRange(a.Ships);
                         return new Server { ship_info = info };
                     });
-                case COMMAND.CMD_C2G_FRIEND_INFO:
-                    return withRole(() =>
-                    {
-                        Server.FriendInfo info = new Server.FriendInfo();
-                        foreach (Account f in mAccounts.Values.Where(o => o.Role != null && a.Friends.Contains(o.Uid)))
-                        {
-                            info.friends.Add(new Friend { uid = f.Uid, friend_ui = new FriendUISpec { nickname = f.Role.nickname, base_level = f.Role.base_level } });
-                        }
-                        return new Server { friend_info = info };
-                    });
                 case COMMAND.CMD_C2G_GET_BATTLE_ARRAY:
                     return withRole(() => new Server { battle_array = a.BattleArray });
                 case COMMAND.CMD_C2G_WISP_INFO:
@@ -127,9 +117,6 @@ namespace StandInServer
                         info.stage_lists.AddRange(a.StageAreas);
                         return new Server { stage_area_info = info };
                     });
-                case COMMAND.CMD_C2G_REWARD_AS_HELPER_INFO:
-                    // No one has used this player's ships as helpers here, so there are no rewards.
-                    return withRole(() => new Server { reward_as_helper_info = new Server.RewardAsHelperInfo { friend_count = (uint)a.Friends.Count } });
                 case COMMAND.CMD_C2G_GUIDE_SYNC_STAT:
                     return withRole(() =>
                     {
@@ -146,6 +133,20 @@ namespace StandInServer
                 case COMMAND.CMD_C2G_STAT_BC:
                 case COMMAND.CMD_C2G_COLLECT_BUILD:
                     return withRole(() => AnswerUgc(a, op, req));
+                case COMMAND.CMD_C2G_FRIEND_INFO:
+                case COMMAND.CMD_C2G_SEND_FRIEND_REQUEST:
+                case COMMAND.CMD_C2G_GET_FRIEND_REQUESTS:
+                case COMMAND.CMD_C2G_GET_FRIEND_REQUESTS_SIZE:
+                case COMMAND.CMD_C2G_ACCEPT_FRIEND_REQUEST:
+                case COMMAND.CMD_C2G_REJECT_FRIEND_REQUEST:
+                case COMMAND.CMD_C2G_REMOVE_FRIEND:
+                case COMMAND.CMD_C2G_REWARD_AS_HELPER_INFO:
+                case COMMAND.CMD_C2G_RECIEVE_REWARD_AS_HELPER:
+                case COMMAND.CMD_C2G_BUY_FRIEND_SHIP:
+                case COMMAND.CMD_C2G_BIND_SOCIAL:
+                case COMMAND.CMD_C2G_UNBIND_SOCIAL:
+                case COMMAND.CMD_C2G_MERGE_SOCIAL_INFO:
+                    return withRole(() => AnswerFriends(a, op, req));
                 default:
                     return Fail(Result.RET_UNKOWN_COMMAND);
             }

@@ -615,7 +615,8 @@ namespace PririVia
 		
 		private List<UserObject> mRequestFriends = new List<UserObject>();
 		/// <summary>
-		/// Requests are keyed by seq. mId and mFbID hold the seq rather than the uid.
+		/// Requests are keyed by seq. mId and mFbID hold the seq rather than the uid. mUserObject
+		/// stays null: the cells read it as a Friend, which a request is not.
 		/// </summary>
 		public List<UserObject> RequestFriendList{
 			get{
@@ -636,7 +637,6 @@ namespace PririVia
                     fbObj.captain_level = item.friend_ui != null ? item.friend_ui.captain_level : 0;
                     fbObj.captain_quality = item.friend_ui != null ? (uint)item.friend_ui.captain_quality : 0;
                     fbObj.mLevel = item.friend_ui != null ? (int)item.friend_ui.base_level : 0;
-					fbObj.mUserObject = item;
 					fbObj.mRank = i;
                     fbObj.mShareName = item.friend_ui != null ? item.friend_ui.nickname : string.Empty;
 					fbObj.mIsMyFriend = false;

@@ -351,17 +351,14 @@ namespace PririVia
             {
                 if (le.IntParam0 == 0)
                 {
-                    // The first completion ends the net-data phase and the frame then opens
-                    // through OnOpenFrame. Later completions redraw in place.
+                    // The first completion ends the net-data phase; the frame is already open
+                    // (UIManager opens it before its data), so every completion redraws in place.
                     if (mEnterView)
                     {
                         EndInitData();
                         mEnterView = false;
                     }
-                    else
-                    {
-                        InitView();
-                    }
+                    InitView();
                 }
                 else
                 {
