@@ -80,6 +80,20 @@ public class FriendsTests
         Assert.Equal(gold + 70, Bob().Role.gold);
     }
 
+    // The guide's connect step: Facebook never signs in here, so a connect ends in the failure text
+    // and no BIND_SOCIAL is sent.
+    [Fact]
+    public void Job10_4_ConnectFacebookEndsNotSignedIn()
+    {
+        const string Guide = "UIManager/UIGuideConnectFacebook/";
+        AUIManager.Sington().Show(FrameDefine.UIGuideConnectFacebook, true, null);
+        Assert.True(StartUp.Until(() => StartUp.Shown(Guide + "connnect_facebook_dialog/connect_button")));
+        host.Execute("click " + Guide + "connnect_facebook_dialog/connect_button");
+        Assert.True(StartUp.Until(() => StartUp.Shown(Guide + "connect_to_facebook_result/result_center_msg_label")));
+        Assert.Equal("Could not connect to Facebook.", Label(Guide + "connect_to_facebook_result/result_center_msg_label"));
+        Assert.False(CFaceBookAccessManager.IsBind());
+    }
+
     private static PlayerStore.Account Bob()
     {
         PlayerStore.Session s = new PlayerStore.Session();
