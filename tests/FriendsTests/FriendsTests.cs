@@ -60,7 +60,8 @@ public class FriendsTests
     }
 
     // Bob's captain helped alice (a friend) and carol (not one): the rewards view lists both with the
-    // gold of helper_gold_rewards.pb's row, and collecting adds it to bob's gold on both sides.
+    // gold of helper_gold_rewards.pb's row, and collecting adds it to bob's gold on both sides. (The
+    // stage request that counts a helper is the PvE side's; here the store is told directly.)
     [Fact]
     public void Job10_3_HelperRewardsCollected()
     {
@@ -78,6 +79,11 @@ public class FriendsTests
         Assert.True(StartUp.Until(() => !StartUp.Shown(Rewards + "collect_button")));
         Assert.Equal(gold + 70, RoleModel.Sington().Gold);
         Assert.Equal(gold + 70, Bob().Role.gold);
+
+        // Nothing left to collect: the view the main menu opens closes again once the reply is in.
+        UIManager.Instance.OpenView(FrameDefine.UIFriendRewardsView);
+        Assert.True(StartUp.Shown(Rewards + "collect_button"));
+        Assert.True(StartUp.Until(() => !StartUp.Shown(Rewards + "collect_button")));
     }
 
     // The guide's connect step: Facebook never signs in here, so a connect ends in the failure text
