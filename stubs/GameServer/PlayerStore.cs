@@ -95,22 +95,6 @@ namespace StandInServer
                     return withRole(() => new Server { create_role_timestamp = new Server.CreateRoleTimestamp { timestamp = a.Role.create_time } });
                 case COMMAND.CMD_C2G_ROLE_INFO:
                     return withRole(() => new Server { role_info = new Server.RoleInfo { role = a.Role } });
-                case COMMAND.CMD_C2G_FRIEND_INFO:
-                    return withRole(() =>
-                    {
-                        Server.FriendInfo info = new Server.FriendInfo();
-                        foreach (Account f in mAccounts.Values.Where(o => o.Role != null && a.Friends.Contains(o.Uid)))
-                        {
-                            info.friends.Add(new Friend { uid = f.Uid, friend_ui = new FriendUISpec { nickname = f.Role.nickname, base_level = f.Role.base_level } });
-                        }
-                        return new Server { friend_info = info };
-                case COMMAND.CMD_C2G_SHIP_INFO:
-                    return withRole(() =>
-                    {
-                        Server.ShipInfo info = new Server.ShipInfo();
-                        info.ships.AddRange(a.Ships);
-                        return new Server { ship_info = info };
-                    });
                 case COMMAND.CMD_C2G_GET_BATTLE_ARRAY:
                     return withRole(() => new Server { battle_array = a.BattleArray });
                 case COMMAND.CMD_C2G_WISP_INFO:
