@@ -146,6 +146,14 @@ namespace StandInServer
                 case COMMAND.CMD_C2G_STAT_BC:
                 case COMMAND.CMD_C2G_COLLECT_BUILD:
                     return withRole(() => AnswerUgc(a, op, req));
+                case COMMAND.CMD_C2G_ACHIEVEMENT_INFO:
+                case COMMAND.CMD_C2G_GET_ACHIEVEMENT_REWARD:
+                case COMMAND.CMD_C2G_GET_DAILY_ACHIEVEMENT_REWARD:
+                case COMMAND.CMD_C2G_GET_TUTORIAL_REWARD:
+                case COMMAND.CMD_C2G_GUIDE_MESSAGE_INFO:
+                case COMMAND.CMD_C2A_SET_NICKNAME:
+                case COMMAND.CMD_C2G_ROLE_SET_NICKNAME:
+                    return withRole(() => AnswerGuide(a, op, req));
                 default:
                     return Fail(Result.RET_UNKOWN_COMMAND);
             }
