@@ -64,11 +64,12 @@ public class UIManager : MonoBehaviour
                 {
                     GameObject go = new GameObject("UICamera");
                     go.transform.parent = uiRoot;
-                    // Orthographic over the views on the NGUI layer, one world unit a pixel.
+                    // Orthographic over the views on the NGUI layer, one world unit a pixel; its depth
+                    // range takes in what a view draws in front (the guide's dialog sits at z -6000).
                     Camera cam = go.AddComponent<Camera>();
                     cam.orthographic = true;
                     cam.orthographicSize = Screen.height * 0.5f;
-                    cam.nearClipPlane = -10f;
+                    cam.nearClipPlane = -10000f;
                     cam.farClipPlane = 10f;
                     cam.depth = 1;
                     cam.clearFlags = CameraClearFlags.Depth;
