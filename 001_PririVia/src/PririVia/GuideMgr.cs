@@ -215,6 +215,7 @@ namespace PririVia
         {
             mCurrentGuideId = 0;
             mCurrentGuideInfo = null;
+            mCurrentStepInitialized = false;
             RemoveGuideUI();
             RegisterEvent(EventDef.GET_ROLE_INFO);
         }

@@ -66,11 +66,11 @@ namespace PririVia
 
             if (mCreateNameScript != null)
             {
-                // Added each time the view opens; on a reused GameObject the component is reused,
-                // so the handlers can be added more than once.
-                mCreateNameScript._OnClickEnterNameDoneCallBack += OnDoneBtnClicked;
-                mCreateNameScript._OnSubmitInputCallBack += OnDoneBtnClicked; ;
-                mCreateNameScript._OnClickNotifyBtnCallBack += OnNotifyNameInvalid;
+                // Set each time the view opens; on a reused GameObject the component is reused,
+                // and each handler is set once.
+                mCreateNameScript._OnClickEnterNameDoneCallBack = OnDoneBtnClicked;
+                mCreateNameScript._OnSubmitInputCallBack = OnDoneBtnClicked;
+                mCreateNameScript._OnClickNotifyBtnCallBack = OnNotifyNameInvalid;
             }
         }
 

@@ -1233,8 +1233,8 @@ namespace PririVia
         }
         void PlayGuideVideo()
         {
-            // SendCreateRole runs when the guide video ends. The subscription is added every time
-            // this method runs.
+            // SendCreateRole runs when the guide video ends, once for each new role of the session.
+            GuideMgr.Sington().GuideVideoEndedNotify -= SendCreateRole;
             GuideMgr.Sington().GuideVideoEndedNotify += SendCreateRole;
             GuideMgr.Sington().PlayVideo();
         }
