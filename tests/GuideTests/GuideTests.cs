@@ -58,6 +58,8 @@ public class GuideTests
     public void Job4_TutorialDailyBounty()
     {
         uint gold = RoleModel.Sington().Gold;
+        // The guide's mask opens the button (its system is locked in the guide) for the tap.
+        Assert.True(StartUp.Until(() => host.Find(Buttons + "Daily_Achievement_Image_Button").GetComponent<UnityEngine.BoxCollider>().enabled));
         host.Execute("click " + Buttons + "Daily_Achievement_Image_Button");
         Assert.True(StartUp.Until(() => StartUp.Shown(Daily + "ActiveButton")));
         host.Execute("click " + Daily + "ActiveButtonBackground");
@@ -83,6 +85,8 @@ public class GuideTests
         Assert.True(StartUp.Until(() => baz.mUgcData.mBuildingStatus == EnumDef.BuildingStatus.BUILDINGSTATUS_UPGRADING));
         CSUgcMsgHelper.Sington().SendUgcBuildingAccelerate(baz.mUgcData.mId);
         Assert.True(StartUp.Until(() => baz.mUgcData.mLevel == 2));
+        EventMgr.Sington().FireEvent(EventDef.UGC_SELECT_OBJ, null, null);  // what a tap beside the base fires
+        Assert.True(StartUp.Until(() => StartUp.Shown(Buttons + "Achievement_Image_Button")));
 
         host.Find(Buttons + "Achievement_Image_Button").SendMessage("OnClick");  // its collider waits for stage 8
         Assert.True(StartUp.Until(() => StartUp.Shown(Global + "ActiveButton")));
