@@ -1,15 +1,14 @@
 // Stand-in for the game server's achievement, daily bounty, guide and nickname logic (a game's
 // server is not rebuilt): the rest of PlayerStore. Progress is not counted here but read from the
-// state the other parts keep: a building requirement (a task row's requirement id) counts the
-// highest level a building of that type has reached (mHarbours), the stage requirement the stages won
-// (StageAreas, a star rate above 0). Achievements (dataconfig_task.bytes) climb three tiers, each
+// state the other parts keep: a building requirement (a task row's requirement id, the first
+// tier's for an achievement) counts the highest level a building of that type has reached
+// (mHarbours), the stage requirement the stages won (StageAreas, a star rate above 0). Achievements (dataconfig_task.bytes) climb three tiers, each
 // paying its reward_pearls_N once; a daily task (dataconfig_daily_task.bytes) counts from the
 // progress at the start of the UTC day and pays the daily reward row of the role's base level
 // (dataconfig_daily_task_reward.bytes) once that day, as does the tutorial's bounty, once ever.
 // It answers ACHIEVEMENT_INFO, GET_ACHIEVEMENT_REWARD, GET_DAILY_ACHIEVEMENT_REWARD,
 // GET_TUTORIAL_REWARD, GUIDE_MESSAGE_INFO (no adviser messages, never attacked) and the nickname
 // (ROLE_SET_NICKNAME, and the account's SET_NICKNAME the guide's view sends).
-using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -133,9 +132,9 @@ namespace StandInServer
 
         private uint DailyProgress(Account a, Bounties b, DAILY_TASK t)
         {
-            uint start;
+            uint start, now = Progress(a, t.requirement_id);
             b.DayStart.TryGetValue(t.requirement_id, out start);
-            return Progress(a, t.requirement_id) - Math.Min(start, Progress(a, t.requirement_id));
+            return now > start ? now - start : 0;
         }
 
         private IEnumerable<DAILY_TASK> DailyTasks()
