@@ -100,7 +100,7 @@ namespace StandInServer
                 }
                 case COMMAND.CMD_C2G_BUY_FRIEND_SHIP:
                 {
-                    pxtemplate.MarketTemplateList markets = RootTemplate<pxtemplate.MarketTemplateList>("markets.pb");
+                    pxtemplate.MarketTemplateList markets = Rows<pxtemplate.MarketTemplateList>("markets.pb");
                     pxtemplate.MarketTemplate pick = markets == null ? null : markets.market_templates.FirstOrDefault(m => m.market_type == 3 && m.item_enum == 1);
                     uint cost = pick == null ? 0 : (uint)pick.currency_value;
                     if (a.Role.zen < cost) return Fail(Result.RET_PEARL_NOT_ENOUGH);
@@ -129,7 +129,7 @@ namespace StandInServer
         partial void HelperUsed(Account user, Account owner)
         {
             if (user == null || owner == null || owner.Role == null || user.Role == null || user == owner) return;
-            pxtemplate.HelperGoldRewardTemplateList list = RootTemplate<pxtemplate.HelperGoldRewardTemplateList>("helper_gold_rewards.pb");
+            pxtemplate.HelperGoldRewardTemplateList list = Rows<pxtemplate.HelperGoldRewardTemplateList>("helper_gold_rewards.pb");
             pxtemplate.HelperGoldRewardTemplate row = list == null ? null : list.helper_gold_reward_templates
                 .OrderBy(t => t.player_level_range_end).FirstOrDefault(t => t.player_level_range_end >= owner.Role.level);
             bool friend = owner.Friends.Contains(user.Uid);
@@ -175,16 +175,6 @@ namespace StandInServer
             BattleArray.Unit main = f.BattleArray.units.FirstOrDefault(u => u.type == BattleArray.Unit.Type.MAIN);
             Ship captain = main == null ? null : f.Ships.FirstOrDefault(s => s.id == main.ship);
             return new FriendUISpec { nickname = f.Role.nickname, base_level = f.Role.base_level, captain_level = captain == null ? 0 : captain.level };
-        }
-
-        private T RootTemplate<T>(string file) where T : class
-        {
-            string path = TemplateFolder == null ? null : Path.Combine(TemplateFolder, file);
-            if (path == null || !File.Exists(path)) return null;
-            using (FileStream s = File.OpenRead(path))
-            {
-                return Ser.Deserialize(s, null, typeof(T)) as T;
-            }
         }
     }
 }

@@ -46,7 +46,7 @@ namespace StandInServer
                 case COMMAND.CMD_C2G_ACHIEVEMENT_INFO:
                 {
                     Server.AchievementInfo info = new Server.AchievementInfo();
-                    foreach (TASK t in Rows<TASK_ARRAY>("dataconfig_task.bytes").SelectMany(o => o.items))
+                    foreach (TASK t in (Rows<TASK_ARRAY>("dataconfig_task.bytes")?.items ?? new List<TASK>()))
                         info.achievements.Add(new Achievement { id = t.id, achieved_level = Level(b, t.id), achieved_quality = Progress(a, t.requirement_id_1) });
                     uint end = (b.Day + 1) * 86400 - Now();
                     foreach (DAILY_TASK t in DailyTasks())
@@ -56,7 +56,7 @@ namespace StandInServer
                 case COMMAND.CMD_C2G_GET_ACHIEVEMENT_REWARD:
                 {
                     uint pearls = 0;
-                    foreach (TASK t in Rows<TASK_ARRAY>("dataconfig_task.bytes").SelectMany(o => o.items))
+                    foreach (TASK t in (Rows<TASK_ARRAY>("dataconfig_task.bytes")?.items ?? new List<TASK>()))
                     {
                         uint level = Level(b, t.id);
                         uint[] need = { t.requirement_quantity_1, t.requirement_quantity_2, t.requirement_quantity_3 };
@@ -139,12 +139,12 @@ namespace StandInServer
 
         private IEnumerable<DAILY_TASK> DailyTasks()
         {
-            return Rows<DAILY_TASK_ARRAY>("dataconfig_daily_task.bytes").SelectMany(o => o.items);
+            return (Rows<DAILY_TASK_ARRAY>("dataconfig_daily_task.bytes")?.items ?? new List<DAILY_TASK>());
         }
 
         private DAILY_TASK_REWARD DailyReward(Account a)
         {
-            return Rows<DAILY_TASK_REWARD_ARRAY>("dataconfig_daily_task_reward.bytes").SelectMany(o => o.items).FirstOrDefault(r => r.base_level == a.Role.base_level);
+            return (Rows<DAILY_TASK_REWARD_ARRAY>("dataconfig_daily_task_reward.bytes")?.items ?? new List<DAILY_TASK_REWARD>()).FirstOrDefault(r => r.base_level == a.Role.base_level);
         }
 
         private static Server Pay(Account a, DAILY_TASK_REWARD pay, uint times)
@@ -152,17 +152,6 @@ namespace StandInServer
             a.Role.gold += pay.reward_gold * times;
             a.Role.grog += pay.reward_grog * times;
             return new Server { cur_gold = new Server.CurGold { gold = a.Role.gold }, cur_grog = new Server.CurGrog { grog = a.Role.grog } };
-        }
-
-        // The table as a one-item list (none when the file is missing), read from the templates folder.
-        private List<T> Rows<T>(string file) where T : class
-        {
-            string path = TemplateFolder == null ? null : Path.Combine(TemplateFolder, file);
-            if (path == null || !File.Exists(path)) return new List<T>();
-            using (FileStream s = File.OpenRead(path))
-            {
-                return new List<T> { (T)Ser.Deserialize(s, null, typeof(T)) };
-            }
         }
     }
 }

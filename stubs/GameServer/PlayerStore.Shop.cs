@@ -136,13 +136,8 @@ namespace StandInServer
 
         private IEnumerable<MarketTemplate> Goods()
         {
-            string path = TemplateFolder == null ? null : Path.Combine(TemplateFolder, "markets.pb");
-            if (path == null || !File.Exists(path)) return Enumerable.Empty<MarketTemplate>();
-            using (FileStream s = File.OpenRead(path))
-            {
-                MarketTemplateList list = (MarketTemplateList)Ser.Deserialize(s, null, typeof(MarketTemplateList));
-                return list.market_templates.Where(t => (t.market_type == 1 || t.market_type == 2) && t.item_type != 0).ToList();
-            }
+            MarketTemplateList list = Rows<MarketTemplateList>("markets.pb");
+            return list == null ? Enumerable.Empty<MarketTemplate>() : list.market_templates.Where(t => (t.market_type == 1 || t.market_type == 2) && t.item_type != 0).ToList();
         }
     }
 }
