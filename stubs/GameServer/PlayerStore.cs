@@ -146,6 +146,11 @@ namespace StandInServer
                 case COMMAND.CMD_C2G_STAT_BC:
                 case COMMAND.CMD_C2G_COLLECT_BUILD:
                     return withRole(() => AnswerUgc(a, op, req));
+                case COMMAND.CMD_C2G_EVENT_BEGIN:
+                case COMMAND.CMD_C2G_EVENT_BATTLE_BEGIN:
+                case COMMAND.CMD_C2G_EVENT_END:
+                case COMMAND.CMD_C2G_GET_EVENT_FRIEND_RANKING:
+                    return withRole(() => AnswerEvent(a, op, req));
                 default:
                     return Fail(Result.RET_UNKOWN_COMMAND);
             }

@@ -1,0 +1,171 @@
+// Stand-in for the game server's event logic (a game's server is not rebuilt). It answers what
+// 001 CSEventMsgHelper and CSFriendMsgHelper send, with the fields SCEventMsgHandler and
+// SCFriendMsgHandler read: EVENT_BEGIN (the event's battle: the role's fleet and every wave of
+// the chosen difficulty, built from the templates folder's event/waves.pb rows; the client
+// spawns them one after another), EVENT_BATTLE_BEGIN (the battle has started: its clock runs),
+// EVENT_END (the client's score and pickups; one objective chest for each objective reached,
+// from event/pool_probability.pb and event/main_reward_pool.pb, with the difficulty's
+// objective gold, grog and exp of event/events.pb, and the event's exp on a win; all counted
+// into the role) and GET_EVENT_FRIEND_RANKING (the friends' best scores at that event and
+// difficulty; with none, the client shows the fake scores of dataconfig itself). An event or
+// difficulty that event/events.pb doesn't have, or an end for an event not begun, gets
+// RET_CUR_EVENT_ID_ERROR.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using pxprotocol;
+using pxtemplate;
+
+namespace StandInServer
+{
+    public partial class PlayerStore
+    {
+        private class EventPlay
+        {
+            public uint Eid, Difficulty, Started;
+        }
+
+        private readonly Dictionary<ulong, EventPlay> mEventPlays = new Dictionary<ulong, EventPlay>();
+        // Best score of (uid, event, difficulty).
+        private readonly Dictionary<Tuple<ulong, uint, uint>, uint> mEventScores = new Dictionary<Tuple<ulong, uint, uint>, uint>();
+
+        private Server AnswerEvent(Account a, COMMAND op, Client req)
+        {
+            EventPlay play;
+            mEventPlays.TryGetValue(a.Uid, out play);
+            switch (op)
+            {
+                case COMMAND.CMD_C2G_EVENT_BEGIN:
+                {
+                    Client.EventBegin b = req.event_begin;
+                    if (b == null) return Fail(Result.RET_MISSING_FIELD);
+                    if (Difficulty(b.eid, b.difficulty) == null) return Fail(Result.RET_CUR_EVENT_ID_ERROR);
+                    mEventPlays[a.Uid] = new EventPlay { Eid = b.eid, Difficulty = b.difficulty, Started = Now() };
+                    Battle.BattleArray array = new Battle.BattleArray();
+                    foreach (BattleArray.Unit u in a.BattleArray.units)
+                    {
+                        array.units.Add(new Battle.BattleArray.Unit
+                        {
+                            type = u.type == BattleArray.Unit.Type.MAIN ? Battle.BattleArray.Unit.Type.CAPTAIN : Battle.BattleArray.Unit.Type.SAILOR,
+                            ship = a.Ships.FirstOrDefault(s => s.id == u.ship),
+                        });
+                    }
+                    Battle.EventType info = new Battle.EventType();
+                    foreach (EventWaveTemplate w in Table<EventWaveTemplateList>("waves.pb").event_wave_templates
+                                 .Where(w => w.event_id == b.eid && w.difficulty_id == b.difficulty).OrderBy(w => w.wave))
+                    {
+                        Battle.EventType.Wave wave = new Battle.EventType.Wave { wave_id = w.wave };
+                        foreach (EventWaveTemplate.Monster m in w.monster)
+                            for (uint i = 0; i < Math.Max(1u, m.required_num); i++)
+                                wave.wave_monsters.Add(new Battle.EventType.Wave.WaveMonster { type = 1, monster_generator = new BattleMonsterGenerator { monster_id = m.monster_id } });
+                        info.waves.Add(wave);
+                    }
+                    return new Server { event_begin = new Server.EventBegin { id = b.eid, battle = new Battle
+                    {
+                        battle_type = (uint)Battle.BattleType.EVENT,
+                        general_info = new Battle.General { seed = Now(), battle_array = array },
+                        event_info = info,
+                    } } };
+                }
+                case COMMAND.CMD_C2G_EVENT_BATTLE_BEGIN:
+                    if (req.event_battle_begin == null) return Fail(Result.RET_MISSING_FIELD);
+                    if (play == null || play.Eid != req.event_battle_begin.eid) return Fail(Result.RET_CUR_EVENT_ID_ERROR);
+                    play.Started = Now();
+                    return new Server();
+                case COMMAND.CMD_C2G_EVENT_END:
+                {
+                    Client.EventEnd e = req.event_end;
+                    if (e == null) return Fail(Result.RET_MISSING_FIELD);
+                    if (play == null || play.Eid != e.eid) return Fail(Result.RET_CUR_EVENT_ID_ERROR);
+                    mEventPlays.Remove(a.Uid);
+                    EventTemplate.Difficulty d = Difficulty(play.Eid, play.Difficulty);
+                    bool won = e.result == 0;
+                    uint objectives = Math.Min(e.obj_count, 3u);
+                    ServerReward reward = new ServerReward
+                    {
+                        exp = (e.reward != null ? e.reward.exp : 0) + (won ? Table<EventTemplateList>("events.pb").event_templates.First(t => t.id == play.Eid).reward?.exp ?? 0 : 0),
+                        gold = e.reward != null ? e.reward.gold : 0,
+                        grog = e.reward != null ? e.reward.grog : 0,
+                    };
+                    for (uint k = 1; k <= objectives; k++)
+                    {
+                        ServerReward.Objective chest = Chest(play.Eid, play.Difficulty, k);
+                        chest.gold_num += k == 1 ? d.obj_1_gold : k == 2 ? d.obj_2_gold : d.obj_3_gold;
+                        chest.grog_num += k == 1 ? d.obj_1_grog : k == 2 ? d.obj_2_grog : d.obj_3_grog;
+                        reward.exp += k == 1 ? d.obj_1_exp : k == 2 ? d.obj_2_exp : d.obj_3_exp;
+                        reward.gold += chest.gold_num;
+                        reward.grog += chest.grog_num;
+                        reward.pearl += chest.pearl_num;
+                        if (k == 1) reward.obj_1 = chest; else if (k == 2) reward.obj_2 = chest; else reward.obj_3 = chest;
+                    }
+                    a.Role.gold = Math.Min(a.Role.gold + reward.gold, Math.Max(a.Role.gold, a.Role.max_gold));
+                    a.Role.grog = Math.Min(a.Role.grog + reward.grog, Math.Max(a.Role.grog, a.Role.max_grog));
+                    a.Role.exp += reward.exp;
+                    Tuple<ulong, uint, uint> key = Tuple.Create(a.Uid, play.Eid, play.Difficulty);
+                    uint best;
+                    bool highest = !mEventScores.TryGetValue(key, out best) || e.score > best;
+                    if (highest) mEventScores[key] = e.score;
+                    return new Server { event_end = new Server.EventEnd
+                    {
+                        role = a.Role, reward = reward,
+                        // Each objective reached sets its star bit: the client opens one chest for each.
+                        result = new Server.EventEnd.Result { time_used = Now() - play.Started, star_rate = (1u << (int)objectives) - 1, score = e.score, is_highest_score = highest },
+                    } };
+                }
+                case COMMAND.CMD_C2G_GET_EVENT_FRIEND_RANKING:
+                {
+                    Client.EventFriendRanking r = req.event_friend_ranking;
+                    if (r == null) return Fail(Result.RET_MISSING_FIELD);
+                    Server.FriendRankingList list = new Server.FriendRankingList();
+                    foreach (ulong f in a.Friends)
+                    {
+                        uint score;
+                        if (mEventScores.TryGetValue(Tuple.Create(f, r.event_tid, r.difficulty), out score))
+                            list.friends.Add(new Server.FriendRankingList.Friend { uid = (uint)f, score = score });
+                    }
+                    return new Server { friend_ranking_list = list };
+                }
+            }
+            return Fail(Result.RET_UNKOWN_COMMAND);
+        }
+
+        private EventTemplate.Difficulty Difficulty(uint eid, uint difficulty)
+        {
+            EventTemplate t = Table<EventTemplateList>("events.pb").event_templates.FirstOrDefault(o => o.id == eid);
+            return t == null ? null : t.difficulty.FirstOrDefault(o => o.difficulty_id == difficulty);
+        }
+
+        /// <summary>The objective's chest: the reward pool row of the first rating its pool probability row names.</summary>
+        private ServerReward.Objective Chest(uint eid, uint difficulty, uint objective)
+        {
+            ServerReward.Objective chest = new ServerReward.Objective();
+            PoolProbabilityTemplate p = Table<PoolProbabilityTemplateList>("pool_probability.pb").pool_probability_templates
+                .FirstOrDefault(o => o.event_id == eid && o.difficulty == difficulty && o.objective == objective);
+            MainRewardPoolTemplate row = p == null || p.main_reward.Count == 0 ? null
+                : Table<MainRewardPoolTemplateList>("main_reward_pool.pb").main_reward_pool_templates.FirstOrDefault(o => o.main_reward_rating == p.main_reward[0].rating);
+            if (row == null || row.@object == null) return chest;
+            pxtemplate.Object o2 = row.@object;
+            // EnumDef.ObjectType: 1 monster, 3 gold, 4 pearl, 5 grog, 6 wisp.
+            switch (o2.type)
+            {
+                case 1: chest.monster_tid = o2.id; chest.monster_num = o2.quantity; break;
+                case 3: chest.gold_num = o2.quantity; break;
+                case 4: chest.pearl_num = o2.quantity; break;
+                case 5: chest.grog_num = o2.quantity; break;
+                case 6: chest.wisp_tid = o2.id; chest.wisp_num = o2.quantity; break;
+            }
+            return chest;
+        }
+
+        private T Table<T>(string file) where T : class, new()
+        {
+            string path = TemplateFolder == null ? null : Path.Combine(TemplateFolder, "event", file);
+            if (path == null || !File.Exists(path)) return new T();
+            using (FileStream s = File.OpenRead(path))
+            {
+                return Ser.Deserialize(s, null, typeof(T)) as T ?? new T();
+            }
+        }
+    }
+}
