@@ -3,10 +3,9 @@
 // SCFriendMsgHandler read: EVENT_BEGIN (the event's battle: the role's fleet and every wave of
 // the chosen difficulty, built from the templates folder's event/waves.pb rows; the client
 // spawns them one after another), EVENT_BATTLE_BEGIN (the battle has started: its clock runs),
-// EVENT_END (the client's score and pickups; one objective chest for each objective reached,
-// from event/pool_probability.pb and event/main_reward_pool.pb, with the difficulty's
-// objective gold, grog and exp of event/events.pb, and the event's exp on a win; all counted
-// into the role) and GET_EVENT_FRIEND_RANKING (the friends' best scores at that event and
+// EVENT_END (the client's score and reward, one objective chest for each objective reached,
+// from event/pool_probability.pb and event/main_reward_pool.pb, and on a win the event's exp of
+// event/events.pb; all counted into the role) and GET_EVENT_FRIEND_RANKING (the friends' best scores at that event and
 // difficulty; with none, the client shows the fake scores of dataconfig itself). An event or
 // difficulty that event/events.pb doesn't have, or an end for an event not begun, gets
 // RET_CUR_EVENT_ID_ERROR.
@@ -79,24 +78,16 @@ namespace StandInServer
                     if (e == null) return Fail(Result.RET_MISSING_FIELD);
                     if (play == null || play.Eid != e.eid) return Fail(Result.RET_CUR_EVENT_ID_ERROR);
                     mEventPlays.Remove(a.Uid);
-                    EventTemplate.Difficulty d = Difficulty(play.Eid, play.Difficulty);
-                    bool won = e.result == 0;
                     uint objectives = Math.Min(e.obj_count, 3u);
-                    ServerReward reward = new ServerReward
-                    {
-                        exp = (e.reward != null ? e.reward.exp : 0) + (won ? Table<EventTemplateList>("events.pb").event_templates.First(t => t.id == play.Eid).reward?.exp ?? 0 : 0),
-                        gold = e.reward != null ? e.reward.gold : 0,
-                        grog = e.reward != null ? e.reward.grog : 0,
-                    };
+                    EventTemplate.Reward won = e.result == 0 ? Table<EventTemplateList>("events.pb").event_templates.First(t => t.id == play.Eid).reward : null;
+                    ServerReward reward = e.reward == null ? new ServerReward()
+                        : new ServerReward { exp = e.reward.exp, gold = e.reward.gold, grog = e.reward.grog };
+                    reward.exp += won != null ? won.exp : 0;
                     for (uint k = 1; k <= objectives; k++)
                     {
                         ServerReward.Objective chest = Chest(play.Eid, play.Difficulty, k);
-                        chest.gold_num += k == 1 ? d.obj_1_gold : k == 2 ? d.obj_2_gold : d.obj_3_gold;
-                        chest.grog_num += k == 1 ? d.obj_1_grog : k == 2 ? d.obj_2_grog : d.obj_3_grog;
-                        reward.exp += k == 1 ? d.obj_1_exp : k == 2 ? d.obj_2_exp : d.obj_3_exp;
                         reward.gold += chest.gold_num;
                         reward.grog += chest.grog_num;
-                        reward.pearl += chest.pearl_num;
                         if (k == 1) reward.obj_1 = chest; else if (k == 2) reward.obj_2 = chest; else reward.obj_3 = chest;
                     }
                     a.Role.gold = Math.Min(a.Role.gold + reward.gold, Math.Max(a.Role.gold, a.Role.max_gold));
