@@ -559,15 +559,22 @@ namespace PririVia
 				if (BattleMgr.Sington().IsBattleStarted &&
 				!BattleInfoModel.Sington().IsBattleInPause())
 				{
+					// The monsters are picked first: one that dies leaves the dictionary, and an
+					// event's next wave may rise at once.
+					List<Controller> hit = new List<Controller>();
 					foreach (Controller controller in ActorCtrlMgr.Sington().CreatureCtrlDic.Values)
 					{
 						if (controller.IsEnable() && controller.ControType == ControType.CT_MONSTER &&
 						controller.IsActorReady() && controller.FactionInBattle == 4u)
 						{
-							// Only enabled, ready monsters in faction 4 are hit, each with a fixed
-							// 20000 damage, which may not kill a monster with more health.
-							controller.LoseHp(20000, 1, 1.0f);
+							hit.Add(controller);
 						}
+					}
+					// Only enabled, ready monsters in faction 4 are hit, each with a fixed 20000
+					// damage, which may not kill a monster with more health.
+					foreach (Controller controller in hit)
+					{
+						controller.LoseHp(20000, 1, 1.0f);
 					}
 				}
 			}
