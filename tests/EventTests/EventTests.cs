@@ -74,6 +74,7 @@ public class EventTests
         Console("killall");
         Assert.True(StartUp.Until(() => Waves.GetEventBattleWaveFinished() == 2));
         Assert.Equal(2u, Waves.GetEventBattleObjectCount());
+        Assert.Equal("Wave 2 cleared!", host.Find("UIManager/UIEventNotifyView(Clone)/notice_label").GetComponent<UILabel>().text);
 
         Console("win");
         Assert.True(StartUp.Until(() => StartUp.Shown(PostGame + "eventRewardNode")));
