@@ -101,6 +101,8 @@ public class EventTests
             Assert.True(StartUp.Until(() => Waves.GetEventBattleWaveFinished() == wave));
         }
         Assert.Equal(3u, Waves.GetEventBattleObjectCount());
+        UILabel notice = host.Find("UIManager/UIEventNotifyView(Clone)/notice_label").GetComponent<UILabel>();
+        Assert.True(notice.enabled && notice.text == "Wave 3 cleared!");
         Assert.True(StartUp.Until(() => Waves.GetMonsterNumberInWave() == 3));
         Assert.False(BattleMgr.Sington().IsBattleEnded);
     }

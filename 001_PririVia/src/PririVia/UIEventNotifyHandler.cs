@@ -108,6 +108,8 @@ namespace PririVia
             currentStatus = EventWaveStatus.Finished;
             string finishstr = StringManager.Sington().GetUIString(keyFinish).Replace("\\n", "\n");
 
+            // The end of the last countdown turned the label off.
+            noticeLbl.enabled = true;
             noticeLbl.text = string.Format(finishstr, wave);
             counterSprite.enabled = false;
             curWave = wave;
