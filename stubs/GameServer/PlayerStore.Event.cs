@@ -5,10 +5,10 @@
 // spawns them one after another), EVENT_BATTLE_BEGIN (the battle has started: its clock runs),
 // EVENT_END (the client's score and reward, one objective chest for each objective reached,
 // from event/pool_probability.pb and event/main_reward_pool.pb, and on a win the event's exp of
-// event/events.pb; all counted into the role) and GET_EVENT_FRIEND_RANKING (the friends' best scores at that event and
-// difficulty; with none, the client shows the fake scores of dataconfig itself). An event or
-// difficulty that event/events.pb doesn't have, or an end for an event not begun, gets
-// RET_CUR_EVENT_ID_ERROR.
+// event/events.pb; all counted into the role) and GET_EVENT_FRIEND_RANKING (the friends' best
+// scores at that event and difficulty; with none, the client shows the fake scores of
+// dataconfig itself). An event or difficulty that event/events.pb doesn't have, or an end for
+// an event not begun, gets RET_CUR_EVENT_ID_ERROR.
 using System;
 using System.Collections.Generic;
 using System.IO;
