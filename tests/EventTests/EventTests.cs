@@ -36,9 +36,14 @@ public class EventTests
 
     private void Begin(string line)
     {
+        Begin(() => Console(line));
+    }
+
+    private void Begin(System.Action ask)
+    {
         LogIn();
         RPCMgr.Sington().mTempMW = null;
-        Console(line);
+        ask();
         // The battle has started once it has told the server (EVENT_BATTLE_BEGIN) and the loading screen is gone.
         Assert.True(StartUp.Until(() => RPCMgr.Sington().mTempMW != null && RPCMgr.Sington().mTempMW.Opcode == (short)pxprotocol.COMMAND.CMD_C2G_EVENT_BATTLE_BEGIN
             && !BattleInfoModel.Sington().IsBattleInPause(), 1500));
@@ -107,7 +112,8 @@ public class EventTests
         Assert.False(BattleMgr.Sington().IsBattleEnded);
     }
 
-    // The event ends when its clock runs out: won with an objective reached, lost with none.
+    // The event ends when its clock runs out: won with an objective reached, lost with none (and
+    // played again from the post-game panel).
     [Fact]
     public void D_ClockEndsTheEvent()
     {
@@ -116,7 +122,9 @@ public class EventTests
         Assert.True(StartUp.Until(() => BattleMgr.Sington().IsBattleEnded, 30));
         Assert.Equal(EnumBattleResult.BATTLE_RESULT_LOSE, BattleInfoModel.Sington().battleResult);
 
-        Begin("event 1 1");
+        // The post-game panel's replay plays the same event again.
+        Assert.True(StartUp.Until(() => StartUp.Shown(PostGame + "BRReplayBtnOnly/replay_button")));
+        Begin(() => host.Execute("click " + PostGame + "BRReplayBtnOnly/replay_button"));
         Console("killall");
         Assert.True(StartUp.Until(() => Waves.GetEventBattleObjectCount() == 1));
         BattleMgr.Sington().Timer = BattleMgr.Sington().TimeLimit;

@@ -602,9 +602,14 @@ namespace PririVia
             else if (BattleMgr.Sington().BattleMode == EnumBattleMode.BATTLE_MODE_EVENT)
             {
                 BattleMgr.Sington().BattleMode = EnumBattleMode.BATTLE_MODE_EVENT;
-                BattleMgr.Sington().StageId = BattleMgr.Sington().PDefficultyData.PEventData.ID;
-                BattleMgr.Sington().EventDifficulty = BattleMgr.Sington().PDefficultyData.PEventLeveType;
-                stageConsumeStamina = BattleMgr.Sington().PDefficultyData.ConsumeStamina;
+                // An event begun from the debug console has no difficulty data: its id and
+                // difficulty stay as they are.
+                if (BattleMgr.Sington().PDefficultyData != null)
+                {
+                    BattleMgr.Sington().StageId = BattleMgr.Sington().PDefficultyData.PEventData.ID;
+                    BattleMgr.Sington().EventDifficulty = BattleMgr.Sington().PDefficultyData.PEventLeveType;
+                    stageConsumeStamina = BattleMgr.Sington().PDefficultyData.ConsumeStamina;
+                }
 
                 SendMsgMgr.Sington().SendEventBegin(BattleMgr.Sington().StageId, (uint)BattleMgr.Sington().EventDifficulty);
             }
