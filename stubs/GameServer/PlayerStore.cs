@@ -168,6 +168,11 @@ namespace StandInServer
                 case COMMAND.CMD_C2A_SET_NICKNAME:
                 case COMMAND.CMD_C2G_ROLE_SET_NICKNAME:
                     return withRole(() => AnswerGuide(a, op, req));
+                case COMMAND.CMD_C2G_EVENT_BEGIN:
+                case COMMAND.CMD_C2G_EVENT_BATTLE_BEGIN:
+                case COMMAND.CMD_C2G_EVENT_END:
+                case COMMAND.CMD_C2G_GET_EVENT_FRIEND_RANKING:
+                    return withRole(() => AnswerEvent(a, op, req));
                 default:
                     return Fail(Result.RET_UNKOWN_COMMAND);
             }
