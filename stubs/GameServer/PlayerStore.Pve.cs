@@ -1,15 +1,14 @@
 // Stand-in for the game server's PvE (stage) logic (a game's server is not rebuilt): the rest of
-// PlayerStore. It answers what 001 CSStageMsgHelper, CSRoleMsgHelper.SetBattleArray, the helper
-// requests of CSFriendMsgHelper and CSShopMsgHelper.SendBuyResumeStage send, with the fields
-// SCStageMsgHandler, SCRoleMsgHandler, SCFriendMsgHandler and SCShopMsgHandler read:
-// SET_BATTLE_ARRAY (the play view's fleet, of the account's ships), STAGE_BEGIN (an open stage of
-// the account's StageAreas, with enough stamina; the fleet is the battle array, the helper the
-// chosen friend's captain), BATTLE_BEGIN, STAGE_END (stars, score and drops as the client sends
-// them; a win adds the stage's reward row (dataconfig_stage_reward) and opens the next stage of
-// stage_lists.pb; the stage's consume_stamina (stages.pb) is spent), USE_CAPTAIN_SKILL,
-// BUY_RESUME_STAGE (10 pearls, the price UIResumeGameHandler asks), HELPER_SHIP_RECOMMEND and
-// FRIEND_SHIP_STATUS (the friends' captains), GET_STAGE_FRIEND_RANKING (the friends' scores on the
-// stage; the client adds the fake ones of dataconfig_leaderboard_fake_score_stage).
+// PlayerStore. It answers what 001 CSStageMsgHelper, the helper requests of CSFriendMsgHelper and
+// CSShopMsgHelper.SendBuyResumeStage send, with the fields SCStageMsgHandler, SCFriendMsgHandler
+// and SCShopMsgHandler read: STAGE_BEGIN (an open stage of the account's StageAreas, with enough
+// stamina; the fleet is the battle array, the helper the chosen friend's captain), BATTLE_BEGIN,
+// STAGE_END (stars, score and drops as the client sends them; a win adds the stage's reward row
+// (dataconfig_stage_reward) and opens the next stage of stage_lists.pb; the stage's
+// consume_stamina (stages.pb) is spent), USE_CAPTAIN_SKILL, BUY_RESUME_STAGE (10 pearls, the price
+// UIResumeGameHandler asks), HELPER_SHIP_RECOMMEND and FRIEND_SHIP_STATUS (the friends' captains),
+// GET_STAGE_FRIEND_RANKING (the friends' scores on the stage; the client adds the fake ones of
+// dataconfig_leaderboard_fake_score_stage). A new role's second ship joins its fleet here.
 using System.Collections.Generic;
 using System.Linq;
 using pxprotocol;
@@ -27,12 +26,6 @@ namespace StandInServer
         {
             switch (op)
             {
-                case COMMAND.CMD_C2G_SET_BATTLE_ARRAY:
-                    if (req.battle_array == null) return Fail(Result.RET_MISSING_FIELD);
-                    if (req.battle_array.units.Any(u => !a.Ships.Any(s => s.id == u.ship))) return Fail(Result.RET_NO_SHIP_SID);
-                    a.BattleArray.units.Clear();
-                    a.BattleArray.units.AddRange(req.battle_array.units);
-                    return new Server { battle_array = a.BattleArray };
                 case COMMAND.CMD_C2G_STAGE_BEGIN:
                 {
                     Client.StageBegin b = req.stage_begin;
@@ -164,10 +157,9 @@ namespace StandInServer
             return a.Ships.FirstOrDefault(s => main != null && s.id == main.ship) ?? a.Ships.First();
         }
 
-        /// <summary>A template of the templates folder itself (Template reads its ugc folder).</summary>
         private T RootTemplate<T>(string file) where T : class, new()
         {
-            return Template<T>("../" + file) ?? new T();
+            return Rows<T>(file) ?? new T();
         }
     }
 }

@@ -3,9 +3,10 @@
 // answers what the login sends (001 UILoginHandler, LoginHelper, CS*MsgHelper), with the fields
 // the client's handlers read (LoginHandler, SC*MsgHandler): account LOGIN, game LOGIN (login_info:
 // kNotExist until the role exists, then kOK), CREATE_ROLE, ROLE_INFO, GET_CLIENT_CONFIG,
-// CREATE_ROLE_TIMESTAMP, GM_GET_CONFIG, SHIP_INFO,
+// CREATE_ROLE_TIMESTAMP, GM_GET_CONFIG,
 // FRIEND_INFO, GET_BATTLE_ARRAY, WISP_INFO, STAGE_AREA_INFO, REWARD_AS_HELPER_INFO,
-// GUIDE_SYNC_STAT, KEEP_ALIVE and GET_PROTOVERSION; the harbour requests in PlayerStore.Ugc.cs.
+// GUIDE_SYNC_STAT, KEEP_ALIVE and GET_PROTOVERSION; the harbour requests in PlayerStore.Ugc.cs,
+// SHIP_INFO and the fleet's in PlayerStore.Fleet.cs.
 // Any other opcode gets RET_UNKOWN_COMMAND.
 using System;
 using System.Collections.Generic;
@@ -94,23 +95,6 @@ namespace StandInServer
                     return withRole(() => new Server { create_role_timestamp = new Server.CreateRoleTimestamp { timestamp = a.Role.create_time } });
                 case COMMAND.CMD_C2G_ROLE_INFO:
                     return withRole(() => new Server { role_info = new Server.RoleInfo { role = a.Role } });
-                case COMMAND.CMD_C2G_SHIP_INFO:
-                    return withRole(() =>
-                    {
-                        Server.ShipInfo info = new Server.ShipInfo();
-                        info.ships.AddRange(a.Ships);
-                        return new Server { ship_info = info };
-                    });
-                case COMMAND.CMD_C2G_FRIEND_INFO:
-                    return withRole(() =>
-                    {
-                        Server.FriendInfo info = new Server.FriendInfo();
-                        foreach (Account f in mAccounts.Values.Where(o => o.Role != null && a.Friends.Contains(o.Uid)))
-                        {
-                            info.friends.Add(new Friend { uid = f.Uid, friend_ui = new FriendUISpec { nickname = f.Role.nickname, base_level = f.Role.base_level } });
-                        }
-                        return new Server { friend_info = info };
-                    });
                 case COMMAND.CMD_C2G_GET_BATTLE_ARRAY:
                     return withRole(() => new Server { battle_array = a.BattleArray });
                 case COMMAND.CMD_C2G_WISP_INFO:
@@ -127,9 +111,6 @@ namespace StandInServer
                         info.stage_lists.AddRange(a.StageAreas);
                         return new Server { stage_area_info = info };
                     });
-                case COMMAND.CMD_C2G_REWARD_AS_HELPER_INFO:
-                    // No one has used this player's ships as helpers here, so there are no rewards.
-                    return withRole(() => new Server { reward_as_helper_info = new Server.RewardAsHelperInfo { friend_count = (uint)a.Friends.Count } });
                 case COMMAND.CMD_C2G_GUIDE_SYNC_STAT:
                     return withRole(() =>
                     {
@@ -146,7 +127,6 @@ namespace StandInServer
                 case COMMAND.CMD_C2G_STAT_BC:
                 case COMMAND.CMD_C2G_COLLECT_BUILD:
                     return withRole(() => AnswerUgc(a, op, req));
-                case COMMAND.CMD_C2G_SET_BATTLE_ARRAY:
                 case COMMAND.CMD_C2G_STAGE_BEGIN:
                 case COMMAND.CMD_C2G_BATTLE_BEGIN:
                 case COMMAND.CMD_C2G_STAGE_END:
@@ -156,6 +136,52 @@ namespace StandInServer
                 case COMMAND.CMD_C2G_FRIEND_SHIP_STATUS:
                 case COMMAND.CMD_C2G_GET_STAGE_FRIEND_RANKING:
                     return withRole(() => AnswerPve(a, op, req));
+                case COMMAND.CMD_C2G_MARKET_INFO:
+                case COMMAND.CMD_C2G_BUY_MARKET_ITEM:
+                case COMMAND.CMD_C2G_CHECK_MARKET_ORDER:
+                case COMMAND.CMD_C2G_BUY_RECHARGE_STAMINA:
+                    return withRole(() => AnswerShop(a, op, req));
+                case COMMAND.CMD_C2G_SHIP_INFO:
+                case COMMAND.CMD_C2G_HIRING_EXPLORER:
+                case COMMAND.CMD_C2G_EXPLORER_UPGRADE:
+                case COMMAND.CMD_C2G_EXPLORER_PROMOTION:
+                case COMMAND.CMD_C2G_SET_WISP:
+                case COMMAND.CMD_C2G_LEVELUP_WISP:
+                case COMMAND.CMD_C2G_BUY_WISP_SLOTS:
+                case COMMAND.CMD_C2G_LVLUP_SKILL:
+                case COMMAND.CMD_C2G_SET_BATTLE_ARRAY:
+                case COMMAND.CMD_C2G_PLACE_GUARD:
+                case COMMAND.CMD_C2G_MOVE_GUARD:
+                case COMMAND.CMD_C2G_REMOVE_GUARD:
+                case COMMAND.CMD_C2G_BUY_MONSTER_SLOTS:
+                    return withRole(() => AnswerFleet(a, op, req));
+                case COMMAND.CMD_C2G_FRIEND_INFO:
+                case COMMAND.CMD_C2G_SEND_FRIEND_REQUEST:
+                case COMMAND.CMD_C2G_GET_FRIEND_REQUESTS:
+                case COMMAND.CMD_C2G_GET_FRIEND_REQUESTS_SIZE:
+                case COMMAND.CMD_C2G_ACCEPT_FRIEND_REQUEST:
+                case COMMAND.CMD_C2G_REJECT_FRIEND_REQUEST:
+                case COMMAND.CMD_C2G_REMOVE_FRIEND:
+                case COMMAND.CMD_C2G_REWARD_AS_HELPER_INFO:
+                case COMMAND.CMD_C2G_RECIEVE_REWARD_AS_HELPER:
+                case COMMAND.CMD_C2G_BUY_FRIEND_SHIP:
+                case COMMAND.CMD_C2G_BIND_SOCIAL:
+                case COMMAND.CMD_C2G_UNBIND_SOCIAL:
+                case COMMAND.CMD_C2G_MERGE_SOCIAL_INFO:
+                    return withRole(() => AnswerFriends(a, op, req));
+                case COMMAND.CMD_C2G_ACHIEVEMENT_INFO:
+                case COMMAND.CMD_C2G_GET_ACHIEVEMENT_REWARD:
+                case COMMAND.CMD_C2G_GET_DAILY_ACHIEVEMENT_REWARD:
+                case COMMAND.CMD_C2G_GET_TUTORIAL_REWARD:
+                case COMMAND.CMD_C2G_GUIDE_MESSAGE_INFO:
+                case COMMAND.CMD_C2A_SET_NICKNAME:
+                case COMMAND.CMD_C2G_ROLE_SET_NICKNAME:
+                    return withRole(() => AnswerGuide(a, op, req));
+                case COMMAND.CMD_C2G_EVENT_BEGIN:
+                case COMMAND.CMD_C2G_EVENT_BATTLE_BEGIN:
+                case COMMAND.CMD_C2G_EVENT_END:
+                case COMMAND.CMD_C2G_GET_EVENT_FRIEND_RANKING:
+                    return withRole(() => AnswerEvent(a, op, req));
                 default:
                     return Fail(Result.RET_UNKOWN_COMMAND);
             }
