@@ -8,7 +8,7 @@
 // consume_stamina (stages.pb) is spent), USE_CAPTAIN_SKILL, BUY_RESUME_STAGE (10 pearls, the price
 // UIResumeGameHandler asks), HELPER_SHIP_RECOMMEND and FRIEND_SHIP_STATUS (the friends' captains),
 // GET_STAGE_FRIEND_RANKING (the friends' scores on the stage; the client adds the fake ones of
-// dataconfig_leaderboard_fake_score_stage). A new role's second ship joins its fleet here.
+// dataconfig_leaderboard_fake_score_stage).
 using System.Collections.Generic;
 using System.Linq;
 using pxprotocol;
@@ -123,17 +123,6 @@ namespace StandInServer
             StageList campaign = a.StageAreas.FirstOrDefault(l => l.campaign_id == next.campaign_id);
             if (campaign == null) a.StageAreas.Add(campaign = new StageList { campaign_id = next.campaign_id });
             campaign.stages.Add(new Stage { id = next.s });
-        }
-
-        /// <summary>A new role's second ship (dataconfig_universal's new_player_second_ship_id) sails
-        /// as its fleet's sailor: the play view starts a stage with two ships at least.</summary>
-        private void JoinSecondShip(Account a)
-        {
-            uint tid = RootTemplate<dataconfig.UNIVERSAL_ARRAY>("dataconfig_universal.bytes").items.Select(u => u.new_player_second_ship_id).FirstOrDefault();
-            if (tid == 0) return;
-            Ship ship = new Ship { id = mNextShipId++, uid = a.Uid, tid = tid, level = 1 };
-            a.Ships.Add(ship);
-            a.BattleArray.units.Add(new BattleArray.Unit { type = BattleArray.Unit.Type.SUB, ship = ship.id });
         }
 
         private static Stage FindStage(Account a, uint id)

@@ -211,8 +211,7 @@ namespace StandInServer
 
         /// <summary>
         /// The new role starts at level 1 in the chosen seaport with one ship, of the chosen class,
-        /// as its fleet's captain (and a second as its sailor, PlayerStore.Pve.cs), no wisps, no
-        /// friends, and the first stage of campaign 1 open.
+        /// as its fleet's captain, no wisps, no friends, and the first stage of campaign 1 open.
         /// </summary>
         private Server CreateRole(Account a, Client.CreateRole c)
         {
@@ -232,7 +231,6 @@ namespace StandInServer
             Ship captain = new Ship { id = mNextShipId++, uid = a.Uid, tid = c.class_id, level = 1 };
             a.Ships.Add(captain);
             a.BattleArray.units.Add(new BattleArray.Unit { type = BattleArray.Unit.Type.MAIN, ship = captain.id });
-            JoinSecondShip(a);
             StageList campaign = new StageList { campaign_id = 1 };
             campaign.stages.Add(new Stage { id = 1 });
             a.StageAreas.Add(campaign);

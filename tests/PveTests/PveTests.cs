@@ -40,7 +40,7 @@ public class PveTests
         for (int i = 0; i < roles.Length; i++)
         {
             Ask(roles[i], COMMAND.CMD_C2A_LOGIN, new Client { login = new Client.Login { account = names[i] } });
-            Ask(roles[i], COMMAND.CMD_C2G_CREATE_ROLE, new Client { create_role = new Client.CreateRole { nickname = names[i], class_id = 1 } });
+            Ask(roles[i], COMMAND.CMD_C2G_CREATE_ROLE, new Client { create_role = new Client.CreateRole { nickname = names[i], class_id = 6 } });
             if (i > 0)
             {
                 roles[0].Account.Friends.Add(roles[i].Account.Uid);
@@ -48,11 +48,18 @@ public class PveTests
             }
         }
         sFriend = roles[1].Account.Uid;
+        // The player's second ship, hired and in the fleet (what the fleet view would do).
+        pxprotocol.Ship hire = Ask(roles[0], COMMAND.CMD_C2G_SHIP_INFO, new Client()).ship_info.ships.Find(o => o.status == 2);
+        Ask(roles[0], COMMAND.CMD_C2G_HIRING_EXPLORER, new Client { hiring_explorer = new Client.HiringExplorer { id = hire.id } });
+        BattleArray fleet = new BattleArray();
+        fleet.units.AddRange(roles[0].Account.BattleArray.units);
+        fleet.units.Add(new BattleArray.Unit { type = BattleArray.Unit.Type.SUB, ship = hire.id });
+        Assert.Equal(0, Ask(roles[0], COMMAND.CMD_C2G_SET_BATTLE_ARRAY, new Client { battle_array = fleet }).result);
 
+        AUIDebugCommand.noTutorial = true;   // the debug console's "notutorial": a player past the tutorial
         host.Execute("type " + StartUp.Login + "/LoginNode/user_id_input \"pve\"");
         host.Execute("click " + StartUp.Login + "/LoginNode/load_aws_button");
         Assert.True(StartUp.Until(() => StartUp.Shown(Main) && RoleModel.Sington().Gold > 0));
-        GuideMgr.Sington().IsGuiding = false;   // a player past the tutorial
         uint gold = RoleModel.Sington().Gold;
 
         Click(Main + "/bottom_buttons_region/AdvMapImageButtonRegion/AdvMap_Image_Button");
@@ -72,6 +79,8 @@ public class PveTests
         Assert.Equal(RewardModel.Sington().Gold.ToString(), host.Find(Victory + "CurrencyRewards/currency_pve_victory_reward02_coin_region/reward_coin_value").GetComponent<UILabel>().text);
         Assert.True(RewardModel.Sington().Gold >= 100);
         Assert.Equal(gold + RewardModel.Sington().Gold, RoleModel.Sington().Gold);
+        // The helper's owner is rewarded for it.
+        Assert.Single(Ask(roles[1], COMMAND.CMD_C2G_REWARD_AS_HELPER_INFO, new Client()).reward_as_helper_info.rewards);
 
         Click(Victory + "Button_Navegation/bottom_left_region/game_pve_reward_dock_button");
         string label = Main + "/role_gold_label";
