@@ -432,6 +432,7 @@ namespace PririVia
                 PvpBattle.Sington().DisableGuestures();
             }
             IsBattleStarted = true;
+            BattleInfoModel.Sington().isBattlePaused = false;   // in case the loading screen went before the battle began
             Timer = 0f;
             if (UIBattleFieldNewHandler.Sington() != null)
             {
