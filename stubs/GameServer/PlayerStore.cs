@@ -88,10 +88,11 @@ namespace StandInServer
                 case COMMAND.CMD_C2G_GM_GET_CONFIG:
                     return a == null ? Fail(Result.RET_UID_NOT_FOUND) : new Server { config = a.Config };
                 case COMMAND.CMD_C2G_GET_CLIENT_CONFIG:
-                    // No client settings are stored here (SET_CLIENT_CONFIG is not served), so none come back.
-                    return a == null ? Fail(Result.RET_UID_NOT_FOUND) : new Server { client_config = new Server.ClientConfig() };
+                case COMMAND.CMD_C2G_SET_CLIENT_CONFIG:
+                    return a == null ? Fail(Result.RET_UID_NOT_FOUND) : AnswerClientConfig(a, op, req);
                 case COMMAND.CMD_C2G_CREATE_ROLE_TIMESTAMP:
-                    return withRole(() => new Server { create_role_timestamp = new Server.CreateRoleTimestamp { timestamp = a.Role.create_time } });
+                    // A role not made yet has no creation time: 0, as for a new account.
+                    return a == null ? Fail(Result.RET_UID_NOT_FOUND) : new Server { create_role_timestamp = new Server.CreateRoleTimestamp { timestamp = a.Role != null ? a.Role.create_time : 0 } };
                 case COMMAND.CMD_C2G_ROLE_INFO:
                     return withRole(() => new Server { role_info = new Server.RoleInfo { role = a.Role } });
                 case COMMAND.CMD_C2G_SHIP_INFO:
@@ -145,6 +146,7 @@ namespace StandInServer
                 case COMMAND.CMD_C2G_CANCLE_BC:
                 case COMMAND.CMD_C2G_STAT_BC:
                 case COMMAND.CMD_C2G_COLLECT_BUILD:
+                case COMMAND.CMD_C2G_BUY_TOOLKIT:
                     return withRole(() => AnswerUgc(a, op, req));
                 default:
                     return Fail(Result.RET_UNKOWN_COMMAND);

@@ -61,6 +61,7 @@ namespace PririVia
         }
         void OnButtonSave(GameObject go)
         {
+            Log.WriteToFile(string.Join("\n", Log.Get().ToArray()));
         }
 
         void OnButtonClear(GameObject go)
