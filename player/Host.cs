@@ -35,7 +35,10 @@ public class Host
         GameObject camera = new GameObject("Main Camera");
         camera.tag = "MainCamera";
         camera.AddComponent<Camera>();
-        camera.transform.position = new Vector3(0f, 1f, -10f);
+        // Above the home harbour (the base at 0,0,0, the dock at 8,0,0), looking down at it: the
+        // UGC scene's camera dolly is not written, so nothing else places it.
+        camera.transform.position = new Vector3(4f, 20f, -17f);
+        camera.transform.rotation = Quaternion.Euler(50f, 0f, 0f);
 
         Agent = new GameObject("ObveRia");
         Agent.AddComponent<ObveRia>();
