@@ -1,17 +1,22 @@
-// Jobs 3 and 4 from the program's start, right after Job2's login (the class runs in name order;
-// the names put them before Job2's rejected login, which takes the connection): the main menu
-// UgcMgr opens once the harbour's buildings arrive, and an upgrade of the base through the main
-// menu and the building dialog, answered by the server stand-in.
+// Jobs 3, 4, 15 and 18 from the program's start, right after Job2's login (the class runs in name
+// order; the names put them before Job2's rejected login, which takes the connection): the main
+// menu UgcMgr opens once the harbour's buildings arrive; typed taps select the base through
+// FingerGestures, the raycast and UgcMgr, and upgrade it through the main menu and the building
+// dialog, answered by the server stand-in; the settings view; the debug console's log view.
+using System.IO;
 using PririVia;
+using UnityEngine;
 using Xunit;
 
 public partial class StartTests
 {
     private const string MainMenu = "UIManager/UIGameMainView(Clone)";
-    private const string Upgrade = MainMenu + "/bottom_building_selected_region/Grid/02_upgrade_Image_Button";
-    private const string Dialog = "UIManager/UIUgcBuildingInfoDialogView(Clone)/building_upgrade_head_quarters_dialog/";
+    private const string Grid = MainMenu + "/bottom_building_selected_region/Grid/";
+    private const string Dialog = "UIManager/UIUgcBuildingInfoDialogView(Clone)/building_upgrade_head_quarters_dialog/building_upgrade_head_quarters_button_region/building_upgrade_head_quarters_button";
+    private const string Settings = "UIManager/UISettingView/";
 
-    // Job 3: BUILD_INFO's base and dock are built into the harbour and the main menu opens with its buttons.
+    // Job 3: BUILD_INFO's base and dock are built into the harbour and the main menu opens with
+    // its buttons and the new role's name and level.
     [Fact]
     public void Job2_Login_Job3_MainMenuOpensInHarbour()
     {
@@ -19,24 +24,81 @@ public partial class StartTests
         Assert.Contains(UgcMgr.Sington().mUgcBuildingList, b => b.mUgcData.mType == EnumDef.UgcBuildingType.UGCBUILDINGTYPE_DOCK);
         Assert.Contains(UgcMgr.Sington().mUgcBuildingList, b => b.mUgcData.mType == EnumDef.UgcBuildingType.UGCBUILDINGTYPE_BASE);
         Assert.True(StartUp.Shown(MainMenu + "/bottom_buttons_region/Shop_Image_Button"));
+        Assert.Equal(RoleModel.Sington().Nickname, host.Find(MainMenu + "/PlayerNameNode/PlayerNameNodeName").GetComponent<UILabel>().text);
+        Assert.Equal("1", host.Find(MainMenu + "/PlayerNameNode/PlayerNameNodeLevel").GetComponent<UILabel>().text);
     }
 
-    // Job 4: select the base, tap upgrade, confirm in the dialog: the server takes the gold and
-    // the base is upgrading.
+    // Job 4: tap the base, tap upgrade, confirm in the dialog: the server takes the gold and the
+    // base is upgrading; speed up ends it; the next level costs more than is left, and the
+    // client shows the not-enough-gold dialog instead of asking.
     [Fact]
-    public void Job2_Login_Job4_UpgradeBaseFromMainMenu()
+    public void Job2_Login_Job4_TapBaseToUpgrade()
     {
         Assert.True(StartUp.Until(() => StartUp.Shown(MainMenu) && RoleModel.Sington().Gold > 0));
         UgcBuilding baz = UgcMgr.Sington().mUgcBuildingList.Find(b => b.mUgcData.mType == EnumDef.UgcBuildingType.UGCBUILDINGTYPE_BASE);
         uint gold = RoleModel.Sington().Gold;
-        RoleModel.Sington().Level = 2;  // the base's level 2 needs a level 2 player (ugc/base.pb)
-        // What SceneModeUgcEditor fires for a tap on the base (a typed tap on it does not select here).
-        EventMgr.Sington().FireEvent(EventDef.UGC_SELECT_OBJ, baz.mUgcData, baz.GameObject);
-        Assert.True(StartUp.Until(() => StartUp.Shown(Upgrade)));
-        // The buttons get the OnClick a tap sends them (typed taps in the harbour do not reach them yet).
-        host.Find(Upgrade).SendMessage("OnClick");
-        Assert.True(StartUp.Until(() => StartUp.Shown(Dialog + "building_upgrade_head_quarters_button_region/building_upgrade_head_quarters_button")));
-        host.Find(Dialog + "building_upgrade_head_quarters_button_region/building_upgrade_head_quarters_button").SendMessage("OnClick");
-        Assert.True(StartUp.Until(() => baz.mUgcData.mBuildingStatus == EnumDef.BuildingStatus.BUILDINGSTATUS_UPGRADING && RoleModel.Sington().Gold < gold));
+        string tapBase = "click UgcBuildingRoot/" + baz.GameObject.name;
+        // The first taps may come while the scene still loads (taps are not taken then).
+        Assert.True(StartUp.Until(() => host.Execute(tapBase) && StartUp.Shown(Grid + "02_upgrade_Image_Button"), 100));
+        host.Execute("click " + Grid + "02_upgrade_Image_Button");
+        Assert.True(StartUp.Until(() => StartUp.Shown(Dialog)));
+        host.Execute("click " + Dialog);
+        Assert.True(StartUp.Until(() => baz.mUgcData.mBuildingStatus == EnumDef.BuildingStatus.BUILDINGSTATUS_UPGRADING && RoleModel.Sington().Gold == gold - 500));
+
+        host.Execute("click " + Grid + "04_speed_up_Image_Button");
+        Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/UIMonetiaztionView(Clone)/RestoreStaminaRegion/restore_stamina_button")));
+        host.Execute("click UIManager/UIMonetiaztionView(Clone)/RestoreStaminaRegion/restore_stamina_button");
+        Assert.True(StartUp.Until(() => UgcMgr.Sington().mUgcBuildingList.Exists(b => b.mUgcData.mType == EnumDef.UgcBuildingType.UGCBUILDINGTYPE_BASE && b.mUgcData.mLevel == 2)));
+
+        host.Execute(tapBase);
+        host.Execute("click " + Grid + "02_upgrade_Image_Button");
+        Assert.True(StartUp.Until(() => StartUp.Shown(Dialog)));
+        host.Execute("click " + Dialog);
+        Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/UIModalDialogView(Clone)")));
+        Assert.Equal(gold - 500, RoleModel.Sington().Gold);
+        host.Execute("click UIManager/UIModalDialogView(Clone)/dlg_close_button");
+        host.Execute("click " + MainMenu + "/MainBackButton");
+    }
+
+    // Job 15: music and sound off in the settings view: AudioManager stops them, PlayerPrefs
+    // keeps them for the next start, and the client config saved to the server comes back.
+    [Fact]
+    public void Job2_Login_Job5_SettingsKept()
+    {
+        Assert.True(StartUp.Until(() => StartUp.Shown(MainMenu + "/Setting_Image_Button")));
+        host.Execute("click " + MainMenu + "/Setting_Image_Button");
+        Assert.True(StartUp.Until(() => StartUp.Shown(Settings + "Music_ON_Image_Button")));
+        host.Execute("click " + Settings + "Music_ON_Image_Button");
+        host.Execute("click " + Settings + "Sound_ON_Image_Button");
+        Assert.True(StartUp.Shown(Settings + "Music_OFF_Image_Button") && StartUp.Shown(Settings + "Sound_OFF_Image_Button"));
+        Assert.Equal(0, PlayerPrefs.GetInt("SETTING_GAME_MUSIC"));
+        RoleModel.Sington().GetSettingParas();  // what the next start's login view reads
+        Assert.False(RoleModel.Sington().enableMusic || RoleModel.Sington().enableSound);
+
+        ClientConfig.Instance().mLastOpenDailyTaskTime = 1234;
+        ClientConfig.Instance().Save();
+        ClientConfig.Instance().mLastOpenDailyTaskTime = 0;
+        CSSystemMsgHelper.Sington().SendMsg(pxprotocol.COMMAND.CMD_C2G_GET_CLIENT_CONFIG);
+        Assert.True(StartUp.Until(() => ClientConfig.Instance().mLastOpenDailyTaskTime == 1234));
+        host.Execute("click " + Settings + "Music_OFF_Image_Button");
+        host.Execute("click " + Settings + "Sound_OFF_Image_Button");
+        host.Execute("click " + Settings + "close_button");
+    }
+
+    // Job 18: the debug console's "log" opens the log view with the game's lines; Save writes
+    // them to the log file Log.cs names; Clear empties the view.
+    [Fact]
+    public void Job2_Login_Job6_LogViewSaves()
+    {
+        host.Execute("click UIManager/UIDebugEntrance/Button");
+        Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/UIDebugCommand/Input")));
+        host.Execute("type UIManager/UIDebugCommand/Input \"log\\n\"");
+        Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/UILog/ButtonSave")));
+        Assert.Contains("game Login success", host.Find("UIManager/UILog/panel/Label_panel").GetComponent<UILabel>().text);
+        host.Execute("click UIManager/UILog/ButtonSave");
+        Assert.Contains("game Login success", File.ReadAllText(Application.dataPath + "/wave_raiders_log.txt"));
+        host.Execute("click UIManager/UILog/ButtonClear");
+        Assert.Equal("", host.Find("UIManager/UILog/panel/Label_panel").GetComponent<UILabel>().text);
+        host.Execute("click UIManager/UILog/Button_close");
     }
 }
