@@ -7,7 +7,9 @@
 // MOVE_BUILD, UPGRADE_BUILD (pays the gold, starts the timer), ACCELERATE_BC (ends the timer now;
 // no premium currency is kept here, so it is free), CANCEL_BC (refunds the gold), STAT_BC and
 // COLLECT_BUILD (a gold mine or winery yields 1 a second since its last collect, up to the role's
-// maximum; other buildings have nothing to collect). A timer that has run out finishes the work.
+// maximum; other buildings have nothing to collect) and BUY_TOOLKIT (one more builder for the
+// pearls of the toolkit's market row, markets.pb type 3 item 1, as RoleModel reads it). A timer
+// that has run out finishes the work.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -23,6 +25,7 @@ namespace StandInServer
         private const uint Dock = 6, GoldMine = 8, Winery = 9, Base = 16;
         private const uint Packed = 0, Normal = 1, Creating = 2, Upgrading = 3;
         private const uint Builders = 2;
+        private readonly Dictionary<ulong, uint> mToolkits = new Dictionary<ulong, uint>();
 
         public class Building
         {
@@ -69,7 +72,7 @@ namespace StandInServer
                     Building b = req.upgrade_build == null ? null : harbour.FirstOrDefault(o => o.Id == req.upgrade_build.id);
                     if (b == null) return Fail(req.upgrade_build == null ? Result.RET_MISSING_FIELD : Result.RET_GID_NOT_FOUND);
                     object next = Curve(b.Type, b.Level + 1);
-                    if (b.Status != Normal || next == null || harbour.Count(o => o.Status == Creating || o.Status == Upgrading) >= Builders)
+                    if (b.Status != Normal || next == null || harbour.Count(o => o.Status == Creating || o.Status == Upgrading) >= Toolkits(a))
                         return Fail(Result.RET_UNDEFINED_ERROR);
                     uint cost = Field(next, "consume_gold");
                     if (a.Role.gold < cost) return Fail(Result.RET_GOLD_NOT_ENOUGH);
@@ -116,8 +119,23 @@ namespace StandInServer
                     else a.Role.grog = Math.Max(a.Role.grog, Math.Min(a.Role.grog + yield, a.Role.max_grog));
                     return new Server { collect_build = new Server.CollectBuild { id = b.Id, build_stat = Stat(a) } };
                 }
+                case COMMAND.CMD_C2G_BUY_TOOLKIT:
+                {
+                    pxtemplate.MarketTemplate row = Template<pxtemplate.MarketTemplateList>("../markets.pb")?.market_templates.FirstOrDefault(t => t.market_type == 3 && t.item_enum == 1);
+                    uint cost = row != null ? (uint)row.currency_value : 500;
+                    if (a.Role.zen < cost) return Fail(Result.RET_PEARL_NOT_ENOUGH);
+                    a.Role.zen -= cost;
+                    mToolkits[a.Uid] = Toolkits(a) + 1;
+                    return new Server { buy_toolkit = new Server.BuyToolkit { current_toolkit_count = Toolkits(a), current_zen = a.Role.zen } };
+                }
             }
             return Fail(Result.RET_UNKOWN_COMMAND);
+        }
+
+        private uint Toolkits(Account a)
+        {
+            uint n;
+            return mToolkits.TryGetValue(a.Uid, out n) ? n : Builders;
         }
 
         private List<Building> Harbour(Account a)
@@ -146,7 +164,7 @@ namespace StandInServer
 
         private Server.BuildInfo Info(Account a, List<Building> harbour)
         {
-            Server.BuildInfo info = new Server.BuildInfo { current_toolkit_count = Builders, build_stat = Stat(a) };
+            Server.BuildInfo info = new Server.BuildInfo { current_toolkit_count = Toolkits(a), build_stat = Stat(a) };
             foreach (Building b in harbour)
             {
                 if (b.Type == Base) info.baz = ToBase(b);
