@@ -37,8 +37,8 @@ public class Host
         camera.AddComponent<Camera>();
         // Above the home harbour (the base at 0,0,0, the dock at 8,0,0), looking down at it: the
         // UGC scene's camera dolly is not written, so nothing else places it.
-        camera.transform.position = new Vector3(4f, 20f, -17f);
-        camera.transform.rotation = Quaternion.Euler(50f, 0f, 0f);
+        camera.transform.position = new Vector3(4f, 30f, -30f);
+        camera.transform.rotation = Quaternion.Euler(40f, 0f, 0f);
 
         Agent = new GameObject("ObveRia");
         Agent.AddComponent<ObveRia>();

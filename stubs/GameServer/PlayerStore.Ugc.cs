@@ -1,9 +1,11 @@
 // Stand-in for the game server's home harbour (UGC) logic (a game's server is not rebuilt): the
 // rest of PlayerStore. Each role's buildings live in memory, made on first use from the initial
-// buildings template (ugc/initial_buildings.pb: the base and the dock); upgrade costs and times
+// buildings template (ugc/initial_buildings.pb: the base and the dock), plus a packed one for each
+// building the base's level unlocks (ugc/base_unlocks.pb), which BUILD_INFO lists in build_unlocks
+// for the build menu; create and upgrade costs and times
 // come from each type's level curves (ugc/base.pb, dock.pb, ... : consume_gold, build_time) in
 // the templates folder. It answers what 001 CSUgcMsgHelper sends, with the fields
-// SCUgcMsgHandler and UgcModel read: BUILD_INFO, CREATE_BUILD (places a packed building),
+// SCUgcMsgHandler and UgcModel read: BUILD_INFO, CREATE_BUILD (pays the gold, places a packed building),
 // MOVE_BUILD, UPGRADE_BUILD (pays the gold, starts the timer), ACCELERATE_BC (ends the timer now;
 // no premium currency is kept here, so it is free), CANCEL_BC (refunds the gold), STAT_BC and
 // COLLECT_BUILD (a gold mine or winery yields 1 a second since its last collect, up to the role's
@@ -45,6 +47,7 @@ namespace StandInServer
             List<Building> harbour = Harbour(a);
             uint now = Now();
             foreach (Building b in harbour) Finish(a, b, now);
+            Unpack(a, harbour);
             switch (op)
             {
                 case COMMAND.CMD_C2G_BUILD_INFO:
@@ -55,6 +58,10 @@ namespace StandInServer
                     if (c == null) return Fail(Result.RET_MISSING_FIELD);
                     Building b = harbour.FirstOrDefault(o => o.Id == c.id && o.Status == Packed);
                     if (b == null) return Fail(Result.RET_GID_NOT_FOUND);
+                    object first = Curve(b.Type, b.Level);
+                    uint price = first == null ? 0 : Field(first, "consume_gold");
+                    if (a.Role.gold < price) return Fail(Result.RET_GOLD_NOT_ENOUGH);
+                    a.Role.gold -= price;
                     b.X = c.x; b.Y = c.y; b.Status = Creating; b.Timer = now + BuildTime(b.Type, b.Level); b.Collected = now;
                     return new Server { create_build = new Server.CreateBuild { id = b.Id, status = b.Status, x = b.X, y = b.Y, create_time = b.Timer } };
                 }
@@ -88,7 +95,8 @@ namespace StandInServer
                     b.Timer = now;
                     Finish(a, b, now);
                     Server.AccelerateBC r = new Server.AccelerateBC { id = b.Id, type = b.Type, status = b.Status };
-                    if (b.Type == Base) r.baz = ToBase(b); else if (b.Type == Dock) r.dock = ToDock(b); else r.building = ToBuilding(b);
+                    if (b.Type == Base) r.baz = To<pxprotocol.Base>(b); else if (b.Type == Dock) r.dock = To<pxprotocol.Dock>(b);
+                    else if (b.Type == GoldMine) r.goldmine = To<GoldMine>(b); else if (b.Type == Winery) r.winery = To<Winery>(b); else r.building = To<pxprotocol.Building>(b);
                     return new Server { accelerate_bc = r };
                 }
                 case COMMAND.CMD_C2G_CANCLE_BC:
@@ -105,7 +113,8 @@ namespace StandInServer
                     Building b = req.stat_bc == null ? null : harbour.FirstOrDefault(o => o.Id == req.stat_bc.id);
                     if (b == null) return Fail(req.stat_bc == null ? Result.RET_MISSING_FIELD : Result.RET_GID_NOT_FOUND);
                     Server.StatBC r = new Server.StatBC { id = b.Id, type = b.Type, status = b.Status, construction_time = b.Timer };
-                    if (b.Type == Base) r.baz = ToBase(b); else if (b.Type == Dock) r.dock = ToDock(b); else r.building = ToBuilding(b);
+                    if (b.Type == Base) r.baz = To<pxprotocol.Base>(b); else if (b.Type == Dock) r.dock = To<pxprotocol.Dock>(b);
+                    else if (b.Type == GoldMine) r.goldmine = To<GoldMine>(b); else if (b.Type == Winery) r.winery = To<Winery>(b); else r.building = To<pxprotocol.Building>(b);
                     return new Server { stat_bc = r };
                 }
                 case COMMAND.CMD_C2G_COLLECT_BUILD:
@@ -165,15 +174,76 @@ namespace StandInServer
         private Server.BuildInfo Info(Account a, List<Building> harbour)
         {
             Server.BuildInfo info = new Server.BuildInfo { current_toolkit_count = Toolkits(a), build_stat = Stat(a) };
-            foreach (Building b in harbour)
+            foreach (Building b in harbour.Where(o => o.Status != Packed))
             {
-                if (b.Type == Base) info.baz = ToBase(b);
-                else if (b.Type == Dock) info.dock = ToDock(b);
-                else info.buildings.Add(ToBuilding(b));
+                if (b.Type == Base) info.baz = To<pxprotocol.Base>(b);
+                else if (b.Type == Dock) info.dock = To<pxprotocol.Dock>(b);
+                else if (b.Type == GoldMine) info.goldmines.Add(To<GoldMine>(b));
+                else if (b.Type == Winery) info.wineries.Add(To<Winery>(b));
+                else info.buildings.Add(To<pxprotocol.Building>(b));
+            }
+            // The build menu: each unlocked type, with its packed buildings to place (shown as
+            // normal ones, which is what the client places) and a level 1 sample for its row.
+            foreach (KeyValuePair<uint, uint> u in Unlocked(a.Role.base_level))
+            {
+                Server.BuildUnlock bu = new Server.BuildUnlock
+                {
+                    type = u.Key, builded_count = (uint)harbour.Count(o => o.Type == u.Key && o.Status != Packed), unlocked_count = u.Value,
+                    min_base_level = 1, max_unlocked_count = Unlocked(uint.MaxValue)[u.Key], fake_building = new Server.BuildUnlock.FakeBuilding(), new_buildings = new Server.BuildUnlock.NewBuildings(),
+                };
+                Building sample = new Building { Type = u.Key, Level = 1, Status = Normal };
+                foreach (Building b in harbour.Where(o => o.Type == u.Key && o.Status == Packed).Concat(new[] { sample }))
+                {
+                    Building shown = new Building { Id = b.Id, Type = b.Type, Level = b.Level, Status = Normal };
+                    if (b == sample && u.Key == GoldMine) bu.fake_building.goldmine = To<GoldMine>(shown);
+                    else if (b == sample && u.Key == Winery) bu.fake_building.winery = To<Winery>(shown);
+                    else if (b == sample) bu.fake_building.building = To<pxprotocol.Building>(shown);
+                    else if (u.Key == GoldMine) bu.new_buildings.goldmines.Add(To<GoldMine>(shown));
+                    else if (u.Key == Winery) bu.new_buildings.wineries.Add(To<Winery>(shown));
+                    else bu.new_buildings.buildings.Add(To<pxprotocol.Building>(shown));
+                }
+                info.build_unlocks.Add(bu);
             }
             info.baz = info.baz ?? new pxprotocol.Base();
             info.dock = info.dock ?? new pxprotocol.Dock();
             return info;
+        }
+
+        // How many of each type the base's levels up to this one unlock (ugc/base_unlocks.pb).
+        private Dictionary<uint, uint> Unlocked(uint baseLevel)
+        {
+            Dictionary<uint, uint> counts = new Dictionary<uint, uint>();
+            pxtemplate.BaseUnlockTemplateList t = Template<pxtemplate.BaseUnlockTemplateList>("base_unlocks.pb");
+            foreach (pxtemplate.BaseUnlockTemplate l in t != null ? t.base_unlock_templates : new List<pxtemplate.BaseUnlockTemplate>())
+            {
+                pxtemplate.BaseUnlockTemplate.UnlockBuildings u = l.unlock_buildings;
+                if (u == null || l.base_level > baseLevel) continue;
+                foreach (uint[] tn in new[] { new[] { u.ugc_building_1_type, u.ugc_building_1_num }, new[] { u.ugc_building_2_type, u.ugc_building_2_num },
+                    new[] { u.ugc_building_3_type, u.ugc_building_3_num }, new[] { u.ugc_building_4_type, u.ugc_building_4_num }, new[] { u.ugc_building_5_type, u.ugc_building_5_num } })
+                {
+                    uint n;
+                    if (tn[1] > 0) counts[tn[0]] = (counts.TryGetValue(tn[0], out n) ? n : 0) + tn[1];
+                }
+            }
+            return counts;
+        }
+
+        // A building the base's level unlocks waits packed until the player places it.
+        private void Unpack(Account a, List<Building> harbour)
+        {
+            foreach (KeyValuePair<uint, uint> u in Unlocked(a.Role.base_level))
+            {
+                for (int i = harbour.Count(o => o.Type == u.Key); i < u.Value; i++)
+                    harbour.Add(new Building { Id = mNextBuildingId++, Type = u.Key, Level = 1, Status = Packed });
+            }
+        }
+
+        private static T To<T>(Building b) where T : new()
+        {
+            T o = new T();
+            foreach (KeyValuePair<string, object> f in new Dictionary<string, object> { { "id", b.Id }, { "type", b.Type }, { "x", b.X }, { "y", b.Y }, { "level", b.Level }, { "status", b.Status }, { "construction_time", b.Timer } })
+                typeof(T).GetProperty(f.Key).SetValue(o, f.Value);
+            return o;
         }
 
         private static Server.BuildStat Stat(Account a)
@@ -181,20 +251,8 @@ namespace StandInServer
             return new Server.BuildStat { total_gold = a.Role.gold, total_grog = a.Role.grog };
         }
 
-        private static pxprotocol.Base ToBase(Building b)
-        {
-            return new pxprotocol.Base { id = b.Id, type = b.Type, x = b.X, y = b.Y, level = b.Level, status = b.Status, construction_time = b.Timer };
-        }
 
-        private static pxprotocol.Dock ToDock(Building b)
-        {
-            return new pxprotocol.Dock { id = b.Id, type = b.Type, x = b.X, y = b.Y, level = b.Level, status = b.Status, construction_time = b.Timer };
-        }
 
-        private static pxprotocol.Building ToBuilding(Building b)
-        {
-            return new pxprotocol.Building { id = b.Id, type = b.Type, x = b.X, y = b.Y, level = b.Level, status = b.Status, construction_time = b.Timer };
-        }
 
         private uint BuildTime(uint type, uint level)
         {
