@@ -2,7 +2,8 @@
 // order; the names put them before Job2's rejected login, which takes the connection): the main
 // menu UgcMgr opens once the harbour's buildings arrive; typed taps select the base through
 // FingerGestures, the raycast and UgcMgr, and upgrade it through the main menu and the building
-// dialog, answered by the server stand-in; the settings view; the debug console's log view.
+// dialog, answered by the server stand-in; a new building from the edit menu's build menu; the
+// settings view; the debug console's log view.
 using System.IO;
 using PririVia;
 using UnityEngine;
@@ -100,5 +101,28 @@ public partial class StartTests
         host.Execute("click UIManager/UILog/ButtonClear");
         Assert.Equal("", host.Find("UIManager/UILog/panel/Label_panel").GetComponent<UILabel>().text);
         host.Execute("click UIManager/UILog/Button_close");
+    }
+
+    // Job 4: Edit, Build, the gold mine's row, then OK over the placed building: CREATE_BUILD
+    // takes the row's gold and the gold mine is being built (last: the edit menu stays up).
+    [Fact]
+    public void Job2_Login_Job7_BuildGoldMine()
+    {
+        const string Edit = "UIManager/UIMainMenuExView(Clone)/", Build = "UIManager/UIUgcMainView(Clone)/";
+        uint gold = RoleModel.Sington().Gold;
+        host.Execute("click " + MainMenu + "/bottom_buttons_region/Edit_Image_Button");
+        Assert.True(StartUp.Until(() => StartUp.Shown(Edit + "bottom_left_region/Build_Image_Button")));
+        host.Execute("click " + Edit + "bottom_left_region/Build_Image_Button");
+        Assert.True(StartUp.Until(() => StartUp.Shown(Build + "ugc_build_bar01_defence_button")));
+        host.Execute("click " + Build + "ugc_build_bar01_defence_button");
+        string row = Build + "building_page/list/listRoot/UIUgcBuildingItem_00/";
+        Assert.True(StartUp.Until(() => StartUp.Shown(row + "unlock_region/create_button")));
+        Assert.Equal("200", host.Find(row + "unlock_region/ugc_building_item_unlock_money01_label").GetComponent<UILabel>().text);
+        host.Execute("click " + row + "unlock_region/create_button");
+        const string ok = "UgcBuildingRoot/goldmine_placeholder(Clone)/UIUgcBuildOkCancel3D(Clone)/UgcOkBtn";
+        Assert.True(StartUp.Until(() => StartUp.Shown(ok)));
+        host.Execute("click " + ok);
+        Assert.True(StartUp.Until(() => RoleModel.Sington().Gold == gold - 200 && UgcMgr.Sington().mUgcBuildingList.Exists(b =>
+            b.mUgcData.mType == EnumDef.UgcBuildingType.UGCBUILDINGTYPE_GOLDMINE && b.mUgcData.mBuildingStatus == EnumDef.BuildingStatus.BUILDINGSTATUS_CREATING)));
     }
 }
