@@ -63,7 +63,7 @@ namespace StandInServer
                     if (a.Role.gold < price) return Fail(Result.RET_GOLD_NOT_ENOUGH);
                     a.Role.gold -= price;
                     b.X = c.x; b.Y = c.y; b.Status = Creating; b.Timer = now + BuildTime(b.Type, b.Level); b.Collected = now;
-                    return new Server { create_build = new Server.CreateBuild { id = b.Id, status = b.Status, x = b.X, y = b.Y, create_time = b.Timer } };
+                    return new Server { create_build = new Server.CreateBuild { id = b.Id, status = b.Status, x = b.X, y = b.Y, create_time = b.Timer - now } };
                 }
                 case COMMAND.CMD_C2G_MOVE_BUILD:
                 {
@@ -85,7 +85,7 @@ namespace StandInServer
                     if (a.Role.gold < cost) return Fail(Result.RET_GOLD_NOT_ENOUGH);
                     a.Role.gold -= cost;
                     b.Cost = cost; b.Status = Upgrading; b.Timer = now + Field(next, "build_time");
-                    return new Server { upgrade_build = new Server.UpgradeBuild { id = b.Id, status = b.Status, upgrade_time = b.Timer } };
+                    return new Server { upgrade_build = new Server.UpgradeBuild { id = b.Id, status = b.Status, upgrade_time = b.Timer - now } };
                 }
                 case COMMAND.CMD_C2G_ACCELERATE_BC:
                 {
@@ -112,7 +112,7 @@ namespace StandInServer
                 {
                     Building b = req.stat_bc == null ? null : harbour.FirstOrDefault(o => o.Id == req.stat_bc.id);
                     if (b == null) return Fail(req.stat_bc == null ? Result.RET_MISSING_FIELD : Result.RET_GID_NOT_FOUND);
-                    Server.StatBC r = new Server.StatBC { id = b.Id, type = b.Type, status = b.Status, construction_time = b.Timer };
+                    Server.StatBC r = new Server.StatBC { id = b.Id, type = b.Type, status = b.Status, construction_time = Construction(b, now) };
                     if (b.Type == Base) r.baz = To<pxprotocol.Base>(b); else if (b.Type == Dock) r.dock = To<pxprotocol.Dock>(b);
                     else if (b.Type == GoldMine) r.goldmine = To<GoldMine>(b); else if (b.Type == Winery) r.winery = To<Winery>(b); else r.building = To<pxprotocol.Building>(b);
                     return new Server { stat_bc = r };
@@ -238,10 +238,18 @@ namespace StandInServer
             }
         }
 
-        private static T To<T>(Building b) where T : new()
+        // What the client reads as construction_time (UgcMgr.Set*Data): the seconds left of a
+        // building being made, the seconds gone of an upgrade.
+        private uint Construction(Building b, uint now)
+        {
+            uint left = b.Timer > now ? b.Timer - now : 0;
+            return b.Status == Creating ? left : b.Status == Upgrading ? Math.Max(BuildTime(b.Type, b.Level + 1), left) - left : 0;
+        }
+
+        private T To<T>(Building b) where T : new()
         {
             T o = new T();
-            foreach (KeyValuePair<string, object> f in new Dictionary<string, object> { { "id", b.Id }, { "type", b.Type }, { "x", b.X }, { "y", b.Y }, { "level", b.Level }, { "status", b.Status }, { "construction_time", b.Timer } })
+            foreach (KeyValuePair<string, object> f in new Dictionary<string, object> { { "id", b.Id }, { "type", b.Type }, { "x", b.X }, { "y", b.Y }, { "level", b.Level }, { "status", b.Status }, { "construction_time", Construction(b, Now()) } })
                 typeof(T).GetProperty(f.Key).SetValue(o, f.Value);
             return o;
         }
