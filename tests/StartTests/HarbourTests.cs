@@ -73,6 +73,7 @@ public partial class StartTests
         host.Execute("click " + Settings + "Sound_ON_Image_Button");
         Assert.True(StartUp.Shown(Settings + "Music_OFF_Image_Button") && StartUp.Shown(Settings + "Sound_OFF_Image_Button"));
         Assert.Equal(0, PlayerPrefs.GetInt("SETTING_GAME_MUSIC"));
+        Assert.True(AudioManager.Sington().ListenerGO.GetComponent<AudioSource>().mute);
         RoleModel.Sington().GetSettingParas();  // what the next start's login view reads
         Assert.False(RoleModel.Sington().enableMusic || RoleModel.Sington().enableSound);
 
