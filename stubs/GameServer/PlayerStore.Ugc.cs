@@ -2,16 +2,17 @@
 // rest of PlayerStore. Each role's buildings live in memory, made on first use from the initial
 // buildings template (ugc/initial_buildings.pb: the base and the dock), plus a packed one for each
 // building the base's level unlocks (ugc/base_unlocks.pb), which BUILD_INFO lists in build_unlocks
-// for the build menu; create and upgrade costs and times
-// come from each type's level curves (ugc/base.pb, dock.pb, ... : consume_gold, build_time) in
-// the templates folder. It answers what 001 CSUgcMsgHelper sends, with the fields
-// SCUgcMsgHandler and UgcModel read: BUILD_INFO, CREATE_BUILD (pays the gold, places a packed building),
-// MOVE_BUILD, UPGRADE_BUILD (pays the gold, starts the timer), ACCELERATE_BC (ends the timer now;
-// no premium currency is kept here, so it is free), CANCEL_BC (refunds the gold), STAT_BC and
-// COLLECT_BUILD (a gold mine or winery yields 1 a second since its last collect, up to the role's
-// maximum; other buildings have nothing to collect) and BUY_TOOLKIT (one more builder for the
-// pearls of the toolkit's market row, markets.pb type 3 item 1, as RoleModel reads it). A timer
-// that has run out finishes the work.
+// for the build menu; create and upgrade costs and times come from each type's level curves
+// (ugc/base.pb, dock.pb, goldmine.pb, winery.pb: consume_gold, build_time) in the templates
+// folder, and times go out as the client reads them (seconds left of a build, seconds gone of an
+// upgrade). It answers what 001 CSUgcMsgHelper sends, with the fields SCUgcMsgHandler and UgcModel
+// read: BUILD_INFO, CREATE_BUILD (pays the gold, places a packed building), MOVE_BUILD,
+// UPGRADE_BUILD (pays the gold, starts the timer), ACCELERATE_BC (ends the timer now; no premium
+// currency is kept here, so it is free), CANCEL_BC (refunds the gold), STAT_BC, COLLECT_BUILD (a
+// gold mine or winery yields 1 a second since its last collect, up to the role's maximum; other
+// buildings have nothing to collect) and BUY_TOOLKIT (one more builder for the pearls of the
+// toolkit's market row, markets.pb type 3 item 1, as RoleModel reads it). A timer that has run
+// out finishes the work.
 using System;
 using System.Collections;
 using System.Collections.Generic;
