@@ -105,7 +105,8 @@ public partial class StartTests
     }
 
     // Job 4: Edit, Build, the gold mine's row, then OK over the placed building: CREATE_BUILD
-    // takes the row's gold and the gold mine is being built (last: the edit menu stays up).
+    // takes the row's gold and the gold mine is being built; a drag moves it (MOVE_BUILD). Last:
+    // the edit menu stays up.
     [Fact]
     public void Job2_Login_Job7_BuildGoldMine()
     {
@@ -125,5 +126,12 @@ public partial class StartTests
         host.Execute("click " + ok);
         Assert.True(StartUp.Until(() => RoleModel.Sington().Gold == gold - 200 && UgcMgr.Sington().mUgcBuildingList.Exists(b =>
             b.mUgcData.mType == EnumDef.UgcBuildingType.UGCBUILDINGTYPE_GOLDMINE && b.mUgcData.mBuildingStatus == EnumDef.BuildingStatus.BUILDINGSTATUS_CREATING)));
+
+        // Move it: a finger held on it goes to a point further up the screen and lifts.
+        const string mine = "UgcBuildingRoot/goldmine_placeholder(Clone)";
+        Vector3 at = host.Find(mine).transform.position;
+        foreach (string step in new[] { "press " + mine, "press " + mine + "/SelectedFlag(Clone)", "press " + MainMenu + "/role_gold_label", "release" }) host.Execute(step);
+        host.Execute("wait 30");  // MOVE_BUILD answered
+        Assert.True(host.Find(mine).transform.position.z > at.z + 10);
     }
 }
