@@ -19,6 +19,11 @@ public class GuideTests
     private const string Global = "UIManager/UIGlobalBountyPop/";
     private readonly Host host = StartUp.Host;
 
+    static GuideTests()
+    {
+        StartUp.Tutorial = true;   // a new device: the login's tutorial toggle is on
+    }
+
     // The guide's first step greets a new captain; its next button ends the step, synced to the server.
     [Fact]
     public void Job1_GuideFirstStepSyncs()

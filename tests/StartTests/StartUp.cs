@@ -17,6 +17,8 @@ static class StartUp
 
     public static Host Host { get { return sHost.Value; } }
     public static StandInServer.GameServer Server { get; private set; }
+    /// <summary>Whether a new account plays the guide; the guide's tests set it before the start.</summary>
+    public static bool Tutorial;
 
     private static Host Start()
     {
@@ -34,6 +36,13 @@ static class StartUp
         string text = Regex.Replace(File.ReadAllText(config), @"(?m)^(\w*PORT) = \d+", "$1 = " + Server.Port);
         File.WriteAllText(config, Regex.Replace(text, @"127\.0\.0\.1:\d+/", "127.0.0.1:" + Server.HttpPort + "/"));
         Environment.SetEnvironmentVariable("UNITY_DATA_ROOT", root);
+        if (!Tutorial)
+        {
+            // A device that played before with the login's tutorial toggle off (UILoginViewManager.Start).
+            PlayerPrefs.SetInt(UILoginViewManager.firstLaunch, 99);
+            PlayerPrefs.SetInt(UILoginViewManager.tutorialMarkKey, 0);
+            PlayerPrefs.SetInt(UILoginViewManager.testMarkKey, 1);
+        }
 
         Host host = new Host(TextWriter.Null);
         for (int i = 0; i < 600 && !Shown(Login, host); i++) host.Frames(1);
