@@ -78,6 +78,7 @@ namespace StandInServer
                 case COMMAND.CMD_C2G_LOGIN:
                     Server r = a == null ? Fail(Result.RET_UID_NOT_FOUND) : new Server();
                     r.login_info = LoginInfo(a);  // the client reads login_info whatever the result
+                    if (a != null) LoginAttacked(a, r.login_info);
                     return r;
                 case COMMAND.CMD_C2G_KEEP_ALIVE:
                     return new Server();
@@ -137,6 +138,17 @@ namespace StandInServer
                         a.Role.guide_stat = req.guide_sync_stat.guide_stat_id;
                         return new Server();
                     });
+                case COMMAND.CMD_C2G_PVP_STATUS:
+                case COMMAND.CMD_C2G_PVP_MATCH:
+                case COMMAND.CMD_C2G_PVP_BATTLE_BEGIN:
+                case COMMAND.CMD_C2G_PVP_END:
+                case COMMAND.CMD_C2G_BATTLE_LOG_INFO:
+                case COMMAND.CMD_C2G_BATTLE_DETAIL:
+                case COMMAND.CMD_C2G_REVENGE_SCOUT:
+                case COMMAND.CMD_C2G_REVENGE_ATTACK:
+                case COMMAND.CMD_C2G_REVENGE_END:
+                case COMMAND.CMD_C2G_REMOVE_SHIELD:
+                    return withRole(() => AnswerPvp(a, op, req));
                 case COMMAND.CMD_C2G_BUILD_INFO:
                 case COMMAND.CMD_C2G_CREATE_BUILD:
                 case COMMAND.CMD_C2G_MOVE_BUILD:
@@ -217,6 +229,9 @@ namespace StandInServer
         /// <summary>A stage of user's was played with owner's captain as its helper: owner's helper
         /// rewards count it (PlayerStore.Friends.cs).</summary>
         partial void HelperUsed(Account user, Account owner);
+
+        /// <summary>A role whose harbour is under attack logs in with kAttacked (PlayerStore.Pvp.cs).</summary>
+        partial void LoginAttacked(Account a, Server.LoginInfo info);
 
         private static Server Fail(Result result)
         {

@@ -1464,13 +1464,21 @@ namespace PririVia
                     factor.factor = pair.Value.pickedNum;
                     factors.Add(factor);
                 }
+                // The battle recorded since the match goes with the end: the server keeps it as the
+                // battle log's detail (BATTLE_DETAIL) for the replay.
+                ReplayStream recorded = ReplayStreamRecord.Instance().EndRecord();
+                System.IO.MemoryStream detail = new System.IO.MemoryStream();
+                if (recorded != null)
+                {
+                    recorded.Save(new System.IO.BinaryWriter(detail));
+                }
                 if (IsRevenge())
                 {
-                    SendMsgMgr.Sington().SendRevengeEnd(BattleInfoModel.Sington().revengeSid, result, win ? starRate : 0u, factors, GamePickGold, GamePickGrog, null, null);
+                    SendMsgMgr.Sington().SendRevengeEnd(BattleInfoModel.Sington().revengeSid, result, win ? starRate : 0u, factors, GamePickGold, GamePickGrog, null, detail.ToArray());
                 }
                 else
                 {
-                    SendMsgMgr.Sington().SendPvpEnd(StageId, result, win ? starRate : 0u, factors, GamePickGold, GamePickGrog, null, null);
+                    SendMsgMgr.Sington().SendPvpEnd(StageId, result, win ? starRate : 0u, factors, GamePickGold, GamePickGrog, null, detail.ToArray());
                 }
             }
             else
