@@ -10,7 +10,7 @@
 // BATTLE_DETAIL, REVENGE_SCOUT / REVENGE_ATTACK / REVENGE_END (against the attacker of one of the
 // player's defence logs, once: a revenged log answers kPVPRevengeAttacked) and REMOVE_SHIELD.
 // Attacking breaks the attacker's own shield. A role whose harbour is being attacked logs in with
-// kAttacked and the attack's start time.
+// kAttacked and the attack's start time; PvpAttacked tells GUIDE_MESSAGE_INFO of an attack while away.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -26,6 +26,7 @@ namespace StandInServer
         public class PvpState
         {
             public uint Attacks, ShieldUntil, AttackedAt;
+            public ulong ToldLog;                           // the last defence log PvpAttacked told of
             public Account Target;
             public BattleRecord Revenge;                    // the defence log being revenged
         }
@@ -171,6 +172,7 @@ namespace StandInServer
             grog = Math.Min(grog, target.Role.grog);
             target.Role.gold -= gold; a.Role.gold += gold;
             target.Role.grog -= grog; a.Role.grog += grog;
+            GameServer.Log.WriteLine("GameServer: " + a.Name + " took " + gold + " gold and " + grog + " grog from " + target.Name + " (result " + result + ", " + (detail != null ? detail.Length : 0) + " bytes of detail)");
             PvpState them = Pvp(target);
             them.AttackedAt = 0;
             them.ShieldUntil = Now() + ShieldSeconds; target.Role.shield_duration = ShieldSeconds;
@@ -184,7 +186,7 @@ namespace StandInServer
             };
             foreach (BattleArray.Unit u in a.BattleArray.units)
                 log.fleet_ui.unit_uis.Add(new BattleLog.UnitUI { type = u.type, ship = a.Ships.FirstOrDefault(s => s.id == u.ship) });
-            BattleRecord r = new BattleRecord { Log = log, Detail = detail };
+            BattleRecord r = new BattleRecord { Log = log, Detail = detail != null && detail.Length > 0 ? detail : null };
             mBattleLogs.Add(r);
             me.Target = null; me.Revenge = null;
             return r;
@@ -205,6 +207,17 @@ namespace StandInServer
         private bool UnderAttack(Account a, uint now)
         {
             return Pvp(a).AttackedAt + AttackSeconds > now;
+        }
+
+        /// <summary>Whether a's harbour was attacked since the last call: GUIDE_MESSAGE_INFO's is_attacked,
+        /// which opens the harbour-attacked dialog on the main view.</summary>
+        public bool PvpAttacked(Account a)
+        {
+            PvpState s = Pvp(a);
+            ulong last = mBattleLogs.Where(r => r.Log.defender_uid == a.Uid).Select(r => r.Log.sid).DefaultIfEmpty(0UL).Max();
+            bool attacked = last > s.ToldLog;
+            s.ToldLog = last;
+            return attacked;
         }
 
         partial void LoginAttacked(Account a, Server.LoginInfo info)

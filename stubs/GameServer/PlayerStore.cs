@@ -27,7 +27,7 @@ namespace StandInServer
             public List<Wisp> Wisps = new List<Wisp>();
             public List<StageList> StageAreas = new List<StageList>();
             public List<ulong> Friends = new List<ulong>();
-            public Config Config = new Config();
+            public Config Config = new Config { ingame_cheats = 1 };  // the main view opens PvP only with in-game cheats on
         }
 
         public class Session
