@@ -430,6 +430,7 @@ namespace PririVia
                 PvpBattle.Sington().DisableGuestures();
             }
             IsBattleStarted = true;
+            BattleInfoModel.Sington().isBattlePaused = false;   // paused since the scene loaded
             Timer = 0f;
             if (UIBattleFieldNewHandler.Sington() != null)
             {
