@@ -343,9 +343,12 @@ public class SceneModeUgcEditor : SceneModeBase
             {
                 CameraAttachManager.Singtion().PlayCameraAni(CAMERA_ANI_TYPE.UgcIdle);
             }
-            // 执行主菜单到base的camera动画
-            enterUgcPos = CameraAttachManager.Singtion().mBuildingDollyCameraFOV.transform.localPosition;
-            enterUgcAngles = CameraAttachManager.Singtion().mBuildingDollyCameraFOV.transform.localRotation.eulerAngles;
+            // 执行主菜单到base的camera动画 (from the dolly's camera once CameraAttachManager found it)
+            if (null != CameraAttachManager.Singtion().mBuildingDollyCameraFOV)
+            {
+                enterUgcPos = CameraAttachManager.Singtion().mBuildingDollyCameraFOV.transform.localPosition;
+                enterUgcAngles = CameraAttachManager.Singtion().mBuildingDollyCameraFOV.transform.localRotation.eulerAngles;
+            }
         }
         UnityEngine.Camera currCamera = Game.Sington().Camera.Camera;
         mUgcCamera = currCamera.gameObject.GetComponent<UgcCamera>();
