@@ -10,7 +10,8 @@
 // BATTLE_DETAIL, REVENGE_SCOUT / REVENGE_ATTACK / REVENGE_END (against the attacker of one of the
 // player's defence logs, once: a revenged log answers kPVPRevengeAttacked) and REMOVE_SHIELD.
 // Attacking breaks the attacker's own shield. A role whose harbour is being attacked logs in with
-// kAttacked and the attack's start time; PvpAttacked tells GUIDE_MESSAGE_INFO of an attack while away.
+// kAttacked and the attack's start time; PvpAttacked tells GUIDE_MESSAGE_INFO of an attack not
+// revenged yet.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -26,7 +27,6 @@ namespace StandInServer
         public class PvpState
         {
             public uint Attacks, ShieldUntil, AttackedAt;
-            public ulong ToldLog;                           // the last defence log PvpAttacked told of
             public Account Target;
             public BattleRecord Revenge;                    // the defence log being revenged
         }
@@ -209,15 +209,11 @@ namespace StandInServer
             return Pvp(a).AttackedAt + AttackSeconds > now;
         }
 
-        /// <summary>Whether a's harbour was attacked since the last call: GUIDE_MESSAGE_INFO's is_attacked,
-        /// which opens the harbour-attacked dialog on the main view.</summary>
+        /// <summary>Whether a's harbour was attacked by someone a has not taken revenge on:
+        /// GUIDE_MESSAGE_INFO's is_attacked, which opens the harbour-attacked dialog on the main view.</summary>
         public bool PvpAttacked(Account a)
         {
-            PvpState s = Pvp(a);
-            ulong last = mBattleLogs.Where(r => r.Log.defender_uid == a.Uid).Select(r => r.Log.sid).DefaultIfEmpty(0UL).Max();
-            bool attacked = last > s.ToldLog;
-            s.ToldLog = last;
-            return attacked;
+            return mBattleLogs.Any(r => r.Log.defender_uid == a.Uid && !r.Log.revenged);
         }
 
         partial void LoginAttacked(Account a, Server.LoginInfo info)
