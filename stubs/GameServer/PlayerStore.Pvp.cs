@@ -179,7 +179,8 @@ namespace StandInServer
             ulong id = mNextBattleLogId++;
             BattleLog log = new BattleLog
             {
-                sid = id, detail_id = id, time = Now(), is_attacker_win = result == 0, star = (star & 1) + (star >> 1 & 1) + (star >> 2 & 1),  // stars won, of the star bits gold = gold, grog = grog,
+                sid = id, detail_id = id, time = Now(), is_attacker_win = result == 0, gold = gold, grog = grog,
+                star = (star & 1) + (star >> 1 & 1) + (star >> 2 & 1),  // the stars won, of the star bits
                 attacker_uid = a.Uid, attacker_name = a.Role.nickname, attacker_level = a.Role.level,
                 defender_uid = target.Uid, defender_name = target.Role.nickname, defender_level = target.Role.level,
                 fleet_ui = new BattleLog.FleetUI(),
