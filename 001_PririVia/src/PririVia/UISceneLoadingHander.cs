@@ -123,6 +123,7 @@ namespace PririVia
         public void CloseView()
         {
             UIManager.Instance.HideView(FrameDefine.UISceneLoading);
+            UnBindListener();
             CameraAttachManager.Singtion().InitCameraPosition();
         }
         /// <summary>
