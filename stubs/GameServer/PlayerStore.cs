@@ -28,7 +28,7 @@ namespace StandInServer
             public List<Wisp> Wisps = new List<Wisp>();
             public List<StageList> StageAreas = new List<StageList>();
             public List<ulong> Friends = new List<ulong>();
-            public Config Config = new Config();
+            public Config Config = new Config { ingame_cheats = 1 };  // the main view opens PvP only with in-game cheats on
         }
 
         public class Session
@@ -79,6 +79,7 @@ namespace StandInServer
                 case COMMAND.CMD_C2G_LOGIN:
                     Server r = a == null ? Fail(Result.RET_UID_NOT_FOUND) : new Server();
                     r.login_info = LoginInfo(a);  // the client reads login_info whatever the result
+                    if (a != null) LoginAttacked(a, r.login_info);
                     return r;
                 case COMMAND.CMD_C2G_KEEP_ALIVE:
                     return new Server();
@@ -119,6 +120,17 @@ namespace StandInServer
                         a.Role.guide_stat = req.guide_sync_stat.guide_stat_id;
                         return new Server();
                     });
+                case COMMAND.CMD_C2G_PVP_STATUS:
+                case COMMAND.CMD_C2G_PVP_MATCH:
+                case COMMAND.CMD_C2G_PVP_BATTLE_BEGIN:
+                case COMMAND.CMD_C2G_PVP_END:
+                case COMMAND.CMD_C2G_BATTLE_LOG_INFO:
+                case COMMAND.CMD_C2G_BATTLE_DETAIL:
+                case COMMAND.CMD_C2G_REVENGE_SCOUT:
+                case COMMAND.CMD_C2G_REVENGE_ATTACK:
+                case COMMAND.CMD_C2G_REVENGE_END:
+                case COMMAND.CMD_C2G_REMOVE_SHIELD:
+                    return withRole(() => AnswerPvp(a, op, req));
                 case COMMAND.CMD_C2G_BUILD_INFO:
                 case COMMAND.CMD_C2G_CREATE_BUILD:
                 case COMMAND.CMD_C2G_MOVE_BUILD:
@@ -246,6 +258,9 @@ namespace StandInServer
         /// <summary>A stage of user's was played with owner's captain as its helper: owner's helper
         /// rewards count it (PlayerStore.Friends.cs).</summary>
         partial void HelperUsed(Account user, Account owner);
+
+        /// <summary>A role whose harbour is under attack logs in with kAttacked (PlayerStore.Pvp.cs).</summary>
+        partial void LoginAttacked(Account a, Server.LoginInfo info);
 
         private static Server Fail(Result result)
         {
