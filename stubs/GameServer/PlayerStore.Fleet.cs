@@ -108,7 +108,7 @@ namespace StandInServer
                     uint tid = req.lvlup_skill == null ? 0 : req.lvlup_skill.skill_tid;
                     Ship s = a.Ships.Find(o => o.status == Hired && ((o.skill_1 != null && o.skill_1.id == tid) || (o.skill_2 != null && o.skill_2.id == tid && o.skill_2.is_unlock != 0)));
                     if (s == null) return Fail(Result.RET_SKILL_LOCKED);
-                    Skill skill = s.skill_1.id == tid ? s.skill_1 : s.skill_2;
+                    Skill skill = s.skill_1 != null && s.skill_1.id == tid ? s.skill_1 : s.skill_2;
                     SkillTreeTemplate tree = Rows<SkillTreeTemplateList>("skill_trees.pb")?.skill_tree_templates.FirstOrDefault(o => o.class_id == s.tid);
                     GlobalSkill g = tree == null ? null : tree.global_skill_1 != null && tree.global_skill_1.id == tid ? tree.global_skill_1 : tree.global_skill_2;
                     SkillTreeLevelupConsume c = g == null ? null : g.levelup_consume.FirstOrDefault(o => o.level == skill.level);
@@ -192,13 +192,14 @@ namespace StandInServer
             return guards;
         }
 
-        // A ship of a class starts with its base row's attributes and skills at level 1.
+        // A ship of a class starts with its base row's attributes and skills at level 1 (a class
+        // with no skill row gets none).
         private void Equip(Ship s)
         {
             SHIP_BASE b = ShipBase(s.tid);
             s.passive_1_id = b.passive1_id; s.passive_2_id = b.passive2_id; s.passive_1_level = 1; s.passive_2_level = 1;
-            s.skill_1 = new Skill { id = b.global_skill1_id, level = 1, is_unlock = 1 };
-            s.skill_2 = new Skill { id = b.global_skill2_id, level = 1 };
+            s.skill_1 = b.global_skill1_id == 0 ? null : new Skill { id = b.global_skill1_id, level = 1, is_unlock = 1 };
+            s.skill_2 = b.global_skill2_id == 0 ? null : new Skill { id = b.global_skill2_id, level = 1 };
             Unlock(s);
         }
 
