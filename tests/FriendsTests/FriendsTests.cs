@@ -29,7 +29,7 @@ public class FriendsTests
         Assert.True(StartUp.Until(() => StartUp.Shown(Main)));
         ulong bob = Bob().Uid;
         Assert.Equal(0, Role(Alice, "alice", "Alice").result);
-        Assert.Equal(0, Ask(Alice, COMMAND.CMD_C2G_SEND_FRIEND_REQUEST, new Client { send_friend_request = new Client.SendFriendRequest { uid = bob } }).result);
+        Assert.Equal(0, StartUp.Ask(Alice, COMMAND.CMD_C2G_SEND_FRIEND_REQUEST, new Client { send_friend_request = new Client.SendFriendRequest { uid = bob } }).result);
 
         host.Execute("click " + Main + "/bottom_buttons_region/Friends_Image_Button");
         Assert.True(StartUp.Until(() => StartUp.Shown(Cell) && Label(Cell + "/name") == "Alice"));
@@ -41,8 +41,8 @@ public class FriendsTests
         Assert.True(StartUp.Until(() => FriendModel.Sington().GetFriendById(Alice.Account.Uid) != null
             && host.Find(Cell).GetComponent<UIFriendObject>().PUserObject.mIsMyFriend));
         Assert.Equal("Alice", Label(Cell + "/name"));
-        Assert.Equal(new[] { bob }, Ask(Alice, COMMAND.CMD_C2G_FRIEND_INFO, new Client()).friend_info.friends.Select(f => f.uid));
-        Assert.Empty(Ask(Alice, COMMAND.CMD_C2G_GET_FRIEND_REQUESTS, new Client()).friend_requests);
+        Assert.Equal(new[] { bob }, StartUp.Ask(Alice, COMMAND.CMD_C2G_FRIEND_INFO, new Client()).friend_info.friends.Select(f => f.uid));
+        Assert.Empty(StartUp.Ask(Alice, COMMAND.CMD_C2G_GET_FRIEND_REQUESTS, new Client()).friend_requests);
         host.Execute("click " + View + "close_button");
         Assert.True(StartUp.Until(() => !StartUp.Shown(View + "close_button")));
     }
@@ -103,7 +103,7 @@ public class FriendsTests
     private static PlayerStore.Account Bob()
     {
         PlayerStore.Session s = new PlayerStore.Session();
-        Ask(s, COMMAND.CMD_C2A_LOGIN, new Client { login = new Client.Login { account = "bob" } });
+        StartUp.Ask(s, COMMAND.CMD_C2A_LOGIN, new Client { login = new Client.Login { account = "bob" } });
         return s.Account;
     }
 
@@ -123,16 +123,8 @@ public class FriendsTests
 
     private static Server Role(PlayerStore.Session session, string account, string nickname)
     {
-        Ask(session, COMMAND.CMD_C2A_LOGIN, new Client { login = new Client.Login { account = account } });
-        return Ask(session, COMMAND.CMD_C2G_CREATE_ROLE, new Client { create_role = new Client.CreateRole { nickname = nickname, class_id = 1 } });
+        StartUp.Ask(session, COMMAND.CMD_C2A_LOGIN, new Client { login = new Client.Login { account = account } });
+        return StartUp.Ask(session, COMMAND.CMD_C2G_CREATE_ROLE, new Client { create_role = new Client.CreateRole { nickname = nickname, class_id = 1 } });
     }
 
-    private static Server Ask(PlayerStore.Session session, COMMAND op, Client request)
-    {
-        ProjectxSerializer ser = new ProjectxSerializer();
-        MemoryStream body = new MemoryStream();
-        ser.Serialize(body, request);
-        byte[] reply = StartUp.Server.Players.Handle(session, (ushort)op, body.ToArray());
-        return (Server)ser.Deserialize(new MemoryStream(reply), null, typeof(Server));
-    }
 }

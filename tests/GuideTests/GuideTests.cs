@@ -136,16 +136,7 @@ public class GuideTests
 
     private static Server Ask(PlayerStore.Session session, string account, COMMAND op, Client request)
     {
-        Send(session, COMMAND.CMD_C2A_LOGIN, new Client { login = new Client.Login { account = account } });
-        return Send(session, op, request);
-    }
-
-    private static Server Send(PlayerStore.Session session, COMMAND op, Client request)
-    {
-        ProjectxSerializer ser = new ProjectxSerializer();
-        MemoryStream body = new MemoryStream();
-        ser.Serialize(body, request);
-        byte[] reply = StartUp.Server.Players.Handle(session, (ushort)op, body.ToArray());
-        return (Server)ser.Deserialize(new MemoryStream(reply), null, typeof(Server));
+        StartUp.Ask(session, COMMAND.CMD_C2A_LOGIN, new Client { login = new Client.Login { account = account } });
+        return StartUp.Ask(session, op, request);
     }
 }

@@ -18,22 +18,14 @@ public class PvpTests
     private static readonly PlayerStore.Session Bob = new PlayerStore.Session(), Alice = new PlayerStore.Session();
     private readonly Host host = StartUp.Host;
 
-    private static Server Ask(PlayerStore.Session session, COMMAND op, Client request)
-    {
-        ProjectxSerializer ser = new ProjectxSerializer();
-        MemoryStream body = new MemoryStream();
-        ser.Serialize(body, request);
-        return (Server)ser.Deserialize(new MemoryStream(StartUp.Server.Players.Handle(session, (ushort)op, body.ToArray())), null, typeof(Server));
-    }
-
     private static uint Gold(PlayerStore.Session s)
     {
-        return Ask(s, COMMAND.CMD_C2G_ROLE_INFO, new Client()).role_info.role.gold;
+        return StartUp.Ask(s, COMMAND.CMD_C2G_ROLE_INFO, new Client()).role_info.role.gold;
     }
 
     private static Server.BattleLogInfo Logs(PlayerStore.Session s)
     {
-        return Ask(s, COMMAND.CMD_C2G_BATTLE_LOG_INFO, new Client()).battle_log_info;
+        return StartUp.Ask(s, COMMAND.CMD_C2G_BATTLE_LOG_INFO, new Client()).battle_log_info;
     }
 
     // PvP button -> UIMatchmakingView (PVP_STATUS) -> scout (PVP_MATCH, 5% of the maximum gold) ->
@@ -44,8 +36,8 @@ public class PvpTests
     {
         foreach (var p in new[] { new { s = Bob, name = "bob" }, new { s = Alice, name = "alice" } })
         {
-            Ask(p.s, COMMAND.CMD_C2A_LOGIN, new Client { login = new Client.Login { account = p.name } });
-            Ask(p.s, COMMAND.CMD_C2G_CREATE_ROLE, new Client { create_role = new Client.CreateRole { nickname = p.name, class_id = 1, seaport_id = 1 } });
+            StartUp.Ask(p.s, COMMAND.CMD_C2A_LOGIN, new Client { login = new Client.Login { account = p.name } });
+            StartUp.Ask(p.s, COMMAND.CMD_C2G_CREATE_ROLE, new Client { create_role = new Client.CreateRole { nickname = p.name, class_id = 1, seaport_id = 1 } });
         }
         host.Execute("type " + StartUp.Login + "/LoginNode/user_id_input \"alice\"");
         host.Execute("click " + StartUp.Login + "/LoginNode/load_aws_button");
@@ -105,11 +97,11 @@ public class PvpTests
     [Fact]
     public void C_ShieldKeepsTheDefenderOutOfMatchmaking()
     {
-        Assert.True(Ask(Bob, COMMAND.CMD_C2G_ROLE_INFO, new Client()).role_info.role.shield_duration > 0);
+        Assert.True(StartUp.Ask(Bob, COMMAND.CMD_C2G_ROLE_INFO, new Client()).role_info.role.shield_duration > 0);
         Client match = new Client { pvp_match = new Client.PVPMatch { pvp_id = 1 } };
-        Assert.Equal((int)Result.RET_UID_NOT_FOUND, Ask(Alice, COMMAND.CMD_C2G_PVP_MATCH, match).result);
-        Ask(Bob, COMMAND.CMD_C2G_REMOVE_SHIELD, new Client());
-        Assert.Equal(Bob.Account.Uid, Ask(Alice, COMMAND.CMD_C2G_PVP_MATCH, match).pvp_match.battle.pvp_info.defender_uid);
+        Assert.Equal((int)Result.RET_UID_NOT_FOUND, StartUp.Ask(Alice, COMMAND.CMD_C2G_PVP_MATCH, match).result);
+        StartUp.Ask(Bob, COMMAND.CMD_C2G_REMOVE_SHIELD, new Client());
+        Assert.Equal(Bob.Account.Uid, StartUp.Ask(Alice, COMMAND.CMD_C2G_PVP_MATCH, match).pvp_match.battle.pvp_info.defender_uid);
     }
 
     // Bob's revenge on alice takes at most the gold she has, and a log is revenged once only.
@@ -118,12 +110,12 @@ public class PvpTests
     {
         ulong sid = Logs(Bob).defend_logs.Single().sid;
         Client scout = new Client { revenge_scout = new Client.PVPRevengeScout { sid = sid } };
-        Assert.Equal(PVPRevengeStatus.kPVPRevengeOK, Ask(Bob, COMMAND.CMD_C2G_REVENGE_SCOUT, scout).revenge_scout.status);
-        Assert.Equal(PVPRevengeStatus.kPVPRevengeOK, Ask(Bob, COMMAND.CMD_C2G_REVENGE_ATTACK, new Client { revenge_attack = new Client.PVPRevengeAttack { sid = sid } }).revenge_attack.status);
+        Assert.Equal(PVPRevengeStatus.kPVPRevengeOK, StartUp.Ask(Bob, COMMAND.CMD_C2G_REVENGE_SCOUT, scout).revenge_scout.status);
+        Assert.Equal(PVPRevengeStatus.kPVPRevengeOK, StartUp.Ask(Bob, COMMAND.CMD_C2G_REVENGE_ATTACK, new Client { revenge_attack = new Client.PVPRevengeAttack { sid = sid } }).revenge_attack.status);
         uint aliceGold = Gold(Alice), bobGold = Gold(Bob);
-        Ask(Bob, COMMAND.CMD_C2G_REVENGE_END, new Client { revenge_end = new Client.PVPRevengeEnd { sid = sid, gold = 1000000 } });
+        StartUp.Ask(Bob, COMMAND.CMD_C2G_REVENGE_END, new Client { revenge_end = new Client.PVPRevengeEnd { sid = sid, gold = 1000000 } });
         Assert.Equal(new[] { 0u, bobGold + aliceGold }, new[] { Gold(Alice), Gold(Bob) });
         Assert.True(Logs(Bob).defend_logs.Single(l => l.sid == sid).revenged);
-        Assert.Equal(PVPRevengeStatus.kPVPRevengeAttacked, Ask(Bob, COMMAND.CMD_C2G_REVENGE_SCOUT, scout).revenge_scout.status);
+        Assert.Equal(PVPRevengeStatus.kPVPRevengeAttacked, StartUp.Ask(Bob, COMMAND.CMD_C2G_REVENGE_SCOUT, scout).revenge_scout.status);
     }
 }

@@ -33,8 +33,8 @@ public partial class StartTests
         Assert.True(StartUp.Until(() => Game.Sington().GameStatus == GameStatus.UGC));
 
         PlayerStore.Session session = new PlayerStore.Session();
-        Ask(session, COMMAND.CMD_C2A_LOGIN, new Client { login = new Client.Login { account = "alice" } });
-        Assert.Equal(Server.LoginInfo.LoginStatus.kOK, Ask(session, COMMAND.CMD_C2G_LOGIN, new Client()).login_info.login_status);
+        StartUp.Ask(session, COMMAND.CMD_C2A_LOGIN, new Client { login = new Client.Login { account = "alice" } });
+        Assert.Equal(Server.LoginInfo.LoginStatus.kOK, StartUp.Ask(session, COMMAND.CMD_C2G_LOGIN, new Client()).login_info.login_status);
     }
 
     // Job 2's failure path: the server refuses the account name (result 5); the client shows
@@ -50,12 +50,4 @@ public partial class StartTests
         Assert.EndsWith("[Error Code:5]", host.Find(dialog + "restore_stamina_center_msg_label").GetComponent<UILabel>().text);
     }
 
-    private static Server Ask(PlayerStore.Session session, COMMAND op, Client request)
-    {
-        ProjectxSerializer ser = new ProjectxSerializer();
-        MemoryStream body = new MemoryStream();
-        ser.Serialize(body, request);
-        byte[] reply = StartUp.Server.Players.Handle(session, (ushort)op, body.ToArray());
-        return (Server)ser.Deserialize(new MemoryStream(reply), null, typeof(Server));
-    }
 }

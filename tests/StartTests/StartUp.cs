@@ -55,6 +55,16 @@ static class StartUp
         return go != null && go.activeInHierarchy;
     }
 
+    /// <summary>Sends one request to the stand-in as a session of its own (another player's device) and reads the reply.</summary>
+    public static pxprotocol.Server Ask(StandInServer.PlayerStore.Session session, pxprotocol.COMMAND op, pxprotocol.Client request)
+    {
+        ProjectxSerializer ser = new ProjectxSerializer();
+        MemoryStream body = new MemoryStream();
+        ser.Serialize(body, request);
+        byte[] reply = Server.Players.Handle(session, (ushort)op, body.ToArray());
+        return (pxprotocol.Server)ser.Deserialize(new MemoryStream(reply), null, typeof(pxprotocol.Server));
+    }
+
     /// <summary>Runs frames until the condition holds (at most max frames, 1/30 s each).</summary>
     public static bool Until(Func<bool> done, int max = 900)
     {
