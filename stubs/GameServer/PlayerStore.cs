@@ -28,7 +28,7 @@ namespace StandInServer
             public List<Wisp> Wisps = new List<Wisp>();
             public List<StageList> StageAreas = new List<StageList>();
             public List<ulong> Friends = new List<ulong>();
-            public Config Config = new Config();
+            public Config Config = new Config { ingame_cheats = 1 };  // the main view opens PvP only with in-game cheats on
         }
 
         public class Session
@@ -79,6 +79,7 @@ namespace StandInServer
                 case COMMAND.CMD_C2G_LOGIN:
                     Server r = a == null ? Fail(Result.RET_UID_NOT_FOUND) : new Server();
                     r.login_info = LoginInfo(a);  // the client reads login_info whatever the result
+                    if (a != null) LoginAttacked(a, r.login_info);
                     return r;
                 case COMMAND.CMD_C2G_KEEP_ALIVE:
                     return new Server();
@@ -89,10 +90,11 @@ namespace StandInServer
                 case COMMAND.CMD_C2G_GM_GET_CONFIG:
                     return a == null ? Fail(Result.RET_UID_NOT_FOUND) : new Server { config = a.Config };
                 case COMMAND.CMD_C2G_GET_CLIENT_CONFIG:
-                    // No client settings are stored here (SET_CLIENT_CONFIG is not served), so none come back.
-                    return a == null ? Fail(Result.RET_UID_NOT_FOUND) : new Server { client_config = new Server.ClientConfig() };
+                case COMMAND.CMD_C2G_SET_CLIENT_CONFIG:
+                    return a == null ? Fail(Result.RET_UID_NOT_FOUND) : AnswerClientConfig(a, op, req);
                 case COMMAND.CMD_C2G_CREATE_ROLE_TIMESTAMP:
-                    return withRole(() => new Server { create_role_timestamp = new Server.CreateRoleTimestamp { timestamp = a.Role.create_time } });
+                    // A role not made yet has no creation time: 0, as for a new account.
+                    return a == null ? Fail(Result.RET_UID_NOT_FOUND) : new Server { create_role_timestamp = new Server.CreateRoleTimestamp { timestamp = a.Role != null ? a.Role.create_time : 0 } };
                 case COMMAND.CMD_C2G_ROLE_INFO:
                     return withRole(() => new Server { role_info = new Server.RoleInfo { role = a.Role } });
                 case COMMAND.CMD_C2G_GET_BATTLE_ARRAY:
@@ -118,6 +120,17 @@ namespace StandInServer
                         a.Role.guide_stat = req.guide_sync_stat.guide_stat_id;
                         return new Server();
                     });
+                case COMMAND.CMD_C2G_PVP_STATUS:
+                case COMMAND.CMD_C2G_PVP_MATCH:
+                case COMMAND.CMD_C2G_PVP_BATTLE_BEGIN:
+                case COMMAND.CMD_C2G_PVP_END:
+                case COMMAND.CMD_C2G_BATTLE_LOG_INFO:
+                case COMMAND.CMD_C2G_BATTLE_DETAIL:
+                case COMMAND.CMD_C2G_REVENGE_SCOUT:
+                case COMMAND.CMD_C2G_REVENGE_ATTACK:
+                case COMMAND.CMD_C2G_REVENGE_END:
+                case COMMAND.CMD_C2G_REMOVE_SHIELD:
+                    return withRole(() => AnswerPvp(a, op, req));
                 case COMMAND.CMD_C2G_BUILD_INFO:
                 case COMMAND.CMD_C2G_CREATE_BUILD:
                 case COMMAND.CMD_C2G_MOVE_BUILD:
@@ -126,6 +139,7 @@ namespace StandInServer
                 case COMMAND.CMD_C2G_CANCLE_BC:
                 case COMMAND.CMD_C2G_STAT_BC:
                 case COMMAND.CMD_C2G_COLLECT_BUILD:
+                case COMMAND.CMD_C2G_BUY_TOOLKIT:
                     return withRole(() => AnswerUgc(a, op, req));
                 case COMMAND.CMD_C2G_STAGE_BEGIN:
                 case COMMAND.CMD_C2G_BATTLE_BEGIN:
@@ -253,6 +267,9 @@ namespace StandInServer
         /// <summary>A stage of user's was played with owner's captain as its helper: owner's helper
         /// rewards count it (PlayerStore.Friends.cs).</summary>
         partial void HelperUsed(Account user, Account owner);
+
+        /// <summary>A role whose harbour is under attack logs in with kAttacked (PlayerStore.Pvp.cs).</summary>
+        partial void LoginAttacked(Account a, Server.LoginInfo info);
 
         private static Server Fail(Result result)
         {
