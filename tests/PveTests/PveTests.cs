@@ -2,7 +2,6 @@
 // the adventure map, picks stage 1 and the friend's captain as helper, sinks the stage's enemies
 // and sees the rewards; then the rules that rest on it: the stamina spent and the next stage
 // opened, and the continue refused without pearls. The class runs in name order.
-using System.IO;
 using PririVia;
 using pxprotocol;
 using StandInServer;
@@ -39,8 +38,8 @@ public class PveTests
         string[] names = { "pve", "pvefriend", "pvefriend2" };
         for (int i = 0; i < roles.Length; i++)
         {
-            Ask(roles[i], COMMAND.CMD_C2A_LOGIN, new Client { login = new Client.Login { account = names[i] } });
-            Ask(roles[i], COMMAND.CMD_C2G_CREATE_ROLE, new Client { create_role = new Client.CreateRole { nickname = names[i], class_id = 6 } });
+            StartUp.Ask(roles[i], COMMAND.CMD_C2A_LOGIN, new Client { login = new Client.Login { account = names[i] } });
+            StartUp.Ask(roles[i], COMMAND.CMD_C2G_CREATE_ROLE, new Client { create_role = new Client.CreateRole { nickname = names[i], class_id = 6 } });
             if (i > 0)
             {
                 roles[0].Account.Friends.Add(roles[i].Account.Uid);
@@ -49,14 +48,13 @@ public class PveTests
         }
         sFriend = roles[1].Account.Uid;
         // The player's second ship, hired and in the fleet (what the fleet view would do).
-        pxprotocol.Ship hire = Ask(roles[0], COMMAND.CMD_C2G_SHIP_INFO, new Client()).ship_info.ships.Find(o => o.status == 2);
-        Ask(roles[0], COMMAND.CMD_C2G_HIRING_EXPLORER, new Client { hiring_explorer = new Client.HiringExplorer { id = hire.id } });
+        pxprotocol.Ship hire = StartUp.Ask(roles[0], COMMAND.CMD_C2G_SHIP_INFO, new Client()).ship_info.ships.Find(o => o.status == 2);
+        StartUp.Ask(roles[0], COMMAND.CMD_C2G_HIRING_EXPLORER, new Client { hiring_explorer = new Client.HiringExplorer { id = hire.id } });
         BattleArray fleet = new BattleArray();
         fleet.units.AddRange(roles[0].Account.BattleArray.units);
         fleet.units.Add(new BattleArray.Unit { type = BattleArray.Unit.Type.SUB, ship = hire.id });
-        Assert.Equal(0, Ask(roles[0], COMMAND.CMD_C2G_SET_BATTLE_ARRAY, new Client { battle_array = fleet }).result);
+        Assert.Equal(0, StartUp.Ask(roles[0], COMMAND.CMD_C2G_SET_BATTLE_ARRAY, new Client { battle_array = fleet }).result);
 
-        AUIDebugCommand.noTutorial = true;   // the debug console's "notutorial": a player past the tutorial
         host.Execute("type " + StartUp.Login + "/LoginNode/user_id_input \"pve\"");
         host.Execute("click " + StartUp.Login + "/LoginNode/load_aws_button");
         Assert.True(StartUp.Until(() => StartUp.Shown(Main) && RoleModel.Sington().Gold > 0));
@@ -80,7 +78,7 @@ public class PveTests
         Assert.True(RewardModel.Sington().Gold >= 100);
         Assert.Equal(gold + RewardModel.Sington().Gold, RoleModel.Sington().Gold);
         // The helper's owner is rewarded for it.
-        Assert.Single(Ask(roles[1], COMMAND.CMD_C2G_REWARD_AS_HELPER_INFO, new Client()).reward_as_helper_info.rewards);
+        Assert.Single(StartUp.Ask(roles[1], COMMAND.CMD_C2G_REWARD_AS_HELPER_INFO, new Client()).reward_as_helper_info.rewards);
 
         Click(Victory + "Button_Navegation/bottom_left_region/game_pve_reward_dock_button");
         string label = Main + "/role_gold_label";
@@ -121,14 +119,5 @@ public class PveTests
         Click("UIManager/UIResumeGameView(Clone)/give_up_btn");
         Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/AUIGameRewardViewEx/game_pve_Fail_region")));
         Assert.Equal(20u - 1u - 10u, RoleModel.Sington().Stamina);   // stage 2 consumes 10, won or lost
-    }
-
-    private static Server Ask(PlayerStore.Session session, COMMAND op, Client request)
-    {
-        ProjectxSerializer ser = new ProjectxSerializer();
-        MemoryStream body = new MemoryStream();
-        ser.Serialize(body, request);
-        byte[] reply = StartUp.Server.Players.Handle(session, (ushort)op, body.ToArray());
-        return (Server)ser.Deserialize(new MemoryStream(reply), null, typeof(Server));
     }
 }
