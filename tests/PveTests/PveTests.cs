@@ -1,5 +1,5 @@
-// Job 5 and 7 from the program's start (StartUp): a player whose friend has a role logs in, opens
-// the adventure map, picks stage 1 and the friend's captain as helper, sinks the stage's enemies
+// Job 5 and 7 from the program's start (StartUp): a player whose friends have roles logs in, opens
+// the adventure map, picks stage 1 and a friend's captain as helper, sinks the stage's enemies
 // and sees the rewards; then the rules that rest on it: the stamina spent and the next stage
 // opened, and the continue refused without pearls. The class runs in name order.
 using PririVia;
