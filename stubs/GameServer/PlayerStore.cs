@@ -2,11 +2,12 @@
 // its role live in memory only, and each reply is computed from the request and that state. It
 // answers what the login sends (001 UILoginHandler, LoginHelper, CS*MsgHelper), with the fields
 // the client's handlers read (LoginHandler, SC*MsgHandler): account LOGIN, game LOGIN (login_info:
-// kNotExist until the role exists, then kOK), CREATE_ROLE, ROLE_INFO, GET_CLIENT_CONFIG,
-// CREATE_ROLE_TIMESTAMP, GM_GET_CONFIG,
-// FRIEND_INFO, GET_BATTLE_ARRAY, WISP_INFO, STAGE_AREA_INFO, REWARD_AS_HELPER_INFO,
-// GUIDE_SYNC_STAT, KEEP_ALIVE and GET_PROTOVERSION; the harbour requests in PlayerStore.Ugc.cs,
-// SHIP_INFO and the fleet's in PlayerStore.Fleet.cs.
+// kNotExist until the role exists, then kOK), CREATE_ROLE, ROLE_INFO, CREATE_ROLE_TIMESTAMP,
+// GM_GET_CONFIG, GET_BATTLE_ARRAY, WISP_INFO, STAGE_AREA_INFO, GUIDE_SYNC_STAT, KEEP_ALIVE and
+// GET_PROTOVERSION. Each area's requests are answered in a partial file of their own: client
+// settings (.Settings.cs), the harbour (.Ugc.cs), stages (.Pve.cs), events (.Event.cs), PvP and
+// the battle log (.Pvp.cs), the fleet with SHIP_INFO (.Fleet.cs), friends with FRIEND_INFO
+// (.Friends.cs), the shop (.Shop.cs), achievements, bounties, the guide and the nickname (.Guide.cs).
 // Any other opcode gets RET_UNKOWN_COMMAND.
 using System;
 using System.Collections.Generic;
