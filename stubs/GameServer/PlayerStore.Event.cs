@@ -51,7 +51,7 @@ namespace StandInServer
                         });
                     }
                     Battle.EventType info = new Battle.EventType();
-                    foreach (EventWaveTemplate w in Table<EventWaveTemplateList>("waves.pb").event_wave_templates
+                    foreach (EventWaveTemplate w in Table<EventWaveTemplateList>("event/waves.pb").event_wave_templates
                                  .Where(w => w.event_id == b.eid && w.difficulty_id == b.difficulty).OrderBy(w => w.wave))
                     {
                         Battle.EventType.Wave wave = new Battle.EventType.Wave { wave_id = w.wave };
@@ -79,7 +79,7 @@ namespace StandInServer
                     if (play == null || play.Eid != e.eid) return Fail(Result.RET_CUR_EVENT_ID_ERROR);
                     mEventPlays.Remove(a.Uid);
                     uint objectives = Math.Min(e.obj_count, 3u);
-                    EventTemplate.Reward won = e.result == 0 ? Table<EventTemplateList>("events.pb").event_templates.First(t => t.id == play.Eid).reward : null;
+                    EventTemplate.Reward won = e.result == 0 ? Table<EventTemplateList>("event/events.pb").event_templates.First(t => t.id == play.Eid).reward : null;
                     ServerReward reward = e.reward == null ? new ServerReward()
                         : new ServerReward { exp = e.reward.exp, gold = e.reward.gold, grog = e.reward.grog };
                     reward.exp += won != null ? won.exp : 0;
@@ -123,7 +123,7 @@ namespace StandInServer
 
         private EventTemplate.Difficulty Difficulty(uint eid, uint difficulty)
         {
-            EventTemplate t = Table<EventTemplateList>("events.pb").event_templates.FirstOrDefault(o => o.id == eid);
+            EventTemplate t = Table<EventTemplateList>("event/events.pb").event_templates.FirstOrDefault(o => o.id == eid);
             return t == null ? null : t.difficulty.FirstOrDefault(o => o.difficulty_id == difficulty);
         }
 
@@ -131,10 +131,10 @@ namespace StandInServer
         private ServerReward.Objective Chest(uint eid, uint difficulty, uint objective)
         {
             ServerReward.Objective chest = new ServerReward.Objective();
-            PoolProbabilityTemplate p = Table<PoolProbabilityTemplateList>("pool_probability.pb").pool_probability_templates
+            PoolProbabilityTemplate p = Table<PoolProbabilityTemplateList>("event/pool_probability.pb").pool_probability_templates
                 .FirstOrDefault(o => o.event_id == eid && o.difficulty == difficulty && o.objective == objective);
             MainRewardPoolTemplate row = p == null || p.main_reward.Count == 0 ? null
-                : Table<MainRewardPoolTemplateList>("main_reward_pool.pb").main_reward_pool_templates.FirstOrDefault(o => o.main_reward_rating == p.main_reward[0].rating);
+                : Table<MainRewardPoolTemplateList>("event/main_reward_pool.pb").main_reward_pool_templates.FirstOrDefault(o => o.main_reward_rating == p.main_reward[0].rating);
             if (row == null || row.@object == null) return chest;
             pxtemplate.Object o2 = row.@object;
             // EnumDef.ObjectType: 1 monster, 3 gold, 4 pearl, 5 grog, 6 wisp.
@@ -147,16 +147,6 @@ namespace StandInServer
                 case 6: chest.wisp_tid = o2.id; chest.wisp_num = o2.quantity; break;
             }
             return chest;
-        }
-
-        private T Table<T>(string file) where T : class, new()
-        {
-            string path = TemplateFolder == null ? null : Path.Combine(TemplateFolder, "event", file);
-            if (path == null || !File.Exists(path)) return new T();
-            using (FileStream s = File.OpenRead(path))
-            {
-                return Ser.Deserialize(s, null, typeof(T)) as T ?? new T();
-            }
         }
     }
 }

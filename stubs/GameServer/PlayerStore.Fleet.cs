@@ -217,11 +217,5 @@ namespace StandInServer
         {
             return Rows<SHIP_PROGRESSION_ARRAY>("dataconfig_ship_progression.bytes")?.items.FirstOrDefault(match);
         }
-
-        // A table at the templates folder's top (Template reads ugc/).
-        private T Rows<T>(string file) where T : class
-        {
-            return Template<T>("../" + file);
-        }
     }
 }

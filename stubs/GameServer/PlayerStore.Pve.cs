@@ -90,7 +90,7 @@ namespace StandInServer
             a.Role.stamina = a.Role.stamina > stamina ? a.Role.stamina - stamina : 0;
 
             ClientReward drops = e.reward ?? new ClientReward();
-            dataconfig.STAGE_REWARD row = won ? RootTemplate<dataconfig.STAGE_REWARD_ARRAY>("dataconfig_stage_reward.bytes").items.FirstOrDefault(r => r.id == e.stage_id) : null;
+            dataconfig.STAGE_REWARD row = won ? Table<dataconfig.STAGE_REWARD_ARRAY>("dataconfig_stage_reward.bytes").items.FirstOrDefault(r => r.id == e.stage_id) : null;
             ServerReward reward = new ServerReward { gold = drops.gold, grog = drops.grog, exp = drops.exp };
             if (row != null) { reward.gold += row.gold; reward.grog += row.grog; reward.exp += row.exp; }
             a.Role.gold = System.Math.Min(a.Role.max_gold, a.Role.gold + reward.gold);
@@ -116,7 +116,7 @@ namespace StandInServer
         /// <summary>The stage after id in stage_lists.pb (the next campaign's first after a campaign's last).</summary>
         private void OpenNextStage(Account a, uint id)
         {
-            List<pxtemplate.StageListTemplate> lists = RootTemplate<pxtemplate.StageListTemplateList>("stage_lists.pb").stage_list_templates;
+            List<pxtemplate.StageListTemplate> lists = Table<pxtemplate.StageListTemplateList>("stage_lists.pb").stage_list_templates;
             var order = lists.SelectMany(l => l.stage_ids.Select(s => new { l.campaign_id, s })).ToList();
             var next = order.SkipWhile(o => o.s != id).Skip(1).FirstOrDefault();
             if (next == null || FindStage(a, next.s) != null) return;
@@ -132,7 +132,7 @@ namespace StandInServer
 
         private pxtemplate.StageTemplate StageRow(uint id)
         {
-            return RootTemplate<pxtemplate.StageTemplateList>("stages.pb").stage_templates.FirstOrDefault(t => t.id == id) ?? new pxtemplate.StageTemplate();
+            return Table<pxtemplate.StageTemplateList>("stages.pb").stage_templates.FirstOrDefault(t => t.id == id) ?? new pxtemplate.StageTemplate();
         }
 
         private IEnumerable<Account> Friends(Account a)
@@ -144,11 +144,6 @@ namespace StandInServer
         {
             BattleArray.Unit main = a.BattleArray.units.FirstOrDefault(u => u.type == BattleArray.Unit.Type.MAIN);
             return a.Ships.FirstOrDefault(s => main != null && s.id == main.ship) ?? a.Ships.First();
-        }
-
-        private T RootTemplate<T>(string file) where T : class, new()
-        {
-            return Rows<T>(file) ?? new T();
         }
     }
 }

@@ -131,7 +131,7 @@ namespace StandInServer
                 }
                 case COMMAND.CMD_C2G_BUY_TOOLKIT:
                 {
-                    pxtemplate.MarketTemplate row = Template<pxtemplate.MarketTemplateList>("../markets.pb")?.market_templates.FirstOrDefault(t => t.market_type == 3 && t.item_enum == 1);
+                    pxtemplate.MarketTemplate row = Rows<pxtemplate.MarketTemplateList>("markets.pb")?.market_templates.FirstOrDefault(t => t.market_type == 3 && t.item_enum == 1);
                     uint cost = row != null ? (uint)row.currency_value : 500;
                     if (a.Role.zen < cost) return Fail(Result.RET_PEARL_NOT_ENOUGH);
                     a.Role.zen -= cost;
@@ -153,7 +153,7 @@ namespace StandInServer
             List<Building> harbour;
             if (mHarbours.TryGetValue(a.Uid, out harbour)) return harbour;
             harbour = new List<Building>();
-            pxtemplate.UgcInitialTemplate initial = Template<pxtemplate.UgcInitialTemplate>("initial_buildings.pb");
+            pxtemplate.UgcInitialTemplate initial = Rows<pxtemplate.UgcInitialTemplate>("ugc/initial_buildings.pb");
             foreach (pxtemplate.UgcInitialTemplate.Building t in initial != null ? initial.buildings : new List<pxtemplate.UgcInitialTemplate.Building>())
             {
                 harbour.Add(new Building { Id = mNextBuildingId++, Type = t.type, X = t.x, Y = t.y, Level = Math.Max(1, t.level), Status = Normal, Collected = Now() });
@@ -214,7 +214,7 @@ namespace StandInServer
         private Dictionary<uint, uint> Unlocked(uint baseLevel)
         {
             Dictionary<uint, uint> counts = new Dictionary<uint, uint>();
-            pxtemplate.BaseUnlockTemplateList t = Template<pxtemplate.BaseUnlockTemplateList>("base_unlocks.pb");
+            pxtemplate.BaseUnlockTemplateList t = Rows<pxtemplate.BaseUnlockTemplateList>("ugc/base_unlocks.pb");
             foreach (pxtemplate.BaseUnlockTemplate l in t != null ? t.base_unlock_templates : new List<pxtemplate.BaseUnlockTemplate>())
             {
                 pxtemplate.BaseUnlockTemplate.UnlockBuildings u = l.unlock_buildings;
@@ -262,7 +262,6 @@ namespace StandInServer
 
 
 
-
         private uint BuildTime(uint type, uint level)
         {
             object c = Curve(type, level);
@@ -275,10 +274,10 @@ namespace StandInServer
             object t = null;
             switch (type)
             {
-                case Base: t = Template<pxtemplate.BaseTemplate>("base.pb"); break;
-                case Dock: t = Template<pxtemplate.DockTemplate>("dock.pb"); break;
-                case GoldMine: t = Template<pxtemplate.GoldMineTemplate>("goldmine.pb"); break;
-                case Winery: t = Template<pxtemplate.WineryTemplate>("winery.pb"); break;
+                case Base: t = Rows<pxtemplate.BaseTemplate>("ugc/base.pb"); break;
+                case Dock: t = Rows<pxtemplate.DockTemplate>("ugc/dock.pb"); break;
+                case GoldMine: t = Rows<pxtemplate.GoldMineTemplate>("ugc/goldmine.pb"); break;
+                case Winery: t = Rows<pxtemplate.WineryTemplate>("ugc/winery.pb"); break;
             }
             IEnumerable curves = t == null ? null : t.GetType().GetProperty("curves").GetValue(t) as IEnumerable;
             return curves == null ? null : curves.Cast<object>().FirstOrDefault(c => Field(c, "level") == level);
@@ -287,16 +286,6 @@ namespace StandInServer
         private static uint Field(object o, string name)
         {
             return Convert.ToUInt32(o.GetType().GetProperty(name).GetValue(o));
-        }
-
-        private T Template<T>(string file) where T : class
-        {
-            string path = TemplateFolder == null ? null : Path.Combine(TemplateFolder, "ugc", file);
-            if (path == null || !File.Exists(path)) return null;
-            using (FileStream s = File.OpenRead(path))
-            {
-                return Ser.Deserialize(s, null, typeof(T)) as T;
-            }
         }
 
         private static uint Now()

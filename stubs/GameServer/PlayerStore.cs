@@ -272,6 +272,23 @@ namespace StandInServer
         /// <summary>A role whose harbour is under attack logs in with kAttacked (PlayerStore.Pvp.cs).</summary>
         partial void LoginAttacked(Account a, Server.LoginInfo info);
 
+        /// <summary>A table of the templates folder (its path under it), or null when the file is missing.</summary>
+        private T Rows<T>(string file) where T : class
+        {
+            string path = TemplateFolder == null ? null : Path.Combine(TemplateFolder, file);
+            if (path == null || !File.Exists(path)) return null;
+            using (FileStream s = File.OpenRead(path))
+            {
+                return Ser.Deserialize(s, null, typeof(T)) as T;
+            }
+        }
+
+        /// <summary>The same table, empty when the file is missing.</summary>
+        private T Table<T>(string file) where T : class, new()
+        {
+            return Rows<T>(file) ?? new T();
+        }
+
         private static Server Fail(Result result)
         {
             return new Server { result = (int)result };

@@ -177,7 +177,6 @@ namespace PririVia
             RegisterEvent(EventDef.MANUAL_EXIT_BATTLE);
             RegisterEvent(EventDef.BATTLE_UNIT_ONLOAD_RES);
             RegisterEvent(EventDef.PVP_ATTACK_BUTTON_CLICK);
-            RegisterEvent(EventDef.RESOURCE_LOADING_UI_DESTROYED);
         }
 
         public void Destroy()
@@ -186,7 +185,6 @@ namespace PririVia
             UnRegisterEvent(EventDef.MANUAL_EXIT_BATTLE);
             UnRegisterEvent(EventDef.BATTLE_UNIT_ONLOAD_RES);
             UnRegisterEvent(EventDef.PVP_ATTACK_BUTTON_CLICK);
-            UnRegisterEvent(EventDef.RESOURCE_LOADING_UI_DESTROYED);
             if (mBattleTimer != null)
             {
                 mBattleTimer.Destroy();
@@ -1594,11 +1592,6 @@ namespace PririVia
                     mWaitEndResponse = false;
                     UIPostGameHandler.Show(mResultView);
                 }
-            }
-            else if (ev == EventDef.RESOURCE_LOADING_UI_DESTROYED && Game.Sington().GameStatus == GameStatus.BATTLE_BEGIN)
-            {
-                // The battle starts paused under the loading screen (BattleInfoModel); it runs once that is gone.
-                BattleInfoModel.Sington().isBattlePaused = false;
             }
             else if (ev == EventDef.MANUAL_EXIT_BATTLE)
             {
