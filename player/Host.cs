@@ -202,11 +202,14 @@ public class Host
         if (phase == TouchPhase.Ended) Input.FeedKey(KeyCode.Mouse0, false);
     }
 
-    // Selects the input by clicking it, then types the text ("\n" in it submits).
+    // Selects the input by clicking it, clears it (a backspace for each character it holds), then
+    // types the text ("\n" in it submits).
     public void TypeText(string path, string text)
     {
         Click(path);
-        Input.FeedText(text.Replace("\\n", "\n"));
+        GameObject go = Find(path);
+        UIInput input = go != null ? go.GetComponent<UIInput>() : null;
+        Input.FeedText(new string('\b', input != null ? input.value.Length : 0) + text.Replace("\\n", "\n"));
         Frames(1);
     }
 
