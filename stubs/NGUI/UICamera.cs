@@ -36,6 +36,9 @@ public class UICamera : MonoBehaviour
 
     public static RaycastHit lastHit { get { return sLastHit; } }
 
+    // The camera of the last hit.
+    public static Camera currentCamera;
+
     public static Camera mainCamera
     {
         get { return sList.Count > 0 ? sList[0].GetComponent<Camera>() : null; }
@@ -161,8 +164,9 @@ public class UICamera : MonoBehaviour
     }
 
     // The object under the screen point: among the colliders hit through the cameras (highest
-    // camera first), the one of the deepest widget, then the nearest.
-    private static GameObject Raycast(Vector2 pos)
+    // camera first), the deepest (RaycastDepth), then the nearest. lastHit and currentCamera tell
+    // where it was hit.
+    public static GameObject Raycast(Vector2 pos)
     {
         foreach (UICamera uc in sList)
         {
@@ -177,8 +181,7 @@ public class UICamera : MonoBehaviour
                 if (h.collider == null || !h.collider.enabled) continue;
                 GameObject go = h.collider.gameObject;
                 if (!go.activeInHierarchy || (cam.cullingMask & (1 << go.layer)) == 0) continue;
-                UIWidget w = go.GetComponent<UIWidget>();
-                int depth = w != null ? w.depth : int.MinValue;
+                int depth = RaycastDepth(go);
                 if (!found || depth > bestDepth || (depth == bestDepth && h.distance < best.distance))
                 {
                     found = true;
@@ -189,10 +192,26 @@ public class UICamera : MonoBehaviour
             if (found)
             {
                 sLastHit = best;
+                currentCamera = cam;
                 return best.collider.gameObject;
             }
         }
         return null;
+    }
+
+    // As NGUI ranks a hit: its widget's depth over the widget's panel's depth times 1000; with no
+    // widget of its own, the lowest of its children's widgets, or 0.
+    private static int RaycastDepth(GameObject go)
+    {
+        UIWidget w = go.GetComponent<UIWidget>();
+        UIWidget[] widgets = w != null ? new[] { w } : go.GetComponentsInChildren<UIWidget>();
+        int depth = widgets.Length == 0 ? 0 : int.MaxValue;
+        foreach (UIWidget c in widgets)
+        {
+            UIPanel p = NGUITools.FindInParents<UIPanel>(c.gameObject);
+            depth = Mathf.Min(depth, c.depth + (p != null ? p.depth * 1000 : 0));
+        }
+        return depth;
     }
 
     private static void Notify(GameObject go, string message, object arg)

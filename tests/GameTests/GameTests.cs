@@ -311,6 +311,34 @@ public class GameTests
         RoleModel.Sington().SetMusicOnOff(true);
     }
 
+    // A tap on a dialog's button goes to it, not to a deeper widget of the view beneath: UICamera
+    // ranks hits by their panel's depth, then the widget's, as NGUI does (the harbour's Info dialog
+    // over the main view's toolkit button).
+    [Fact]
+    public void TapGoesToTheDialogOverTheView()
+    {
+        GameObject clicked = null;
+        GameObject view = Panel("TapView", 0, 5, go => clicked = go), dialog = Panel("TapDialog", 1, 0, go => clicked = go);
+        host.Click("UIManager/TapDialog/button");
+        UnityEngine.Object.Destroy(view);
+        UnityEngine.Object.Destroy(dialog);
+        Assert.Equal("TapDialog", clicked.transform.parent.name);
+    }
+
+    // A panel at the given depth under UIManager, with a button whose widget has the given depth.
+    private static GameObject Panel(string name, int depth, int widgetDepth, UIEventListener.VoidDelegate onClick)
+    {
+        GameObject panel = NGUITools.AddChild(UIManager.Instance.gameObject, null), button = NGUITools.AddChild(panel, null);
+        panel.name = name;
+        button.name = "button";
+        panel.layer = button.layer = LayerMask.NameToLayer("NGUI");
+        panel.AddComponent<UIPanel>().depth = depth;
+        button.AddComponent<UISprite>().depth = widgetDepth;
+        NGUITools.AddWidgetCollider(button);
+        UIEventListener.Get(button).onClick = onClick;
+        return panel;
+    }
+
     private static void Connect(Loopback server)
     {
         RPCMgr.Sington().ConnectServer("127.0.0.1", server.Port, server.Port);
