@@ -1,10 +1,12 @@
 // Replacement for NGUI's EventDelegate: a call stored either as a C# callback or as a target script
-// plus a method name (with parameter slots filled in by the caller), run by Execute.
+// plus a method name (with parameter slots filled in by the caller), run by Execute. The target and
+// method name are serialized: Instantiate copies them, the target mapped to its copy.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 
+[Serializable]
 public class EventDelegate
 {
     public delegate void Callback();
@@ -15,8 +17,8 @@ public class EventDelegate
         internal Type expectedType = typeof(void);
     }
 
-    private MonoBehaviour mTarget;
-    private string mMethodName;
+    [SerializeField] private MonoBehaviour mTarget;
+    [SerializeField] private string mMethodName;
     private Parameter[] mParameters;
     private Callback mCallback;
     private MethodInfo mMethod;
@@ -31,6 +33,12 @@ public class EventDelegate
     public EventDelegate(Callback call)
     {
         Set(call);
+    }
+
+    public EventDelegate(MonoBehaviour target, string methodName)
+    {
+        mTarget = target;
+        mMethodName = methodName;
     }
 
     public MonoBehaviour target

@@ -1,6 +1,7 @@
 // Replacement for NGUI's UIInput: a text field. While selected it takes the host's typed characters
 // (Input.inputString, backspace deletes); Enter submits: onSubmit runs and OnSubmit is sent to its
-// object. The label shows the value, or defaultText while empty and not selected.
+// object. onChange runs whenever the value changes. The label shows the value, or defaultText while
+// empty and not selected.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -8,6 +9,7 @@ public class UIInput : MonoBehaviour
 {
     public UILabel label;
     public List<EventDelegate> onSubmit = new List<EventDelegate>();
+    public List<EventDelegate> onChange = new List<EventDelegate>();
 
     [SerializeField] private string mDefaultText = "";
     private string mValue = "";
@@ -17,8 +19,10 @@ public class UIInput : MonoBehaviour
         get { return mValue; }
         set
         {
+            string old = mValue;
             mValue = value ?? "";
             UpdateLabel();
+            if (mValue != old) EventDelegate.Execute(onChange);
         }
     }
 

@@ -47,15 +47,15 @@ public class GuideTests
         Assert.Contains(host.Tree().Split('\n'), l => l.Contains("That name is taken."));
     }
 
-    // A free name (the refused one typed on) is the role's, and the guide goes on to the daily bounty.
+    // A free name typed over the refused one (the input's change clears the refusal) is the role's,
+    // and the guide goes on to the daily bounty.
     [Fact]
     public void Job3_NicknameSet()
     {
-        host.Find(Nick).GetComponent<UICreateNameManager>().OnChangeInput(null);  // what the input's change sends
-        host.Execute("type " + Nick + "nickname_input \"Gina\"");
+        host.Execute("type " + Nick + "nickname_input \"Annie\"");
         host.Execute("click " + Nick + "done_button");
-        Assert.True(StartUp.Until(() => RoleModel.Sington().Nickname == "TinaGina" && GuideMgr.Sington().CurrentGuideId == 902));
-        Assert.Equal("TinaGina", Role("gina").nickname);
+        Assert.True(StartUp.Until(() => RoleModel.Sington().Nickname == "Annie" && GuideMgr.Sington().CurrentGuideId == 902));
+        Assert.Equal("Annie", Role("gina").nickname);
     }
 
     // The guide's daily bounty pays the base level's daily reward row once (GET_TUTORIAL_REWARD).
