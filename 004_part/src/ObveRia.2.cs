@@ -3,13 +3,20 @@ using UnityEngine;
 public partial class ObveRia : MonoBehaviour
 {
     /// <summary>
-    /// Finds the object whose collider lies under a screen point (Unity's bottom-left origin).
-    /// Cameras are tried from the highest depth down, as in GetCameraForObject; the first whose ray
-    /// hits a collider gives the object, the hit point in world space and the camera. Nothing hit
-    /// gives null, a zero hit point and no camera.
+    /// Finds the object a touch at a screen point (Unity's bottom-left origin) goes to, with the hit
+    /// point in world space and the camera: the one UICamera picks, else (no UI there) the first
+    /// collider hit through the cameras, tried from the highest depth down as in
+    /// GetCameraForObject. Nothing hit gives null, a zero hit point and no camera.
     /// </summary>
     private GameObject GetTouchObject(Vector2 screenPos, out Vector3 hitPoint, out Camera cam)
     {
+        GameObject ui = UICamera.Raycast(screenPos);
+        if (ui != null)
+        {
+            hitPoint = UICamera.lastHit.point;
+            cam = UICamera.currentCamera;
+            return ui;
+        }
         Camera[] cams = Camera.allCameras;
         SortCamera(ref cams);
         for (int i = (cams.Length - 1); i >= 0; i--)

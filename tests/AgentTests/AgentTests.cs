@@ -10,10 +10,10 @@ using System.Threading;
 using UnityEngine;
 using Xunit;
 
-// The agent as the host example starts it, with a TCP peer on its loopback port. One scene and one
-// agent socket per process, so every agent test lives in this class (xunit runs them one by one).
-// The tests' own objects: an orthographic camera (64 px a unit, screen 960x640) and Root/Box, a
-// unit box at (2,1,0) that shows at x 576..640, y 224..288 (top-left origin).
+// The agent as the program's start runs it (StartUp: the login view is up), with a TCP peer on its
+// loopback port. One scene and one agent socket per process, so every agent test lives in this class
+// (xunit runs them one by one). The tests' own objects: an orthographic camera (64 px a unit, screen
+// 960x640) and Root/Box, a unit box at (2,1,0) that shows at x 576..640, y 224..288 (top-left origin).
 public class AgentTests
 {
     static readonly int Port;
@@ -38,7 +38,8 @@ public class AgentTests
 
     static Host Start()
     {
-        Host h = new Host(TextWriter.Null) { RealTime = false };
+        Host h = StartUp.Host;
+        h.RealTime = false;
         Camera cam = new GameObject("Cam").AddComponent<Camera>();
         cam.orthographic = true;
         cam.depth = 2; // above the game's UI camera (depth 1)
@@ -126,15 +127,23 @@ public class AgentTests
         Assert.Equal("{scn=" + Scn + "}", Text(p.Scene, 5));
     }
 
+    // A touch on the login view's Play button or id field goes to it, not to the view's full-screen
+    // background beneath.
     [Fact]
     public void ReportsObjectAtXY()
     {
         using Peer p = new Peer();
-        p.Send((short)18, (short)600, (short)272);
-        byte[] m = p.Next();
-        Assert.Equal(new short[] { 5, 600, 272 }, new[] { S(m, 0), S(m, 3), S(m, 5) });
-        Assert.Equal(4, m[2]);
-        Assert.Equal("{scn=" + Scn + ",id=Root/Box,cliX=0.375,cliY=0.25}", Text(m, 7));
+        foreach (string id in new[] { StartUp.Login + "/LoginNode/load_aws_button", StartUp.Login + "/LoginNode/user_id_input" })
+        {
+            Vector2 at;
+            Assert.True(H.ScreenPosition(H.Find(id), out at));
+            short x = (short)at.x, y = (short)(Screen.height - at.y);
+            p.Send((short)18, x, y);
+            byte[] m = p.Next();
+            Assert.Equal(new short[] { 5, x, y }, new[] { S(m, 0), S(m, 3), S(m, 5) });
+            Assert.Equal(4, m[2]);
+            Assert.Equal("{scn=" + Scn + ",id=" + id + ",cliX=0.5,cliY=0.5}", Text(m, 7));
+        }
     }
 
     [Fact]
@@ -218,7 +227,7 @@ public class AgentTests
         string boxes = TestCmd(p, 5);
         List<string> names = new List<string>(TestCmd(p, 10).TrimEnd('}').Split(','));
         Assert.Equal("{0", names[0]);
-        Assert.Equal("{" + (names.IndexOf("Root") - 1) + "/" + (names.IndexOf("Box") - 1) + ",576,224,640,288}", boxes);
+        Assert.Contains("{" + (names.IndexOf("Root") - 1) + "/" + (names.IndexOf("Box") - 1) + ",576,224,640,288}", boxes);
         Assert.Equal("CurrentFPS = ----- " + (1f / Host.FrameTime) + " -----", TestCmd(p, 4));
         Assert.Equal("", TestCmd(p, 9));
 
@@ -228,9 +237,9 @@ public class AgentTests
         StringWriter log = new StringWriter();
         Console.SetOut(TextWriter.Synchronized(log));
         Console.SetError(TextWriter.Synchronized(log));
-        try { H.Click("Root/Box"); }
+        try { H.Click(StartUp.Login + "/LoginNode/user_id_input"); }
         finally { Console.SetOut(stdout); Console.SetError(stderr); }
-        Assert.Contains("Clicked one object - name:Box", log.ToString());
+        Assert.Contains("Clicked one object - name:user_id_input", log.ToString());
         Assert.DoesNotContain("Exception", log.ToString());
         Assert.Equal("Use old ID system!", TestCmd(p, 3));
     }
