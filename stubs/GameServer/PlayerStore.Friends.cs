@@ -87,8 +87,13 @@ namespace StandInServer
                 }
                 case COMMAND.CMD_C2G_REWARD_AS_HELPER_INFO:
                 {
-                    Server.RewardAsHelperInfo info = new Server.RewardAsHelperInfo { friend_count = (uint)a.Friends.Count };
-                    info.rewards.AddRange(Rewards(a.Uid));
+                    List<Server.RewardAsHelperInfo.Reward> rewards = Rewards(a.Uid);
+                    uint friendUses = (uint)rewards.Count(r => r.helpee.type == Helper.HelperType.kFriend);
+                    Server.RewardAsHelperInfo info = new Server.RewardAsHelperInfo
+                    {
+                        friend_count = friendUses, ally_count = (uint)rewards.Count - friendUses,
+                    };
+                    info.rewards.AddRange(rewards);
                     return new Server { reward_as_helper_info = info };
                 }
                 case COMMAND.CMD_C2G_RECIEVE_REWARD_AS_HELPER:

@@ -2,13 +2,13 @@
 // PlayerStore. It answers what 001 CSStageMsgHelper, the helper requests of CSFriendMsgHelper and
 // CSShopMsgHelper.SendBuyResumeStage send, with the fields SCStageMsgHandler, SCFriendMsgHandler
 // and SCShopMsgHandler read: STAGE_BEGIN (an open stage of the account's StageAreas, with enough
-// stamina; the fleet is the battle array, the helper the chosen friend's captain), BATTLE_BEGIN,
+// stamina; the fleet is the battle array, the helper the chosen role's captain), BATTLE_BEGIN,
 // STAGE_END (stars, score and drops as the client sends them; a win adds the stage's reward row
 // (dataconfig_stage_reward) and opens the next stage of stage_lists.pb; the stage's
 // consume_stamina (stages.pb) is spent), USE_CAPTAIN_SKILL, BUY_RESUME_STAGE (10 pearls, the price
-// UIResumeGameHandler asks), HELPER_SHIP_RECOMMEND and FRIEND_SHIP_STATUS (the friends' captains),
-// GET_STAGE_FRIEND_RANKING (the friends' scores on the stage; the client adds the fake ones of
-// dataconfig_leaderboard_fake_score_stage).
+// UIResumeGameHandler asks), HELPER_SHIP_RECOMMEND (the other roles' captains: friends first, the
+// rest as strangers), FRIEND_SHIP_STATUS (the friends' captains), GET_STAGE_FRIEND_RANKING (the
+// friends' scores on the stage; the client adds the fake ones of dataconfig_leaderboard_fake_score_stage).
 using System.Collections.Generic;
 using System.Linq;
 using pxprotocol;
@@ -32,7 +32,7 @@ namespace StandInServer
                     if (b == null) return Fail(Result.RET_MISSING_FIELD);
                     if (FindStage(a, b.stage_id) == null) return Fail(Result.RET_GID_NOT_FOUND);
                     if (a.Role.stamina < StageRow(b.stage_id).consume_stamina) return Fail(Result.RET_UNDEFINED_ERROR);   // no stamina result exists
-                    Account owner = b.helper == 0 ? null : mAccounts.Values.FirstOrDefault(o => o.Uid == b.helper && a.Friends.Contains(o.Uid));
+                    Account owner = b.helper == a.Uid ? null : Role(b.helper);
                     mStageRuns[a.Uid] = new KeyValuePair<uint, ulong>(b.stage_id, owner != null ? owner.Uid : 0);
                     Battle.BattleArray array = new Battle.BattleArray();
                     foreach (BattleArray.Unit u in a.BattleArray.units)
@@ -53,10 +53,11 @@ namespace StandInServer
                 case COMMAND.CMD_C2G_HELPER_SHIP_RECOMMEND:
                 {
                     Server.HelperShipRecommend r = new Server.HelperShipRecommend();
-                    foreach (Account f in Friends(a))
+                    foreach (Account f in mAccounts.Values.Where(o => o.Role != null && o != a).OrderBy(o => !a.Friends.Contains(o.Uid)))
                     {
                         Ship c = Captain(f);
-                        r.helpers.Add(new Helper { uid = f.Uid, type = Helper.HelperType.kFriend, friend_ui = new FriendUISpec { nickname = f.Role.nickname, base_level = f.Role.base_level, captain_level = c.level } });
+                        Helper.HelperType type = a.Friends.Contains(f.Uid) ? Helper.HelperType.kFriend : Helper.HelperType.kStranger;
+                        r.helpers.Add(new Helper { uid = f.Uid, type = type, friend_ui = new FriendUISpec { nickname = f.Role.nickname, base_level = f.Role.base_level, captain_level = c.level } });
                     }
                     return new Server { helper_ship_recommend = r };
                 }
