@@ -166,8 +166,8 @@ namespace PririVia
                 return;
             }
 
-            // The lookup is by ship.id, while the icon below uses tid and level.
-            ShipProperty sp = ShipModel.Sington().ShipPropertyDic[ship.id];
+            ShipProperty sp = new ShipProperty();
+            sp.RefreshShipProperty(ship);
             if (sp == null)
             {
                 Debug.LogError("ShipProperty is empty!!!!!");
