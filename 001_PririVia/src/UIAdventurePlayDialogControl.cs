@@ -194,8 +194,8 @@ public class UIAdventurePlayDialogControl : MonoBehaviour
 		if(obj == null)
 			return;
 
-		if(mShipHelperList == null)
-			mShipHelperList = gameObject.GetComponentsInChildren<UIShipHelper>();
+		// The ally list makes its rows anew each time it is shown, so they are looked up at each tap.
+		mShipHelperList = gameObject.GetComponentsInChildren<UIShipHelper>();
 
 		if(mShipHelperList == null || mShipHelperList.Length <= 0)
 			return;
