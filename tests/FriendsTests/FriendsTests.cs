@@ -1,10 +1,9 @@
-// Job 10 from the program's start against the game server stand-in (StartUp), in order: bob plays
-// the program, alice and carol are second clients of the same server (PlayerStore sessions). Alice's
-// request reaches bob's friends view, he accepts it and both lists hold the other; then the Result
-// codes the client shows for a request it gets wrong; then the rewards bob earns as a helper.
-using System.IO;
+// Job 10 from the program's start against the game server stand-in (StartUp), in order: alice plays
+// the program, bob and carol have roles on devices of their own (StartUp.Ask). Alice plays stage 1
+// with bob's captain as a stranger's helper and asks him from the victory pop-up. She picks him
+// again; while she plays, he accepts on his device, so her pop-up asks again and the server refuses
+// it (507). Then bob logs in on the program and collects what her two stages earned him.
 using System.Linq;
-using System.Reflection;
 using PririVia;
 using pxprotocol;
 using StandInServer;
@@ -15,75 +14,87 @@ public class FriendsTests
 {
     private const string Login = StartUp.Login + "/LoginNode/";
     private const string Main = "UIManager/UIGameMainView(Clone)";
+    private const string Dialog = "UIManager/UIAdventurePlayDialogView(Clone)/";
+    private const string Helper = Dialog + "adventure_level_details_region/ally_friends_region/ally_list/listRoot/ship_helper_00";
+    private const string Select = "UIManager/UIAdventurePlaySelectView/";
+    private const string Victory = "UIManager/AUIGameRewardViewEx/game_pve_victory_region/";
+    private const string PopUp = Victory + "FriendPopUp/";
     private const string View = "UIManager/UIFriendsView(Clone)/";
     private const string Cell = View + "friend_list/listRoot/friend_row_00/left_pending";
-    private static readonly PlayerStore.Session Alice = new PlayerStore.Session(), Carol = new PlayerStore.Session();
+    private static readonly PlayerStore.Session Bob = new PlayerStore.Session(), Carol = new PlayerStore.Session();
     private readonly Host host = StartUp.Host;
 
-    // Alice asks, bob sees her request in the friends view, taps it, accepts: each is the other's friend.
+    // Bob's captain is offered as a stranger's; after the won stage the pop-up shows it and its
+    // request reaches bob.
     [Fact]
-    public void Job10_1_RequestAcceptAndListOnBothSides()
+    public void Job10_1_RequestFromTheVictoryPopUp()
     {
-        host.Execute("type " + Login + "user_id_input \"bob\"");
-        host.Execute("click " + Login + "load_aws_button");
-        Assert.True(StartUp.Until(() => StartUp.Shown(Main)));
-        ulong bob = Bob().Uid;
-        Assert.Equal(0, Role(Alice, "alice", "Alice").result);
-        Assert.Equal(0, StartUp.Ask(Alice, COMMAND.CMD_C2G_SEND_FRIEND_REQUEST, new Client { send_friend_request = new Client.SendFriendRequest { uid = bob } }).result);
+        Role(Bob, "bob", "Bob");
+        Role(Carol, "carol", "Carol");
+        LogIn("alice");
+        const string Fleet = "UIManager/UICharacterUpgradeView/";
+        Click(Main + "/bottom_buttons_region/FleetImageButtonRegion/Fleet_Image_Button");
+        Click(Fleet + "FleetCharacter/grid/explorerItem2");
+        Click(Fleet + "PopUp_HireExplorer/HireExplorerButton");
+        Assert.True(StartUp.Until(() => ShipModel.Sington().mShipList.Any(s => s.tid == 2 && s.status == 3)));
+        Click(Fleet + "BackButton");
 
-        host.Execute("click " + Main + "/bottom_buttons_region/Friends_Image_Button");
-        Assert.True(StartUp.Until(() => StartUp.Shown(Cell) && Label(Cell + "/name") == "Alice"));
-        Assert.Equal("wants to be your friend", Label(Cell + "/share_name"));
-        host.Execute("click " + Cell);
-        Assert.True(StartUp.Until(() => StartUp.Shown(View + "RequestFriendDialogRegion/accept_button")));
-        host.Execute("click " + View + "RequestFriendDialogRegion/accept_button");
+        PickBob(false);
+        Win();
+        Assert.Equal("Sloop", Label(PopUp + "friend_node/game_friend_name_label"));   // bob's captain, class 6
+        Assert.Equal("1", Label(PopUp + "friend_node/game_friend_level_label"));
+        // With the high scores open too, the tap still reaches the pop-up's button.
+        Click(Victory + "Star_Window/HighScoreButton");
+        Assert.True(StartUp.Until(() => StartUp.Shown(Victory + "Leaderboard/BG_Frame/CloseButton")));
+        Click(PopUp + "friend_request_button");
+        Assert.True(StartUp.Until(() => Requests().Any()));
+        Assert.Equal(Label(Main + "/PlayerNameNode/PlayerNameNodeName"), Requests()[0].friend_ui.nickname);
+        Assert.False(StartUp.Shown(PopUp + "friend_request_button"));
+    }
 
-        Assert.True(StartUp.Until(() => FriendModel.Sington().GetFriendById(Alice.Account.Uid) != null
-            && host.Find(Cell).GetComponent<UIFriendObject>().PUserObject.mIsMyFriend));
-        Assert.Equal("Alice", Label(Cell + "/name"));
-        Assert.Equal(new[] { bob }, StartUp.Ask(Alice, COMMAND.CMD_C2G_FRIEND_INFO, new Client()).friend_info.friends.Select(f => f.uid));
-        Assert.Empty(StartUp.Ask(Alice, COMMAND.CMD_C2G_GET_FRIEND_REQUESTS, new Client()).friend_requests);
-        host.Execute("click " + View + "close_button");
+    // Bob accepts while alice plays with his captain again: her friend list is from before, so the
+    // pop-up asks again and the client logs the server's text for the refusal. Her friends view
+    // then shows him.
+    [Fact]
+    public void Job10_2_RequestToAFriendAlreadyRefused()
+    {
+        Click(Victory + "Button_Navegation/bottom_left_region/game_pve_reward_dock_button");
+        PickBob(true);
+        Client accept = new Client { friend_request_seq = Requests()[0].seq };
+        Assert.Equal(0, StartUp.Ask(Bob, COMMAND.CMD_C2G_ACCEPT_FRIEND_REQUEST, accept).result);
+        Win();
+        Log.Clear();
+        Click(PopUp + "friend_request_button");
+        Assert.True(StartUp.Until(() => Log.Get().Any(l => l.Contains("SEND_FRIEND_REQUEST_ACK from server: You are friends already."))));
+
+        Click(Victory + "Button_Navegation/bottom_left_region/game_pve_reward_dock_button");
+        Click(Main + "/bottom_buttons_region/Friends_Image_Button");
+        Assert.True(StartUp.Until(() => StartUp.Shown(Cell)
+            && host.Find(Cell).GetComponent<UIFriendObject>().PUserObject?.mIsMyFriend == true));
+        Assert.Equal("Bob", Label(Cell + "/name"));
+        Click(View + "close_button");
         Assert.True(StartUp.Until(() => !StartUp.Shown(View + "close_button")));
     }
 
-    // A request the client sends (the PvE victory popup's call) to an unknown uid, to a friend
-    // already, and with a full list: the client logs the server's text for each Result.
-    [Fact]
-    public void Job10_2_RequestResultCodesTheClientShows()
-    {
-        Assert.Equal(0, Role(Carol, "carol", "Carol").result);
-        Assert.Equal("No such player.", Sent(99999));
-        Assert.Equal("You are friends already.", Sent(Alice.Account.Uid));
-        Bob().Role.max_friends = 1;
-        Assert.Equal("The friend list is full.", Sent(Carol.Account.Uid));
-    }
-
-    // Bob's captain helped alice (a friend) and carol (not one): the rewards view lists both with the
-    // gold of helper_gold_rewards.pb's row, and collecting adds it to bob's gold on both sides. (The
-    // stage request that counts a helper is the PvE side's; here the store is told directly.)
+    // Bob logs in: the rewards view the main view opens lists a stranger's use (ally gold) and a
+    // friend's (friend gold) from helper_gold_rewards.pb's row, counted as the view reads them;
+    // collecting adds both to his gold.
     [Fact]
     public void Job10_3_HelperRewardsCollected()
     {
-        MethodInfo helperUsed = typeof(PlayerStore).GetMethod("HelperUsed", BindingFlags.Instance | BindingFlags.NonPublic);
-        uint gold = RoleModel.Sington().Gold;
-        foreach (PlayerStore.Session user in new[] { Alice, Carol })
-            helperUsed.Invoke(StartUp.Server.Players, new object[] { user.Account, Bob() });
-
-        UIManager.Instance.OpenView(FrameDefine.UIFriendRewardsView);
+        Console("logout");
+        LogIn("bob");
+        Assert.True(StartUp.Until(() => Label(Main + "/PlayerNameNode/PlayerNameNodeName") == "Bob"));
         const string Rewards = "UIManager/UIFriendRewardsView(Clone)/";
         Assert.True(StartUp.Until(() => StartUp.Shown(Rewards + "reward_list/listRoot/reward_row_01")));
-        Assert.Equal("50", Label(Rewards + "reward_list/listRoot/reward_row_00/friend_bonus_region/gold"));
-        Assert.Equal("20", Label(Rewards + "reward_list/listRoot/reward_row_01/non_friend_bonus_region/gold"));
-        host.Execute("click " + Rewards + "collect_button");
+        Assert.Equal("20", Label(Rewards + "reward_list/listRoot/reward_row_00/non_friend_bonus_region/gold"));
+        Assert.Equal("50", Label(Rewards + "reward_list/listRoot/reward_row_01/friend_bonus_region/gold"));
+        Assert.Equal("1/6", Label(Rewards + "friends_value_label"));
+        Assert.Equal("1/2", Label(Rewards + "allies_value_label"));
+        uint gold = RoleModel.Sington().Gold;
+        Click(Rewards + "collect_button");
         Assert.True(StartUp.Until(() => !StartUp.Shown(Rewards + "collect_button")));
         Assert.Equal(gold + 70, RoleModel.Sington().Gold);
-        Assert.Equal(gold + 70, Bob().Role.gold);
-
-        // Nothing left to collect: the view the main menu opens closes again once the reply is in.
-        UIManager.Instance.OpenView(FrameDefine.UIFriendRewardsView);
-        Assert.True(StartUp.Shown(Rewards + "collect_button"));
-        Assert.True(StartUp.Until(() => !StartUp.Shown(Rewards + "collect_button")));
     }
 
     // The guide's connect step: Facebook never signs in here, so a connect ends in the failure text
@@ -100,20 +111,57 @@ public class FriendsTests
         Assert.False(CFaceBookAccessManager.IsBind());
     }
 
-    private static PlayerStore.Account Bob()
+    // Stage 1 from the AdvMap button with bob's captain, offered as a stranger's. The first time
+    // the hired ship is tapped into the fleet; again, the list shows stage 2 that the win opened,
+    // and the helpers' rows are made anew.
+    private void PickBob(bool again)
     {
-        PlayerStore.Session s = new PlayerStore.Session();
-        StartUp.Ask(s, COMMAND.CMD_C2A_LOGIN, new Client { login = new Client.Login { account = "bob" } });
-        return s.Account;
+        const string Stages = Dialog + "adventure_stage_list_region/stage_list/listRoot/";
+        UnityEngine.GameObject row = host.Find(Helper);
+        Click(Main + "/bottom_buttons_region/AdvMapImageButtonRegion/AdvMap_Image_Button");
+        Click("UIManager/UIAdventureNewView(Clone)/map_drag_region/map_index01_region/stage_land_region");
+        Assert.True(StartUp.Until(() => StartUp.Shown(Stages + (again ? "stage_item_01" : "stage_item_00"))));
+        Click(Stages + "stage_item_00/enter_button");
+        Assert.True(StartUp.Until(() => StartUp.Shown(Helper) && host.Find(Helper) != row));
+        Assert.Equal("Bob", Label(Helper + "/ship_helper_region/friend_name_Label"));
+        Assert.False(host.Find(Helper).GetComponent<UIShipHelper>().PUserObject.mIsMyFriend);
+        Click(Helper);
+        Click(Dialog + "adventure_level_details_region/selected_ally_button");
+        if (!again) Click(Select + "CrewMember02/CrewMember02CharacterPortrait");
     }
 
-    private string Sent(ulong uid)
+    // Plays the picked stage and sinks its enemies through the debug console: the victory pop-up opens.
+    private void Win()
     {
-        Log.Clear();
-        CSFriendMsgHelper.Sington().SendFriendRequest(uid);
-        string line = null;
-        StartUp.Until(() => (line = Log.Get().FirstOrDefault(l => l.Contains("SEND_FRIEND_REQUEST_ACK"))) != null);
-        return line == null ? null : line.Substring(line.IndexOf("from server: ") + 13).Split(" [")[0];
+        Click(Select + "Btn_PLAY");
+        Assert.True(StartUp.Until(() => BattleMgr.Sington().IsBattleStarted && !BattleMgr.Sington().IsBattleEnded
+            && !BattleInfoModel.Sington().IsBattleInPause(), 1800));
+        Console("killall");
+        Assert.True(StartUp.Until(() => StartUp.Shown(PopUp + "friend_request_button")));
+    }
+
+    private void LogIn(string account)
+    {
+        Assert.True(StartUp.Until(() => StartUp.Shown(Login + "user_id_input")));
+        // The field keeps the last account's name: backspaces clear it first.
+        host.Execute("type " + Login + "user_id_input \"" + new string('\b', 20) + account + "\"");
+        host.Execute("click " + Login + "load_aws_button");
+        Assert.True(StartUp.Until(() => StartUp.Shown(Main) && RoleModel.Sington().Gold > 0));
+    }
+
+    private void Console(string line)
+    {
+        if (!StartUp.Shown("UIManager/UIDebugCommand")) Click("UIManager/UIDebugEntrance/Button");
+        Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/UIDebugCommand/Input")));
+        // The console keeps its last line: backspaces clear it first.
+        host.Execute("type UIManager/UIDebugCommand/Input \"" + new string('\b', 20) + line + "\"");
+        host.Execute("click UIManager/UIDebugCommand/Button_submit");
+    }
+
+    private void Click(string path)
+    {
+        Assert.True(StartUp.Until(() => StartUp.Shown(path)), path);
+        host.Execute("click " + path);
     }
 
     private string Label(string path)
@@ -121,10 +169,15 @@ public class FriendsTests
         return host.Find(path).GetComponent<UILabel>().text;
     }
 
-    private static Server Role(PlayerStore.Session session, string account, string nickname)
+    private static System.Collections.Generic.List<FriendRequest> Requests()
     {
-        StartUp.Ask(session, COMMAND.CMD_C2A_LOGIN, new Client { login = new Client.Login { account = account } });
-        return StartUp.Ask(session, COMMAND.CMD_C2G_CREATE_ROLE, new Client { create_role = new Client.CreateRole { nickname = nickname, class_id = 1 } });
+        return StartUp.Ask(Bob, COMMAND.CMD_C2G_GET_FRIEND_REQUESTS, new Client()).friend_requests;
     }
 
+    private static void Role(PlayerStore.Session session, string account, string nickname)
+    {
+        StartUp.Ask(session, COMMAND.CMD_C2A_LOGIN, new Client { login = new Client.Login { account = account } });
+        Client role = new Client { create_role = new Client.CreateRole { nickname = nickname, class_id = 6 } };
+        Assert.Equal(0, StartUp.Ask(session, COMMAND.CMD_C2G_CREATE_ROLE, role).result);
+    }
 }
