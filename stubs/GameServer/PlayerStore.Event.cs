@@ -7,8 +7,9 @@
 // from event/pool_probability.pb and event/main_reward_pool.pb, and on a win the event's exp of
 // event/events.pb; all counted into the role) and GET_EVENT_FRIEND_RANKING (the friends' best
 // scores at that event and difficulty; with none, the client shows the fake scores of
-// dataconfig itself). An event or difficulty that event/events.pb doesn't have, or an end for
-// an event not begun, gets RET_CUR_EVENT_ID_ERROR.
+// dataconfig itself); and STAGE_AREA_INFO's event campaign (EventCampaign). An event or
+// difficulty that event/events.pb doesn't have, or an end for an event not begun, gets
+// RET_CUR_EVENT_ID_ERROR.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -28,6 +29,9 @@ namespace StandInServer
         private readonly Dictionary<ulong, EventPlay> mEventPlays = new Dictionary<ulong, EventPlay>();
         // Best score of (uid, event, difficulty).
         private readonly Dictionary<Tuple<ulong, uint, uint>, uint> mEventScores = new Dictionary<Tuple<ulong, uint, uint>, uint>();
+        // Most objectives reached at (uid, event, difficulty), and the tries begun at (uid, event).
+        private readonly Dictionary<Tuple<ulong, uint, uint>, uint> mEventObjectives = new Dictionary<Tuple<ulong, uint, uint>, uint>();
+        private readonly Dictionary<Tuple<ulong, uint>, uint> mEventTries = new Dictionary<Tuple<ulong, uint>, uint>();
 
         private Server AnswerEvent(Account a, COMMAND op, Client req)
         {
@@ -41,6 +45,8 @@ namespace StandInServer
                     if (b == null) return Fail(Result.RET_MISSING_FIELD);
                     if (Difficulty(b.eid, b.difficulty) == null) return Fail(Result.RET_CUR_EVENT_ID_ERROR);
                     mEventPlays[a.Uid] = new EventPlay { Eid = b.eid, Difficulty = b.difficulty, Started = Now() };
+                    Tuple<ulong, uint> tries = Tuple.Create(a.Uid, b.eid);
+                    mEventTries[tries] = mEventTries.GetValueOrDefault(tries) + 1;
                     Battle.BattleArray array = new Battle.BattleArray();
                     foreach (BattleArray.Unit u in a.BattleArray.units)
                     {
@@ -97,6 +103,7 @@ namespace StandInServer
                     uint best;
                     bool highest = !mEventScores.TryGetValue(key, out best) || e.score > best;
                     if (highest) mEventScores[key] = e.score;
+                    mEventObjectives[key] = Math.Max(objectives, mEventObjectives.GetValueOrDefault(key));
                     return new Server { event_end = new Server.EventEnd
                     {
                         role = a.Role, reward = reward,
@@ -119,6 +126,32 @@ namespace StandInServer
                 }
             }
             return Fail(Result.RET_UNKOWN_COMMAND);
+        }
+
+        /// <summary>
+        /// The event campaign of STAGE_AREA_INFO (campaign 2, the adventure map's event island): each event of
+        /// event/events.pb with the role's tries and no cooldown (the rows have none), and each of its difficulties
+        /// with what its third objective pays and the role's best score and most objectives there (the client opens
+        /// a difficulty once the one before it reached three).
+        /// </summary>
+        private StageList EventCampaign(Account a)
+        {
+            StageList campaign = new StageList { campaign_id = 2 };
+            foreach (EventTemplate t in Table<EventTemplateList>("event/events.pb").event_templates)
+            {
+                Event e = new Event { id = t.id, cur_times = mEventTries.GetValueOrDefault(Tuple.Create(a.Uid, t.id)) };
+                foreach (EventTemplate.Difficulty d in t.difficulty)
+                {
+                    Tuple<ulong, uint, uint> key = Tuple.Create(a.Uid, t.id, d.difficulty_id);
+                    e.difficulties.Add(new Event.Difficulty
+                    {
+                        difficulty_id = d.difficulty_id, gold = d.obj_3_gold, grog = d.obj_3_grog, exp = d.obj_3_exp,
+                        obj_count = mEventObjectives.GetValueOrDefault(key), score = mEventScores.GetValueOrDefault(key),
+                    });
+                }
+                campaign.events.Add(e);
+            }
+            return campaign;
         }
 
         private EventTemplate.Difficulty Difficulty(uint eid, uint difficulty)
