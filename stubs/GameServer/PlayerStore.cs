@@ -112,6 +112,7 @@ namespace StandInServer
                     {
                         Server.StageAreaInfo info = new Server.StageAreaInfo();
                         info.stage_lists.AddRange(a.StageAreas);
+                        info.stage_lists.Add(EventCampaign(a));
                         return new Server { stage_area_info = info };
                     });
                 case COMMAND.CMD_C2G_GUIDE_SYNC_STAT:
