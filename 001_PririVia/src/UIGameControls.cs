@@ -174,14 +174,22 @@ public class UIAdventureEventDetailsControl : MonoBehaviour
     public UILabel event_name_label;
     public UILabel event_desc_label;
     public UILabel event_friends_label;
+    /// <summary>The difficulties' rows, one a difficulty in order; a row with none is hidden.</summary>
+    public List<UIAdvEventDiffObject> event_diff_items = new List<UIAdvEventDiffObject>();
 
-    /// <summary>Shows the event's name, description and how many friends have played it.</summary>
+    /// <summary>Shows the event's name, description, how many friends have played it and its difficulties.</summary>
     public void OpenEventInfoDialog(EventData eventData, List<PlayerData> friends)
     {
         gameObject.SetActive(true);
         if (eventData == null)
         {
             return;
+        }
+        for (int i = 0; i < event_diff_items.Count; i++)
+        {
+            bool shown = i < eventData.mDefficultyDataList.Count;
+            event_diff_items[i].gameObject.SetActive(shown);
+            event_diff_items[i].PDefficultyData = shown ? eventData.mDefficultyDataList[i] : null;
         }
         if (event_name_label != null)
         {
@@ -204,11 +212,19 @@ public class UIAdventureEventListControl : MonoBehaviour
     public UILabel event_list_title_label;
     public UILabel event_list_star_label;
     public UILabel event_list_count_label;
+    /// <summary>The events' rows, one an event in order; a row with none is hidden.</summary>
+    public List<UIAdvEventObject> event_items = new List<UIAdvEventObject>();
 
-    /// <summary>Shows the list title, the player's star count and the number of events.</summary>
+    /// <summary>Shows the list title, the player's star count, the number of events and their rows.</summary>
     public void OpenEventListDialog(List<EventData> events, uint allStar, string eventTitle)
     {
         gameObject.SetActive(true);
+        for (int i = 0; i < event_items.Count; i++)
+        {
+            bool shown = events != null && i < events.Count;
+            event_items[i].gameObject.SetActive(shown);
+            event_items[i].PEventData = shown ? events[i] : null;
+        }
         if (event_list_title_label != null)
         {
             event_list_title_label.text = eventTitle;
