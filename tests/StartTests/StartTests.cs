@@ -37,17 +37,26 @@ public partial class StartTests
         Assert.Equal(Server.LoginInfo.LoginStatus.kOK, StartUp.Ask(session, COMMAND.CMD_C2G_LOGIN, new Client()).login_info.login_status);
     }
 
-    // Job 2's failure path: the server refuses the account name (result 5); the client shows
-    // the Login Error dialog with the server's message.
+    // Job 2's failure path: back at the login view through the console's logout, the typed id
+    // "bad name!" is refused by the server (result 5); the Login Error dialog shows its message, and
+    // its OK takes the player back to the login view.
     [Fact]
     public void Job2_RejectedAccountShowsLoginError()
     {
-        RoleModel.Sington().UserID = "bad name!";
-        RPCMgr.Sington().ConnectServer("127.0.0.1", StartUp.Server.Port, 0, LoginHelper.Sington().Login);
+        if (!StartUp.Shown("UIManager/UIDebugCommand")) host.Execute("click UIManager/UIDebugEntrance/Button");
+        Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/UIDebugCommand/Input")));
+        // Fields keep their last text (the console its last line, the login the last id): backspaces clear them.
+        host.Execute("type UIManager/UIDebugCommand/Input \"" + new string('\b', 20) + "logout\\n\"");
+        Assert.True(StartUp.Until(() => StartUp.Shown(Login + "/LoginNode/user_id_input")));
+        host.Execute("type " + Login + "/LoginNode/user_id_input \"" + new string('\b', 20) + "bad name!\"");
+        host.Execute("click " + Login + "/LoginNode/load_aws_button");
         string dialog = "UIManager/UIMonetiaztionView(Clone)/RestoreStaminaRegion/";
         Assert.True(StartUp.Until(() => StartUp.Shown(dialog + "restore_stamina_title_label")));
         Assert.Equal("Login Error", host.Find(dialog + "restore_stamina_title_label").GetComponent<UILabel>().text);
         Assert.EndsWith("[Error Code:5]", host.Find(dialog + "restore_stamina_center_msg_label").GetComponent<UILabel>().text);
+        host.Execute("click " + dialog + "restore_stamina_button");
+        Assert.False(StartUp.Shown(dialog));
+        Assert.True(StartUp.Shown(Login));
     }
 
 }
