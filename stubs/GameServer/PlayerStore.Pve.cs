@@ -100,7 +100,7 @@ namespace StandInServer
             bool highest = e.score > stage.score;
             if (won)
             {
-                stage.star_rate = System.Math.Max(stage.star_rate, e.star_rate);
+                stage.star_rate |= e.star_rate;   // one bit a star (StageAreaModel): the earned ones stay
                 if (highest) stage.score = e.score;
                 OpenNextStage(a, e.stage_id);
             }

@@ -168,6 +168,7 @@ namespace StandInServer
         {
             PvpState me = Pvp(a);
             Account target = me.Target;
+            if (detail != null && detail.Length == 0) detail = null;   // no battle recorded: no detail, detail_id 0
             gold = Math.Min(gold, target.Role.gold);
             grog = Math.Min(grog, target.Role.grog);
             target.Role.gold -= gold; a.Role.gold += gold;
@@ -179,7 +180,7 @@ namespace StandInServer
             ulong id = mNextBattleLogId++;
             BattleLog log = new BattleLog
             {
-                sid = id, detail_id = id, time = Now(), is_attacker_win = result == 0, gold = gold, grog = grog,
+                sid = id, detail_id = detail != null ? id : 0, time = Now(), is_attacker_win = result == 0, gold = gold, grog = grog,
                 star = (star & 1) + (star >> 1 & 1) + (star >> 2 & 1),  // the stars won, of the star bits
                 attacker_uid = a.Uid, attacker_name = a.Role.nickname, attacker_level = a.Role.level,
                 defender_uid = target.Uid, defender_name = target.Role.nickname, defender_level = target.Role.level,
@@ -187,7 +188,7 @@ namespace StandInServer
             };
             foreach (BattleArray.Unit u in a.BattleArray.units)
                 log.fleet_ui.unit_uis.Add(new BattleLog.UnitUI { type = u.type, ship = a.Ships.FirstOrDefault(s => s.id == u.ship) });
-            BattleRecord r = new BattleRecord { Log = log, Detail = detail != null && detail.Length > 0 ? detail : null };
+            BattleRecord r = new BattleRecord { Log = log, Detail = detail };
             mBattleLogs.Add(r);
             me.Target = null; me.Revenge = null;
             return r;

@@ -71,7 +71,8 @@ namespace StandInServer
                     Client.MoveBuild m = req.move_build;
                     if (m == null) return Fail(Result.RET_MISSING_FIELD);
                     Building b = harbour.FirstOrDefault(o => o.Id == m.id && o.Status != Packed);
-                    if (b == null) return Fail(Result.RET_GID_NOT_FOUND);
+                    // The refusal names the building: the client puts that one back (SceneModeUgcEditor).
+                    if (b == null) return new Server { result = (int)Result.RET_GID_NOT_FOUND, move_build = new Server.MoveBuild { id = m.id } };
                     b.X = m.x; b.Y = m.y;
                     return new Server { move_build = new Server.MoveBuild { id = b.Id, status = b.Status, x = b.X, y = b.Y } };
                 }

@@ -116,6 +116,7 @@ public class PvpTests
         StartUp.Ask(Bob, COMMAND.CMD_C2G_REVENGE_END, new Client { revenge_end = new Client.PVPRevengeEnd { sid = sid, gold = 1000000 } });
         Assert.Equal(new[] { 0u, bobGold + aliceGold }, new[] { Gold(Alice), Gold(Bob) });
         Assert.True(Logs(Bob).defend_logs.Single(l => l.sid == sid).revenged);
+        Assert.Equal(0ul, Logs(Bob).attack_logs.Single().detail_id);   // no battle recorded: no replay offered
         Assert.Equal(PVPRevengeStatus.kPVPRevengeAttacked, StartUp.Ask(Bob, COMMAND.CMD_C2G_REVENGE_SCOUT, scout).revenge_scout.status);
     }
 }
