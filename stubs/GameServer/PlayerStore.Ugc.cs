@@ -14,7 +14,6 @@
 // toolkit's market row, markets.pb type 3 item 1, as RoleModel reads it). A timer that has run
 // out finishes the work.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -59,8 +58,8 @@ namespace StandInServer
                     if (c == null) return Fail(Result.RET_MISSING_FIELD);
                     Building b = harbour.FirstOrDefault(o => o.Id == c.id && o.Status == Packed);
                     if (b == null) return Fail(Result.RET_GID_NOT_FOUND);
-                    object first = Curve(b.Type, b.Level);
-                    uint price = first == null ? 0 : Field(first, "consume_gold");
+                    LevelRow first = Curve(b.Type, b.Level);
+                    uint price = first == null ? 0 : first.Gold;
                     if (a.Role.gold < price) return Fail(Result.RET_GOLD_NOT_ENOUGH);
                     a.Role.gold -= price;
                     b.X = c.x; b.Y = c.y; b.Status = Creating; b.Timer = now + BuildTime(b.Type, b.Level); b.Collected = now;
@@ -80,13 +79,13 @@ namespace StandInServer
                 {
                     Building b = req.upgrade_build == null ? null : harbour.FirstOrDefault(o => o.Id == req.upgrade_build.id);
                     if (b == null) return Fail(req.upgrade_build == null ? Result.RET_MISSING_FIELD : Result.RET_GID_NOT_FOUND);
-                    object next = Curve(b.Type, b.Level + 1);
+                    LevelRow next = Curve(b.Type, b.Level + 1);
                     if (b.Status != Normal || next == null || harbour.Count(o => o.Status == Creating || o.Status == Upgrading) >= Toolkits(a))
                         return Fail(Result.RET_UNDEFINED_ERROR);
-                    uint cost = Field(next, "consume_gold");
+                    uint cost = next.Gold;
                     if (a.Role.gold < cost) return Fail(Result.RET_GOLD_NOT_ENOUGH);
                     a.Role.gold -= cost;
-                    b.Cost = cost; b.Status = Upgrading; b.Timer = now + Field(next, "build_time");
+                    b.Cost = cost; b.Status = Upgrading; b.Timer = now + next.Time;
                     return new Server { upgrade_build = new Server.UpgradeBuild { id = b.Id, status = b.Status, upgrade_time = b.Timer - now } };
                 }
                 case COMMAND.CMD_C2G_ACCELERATE_BC:
@@ -97,8 +96,7 @@ namespace StandInServer
                     b.Timer = now;
                     Finish(a, b, now);
                     Server.AccelerateBC r = new Server.AccelerateBC { id = b.Id, type = b.Type, status = b.Status };
-                    if (b.Type == Base) r.baz = To<pxprotocol.Base>(b); else if (b.Type == Dock) r.dock = To<pxprotocol.Dock>(b);
-                    else if (b.Type == GoldMine) r.goldmine = To<GoldMine>(b); else if (b.Type == Winery) r.winery = To<Winery>(b); else r.building = To<pxprotocol.Building>(b);
+                    Put(b, o => r.baz = o, o => r.dock = o, o => r.goldmine = o, o => r.winery = o, o => r.building = o);
                     return new Server { accelerate_bc = r };
                 }
                 case COMMAND.CMD_C2G_CANCLE_BC:
@@ -115,8 +113,7 @@ namespace StandInServer
                     Building b = req.stat_bc == null ? null : harbour.FirstOrDefault(o => o.Id == req.stat_bc.id);
                     if (b == null) return Fail(req.stat_bc == null ? Result.RET_MISSING_FIELD : Result.RET_GID_NOT_FOUND);
                     Server.StatBC r = new Server.StatBC { id = b.Id, type = b.Type, status = b.Status, construction_time = Construction(b, now) };
-                    if (b.Type == Base) r.baz = To<pxprotocol.Base>(b); else if (b.Type == Dock) r.dock = To<pxprotocol.Dock>(b);
-                    else if (b.Type == GoldMine) r.goldmine = To<GoldMine>(b); else if (b.Type == Winery) r.winery = To<Winery>(b); else r.building = To<pxprotocol.Building>(b);
+                    Put(b, o => r.baz = o, o => r.dock = o, o => r.goldmine = o, o => r.winery = o, o => r.building = o);
                     return new Server { stat_bc = r };
                 }
                 case COMMAND.CMD_C2G_COLLECT_BUILD:
@@ -177,13 +174,7 @@ namespace StandInServer
         {
             Server.BuildInfo info = new Server.BuildInfo { current_toolkit_count = Toolkits(a), build_stat = Stat(a) };
             foreach (Building b in harbour.Where(o => o.Status != Packed))
-            {
-                if (b.Type == Base) info.baz = To<pxprotocol.Base>(b);
-                else if (b.Type == Dock) info.dock = To<pxprotocol.Dock>(b);
-                else if (b.Type == GoldMine) info.goldmines.Add(To<GoldMine>(b));
-                else if (b.Type == Winery) info.wineries.Add(To<Winery>(b));
-                else info.buildings.Add(To<pxprotocol.Building>(b));
-            }
+                Put(b, o => info.baz = o, o => info.dock = o, info.goldmines.Add, info.wineries.Add, info.buildings.Add);
             // The build menu: each unlocked type, with its packed buildings to place (shown as
             // normal ones, which is what the client places) and a level 1 sample for its row.
             foreach (KeyValuePair<uint, uint> u in Unlocked(a.Role.base_level))
@@ -193,17 +184,12 @@ namespace StandInServer
                     type = u.Key, builded_count = (uint)harbour.Count(o => o.Type == u.Key && o.Status != Packed), unlocked_count = u.Value,
                     min_base_level = 1, max_unlocked_count = Unlocked(uint.MaxValue)[u.Key], fake_building = new Server.BuildUnlock.FakeBuilding(), new_buildings = new Server.BuildUnlock.NewBuildings(),
                 };
-                Building sample = new Building { Type = u.Key, Level = 1, Status = Normal };
-                foreach (Building b in harbour.Where(o => o.Type == u.Key && o.Status == Packed).Concat(new[] { sample }))
-                {
-                    Building shown = new Building { Id = b.Id, Type = b.Type, Level = b.Level, Status = Normal };
-                    if (b == sample && u.Key == GoldMine) bu.fake_building.goldmine = To<GoldMine>(shown);
-                    else if (b == sample && u.Key == Winery) bu.fake_building.winery = To<Winery>(shown);
-                    else if (b == sample) bu.fake_building.building = To<pxprotocol.Building>(shown);
-                    else if (u.Key == GoldMine) bu.new_buildings.goldmines.Add(To<GoldMine>(shown));
-                    else if (u.Key == Winery) bu.new_buildings.wineries.Add(To<Winery>(shown));
-                    else bu.new_buildings.buildings.Add(To<pxprotocol.Building>(shown));
-                }
+                Server.BuildUnlock.FakeBuilding fake = bu.fake_building;
+                Server.BuildUnlock.NewBuildings packed = bu.new_buildings;
+                Put(new Building { Type = u.Key, Level = 1, Status = Normal }, o => fake.baz = o, o => fake.dock = o, o => fake.goldmine = o, o => fake.winery = o,
+                    o => fake.building = o);
+                foreach (Building b in harbour.Where(o => o.Type == u.Key && o.Status == Packed))
+                    Put(new Building { Id = b.Id, Type = b.Type, Level = b.Level, Status = Normal }, null, null, packed.goldmines.Add, packed.wineries.Add, packed.buildings.Add);
                 info.build_unlocks.Add(bu);
             }
             info.baz = info.baz ?? new pxprotocol.Base();
@@ -248,12 +234,21 @@ namespace StandInServer
             return b.Status == Creating ? left : b.Status == Upgrading ? Math.Max(BuildTime(b.Type, b.Level + 1), left) - left : 0;
         }
 
-        private T To<T>(Building b) where T : new()
+        // b as the message of its type, its fields set by name, handed to that type's action (a base or dock without one is left out).
+        private void Put(Building b, Action<pxprotocol.Base> baz, Action<pxprotocol.Dock> dock, Action<GoldMine> goldmine, Action<Winery> winery,
+            Action<pxprotocol.Building> other)
         {
-            T o = new T();
-            foreach (KeyValuePair<string, object> f in new Dictionary<string, object> { { "id", b.Id }, { "type", b.Type }, { "x", b.X }, { "y", b.Y }, { "level", b.Level }, { "status", b.Status }, { "construction_time", Construction(b, Now()) } })
-                typeof(T).GetProperty(f.Key).SetValue(o, f.Value);
-            return o;
+            uint t = Construction(b, Now());
+            if (b.Type == Base)
+                baz?.Invoke(new pxprotocol.Base { id = b.Id, type = b.Type, x = b.X, y = b.Y, level = b.Level, status = b.Status, construction_time = t });
+            else if (b.Type == Dock)
+                dock?.Invoke(new pxprotocol.Dock { id = b.Id, type = b.Type, x = b.X, y = b.Y, level = b.Level, status = b.Status, construction_time = t });
+            else if (b.Type == GoldMine)
+                goldmine(new GoldMine { id = b.Id, type = b.Type, x = b.X, y = b.Y, level = b.Level, status = b.Status, construction_time = t });
+            else if (b.Type == Winery)
+                winery(new Winery { id = b.Id, type = b.Type, x = b.X, y = b.Y, level = b.Level, status = b.Status, construction_time = t });
+            else
+                other(new pxprotocol.Building { id = b.Id, type = b.Type, x = b.X, y = b.Y, level = b.Level, status = b.Status, construction_time = t });
         }
 
         private static Server.BuildStat Stat(Account a)
@@ -261,32 +256,38 @@ namespace StandInServer
             return new Server.BuildStat { total_gold = a.Role.gold, total_grog = a.Role.grog };
         }
 
-
-
         private uint BuildTime(uint type, uint level)
         {
-            object c = Curve(type, level);
-            return c == null ? 0 : Field(c, "build_time");
+            LevelRow c = Curve(type, level);
+            return c == null ? 0 : c.Time;
         }
 
-        // The level curve of a building type from its template (field names as in 002 pxtemplate).
-        private object Curve(uint type, uint level)
+        /// <summary>What the stand-in reads of a level curve row: its consume_gold, build_time, yield_speed and tmp_store_max.</summary>
+        private class LevelRow
         {
-            object t = null;
+            public uint Gold, Time, StoreMax;
+            public pxtemplate.YieldSpeed Yield;
+        }
+
+        // The level curve row of a building type from its template, or null.
+        private LevelRow Curve(uint type, uint level)
+        {
             switch (type)
             {
-                case Base: t = Rows<pxtemplate.BaseTemplate>("ugc/base.pb"); break;
-                case Dock: t = Rows<pxtemplate.DockTemplate>("ugc/dock.pb"); break;
-                case GoldMine: t = Rows<pxtemplate.GoldMineTemplate>("ugc/goldmine.pb"); break;
-                case Winery: t = Rows<pxtemplate.WineryTemplate>("ugc/winery.pb"); break;
+                case Base:
+                    return Rows<pxtemplate.BaseTemplate>("ugc/base.pb")?.curves.Where(c => c.level == level)
+                        .Select(c => new LevelRow { Gold = c.consume_gold, Time = c.build_time }).FirstOrDefault();
+                case Dock:
+                    return Rows<pxtemplate.DockTemplate>("ugc/dock.pb")?.curves.Where(c => c.level == level)
+                        .Select(c => new LevelRow { Gold = c.consume_gold, Time = c.build_time }).FirstOrDefault();
+                case GoldMine:
+                    return Rows<pxtemplate.GoldMineTemplate>("ugc/goldmine.pb")?.curves.Where(c => c.level == level)
+                        .Select(c => new LevelRow { Gold = c.consume_gold, Time = c.build_time, Yield = c.yield_speed, StoreMax = c.tmp_store_max }).FirstOrDefault();
+                case Winery:
+                    return Rows<pxtemplate.WineryTemplate>("ugc/winery.pb")?.curves.Where(c => c.level == level)
+                        .Select(c => new LevelRow { Gold = c.consume_gold, Time = c.build_time, Yield = c.yield_speed, StoreMax = c.tmp_store_max }).FirstOrDefault();
             }
-            IEnumerable curves = t == null ? null : t.GetType().GetProperty("curves").GetValue(t) as IEnumerable;
-            return curves == null ? null : curves.Cast<object>().FirstOrDefault(c => Field(c, "level") == level);
-        }
-
-        private static uint Field(object o, string name)
-        {
-            return Convert.ToUInt32(o.GetType().GetProperty(name).GetValue(o));
+            return null;
         }
 
         private static uint Now()
