@@ -1,6 +1,7 @@
 // Stand-in for the game server's PvP logic (a game's server is not rebuilt): the rest of
 // PlayerStore. It answers what 001 CSPvpMsgHelper and CSBattleLogMsgHelper send, with the fields
-// SCPvpMsgHandler and SCBattleLogMsgHandler read: PVP_STATUS (attacks left of PvpAttacks),
+// SCPvpMsgHandler and SCBattleLogMsgHandler read: PVP_STATUS (attacks left of
+// dataconfig_universal's pvp_max_times),
 // PVP_MATCH (takes the 5% of max gold the client shows, then matches another role without a
 // shield; with none it fails with RET_UID_NOT_FOUND; the battle holds the attacker's fleet and the
 // defender's harbour from mHarbours, its gold in the gold mines and vaults, its grog in the
@@ -21,7 +22,7 @@ namespace StandInServer
 {
     public partial class PlayerStore
     {
-        private const uint PvpAttacks = 5, ShieldSeconds = 3600, AttackSeconds = 180;
+        private const uint ShieldSeconds = 3600, AttackSeconds = 180;
         private const uint PvpVault = 7, PvpCellar = 10;        // EnumDef.UgcBuildingType
 
         public class PvpState
@@ -48,7 +49,10 @@ namespace StandInServer
             switch (op)
             {
                 case COMMAND.CMD_C2G_PVP_STATUS:
-                    return new Server { pvp_status = new Server.PVPStatus { available_pvp_count = PvpAttacks - Math.Min(PvpAttacks, me.Attacks) } };
+                {
+                    uint attacks = Universal().pvp_max_times;
+                    return new Server { pvp_status = new Server.PVPStatus { available_pvp_count = attacks - Math.Min(attacks, me.Attacks) } };
+                }
                 case COMMAND.CMD_C2G_PVP_MATCH:
                 {
                     if (req.pvp_match == null) return Fail(Result.RET_MISSING_FIELD);

@@ -7,10 +7,10 @@
 // folder, and times go out as the client reads them (seconds left of a build, seconds gone of an
 // upgrade). It answers what 001 CSUgcMsgHelper sends, with the fields SCUgcMsgHandler and UgcModel
 // read: BUILD_INFO, CREATE_BUILD (pays the gold, places a packed building), MOVE_BUILD,
-// UPGRADE_BUILD (pays the gold, starts the timer), ACCELERATE_BC (ends the timer now; no premium
-// currency is kept here, so it is free), CANCEL_BC (refunds the gold), STAT_BC, COLLECT_BUILD (a
-// gold mine or winery yields 1 a second since its last collect, up to the role's maximum; other
-// buildings have nothing to collect) and BUY_TOOLKIT (one more builder for the pearls of the
+// UPGRADE_BUILD (pays the gold, starts the timer), ACCELERATE_BC (ends the timer now for the
+// pearls the client shows), CANCEL_BC (refunds the gold), STAT_BC, COLLECT_BUILD (a gold mine or
+// winery yields its level row's yield_speed since its last collect, up to the row's tmp_store_max
+// and the role's maximum; other buildings have nothing to collect) and BUY_TOOLKIT (one more builder for the pearls of the
 // toolkit's market row, markets.pb type 3 item 1, as RoleModel reads it). A timer that has run
 // out finishes the work.
 using System;
@@ -26,7 +26,7 @@ namespace StandInServer
         // EnumDef.UgcBuildingType / BuildingStatus numbers as the client reads them.
         private const uint Dock = 6, GoldMine = 8, Winery = 9, Base = 16;
         private const uint Packed = 0, Normal = 1, Creating = 2, Upgrading = 3;
-        private const uint Builders = 2;
+        private const uint Builders = 2;   // no row gives the builders; UgcModel takes 2 for none
         private readonly Dictionary<ulong, uint> mToolkits = new Dictionary<ulong, uint>();
 
         public class Building
@@ -93,6 +93,9 @@ namespace StandInServer
                     Building b = req.accelerate_bc == null ? null : harbour.FirstOrDefault(o => o.Id == req.accelerate_bc.id);
                     if (b == null) return Fail(req.accelerate_bc == null ? Result.RET_MISSING_FIELD : Result.RET_GID_NOT_FOUND);
                     if (b.Status != Creating && b.Status != Upgrading) return Fail(Result.RET_UNDEFINED_ERROR);
+                    // A pearl a started minute left (Global.TimeMonetizationFormula); the guide's step asks it
+                    // without the pearls (UIHarborViewHandler), so a short purse pays what it has.
+                    a.Role.zen -= Math.Min(a.Role.zen, ((b.Timer > now ? b.Timer - now : 0) + 59) / 60);
                     b.Timer = now;
                     Finish(a, b, now);
                     Server.AccelerateBC r = new Server.AccelerateBC { id = b.Id, type = b.Type, status = b.Status };
@@ -121,7 +124,10 @@ namespace StandInServer
                     Building b = req.collect_build == null ? null : harbour.FirstOrDefault(o => o.Id == req.collect_build.id);
                     if (b == null) return Fail(req.collect_build == null ? Result.RET_MISSING_FIELD : Result.RET_GID_NOT_FOUND);
                     if ((b.Type != GoldMine && b.Type != Winery) || b.Status != Normal) return Fail(Result.RET_UNDEFINED_ERROR);
-                    uint yield = now - b.Collected;
+                    LevelRow row = Curve(b.Type, b.Level);
+                    // The row's yield_speed (amount a time seconds) since the last collect, up to its tmp_store_max.
+                    uint yield = row == null || row.Yield == null || row.Yield.time == 0 ? 0
+                        : (uint)Math.Min((ulong)(now - b.Collected) * row.Yield.amount / row.Yield.time, row.StoreMax);
                     b.Collected = now;
                     if (b.Type == GoldMine) a.Role.gold = Math.Max(a.Role.gold, Math.Min(a.Role.gold + yield, a.Role.max_gold));
                     else a.Role.grog = Math.Max(a.Role.grog, Math.Min(a.Role.grog + yield, a.Role.max_grog));

@@ -237,11 +237,14 @@ namespace StandInServer
             if (mAccounts.Values.Any(o => o.Role != null && o.Role.nickname == nickname)) return Fail(Result.RET_NICKNAME_NAMETAKEN);
 
             uint now = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            dataconfig.UNIVERSAL u = Universal();
             a.Role = new Role
             {
                 id = a.Uid, nickname = nickname, level = 1, base_level = 1, seaport = c.seaport_id, scene = 1,
-                gold = 1000, max_gold = 5000, grog = 500, max_grog = 2000, stamina = 20, max_stamina = 20,
-                max_ships = 20, max_friends = 50, dock_level = 1, wisp_slot = 2, create_time = now, stamina_timer = now,
+                gold = u.init_gold, grog = u.init_grog, stamina = u.init_max_stamina, max_stamina = u.init_max_stamina,
+                // No row or client code gives these maxima and counts: plain numbers.
+                max_gold = 5000, max_grog = 2000, max_ships = 20, max_friends = 50, dock_level = 1, wisp_slot = 2,
+                create_time = now, stamina_timer = now,
             };
             Ship captain = new Ship { id = mNextShipId++, uid = a.Uid, tid = c.class_id, level = 1 };
             a.Ships.Add(captain);
@@ -281,6 +284,12 @@ namespace StandInServer
             {
                 return Ser.Deserialize(s, null, typeof(T)) as T;
             }
+        }
+
+        /// <summary>The one row of dataconfig_universal (the role's first gold, grog and stamina, PvP's attacks).</summary>
+        private dataconfig.UNIVERSAL Universal()
+        {
+            return Table<dataconfig.UNIVERSAL_ARRAY>("dataconfig_universal.bytes").items.FirstOrDefault() ?? new dataconfig.UNIVERSAL();
         }
 
         /// <summary>The same table, empty when the file is missing.</summary>
