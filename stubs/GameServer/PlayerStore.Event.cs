@@ -1,13 +1,11 @@
 // Stand-in for the game server's event logic (a game's server is not rebuilt). It answers what
-// 001 CSEventMsgHelper and CSFriendMsgHelper send, with the fields SCEventMsgHandler and
-// SCFriendMsgHandler read: EVENT_BEGIN (the event's battle: the role's fleet and every wave of
+// 001 CSEventMsgHelper sends, with the fields SCEventMsgHandler
+// reads: EVENT_BEGIN (the event's battle: the role's fleet and every wave of
 // the chosen difficulty, built from the templates folder's event/waves.pb rows; the client
 // spawns them one after another), EVENT_BATTLE_BEGIN (the battle has started: its clock runs),
 // EVENT_END (the client's score and reward, one objective chest for each objective reached,
 // from event/pool_probability.pb and event/main_reward_pool.pb, and on a win the event's exp of
-// event/events.pb; all counted into the role) and GET_EVENT_FRIEND_RANKING (the friends' best
-// scores at that event and difficulty; with none, the client shows the fake scores of
-// dataconfig itself). An event or difficulty that event/events.pb doesn't have, or an end for
+// event/events.pb; all counted into the role). An event or difficulty that event/events.pb doesn't have, or an end for
 // an event not begun, gets RET_CUR_EVENT_ID_ERROR.
 using System;
 using System.Collections.Generic;
@@ -26,8 +24,6 @@ namespace StandInServer
         }
 
         private readonly Dictionary<ulong, EventPlay> mEventPlays = new Dictionary<ulong, EventPlay>();
-        // Best score of (uid, event, difficulty).
-        private readonly Dictionary<Tuple<ulong, uint, uint>, uint> mEventScores = new Dictionary<Tuple<ulong, uint, uint>, uint>();
 
         private Server AnswerEvent(Account a, COMMAND op, Client req)
         {
@@ -93,29 +89,12 @@ namespace StandInServer
                     a.Role.gold = Math.Min(a.Role.gold + reward.gold, Math.Max(a.Role.gold, a.Role.max_gold));
                     a.Role.grog = Math.Min(a.Role.grog + reward.grog, Math.Max(a.Role.grog, a.Role.max_grog));
                     a.Role.exp += reward.exp;
-                    Tuple<ulong, uint, uint> key = Tuple.Create(a.Uid, play.Eid, play.Difficulty);
-                    uint best;
-                    bool highest = !mEventScores.TryGetValue(key, out best) || e.score > best;
-                    if (highest) mEventScores[key] = e.score;
                     return new Server { event_end = new Server.EventEnd
                     {
                         role = a.Role, reward = reward,
                         // Each objective reached sets its star bit: the client opens one chest for each.
-                        result = new Server.EventEnd.Result { time_used = Now() - play.Started, star_rate = (1u << (int)objectives) - 1, score = e.score, is_highest_score = highest },
+                        result = new Server.EventEnd.Result { time_used = Now() - play.Started, star_rate = (1u << (int)objectives) - 1, score = e.score },
                     } };
-                }
-                case COMMAND.CMD_C2G_GET_EVENT_FRIEND_RANKING:
-                {
-                    Client.EventFriendRanking r = req.event_friend_ranking;
-                    if (r == null) return Fail(Result.RET_MISSING_FIELD);
-                    Server.FriendRankingList list = new Server.FriendRankingList();
-                    foreach (ulong f in a.Friends)
-                    {
-                        uint score;
-                        if (mEventScores.TryGetValue(Tuple.Create(f, r.event_tid, r.difficulty), out score))
-                            list.friends.Add(new Server.FriendRankingList.Friend { uid = (uint)f, score = score });
-                    }
-                    return new Server { friend_ranking_list = list };
                 }
             }
             return Fail(Result.RET_UNKOWN_COMMAND);

@@ -2,15 +2,14 @@
 // PlayerStore. A role's ships, wisps and battle array live in its Account; its harbour guards here.
 // Costs come from the rows the client reads too (templates folder): a ship's hire cost from
 // dataconfig_ship_base.bytes (gold), its attribute and skill upgrades and its promotion from
-// dataconfig_ship_progression.bytes (grog; gold, to the promo_target row's level), a skill's
-// level-up from skill_trees.pb's levelup_consume (grog), a wisp's level-up from wisps.pb's
-// level_curves (grog), a monster slot from monster_slots.pb (pearls). SHIP_INFO lists the role's
-// ships (the captain hired, with its class's attributes and skills) and, for hire, one ship of each
-// other class in classes.pb whose ship base row has a cost; a new role gets one wisp of each
-// wisps.pb row. It answers SHIP_INFO, HIRING_EXPLORER, EXPLORER_UPGRADE (an attribute or skill up
-// to the ship's level), EXPLORER_PROMOTION, SET_WISP, LEVELUP_WISP, BUY_WISP_SLOTS (no row gives
-// its price here: free), LVLUP_SKILL, SET_BATTLE_ARRAY, PLACE_GUARD, MOVE_GUARD, REMOVE_GUARD and
-// BUY_MONSTER_SLOTS; a short purse, an unknown id or a level at its cap gets the Result the client shows.
+// dataconfig_ship_progression.bytes (grog; gold, to the promo_target row's level), a wisp's
+// level-up from wisps.pb's level_curves (grog), a monster slot from monster_slots.pb (pearls).
+// SHIP_INFO lists the role's ships (the captain hired, with its class's attributes and skills)
+// and, for hire, one ship of each other class in classes.pb whose ship base row has a cost; a new
+// role gets one wisp of each wisps.pb row. It answers SHIP_INFO, HIRING_EXPLORER,
+// EXPLORER_UPGRADE (an attribute or skill up to the ship's level), EXPLORER_PROMOTION, SET_WISP,
+// LEVELUP_WISP, SET_BATTLE_ARRAY, PLACE_GUARD, MOVE_GUARD, REMOVE_GUARD and BUY_MONSTER_SLOTS; a
+// short purse, an unknown id or a level at its cap gets the Result the client shows.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -100,21 +99,6 @@ namespace StandInServer
                     w.level++;
                     return new Server { levelup_wisp = new Server.LevelupWisp { level = w.level } };
                 }
-                case COMMAND.CMD_C2G_BUY_WISP_SLOTS:
-                    a.Role.wisp_slot++;
-                    return new Server { buy_wisp_slot = new Server.BuyWispSlot { wisp_slot = a.Role.wisp_slot, pearl = a.Role.zen } };
-                case COMMAND.CMD_C2G_LVLUP_SKILL:
-                {
-                    uint tid = req.lvlup_skill == null ? 0 : req.lvlup_skill.skill_tid;
-                    Ship s = a.Ships.Find(o => o.status == Hired && ((o.skill_1 != null && o.skill_1.id == tid) || (o.skill_2 != null && o.skill_2.id == tid && o.skill_2.is_unlock != 0)));
-                    if (s == null) return Fail(Result.RET_SKILL_LOCKED);
-                    Skill skill = s.skill_1 != null && s.skill_1.id == tid ? s.skill_1 : s.skill_2;
-                    SkillTreeTemplate tree = Rows<SkillTreeTemplateList>("skill_trees.pb")?.skill_tree_templates.FirstOrDefault(o => o.class_id == s.tid);
-                    GlobalSkill g = tree == null ? null : tree.global_skill_1 != null && tree.global_skill_1.id == tid ? tree.global_skill_1 : tree.global_skill_2;
-                    SkillTreeLevelupConsume c = g == null ? null : g.levelup_consume.FirstOrDefault(o => o.level == skill.level);
-                    Result r = Raise(a, s, () => skill.level, v => skill.level = v, l => c == null ? 0 : c.consume_sp, c != null);
-                    return r != Result.RET_OK ? Fail(r) : new Server { lvlup_skill = new Server.LvlupSkill { remain_grog = a.Role.grog, skill = skill } };
-                }
                 case COMMAND.CMD_C2G_SET_BATTLE_ARRAY:
                 {
                     BattleArray b = req.battle_array;
@@ -156,11 +140,10 @@ namespace StandInServer
             return Fail(Result.RET_UNKOWN_COMMAND);
         }
 
-        /// <summary>One level more for an attribute or skill: refused at the ship's level (or with
-        /// no row to pay from), or when the grog is short.</summary>
-        private static Result Raise(Account a, Ship s, Func<uint> level, Action<uint> set, Func<uint, uint> cost, bool row = true)
+        /// <summary>One level more for an attribute or skill: refused at the ship's level, or when the grog is short.</summary>
+        private static Result Raise(Account a, Ship s, Func<uint> level, Action<uint> set, Func<uint, uint> cost)
         {
-            if (!row || level() >= s.level) return Result.RET_SHIP_NEED_LEVELUP;
+            if (level() >= s.level) return Result.RET_SHIP_NEED_LEVELUP;
             uint c = cost(level());
             if (a.Role.grog < c) return Result.RET_GROG_NOT_ENOUGH;
             a.Role.grog -= c;

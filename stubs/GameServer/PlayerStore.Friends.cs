@@ -3,13 +3,12 @@
 // are Account.Friends, on both sides. It answers what 001 CSFriendMsgHelper, CSRoleMsgHelper
 // (helper rewards) and CSShopMsgHelper.SendBuyFriendShip send, with the fields SCFriendMsgHandler,
 // SCRoleMsgHandler and SCShopMsgHandler read: FRIEND_INFO, SEND_FRIEND_REQUEST (to a role by uid;
-// an unknown uid, a friend already or a full friend list get their Result), GET_FRIEND_REQUESTS(_SIZE),
+// an unknown uid, a friend already or a full friend list get their Result), GET_FRIEND_REQUESTS,
 // ACCEPT_ / REJECT_FRIEND_REQUEST (by the request's seq), REMOVE_FRIEND (by uid), REWARD_AS_HELPER_INFO
 // and RECIEVE_REWARD_AS_HELPER (one reward a time another role's stage used this role's captain as
 // its helper, HelperUsed; its gold from helper_gold_rewards.pb by the owner's level), BUY_FRIEND_SHIP
 // (pays the pick-a-friend price, markets.pb type 3 item 1, in pearls and lists the friends as
-// helpers), BIND_SOCIAL, UNBIND_SOCIAL and MERGE_SOCIAL_INFO. No social network signs in here, so
-// no social id can be verified: a bind fails verification and no role is ever bound.
+// helpers).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -54,8 +53,6 @@ namespace StandInServer
                     r.friend_requests.AddRange(requests);
                     return r;
                 }
-                case COMMAND.CMD_C2G_GET_FRIEND_REQUESTS_SIZE:
-                    return new Server { current_friend_requests_size = (uint)requests.Count };
                 case COMMAND.CMD_C2G_ACCEPT_FRIEND_REQUEST:
                 case COMMAND.CMD_C2G_REJECT_FRIEND_REQUEST:
                 {
@@ -110,13 +107,6 @@ namespace StandInServer
                         helpers.helpers.Add(new Helper { uid = f.Uid, type = Helper.HelperType.kFriend, friend_ui = FriendUI(f) });
                     return new Server { buy_friend_ship = new Server.BuyFriendShip { pearl = a.Role.zen, helper_ship_recommend = helpers } };
                 }
-                case COMMAND.CMD_C2G_BIND_SOCIAL:
-                    return Fail(req.bind_social == null || req.bind_social.social_id == null ? Result.RET_MISSING_FIELD : Result.RET_SOCIAL_BINDING_ID_VERIFY_ERROR);
-                case COMMAND.CMD_C2G_UNBIND_SOCIAL:
-                    return Fail(req.bind_social == null || req.bind_social.social_id == null ? Result.RET_MISSING_FIELD : Result.RET_SOCIAL_BINDING_ID_NOTFOUND_ERROR);
-                case COMMAND.CMD_C2G_MERGE_SOCIAL_INFO:
-                    // No role is bound to a social id here, so there is no one to befriend.
-                    return req.merge_social_info == null ? Fail(Result.RET_MISSING_FIELD) : new Server();
             }
             return Fail(Result.RET_UNKOWN_COMMAND);
         }

@@ -7,8 +7,8 @@
 // progress at the start of the UTC day and pays the daily reward row of the role's base level
 // (dataconfig_daily_task_reward.bytes) once that day, as does the tutorial's bounty, once ever.
 // It answers ACHIEVEMENT_INFO, GET_ACHIEVEMENT_REWARD, GET_DAILY_ACHIEVEMENT_REWARD,
-// GET_TUTORIAL_REWARD, GUIDE_MESSAGE_INFO (no adviser messages; attacked as PlayerStore.Pvp.cs tells) and the nickname
-// (ROLE_SET_NICKNAME, and the account's SET_NICKNAME the guide's view sends).
+// GET_TUTORIAL_REWARD, GUIDE_MESSAGE_INFO (no adviser messages; attacked as PlayerStore.Pvp.cs
+// tells) and the nickname (the account's SET_NICKNAME the guide's view sends).
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -89,7 +89,6 @@ namespace StandInServer
                 case COMMAND.CMD_C2G_GUIDE_MESSAGE_INFO:
                     return new Server { guide_message_info = new Server.GuideMessageInfo { is_attacked = PvpAttacked(a) } };
                 case COMMAND.CMD_C2A_SET_NICKNAME:
-                case COMMAND.CMD_C2G_ROLE_SET_NICKNAME:
                 {
                     string nickname = (req.nickname ?? string.Empty).Trim();
                     if (nickname.Length == 0) return Fail(Result.RET_NICKNAME_NONAMEENTERED);

@@ -5,8 +5,8 @@
 // stamina; the fleet is the battle array, the helper the chosen friend's captain), BATTLE_BEGIN,
 // STAGE_END (stars, score and drops as the client sends them; a win adds the stage's reward row
 // (dataconfig_stage_reward) and opens the next stage of stage_lists.pb; the stage's
-// consume_stamina (stages.pb) is spent), USE_CAPTAIN_SKILL, BUY_RESUME_STAGE (10 pearls, the price
-// UIResumeGameHandler asks), HELPER_SHIP_RECOMMEND and FRIEND_SHIP_STATUS (the friends' captains),
+// consume_stamina (stages.pb) is spent), BUY_RESUME_STAGE (10 pearls, the price
+// UIResumeGameHandler asks), HELPER_SHIP_RECOMMEND (the friends' captains),
 // GET_STAGE_FRIEND_RANKING (the friends' scores on the stage; the client adds the fake ones of
 // dataconfig_leaderboard_fake_score_stage).
 using System.Collections.Generic;
@@ -60,8 +60,6 @@ namespace StandInServer
                     }
                     return new Server { helper_ship_recommend = r };
                 }
-                case COMMAND.CMD_C2G_FRIEND_SHIP_STATUS:
-                    return new Server { friend_ship_status = new Server.FriendShipStatus { cur_friend_ship = (uint)Friends(a).Count() } };
                 case COMMAND.CMD_C2G_GET_STAGE_FRIEND_RANKING:
                 {
                     uint id = req.stage_friend_ranking != null ? req.stage_friend_ranking.stage_tid : 0;
@@ -73,7 +71,7 @@ namespace StandInServer
                     }
                     return new Server { friend_ranking_list = list };
                 }
-                default:    // BATTLE_BEGIN, USE_CAPTAIN_SKILL: nothing to keep
+                default:    // BATTLE_BEGIN: nothing to keep
                     return new Server();
             }
         }

@@ -9,7 +9,7 @@
 // from the defender to the attacker, at most what the defender has; a battle log entry for both
 // with the detail the client recorded; the defender gets a shield of ShieldSeconds), BATTLE_LOG_INFO,
 // BATTLE_DETAIL, REVENGE_SCOUT / REVENGE_ATTACK / REVENGE_END (against the attacker of one of the
-// player's defence logs, once: a revenged log answers kPVPRevengeAttacked) and REMOVE_SHIELD.
+// player's defence logs, once: a revenged log answers kPVPRevengeAttacked).
 // Attacking breaks the attacker's own shield. A role whose harbour is being attacked logs in with
 // kAttacked and the attack's start time; PvpAttacked tells GUIDE_MESSAGE_INFO of an attack not
 // revenged yet.
@@ -129,9 +129,6 @@ namespace StandInServer
                     BattleRecord r = PvpEnd(a, e.result, e.star_rate, e.gold, e.grog, e.detail);
                     return new Server { revenge_end = new Server.PVPRevengeEnd { sid = e.sid, detail_id = r.Log.detail_id, star_rate = e.star_rate, role = a.Role, reward = new ServerReward { gold = r.Log.gold, grog = r.Log.grog } } };
                 }
-                case COMMAND.CMD_C2G_REMOVE_SHIELD:
-                    me.ShieldUntil = 0; a.Role.shield_duration = 0;
-                    return new Server();
             }
             return Fail(Result.RET_UNKOWN_COMMAND);
         }

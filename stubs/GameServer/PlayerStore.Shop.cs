@@ -10,8 +10,7 @@
 // product), CHECK_MARKET_ORDER (an order is closed once; its item is given only when the
 // receipt is the store's purchase of that product with the order's payload; the billing
 // stand-in never pays outside a test, so its receipt is "BuyProductFailed_receipt", refused with
-// RET_MARKET_ORDER_RECEIPT_ERROR) and BUY_RECHARGE_STAMINA (fills stamina for the stamina row's
-// pearls). The store's signature is not checked here.
+// RET_MARKET_ORDER_RECEIPT_ERROR). The store's signature is not checked here.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -80,15 +79,6 @@ namespace StandInServer
                     if (!Paid(c.receipt, o.Item.google_product_id, c.order_sid)) return Fail(Result.RET_MARKET_ORDER_RECEIPT_ERROR);
                     Give(r, o.Item);
                     return new Server();
-                }
-                case COMMAND.CMD_C2G_BUY_RECHARGE_STAMINA:
-                {
-                    MarketTemplate t = Goods().FirstOrDefault(o => o.item_type == 6);
-                    if (t == null) return Fail(Result.RET_NO_MARKET_TEMPLATE);
-                    Result paid = Pay(r, Pearls, (uint)Math.Ceiling(t.currency_value));
-                    if (paid != Result.RET_OK) return Fail(paid);
-                    r.stamina = Math.Max(r.stamina, r.max_stamina);
-                    return new Server { buy_recharge_stamina = new Server.BuyRechargeStamina { stamina = r.stamina, pearl = r.zen } };
                 }
             }
             return Fail(Result.RET_UNKOWN_COMMAND);

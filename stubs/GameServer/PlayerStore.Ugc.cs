@@ -8,11 +8,10 @@
 // upgrade). It answers what 001 CSUgcMsgHelper sends, with the fields SCUgcMsgHandler and UgcModel
 // read: BUILD_INFO, CREATE_BUILD (pays the gold, places a packed building), MOVE_BUILD,
 // UPGRADE_BUILD (pays the gold, starts the timer), ACCELERATE_BC (ends the timer now for the
-// pearls the client shows), CANCEL_BC (refunds the gold), STAT_BC, COLLECT_BUILD (a gold mine or
-// winery yields its level row's yield_speed since its last collect, up to the row's tmp_store_max
-// and the role's maximum; other buildings have nothing to collect) and BUY_TOOLKIT (one more builder for the pearls of the
-// toolkit's market row, markets.pb type 3 item 1, as RoleModel reads it). A timer that has run
-// out finishes the work.
+// pearls the client shows), CANCEL_BC (refunds the gold), STAT_BC and COLLECT_BUILD (a gold mine
+// or winery yields its level row's yield_speed since its last collect, up to the row's
+// tmp_store_max and the role's maximum; other buildings have nothing to collect). A timer that
+// has run out finishes the work.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -27,7 +26,6 @@ namespace StandInServer
         private const uint Dock = 6, GoldMine = 8, Winery = 9, Base = 16;
         private const uint Packed = 0, Normal = 1, Creating = 2, Upgrading = 3;
         private const uint Builders = 2;   // no row gives the builders; UgcModel takes 2 for none
-        private readonly Dictionary<ulong, uint> mToolkits = new Dictionary<ulong, uint>();
 
         public class Building
         {
@@ -80,7 +78,7 @@ namespace StandInServer
                     Building b = req.upgrade_build == null ? null : harbour.FirstOrDefault(o => o.Id == req.upgrade_build.id);
                     if (b == null) return Fail(req.upgrade_build == null ? Result.RET_MISSING_FIELD : Result.RET_GID_NOT_FOUND);
                     LevelRow next = Curve(b.Type, b.Level + 1);
-                    if (b.Status != Normal || next == null || harbour.Count(o => o.Status == Creating || o.Status == Upgrading) >= Toolkits(a))
+                    if (b.Status != Normal || next == null || harbour.Count(o => o.Status == Creating || o.Status == Upgrading) >= Builders)
                         return Fail(Result.RET_UNDEFINED_ERROR);
                     uint cost = next.Gold;
                     if (a.Role.gold < cost) return Fail(Result.RET_GOLD_NOT_ENOUGH);
@@ -133,23 +131,8 @@ namespace StandInServer
                     else a.Role.grog = Math.Max(a.Role.grog, Math.Min(a.Role.grog + yield, a.Role.max_grog));
                     return new Server { collect_build = new Server.CollectBuild { id = b.Id, build_stat = Stat(a) } };
                 }
-                case COMMAND.CMD_C2G_BUY_TOOLKIT:
-                {
-                    pxtemplate.MarketTemplate row = Rows<pxtemplate.MarketTemplateList>("markets.pb")?.market_templates.FirstOrDefault(t => t.market_type == 3 && t.item_enum == 1);
-                    uint cost = row != null ? (uint)row.currency_value : 500;
-                    if (a.Role.zen < cost) return Fail(Result.RET_PEARL_NOT_ENOUGH);
-                    a.Role.zen -= cost;
-                    mToolkits[a.Uid] = Toolkits(a) + 1;
-                    return new Server { buy_toolkit = new Server.BuyToolkit { current_toolkit_count = Toolkits(a), current_zen = a.Role.zen } };
-                }
             }
             return Fail(Result.RET_UNKOWN_COMMAND);
-        }
-
-        private uint Toolkits(Account a)
-        {
-            uint n;
-            return mToolkits.TryGetValue(a.Uid, out n) ? n : Builders;
         }
 
         private List<Building> Harbour(Account a)
@@ -178,7 +161,7 @@ namespace StandInServer
 
         private Server.BuildInfo Info(Account a, List<Building> harbour)
         {
-            Server.BuildInfo info = new Server.BuildInfo { current_toolkit_count = Toolkits(a), build_stat = Stat(a) };
+            Server.BuildInfo info = new Server.BuildInfo { current_toolkit_count = Builders, build_stat = Stat(a) };
             foreach (Building b in harbour.Where(o => o.Status != Packed))
                 Put(b, o => info.baz = o, o => info.dock = o, info.goldmines.Add, info.wineries.Add, info.buildings.Add);
             // The build menu: each unlocked type, with its packed buildings to place (shown as

@@ -92,16 +92,13 @@ public class PvpTests
         Assert.True(StartUp.Until(() => Game.Sington().GameStatus == GameStatus.UGC));
     }
 
-    // The attacked harbour has a shield: no one is left to match ("no opponent", RET_UID_NOT_FOUND)
-    // until bob drops it.
+    // The attacked harbour has a shield: no one is left to match ("no opponent", RET_UID_NOT_FOUND).
     [Fact]
     public void C_ShieldKeepsTheDefenderOutOfMatchmaking()
     {
         Assert.True(StartUp.Ask(Bob, COMMAND.CMD_C2G_ROLE_INFO, new Client()).role_info.role.shield_duration > 0);
         Client match = new Client { pvp_match = new Client.PVPMatch { pvp_id = 1 } };
         Assert.Equal((int)Result.RET_UID_NOT_FOUND, StartUp.Ask(Alice, COMMAND.CMD_C2G_PVP_MATCH, match).result);
-        StartUp.Ask(Bob, COMMAND.CMD_C2G_REMOVE_SHIELD, new Client());
-        Assert.Equal(Bob.Account.Uid, StartUp.Ask(Alice, COMMAND.CMD_C2G_PVP_MATCH, match).pvp_match.battle.pvp_info.defender_uid);
     }
 
     // Bob's revenge on alice takes at most the gold she has, and a log is revenged once only.
