@@ -130,7 +130,6 @@ namespace StandInServer
                 case COMMAND.CMD_C2G_REVENGE_SCOUT:
                 case COMMAND.CMD_C2G_REVENGE_ATTACK:
                 case COMMAND.CMD_C2G_REVENGE_END:
-                case COMMAND.CMD_C2G_REMOVE_SHIELD:
                     return withRole(() => AnswerPvp(a, op, req));
                 case COMMAND.CMD_C2G_BUILD_INFO:
                 case COMMAND.CMD_C2G_CREATE_BUILD:
@@ -140,21 +139,17 @@ namespace StandInServer
                 case COMMAND.CMD_C2G_CANCLE_BC:
                 case COMMAND.CMD_C2G_STAT_BC:
                 case COMMAND.CMD_C2G_COLLECT_BUILD:
-                case COMMAND.CMD_C2G_BUY_TOOLKIT:
                     return withRole(() => AnswerUgc(a, op, req));
                 case COMMAND.CMD_C2G_STAGE_BEGIN:
                 case COMMAND.CMD_C2G_BATTLE_BEGIN:
                 case COMMAND.CMD_C2G_STAGE_END:
-                case COMMAND.CMD_C2G_USE_CAPTAIN_SKILL:
                 case COMMAND.CMD_C2G_BUY_RESUME_STAGE:
                 case COMMAND.CMD_C2G_HELPER_SHIP_RECOMMEND:
-                case COMMAND.CMD_C2G_FRIEND_SHIP_STATUS:
                 case COMMAND.CMD_C2G_GET_STAGE_FRIEND_RANKING:
                     return withRole(() => AnswerPve(a, op, req));
                 case COMMAND.CMD_C2G_MARKET_INFO:
                 case COMMAND.CMD_C2G_BUY_MARKET_ITEM:
                 case COMMAND.CMD_C2G_CHECK_MARKET_ORDER:
-                case COMMAND.CMD_C2G_BUY_RECHARGE_STAMINA:
                     return withRole(() => AnswerShop(a, op, req));
                 case COMMAND.CMD_C2G_SHIP_INFO:
                 case COMMAND.CMD_C2G_HIRING_EXPLORER:
@@ -162,8 +157,6 @@ namespace StandInServer
                 case COMMAND.CMD_C2G_EXPLORER_PROMOTION:
                 case COMMAND.CMD_C2G_SET_WISP:
                 case COMMAND.CMD_C2G_LEVELUP_WISP:
-                case COMMAND.CMD_C2G_BUY_WISP_SLOTS:
-                case COMMAND.CMD_C2G_LVLUP_SKILL:
                 case COMMAND.CMD_C2G_SET_BATTLE_ARRAY:
                 case COMMAND.CMD_C2G_PLACE_GUARD:
                 case COMMAND.CMD_C2G_MOVE_GUARD:
@@ -173,16 +166,12 @@ namespace StandInServer
                 case COMMAND.CMD_C2G_FRIEND_INFO:
                 case COMMAND.CMD_C2G_SEND_FRIEND_REQUEST:
                 case COMMAND.CMD_C2G_GET_FRIEND_REQUESTS:
-                case COMMAND.CMD_C2G_GET_FRIEND_REQUESTS_SIZE:
                 case COMMAND.CMD_C2G_ACCEPT_FRIEND_REQUEST:
                 case COMMAND.CMD_C2G_REJECT_FRIEND_REQUEST:
                 case COMMAND.CMD_C2G_REMOVE_FRIEND:
                 case COMMAND.CMD_C2G_REWARD_AS_HELPER_INFO:
                 case COMMAND.CMD_C2G_RECIEVE_REWARD_AS_HELPER:
                 case COMMAND.CMD_C2G_BUY_FRIEND_SHIP:
-                case COMMAND.CMD_C2G_BIND_SOCIAL:
-                case COMMAND.CMD_C2G_UNBIND_SOCIAL:
-                case COMMAND.CMD_C2G_MERGE_SOCIAL_INFO:
                     return withRole(() => AnswerFriends(a, op, req));
                 case COMMAND.CMD_C2G_ACHIEVEMENT_INFO:
                 case COMMAND.CMD_C2G_GET_ACHIEVEMENT_REWARD:
@@ -190,12 +179,10 @@ namespace StandInServer
                 case COMMAND.CMD_C2G_GET_TUTORIAL_REWARD:
                 case COMMAND.CMD_C2G_GUIDE_MESSAGE_INFO:
                 case COMMAND.CMD_C2A_SET_NICKNAME:
-                case COMMAND.CMD_C2G_ROLE_SET_NICKNAME:
                     return withRole(() => AnswerGuide(a, op, req));
                 case COMMAND.CMD_C2G_EVENT_BEGIN:
                 case COMMAND.CMD_C2G_EVENT_BATTLE_BEGIN:
                 case COMMAND.CMD_C2G_EVENT_END:
-                case COMMAND.CMD_C2G_GET_EVENT_FRIEND_RANKING:
                     return withRole(() => AnswerEvent(a, op, req));
                 default:
                     return Fail(Result.RET_UNKOWN_COMMAND);
