@@ -1,7 +1,7 @@
 // Stand-in for the game server's socket side (a game's server is not rebuilt). It listens on
 // 127.0.0.1 and speaks the client's framing (001 StreamSocket/Header): a 14-byte big-endian header
 // (magic int16 'P', flag int16 0, pktlen uint32 = body length, mid uint16 = opcode, pid int32 0)
-// and a body of at most 512 KB. Each body, a pxprotocol.Client, goes to PlayerStore; its
+// and the body. Each body, a pxprotocol.Client, goes to PlayerStore; its
 // pxprotocol.Server reply goes back framed the same way with the reply opcode: request + 0x4000
 // for the account register/login, + 0x2000 for every other request (StreamSocket's timeout watch,
 // 002 COMMAND's *_ACK numbers). Optionally runs the template HTTP side (TemplateHttpServer) too.
@@ -17,7 +17,6 @@ namespace StandInServer
     public class GameServer
     {
         public const int HeaderLength = 14;
-        public const int MaxPacket = 0x80000;
 
         /// <summary>Where each request and reply is logged; silent unless set.</summary>
         public static TextWriter Log = TextWriter.Null;
@@ -42,10 +41,8 @@ namespace StandInServer
         public void Start(int port, int httpPort = -1, string templateFolder = null, string clientFolder = null)
         {
             Players.TemplateFolder = templateFolder;
-            mListener = new TcpListener(IPAddress.Loopback, port);
-            mListener.Start();
+            mListener = Listen(port, "GameServer", Serve);
             Port = ((IPEndPoint)mListener.LocalEndpoint).Port;
-            new Thread(AcceptLoop) { IsBackground = true, Name = "GameServer" }.Start();
             if (httpPort >= 0)
             {
                 mHttp = new TemplateHttpServer(templateFolder, clientFolder);
@@ -71,28 +68,35 @@ namespace StandInServer
             return (ushort)(request + (account ? 0x4000 : 0x2000));
         }
 
-        private void AcceptLoop()
+        /// <summary>Listens on 127.0.0.1 (port 0: a free one) and serves each connection on a thread of its own until the listener stops.</summary>
+        public static TcpListener Listen(int port, string name, Action<TcpClient> serve)
         {
-            while (true)
+            TcpListener listener = new TcpListener(IPAddress.Loopback, port);
+            listener.Start();
+            new Thread(() =>
             {
-                TcpClient c;
-                try
+                while (true)
                 {
-                    c = mListener.AcceptTcpClient();
+                    TcpClient c;
+                    try
+                    {
+                        c = listener.AcceptTcpClient();
+                    }
+                    catch (Exception e) when (e is SocketException || e is ObjectDisposedException || e is InvalidOperationException)
+                    {
+                        return;
+                    }
+                    new Thread(() => serve(c)) { IsBackground = true, Name = name + " client" }.Start();
                 }
-                catch (Exception e) when (e is SocketException || e is ObjectDisposedException || e is InvalidOperationException)
-                {
-                    return;
-                }
-                lock (mClients) mClients.Add(c);
-                new Thread(() => Serve(c)) { IsBackground = true, Name = "GameServer client" }.Start();
-            }
+            }) { IsBackground = true, Name = name }.Start();
+            return listener;
         }
 
         // One connection is one session: the account its LOGIN names serves its later requests.
         private void Serve(TcpClient c)
         {
             PlayerStore.Session session = new PlayerStore.Session();
+            lock (mClients) mClients.Add(c);
             try
             {
                 c.NoDelay = true;
@@ -100,14 +104,8 @@ namespace StandInServer
                 byte[] head = new byte[HeaderLength];
                 while (ReadFull(s, head))
                 {
-                    int magic = (head[0] << 8) | head[1];
                     uint bodyLen = (uint)((head[4] << 24) | (head[5] << 16) | (head[6] << 8) | head[7]);
                     ushort opcode = (ushort)((head[8] << 8) | head[9]);
-                    if (magic != 'P' || bodyLen + HeaderLength > MaxPacket)
-                    {
-                        Log.WriteLine("GameServer: bad header (magic " + magic + ", length " + bodyLen + "), closing");
-                        break;
-                    }
                     byte[] body = new byte[bodyLen];
                     if (!ReadFull(s, body)) break;
 

@@ -43,7 +43,7 @@ namespace StandInServer
         private ulong mNextShipId = 1;
 
         /// <summary>The version GET_PROTOVERSION reports; the client expects 10102.</summary>
-        public uint ProtoVersion = 10102;
+        private const uint ProtoVersion = 10102;
 
         /// <summary>Reads one request body, answers it and returns the serialized reply body.</summary>
         public byte[] Handle(Session session, ushort opcode, byte[] body)

@@ -1,9 +1,9 @@
 // Console entry of the game server stand-in (GameServer + TemplateHttpServer).
-//   GameServer [--config <config.bytes>] [--port N] [--http-port N] [--templates <folder>] [--client <folder>] [--proto-version N]
+//   GameServer [--config <config.bytes>] [--templates <folder>] [--client <folder>]
 // The game port defaults to 8000 and the HTTP port to 8080 (the client's own FireSysConf defaults);
-// --config reads SERVER_PORT and the port of RES_UPDATE_SERVER from the game's config.bytes, and
-// options after it override. --templates is the folder whose files are served as templates/*,
-// --client the one served as client/<platform>/* (the resources a phone downloads).
+// --config reads SERVER_PORT and the port of RES_UPDATE_SERVER from the game's config.bytes.
+// --templates is the folder whose files are served as templates/*, --client the one served as
+// client/<platform>/* (the resources a phone downloads).
 // Runs until Ctrl+C or SIGTERM, logging each request.
 using System;
 using System.IO;
@@ -18,24 +18,20 @@ namespace StandInServer
             int port = 8000;
             int httpPort = 8080;
             string templates = null, client = null;
-            PlayerStore players = new PlayerStore();
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
                 string value = args[i + 1];
                 switch (args[i])
                 {
                     case "--config": ReadConfig(value, ref port, ref httpPort); break;
-                    case "--port": port = int.Parse(value); break;
-                    case "--http-port": httpPort = int.Parse(value); break;
                     case "--templates": templates = value; break;
                     case "--client": client = value; break;
-                    case "--proto-version": players.ProtoVersion = uint.Parse(value); break;
                     default: Console.Error.WriteLine("unknown option " + args[i]); return 2;
                 }
             }
 
             GameServer.Log = TextWriter.Synchronized(Console.Out);
-            GameServer server = new GameServer(players);
+            GameServer server = new GameServer();
             server.Start(port, httpPort, templates, client);
             Console.WriteLine("GameServer: game 127.0.0.1:" + server.Port + ", templates http://127.0.0.1:" + server.HttpPort +
                 "/templates/ from " + (templates != null ? Path.GetFullPath(templates) : "(no folder)"));

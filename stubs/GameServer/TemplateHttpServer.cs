@@ -14,7 +14,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Text;
-using System.Threading;
 
 namespace StandInServer
 {
@@ -35,32 +34,13 @@ namespace StandInServer
 
         public void Start(int port)
         {
-            mListener = new TcpListener(IPAddress.Loopback, port);
-            mListener.Start();
+            mListener = GameServer.Listen(port, "TemplateHttpServer", Serve);
             Port = ((IPEndPoint)mListener.LocalEndpoint).Port;
-            new Thread(AcceptLoop) { IsBackground = true, Name = "TemplateHttpServer" }.Start();
         }
 
         public void Stop()
         {
             if (mListener != null) mListener.Stop();
-        }
-
-        private void AcceptLoop()
-        {
-            while (true)
-            {
-                TcpClient c;
-                try
-                {
-                    c = mListener.AcceptTcpClient();
-                }
-                catch (Exception e) when (e is SocketException || e is ObjectDisposedException || e is InvalidOperationException)
-                {
-                    return;
-                }
-                new Thread(() => Serve(c)) { IsBackground = true }.Start();
-            }
         }
 
         private void Serve(TcpClient c)
@@ -105,10 +85,8 @@ namespace StandInServer
 
         private static byte[] File(string folder, string rel)
         {
-            if (folder == null || !Directory.Exists(folder)) return null;
-            string full = Path.GetFullPath(Path.Combine(folder, rel));
-            if (!full.StartsWith(folder + Path.DirectorySeparatorChar, StringComparison.Ordinal) || !System.IO.File.Exists(full)) return null;
-            return System.IO.File.ReadAllBytes(full);
+            string full = folder == null ? null : Path.Combine(folder, rel);
+            return full == null || !System.IO.File.Exists(full) ? null : System.IO.File.ReadAllBytes(full);
         }
 
         // Each file of the folder under its served prefix, with its md5 and size in the line's format.
@@ -131,7 +109,7 @@ namespace StandInServer
         {
             StringBuilder sb = new StringBuilder();
             int b;
-            while (sb.Length < 8192 && (b = s.ReadByte()) >= 0)
+            while ((b = s.ReadByte()) >= 0)
             {
                 sb.Append((char)b);
                 if (sb.Length >= 4 && sb.ToString(sb.Length - 4, 4) == "\r\n\r\n") break;
