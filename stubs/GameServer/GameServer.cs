@@ -68,7 +68,8 @@ namespace StandInServer
             return (ushort)(request + (account ? 0x4000 : 0x2000));
         }
 
-        /// <summary>Listens on 127.0.0.1 (port 0: a free one) and serves each connection on a thread of its own until the listener stops.</summary>
+        /// <summary>Listens on 127.0.0.1 (port 0: a free one) and serves each connection on a thread of its
+        /// own until the listener stops.</summary>
         public static TcpListener Listen(int port, string name, Action<TcpClient> serve)
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, port);

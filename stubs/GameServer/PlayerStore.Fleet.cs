@@ -54,18 +54,24 @@ namespace StandInServer
                     Client.ExplorerUpgrade e = req.explorer_upgrade;
                     Ship s = e == null ? null : a.Ships.Find(o => o.id == e.id && o.status == Hired);
                     if (s == null) return Fail(Result.RET_NO_SHIP_SID);
-                    Func<uint, SHIP_PROGRESSION> row = level => Progression(o => o.explorer_id == s.tid && o.level == level);
+                    Func<uint, SHIP_PROGRESSION> row = level => Progression(o => o.explorer_id == s.tid && o.level == level)
+                        ?? new SHIP_PROGRESSION();
                     Result r;
-                    if (e.passive_1_id != 0) r = Raise(a, s, () => s.passive_1_level, v => s.passive_1_level = v, l => row(l) == null ? 0 : row(l).passive_upgrade_1_cost);
-                    else if (e.passive_2_id != 0) r = Raise(a, s, () => s.passive_2_level, v => s.passive_2_level = v, l => row(l) == null ? 0 : row(l).passive_upgrade_2_cost);
-                    else if (e.skill_1 != 0 && s.skill_1 != null) r = Raise(a, s, () => s.skill_1.level, v => s.skill_1.level = v, l => row(l) == null ? 0 : row(l).skill_upgrade_1_cost);
-                    else if (e.skill_2 != 0 && s.skill_2 != null && s.skill_2.is_unlock != 0) r = Raise(a, s, () => s.skill_2.level, v => s.skill_2.level = v, l => row(l) == null ? 0 : row(l).skill_upgrade_2_cost);
+                    if (e.passive_1_id != 0)
+                        r = Raise(a, s, () => s.passive_1_level, v => s.passive_1_level = v, l => row(l).passive_upgrade_1_cost);
+                    else if (e.passive_2_id != 0)
+                        r = Raise(a, s, () => s.passive_2_level, v => s.passive_2_level = v, l => row(l).passive_upgrade_2_cost);
+                    else if (e.skill_1 != 0 && s.skill_1 != null)
+                        r = Raise(a, s, () => s.skill_1.level, v => s.skill_1.level = v, l => row(l).skill_upgrade_1_cost);
+                    else if (e.skill_2 != 0 && s.skill_2 != null && s.skill_2.is_unlock != 0)
+                        r = Raise(a, s, () => s.skill_2.level, v => s.skill_2.level = v, l => row(l).skill_upgrade_2_cost);
                     else r = Result.RET_SKILL_LOCKED;
                     return r != Result.RET_OK ? Fail(r) : new Server { cur_grog = new Server.CurGrog { grog = a.Role.grog } };
                 }
                 case COMMAND.CMD_C2G_EXPLORER_PROMOTION:
                 {
-                    Ship s = req.explorer_promotion == null ? null : a.Ships.Find(o => o.id == req.explorer_promotion.id && o.status == Hired);
+                    Ship s = req.explorer_promotion == null ? null
+                        : a.Ships.Find(o => o.id == req.explorer_promotion.id && o.status == Hired);
                     if (s == null) return Fail(Result.RET_NO_SHIP_SID);
                     SHIP_PROGRESSION now = Progression(o => o.explorer_id == s.tid && o.level == s.level);
                     SHIP_PROGRESSION next = now == null ? null : Progression(o => o.ID == now.promo_target);
@@ -90,7 +96,8 @@ namespace StandInServer
                 case COMMAND.CMD_C2G_LEVELUP_WISP:
                 {
                     Wisp w = req.levelup_wisp == null ? null : a.Wisps.Find(o => o.sid == req.levelup_wisp.sid);
-                    WispTemplate t = w == null ? null : Rows<WispTemplateList>("wisps.pb")?.wisp_templates.FirstOrDefault(o => o.id == w.tid);
+                    WispTemplate t = w == null ? null
+                        : Rows<WispTemplateList>("wisps.pb")?.wisp_templates.FirstOrDefault(o => o.id == w.tid);
                     if (t == null) return Fail(Result.RET_GID_NOT_FOUND);
                     uint cost = w.level >= 1 && w.level <= t.level_curves.Count ? t.level_curves[(int)w.level - 1].grog_cost : 0;
                     if (cost == 0) return Fail(Result.RET_UNDEFINED_ERROR);
@@ -103,7 +110,8 @@ namespace StandInServer
                 {
                     BattleArray b = req.battle_array;
                     if (b == null) return Fail(Result.RET_MISSING_FIELD);
-                    if (b.units.Any(u => u.ship != 0 && !a.Ships.Any(o => o.id == u.ship && o.status == Hired))) return Fail(Result.RET_NO_SHIP_SID);
+                    if (b.units.Any(u => u.ship != 0 && !a.Ships.Any(o => o.id == u.ship && o.status == Hired)))
+                        return Fail(Result.RET_NO_SHIP_SID);
                     a.BattleArray.units.Clear();
                     a.BattleArray.units.AddRange(b.units);
                     if (b.wisp != null) a.BattleArray.wisp = b.wisp;
@@ -129,12 +137,16 @@ namespace StandInServer
                 }
                 case COMMAND.CMD_C2G_BUY_MONSTER_SLOTS:
                 {
-                    MonsterSlotTemplate t = Rows<MonsterSlotTemplateList>("monster_slots.pb")?.monster_slot_templates.FirstOrDefault(o => o.dock_level == a.Role.dock_level);
+                    MonsterSlotTemplate t = Rows<MonsterSlotTemplateList>("monster_slots.pb")?.monster_slot_templates
+                        .FirstOrDefault(o => o.dock_level == a.Role.dock_level);
                     if (t == null) return Fail(Result.RET_UNDEFINED_ERROR);
                     if (a.Role.zen < t.pearl) return Fail(Result.RET_PEARL_NOT_ENOUGH);
                     a.Role.zen -= t.pearl;
                     a.Role.monster_slot += t.num;
-                    return new Server { buy_monster_slot = new Server.BuyMonsterSlot { monster_slot = a.Role.monster_slot, pearl = a.Role.zen } };
+                    return new Server
+                    {
+                        buy_monster_slot = new Server.BuyMonsterSlot { monster_slot = a.Role.monster_slot, pearl = a.Role.zen }
+                    };
                 }
             }
             return Fail(Result.RET_UNKOWN_COMMAND);

@@ -2,10 +2,11 @@
 // server is not rebuilt): the rest of PlayerStore. Progress is not counted here but read from the
 // state the other parts keep: a building requirement (a task row's requirement id, the first
 // tier's for an achievement) counts the highest level a building of that type has reached
-// (mHarbours), the stage requirement the stages won (StageAreas, a star rate above 0). Achievements (dataconfig_task.bytes) climb three tiers, each
-// paying its reward_pearls_N once; a daily task (dataconfig_daily_task.bytes) counts from the
-// progress at the start of the UTC day and pays the daily reward row of the role's base level
-// (dataconfig_daily_task_reward.bytes) once that day, as does the tutorial's bounty, once ever.
+// (mHarbours), the stage requirement the stages won (StageAreas, a star rate above 0).
+// Achievements (dataconfig_task.bytes) climb three tiers, each paying its reward_pearls_N once; a
+// daily task (dataconfig_daily_task.bytes) counts from the progress at the start of the UTC day
+// and pays the daily reward row of the role's base level (dataconfig_daily_task_reward.bytes) once
+// that day, as does the tutorial's bounty, once ever.
 // It answers ACHIEVEMENT_INFO, GET_ACHIEVEMENT_REWARD, GET_DAILY_ACHIEVEMENT_REWARD,
 // GET_TUTORIAL_REWARD, GUIDE_MESSAGE_INFO (no adviser messages; attacked as PlayerStore.Pvp.cs
 // tells) and the nickname (the account's SET_NICKNAME the guide's view sends).
@@ -31,7 +32,8 @@ namespace StandInServer
         // Requirement ids (EnumDef.AchievementTaskRequirements) of buildings -> UgcBuildingType.
         private static readonly Dictionary<uint, uint> BuildingRequirement = new Dictionary<uint, uint>
         {
-            { 35, 1 }, { 36, 11 }, { 37, 3 }, { 38, 12 }, { 39, 14 }, { 40, 2 }, { 41, Base }, { 42, 7 }, { 43, Winery }, { 44, GoldMine }, { 45, 10 },
+            { 35, 1 }, { 36, 11 }, { 37, 3 }, { 38, 12 }, { 39, 14 }, { 40, 2 }, { 41, Base }, { 42, 7 }, { 43, Winery },
+            { 44, GoldMine }, { 45, 10 },
         };
         private const uint StagesWon = 27;
 
@@ -47,10 +49,17 @@ namespace StandInServer
                 {
                     Server.AchievementInfo info = new Server.AchievementInfo();
                     foreach (TASK t in (Rows<TASK_ARRAY>("dataconfig_task.bytes")?.items ?? new List<TASK>()))
-                        info.achievements.Add(new Achievement { id = t.id, achieved_level = Level(b, t.id), achieved_quality = Progress(a, t.requirement_id_1) });
+                        info.achievements.Add(new Achievement
+                        {
+                            id = t.id, achieved_level = Level(b, t.id), achieved_quality = Progress(a, t.requirement_id_1)
+                        });
                     uint end = (b.Day + 1) * 86400 - Now();
                     foreach (DAILY_TASK t in DailyTasks())
-                        info.daily_achievements.Add(new DailyAchievement { id = t.id, end_time = end, achieved_quality = DailyProgress(a, b, t), completed = b.TakenToday.Contains(t.id) ? 1u : 0u });
+                        info.daily_achievements.Add(new DailyAchievement
+                        {
+                            id = t.id, end_time = end, achieved_quality = DailyProgress(a, b, t),
+                            completed = b.TakenToday.Contains(t.id) ? 1u : 0u,
+                        });
                     return new Server { achievement_info = info };
                 }
                 case COMMAND.CMD_C2G_GET_ACHIEVEMENT_REWARD:
@@ -71,7 +80,8 @@ namespace StandInServer
                 }
                 case COMMAND.CMD_C2G_GET_DAILY_ACHIEVEMENT_REWARD:
                 {
-                    List<DAILY_TASK> done = DailyTasks().Where(t => !b.TakenToday.Contains(t.id) && DailyProgress(a, b, t) >= t.requirement_quantity).ToList();
+                    List<DAILY_TASK> done = DailyTasks()
+                        .Where(t => !b.TakenToday.Contains(t.id) && DailyProgress(a, b, t) >= t.requirement_quantity).ToList();
                     if (done.Count == 0) return Fail(b.TakenToday.Count > 0 ? Result.RET_TASK_ALREADY_REWARD : Result.RET_NO_TASK_REWARD);
                     DAILY_TASK_REWARD pay = DailyReward(a);
                     if (pay == null) return Fail(Result.RET_NO_TASK_REWARD_TEMPLATE);
@@ -92,7 +102,8 @@ namespace StandInServer
                 {
                     string nickname = (req.nickname ?? string.Empty).Trim();
                     if (nickname.Length == 0) return Fail(Result.RET_NICKNAME_NONAMEENTERED);
-                    if (mAccounts.Values.Any(o => o != a && o.Role != null && o.Role.nickname == nickname)) return Fail(Result.RET_NICKNAME_NAMETAKEN);
+                    if (mAccounts.Values.Any(o => o != a && o.Role != null && o.Role.nickname == nickname))
+                        return Fail(Result.RET_NICKNAME_NAMETAKEN);
                     a.Role.nickname = nickname;
                     return new Server();
                 }
@@ -143,14 +154,18 @@ namespace StandInServer
 
         private DAILY_TASK_REWARD DailyReward(Account a)
         {
-            return (Rows<DAILY_TASK_REWARD_ARRAY>("dataconfig_daily_task_reward.bytes")?.items ?? new List<DAILY_TASK_REWARD>()).FirstOrDefault(r => r.base_level == a.Role.base_level);
+            return (Rows<DAILY_TASK_REWARD_ARRAY>("dataconfig_daily_task_reward.bytes")?.items ?? new List<DAILY_TASK_REWARD>())
+                .FirstOrDefault(r => r.base_level == a.Role.base_level);
         }
 
         private static Server Pay(Account a, DAILY_TASK_REWARD pay, uint times)
         {
             a.Role.gold += pay.reward_gold * times;
             a.Role.grog += pay.reward_grog * times;
-            return new Server { cur_gold = new Server.CurGold { gold = a.Role.gold }, cur_grog = new Server.CurGrog { grog = a.Role.grog } };
+            return new Server
+            {
+                cur_gold = new Server.CurGold { gold = a.Role.gold }, cur_grog = new Server.CurGrog { grog = a.Role.grog }
+            };
         }
     }
 }

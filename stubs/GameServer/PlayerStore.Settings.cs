@@ -14,7 +14,10 @@ namespace StandInServer
         {
             byte[] config;
             if (op == COMMAND.CMD_C2G_GET_CLIENT_CONFIG)
-                return new Server { client_config = new Server.ClientConfig { config = mClientConfigs.TryGetValue(a.Uid, out config) ? config : null } };
+                return new Server
+                {
+                    client_config = new Server.ClientConfig { config = mClientConfigs.TryGetValue(a.Uid, out config) ? config : null }
+                };
             if (req.client_config == null) return Fail(Result.RET_MISSING_FIELD);
             mClientConfigs[a.Uid] = req.client_config.config;
             return new Server();

@@ -127,7 +127,8 @@ namespace StandInServer
         private IEnumerable<MarketTemplate> Goods()
         {
             MarketTemplateList list = Rows<MarketTemplateList>("markets.pb");
-            return list == null ? Enumerable.Empty<MarketTemplate>() : list.market_templates.Where(t => (t.market_type == 1 || t.market_type == 2) && t.item_type != 0).ToList();
+            return list == null ? Enumerable.Empty<MarketTemplate>()
+                : list.market_templates.Where(t => (t.market_type == 1 || t.market_type == 2) && t.item_type != 0).ToList();
         }
     }
 }

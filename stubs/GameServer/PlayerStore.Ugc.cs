@@ -61,7 +61,10 @@ namespace StandInServer
                     if (a.Role.gold < price) return Fail(Result.RET_GOLD_NOT_ENOUGH);
                     a.Role.gold -= price;
                     b.X = c.x; b.Y = c.y; b.Status = Creating; b.Timer = now + BuildTime(b.Type, b.Level); b.Collected = now;
-                    return new Server { create_build = new Server.CreateBuild { id = b.Id, status = b.Status, x = b.X, y = b.Y, create_time = b.Timer - now } };
+                    return new Server { create_build = new Server.CreateBuild
+                    {
+                        id = b.Id, status = b.Status, x = b.X, y = b.Y, create_time = b.Timer - now,
+                    } };
                 }
                 case COMMAND.CMD_C2G_MOVE_BUILD:
                 {
@@ -69,7 +72,8 @@ namespace StandInServer
                     if (m == null) return Fail(Result.RET_MISSING_FIELD);
                     Building b = harbour.FirstOrDefault(o => o.Id == m.id && o.Status != Packed);
                     // The refusal names the building: the client puts that one back (SceneModeUgcEditor).
-                    if (b == null) return new Server { result = (int)Result.RET_GID_NOT_FOUND, move_build = new Server.MoveBuild { id = m.id } };
+                    if (b == null)
+                        return new Server { result = (int)Result.RET_GID_NOT_FOUND, move_build = new Server.MoveBuild { id = m.id } };
                     b.X = m.x; b.Y = m.y;
                     return new Server { move_build = new Server.MoveBuild { id = b.Id, status = b.Status, x = b.X, y = b.Y } };
                 }
@@ -84,7 +88,10 @@ namespace StandInServer
                     if (a.Role.gold < cost) return Fail(Result.RET_GOLD_NOT_ENOUGH);
                     a.Role.gold -= cost;
                     b.Cost = cost; b.Status = Upgrading; b.Timer = now + next.Time;
-                    return new Server { upgrade_build = new Server.UpgradeBuild { id = b.Id, status = b.Status, upgrade_time = b.Timer - now } };
+                    return new Server
+                    {
+                        upgrade_build = new Server.UpgradeBuild { id = b.Id, status = b.Status, upgrade_time = b.Timer - now }
+                    };
                 }
                 case COMMAND.CMD_C2G_ACCELERATE_BC:
                 {
@@ -113,7 +120,10 @@ namespace StandInServer
                 {
                     Building b = req.stat_bc == null ? null : harbour.FirstOrDefault(o => o.Id == req.stat_bc.id);
                     if (b == null) return Fail(req.stat_bc == null ? Result.RET_MISSING_FIELD : Result.RET_GID_NOT_FOUND);
-                    Server.StatBC r = new Server.StatBC { id = b.Id, type = b.Type, status = b.Status, construction_time = Construction(b, now) };
+                    Server.StatBC r = new Server.StatBC
+                    {
+                        id = b.Id, type = b.Type, status = b.Status, construction_time = Construction(b, now)
+                    };
                     Put(b, o => r.baz = o, o => r.dock = o, o => r.goldmine = o, o => r.winery = o, o => r.building = o);
                     return new Server { stat_bc = r };
                 }
@@ -141,9 +151,14 @@ namespace StandInServer
             if (mHarbours.TryGetValue(a.Uid, out harbour)) return harbour;
             harbour = new List<Building>();
             pxtemplate.UgcInitialTemplate initial = Rows<pxtemplate.UgcInitialTemplate>("ugc/initial_buildings.pb");
-            foreach (pxtemplate.UgcInitialTemplate.Building t in initial != null ? initial.buildings : new List<pxtemplate.UgcInitialTemplate.Building>())
+            foreach (pxtemplate.UgcInitialTemplate.Building t in initial != null ? initial.buildings
+                : new List<pxtemplate.UgcInitialTemplate.Building>())
             {
-                harbour.Add(new Building { Id = mNextBuildingId++, Type = t.type, X = t.x, Y = t.y, Level = Math.Max(1, t.level), Status = Normal, Collected = Now() });
+                harbour.Add(new Building
+                {
+                    Id = mNextBuildingId++, Type = t.type, X = t.x, Y = t.y, Level = Math.Max(1, t.level), Status = Normal,
+                    Collected = Now(),
+                });
             }
             mHarbours.Add(a.Uid, harbour);
             return harbour;
@@ -171,14 +186,18 @@ namespace StandInServer
                 Server.BuildUnlock bu = new Server.BuildUnlock
                 {
                     type = u.Key, builded_count = (uint)harbour.Count(o => o.Type == u.Key && o.Status != Packed), unlocked_count = u.Value,
-                    min_base_level = 1, max_unlocked_count = Unlocked(uint.MaxValue)[u.Key], fake_building = new Server.BuildUnlock.FakeBuilding(), new_buildings = new Server.BuildUnlock.NewBuildings(),
+                    min_base_level = 1, max_unlocked_count = Unlocked(uint.MaxValue)[u.Key],
+                    fake_building = new Server.BuildUnlock.FakeBuilding(), new_buildings = new Server.BuildUnlock.NewBuildings(),
                 };
                 Server.BuildUnlock.FakeBuilding fake = bu.fake_building;
                 Server.BuildUnlock.NewBuildings packed = bu.new_buildings;
-                Put(new Building { Type = u.Key, Level = 1, Status = Normal }, o => fake.baz = o, o => fake.dock = o, o => fake.goldmine = o, o => fake.winery = o,
-                    o => fake.building = o);
+                Put(new Building { Type = u.Key, Level = 1, Status = Normal },
+                    o => fake.baz = o, o => fake.dock = o, o => fake.goldmine = o, o => fake.winery = o, o => fake.building = o);
                 foreach (Building b in harbour.Where(o => o.Type == u.Key && o.Status == Packed))
-                    Put(new Building { Id = b.Id, Type = b.Type, Level = b.Level, Status = Normal }, null, null, packed.goldmines.Add, packed.wineries.Add, packed.buildings.Add);
+                {
+                    Put(new Building { Id = b.Id, Type = b.Type, Level = b.Level, Status = Normal },
+                        null, null, packed.goldmines.Add, packed.wineries.Add, packed.buildings.Add);
+                }
                 info.build_unlocks.Add(bu);
             }
             info.baz = info.baz ?? new pxprotocol.Base();
@@ -195,8 +214,12 @@ namespace StandInServer
             {
                 pxtemplate.BaseUnlockTemplate.UnlockBuildings u = l.unlock_buildings;
                 if (u == null || l.base_level > baseLevel) continue;
-                foreach (uint[] tn in new[] { new[] { u.ugc_building_1_type, u.ugc_building_1_num }, new[] { u.ugc_building_2_type, u.ugc_building_2_num },
-                    new[] { u.ugc_building_3_type, u.ugc_building_3_num }, new[] { u.ugc_building_4_type, u.ugc_building_4_num }, new[] { u.ugc_building_5_type, u.ugc_building_5_num } })
+                foreach (uint[] tn in new[]
+                {
+                    new[] { u.ugc_building_1_type, u.ugc_building_1_num }, new[] { u.ugc_building_2_type, u.ugc_building_2_num },
+                    new[] { u.ugc_building_3_type, u.ugc_building_3_num }, new[] { u.ugc_building_4_type, u.ugc_building_4_num },
+                    new[] { u.ugc_building_5_type, u.ugc_building_5_num },
+                })
                 {
                     uint n;
                     if (tn[1] > 0) counts[tn[0]] = (counts.TryGetValue(tn[0], out n) ? n : 0) + tn[1];
@@ -224,20 +247,25 @@ namespace StandInServer
         }
 
         // b as the message of its type, its fields set by name, handed to that type's action (a base or dock without one is left out).
-        private void Put(Building b, Action<pxprotocol.Base> baz, Action<pxprotocol.Dock> dock, Action<GoldMine> goldmine, Action<Winery> winery,
-            Action<pxprotocol.Building> other)
+        private void Put(Building b, Action<pxprotocol.Base> baz, Action<pxprotocol.Dock> dock, Action<GoldMine> goldmine,
+            Action<Winery> winery, Action<pxprotocol.Building> other)
         {
             uint t = Construction(b, Now());
             if (b.Type == Base)
-                baz?.Invoke(new pxprotocol.Base { id = b.Id, type = b.Type, x = b.X, y = b.Y, level = b.Level, status = b.Status, construction_time = t });
+                baz?.Invoke(new pxprotocol.Base { id = b.Id, type = b.Type, x = b.X, y = b.Y, level = b.Level, status = b.Status,
+                    construction_time = t });
             else if (b.Type == Dock)
-                dock?.Invoke(new pxprotocol.Dock { id = b.Id, type = b.Type, x = b.X, y = b.Y, level = b.Level, status = b.Status, construction_time = t });
+                dock?.Invoke(new pxprotocol.Dock { id = b.Id, type = b.Type, x = b.X, y = b.Y, level = b.Level, status = b.Status,
+                    construction_time = t });
             else if (b.Type == GoldMine)
-                goldmine(new GoldMine { id = b.Id, type = b.Type, x = b.X, y = b.Y, level = b.Level, status = b.Status, construction_time = t });
+                goldmine(new GoldMine { id = b.Id, type = b.Type, x = b.X, y = b.Y, level = b.Level, status = b.Status,
+                    construction_time = t });
             else if (b.Type == Winery)
-                winery(new Winery { id = b.Id, type = b.Type, x = b.X, y = b.Y, level = b.Level, status = b.Status, construction_time = t });
+                winery(new Winery { id = b.Id, type = b.Type, x = b.X, y = b.Y, level = b.Level, status = b.Status,
+                    construction_time = t });
             else
-                other(new pxprotocol.Building { id = b.Id, type = b.Type, x = b.X, y = b.Y, level = b.Level, status = b.Status, construction_time = t });
+                other(new pxprotocol.Building { id = b.Id, type = b.Type, x = b.X, y = b.Y, level = b.Level, status = b.Status,
+                    construction_time = t });
         }
 
         private static Server.BuildStat Stat(Account a)
@@ -271,10 +299,12 @@ namespace StandInServer
                         .Select(c => new LevelRow { Gold = c.consume_gold, Time = c.build_time }).FirstOrDefault();
                 case GoldMine:
                     return Rows<pxtemplate.GoldMineTemplate>("ugc/goldmine.pb")?.curves.Where(c => c.level == level)
-                        .Select(c => new LevelRow { Gold = c.consume_gold, Time = c.build_time, Yield = c.yield_speed, StoreMax = c.tmp_store_max }).FirstOrDefault();
+                        .Select(c => new LevelRow { Gold = c.consume_gold, Time = c.build_time, Yield = c.yield_speed,
+                            StoreMax = c.tmp_store_max }).FirstOrDefault();
                 case Winery:
                     return Rows<pxtemplate.WineryTemplate>("ugc/winery.pb")?.curves.Where(c => c.level == level)
-                        .Select(c => new LevelRow { Gold = c.consume_gold, Time = c.build_time, Yield = c.yield_speed, StoreMax = c.tmp_store_max }).FirstOrDefault();
+                        .Select(c => new LevelRow { Gold = c.consume_gold, Time = c.build_time, Yield = c.yield_speed,
+                            StoreMax = c.tmp_store_max }).FirstOrDefault();
             }
             return null;
         }

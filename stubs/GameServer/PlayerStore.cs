@@ -61,7 +61,8 @@ namespace StandInServer
                     GameServer.Log.WriteLine("GameServer: " + op + " body unreadable: " + e.Message);
                 }
                 Server reply = request == null ? Fail(Result.RET_PROTO_PARSE_ERROR) : Answer(session, op, request);
-                GameServer.Log.WriteLine("GameServer: " + (session.Account != null ? session.Account.Name : "-") + " " + op + " -> " + reply.result);
+                GameServer.Log.WriteLine("GameServer: " + (session.Account != null ? session.Account.Name : "-") + " " + op + " -> " +
+                    reply.result);
 
                 MemoryStream ms = new MemoryStream();
                 Ser.Serialize(ms, reply);
@@ -245,7 +246,10 @@ namespace StandInServer
         private static Server.LoginInfo LoginInfo(Account a)
         {
             bool hasRole = a != null && a.Role != null;
-            return new Server.LoginInfo { login_status = hasRole ? Server.LoginInfo.LoginStatus.kOK : Server.LoginInfo.LoginStatus.kNotExist };
+            return new Server.LoginInfo
+            {
+                login_status = hasRole ? Server.LoginInfo.LoginStatus.kOK : Server.LoginInfo.LoginStatus.kNotExist
+            };
         }
 
         private static Server NoRole(Account a)

@@ -56,7 +56,8 @@ namespace StandInServer
                     {
                         body = Get(Uri.UnescapeDataString(request[1].Split('?')[0]).TrimStart('/'));
                     }
-                    GameServer.Log.WriteLine("GameServer: HTTP " + string.Join(" ", request.Take(2)) + " -> " + (body != null ? "200" : "404"));
+                    GameServer.Log.WriteLine("GameServer: HTTP " + string.Join(" ", request.Take(2)) + " -> " +
+                        (body != null ? "200" : "404"));
                     string head = (body != null ? "HTTP/1.1 200 OK" : "HTTP/1.1 404 Not Found") +
                         "\r\nContent-Type: application/octet-stream\r\nContent-Length: " + (body != null ? body.Length : 0) +
                         "\r\nConnection: close\r\n\r\n";
@@ -76,7 +77,8 @@ namespace StandInServer
             if (parts.Length > 2 && parts[0] == "client")
             {
                 string platform = parts[0] + "/" + parts[1] + "/";
-                return parts[2] == "assetindex.html" && parts.Length == 3 ? Index(mClientFolder, "", " 0 0 1 {0} {1} 0 0") : File(mClientFolder, path.Substring(platform.Length));
+                return parts[2] == "assetindex.html" && parts.Length == 3 ? Index(mClientFolder, "", " 0 0 1 {0} {1} 0 0")
+                    : File(mClientFolder, path.Substring(platform.Length));
             }
             if (!path.StartsWith(Prefix, StringComparison.Ordinal)) return null;
             string rel = path.Substring(Prefix.Length);
