@@ -1,7 +1,8 @@
 // Job 5 and 7 from the program's start (StartUp): a player whose friends have roles logs in, opens
 // the adventure map, picks stage 1 and a friend's captain as helper, sinks the stage's enemies
 // and sees the rewards; then the rules that rest on it: the stamina spent and the next stage
-// opened, and the continue refused without pearls. The class runs in name order.
+// opened, the continue refused without pearls, and a stage won again keeping the stars it had.
+// The class runs in name order.
 using PririVia;
 using pxprotocol;
 using StandInServer;
@@ -119,5 +120,28 @@ public class PveTests
         Click("UIManager/UIResumeGameView(Clone)/give_up_btn");
         Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/AUIGameRewardViewEx/game_pve_Fail_region")));
         Assert.Equal(20u - 1u - 10u, RoleModel.Sington().Stamina);   // stage 2 consumes 10, won or lost
+    }
+
+    // A stage's stars are bits (StageAreaModel): stage 1, won again with the stronghold's star (and
+    // the clock's, in time), keeps the enemies' star A earned.
+    [Fact]
+    public void D_AStageWonAgainWithOtherStarsKeepsTheEarnedOnes()
+    {
+        Click("UIManager/AUIGameRewardViewEx/game_pve_Fail_region/Button_Navegation/bottom_left_region/game_pve_reward_dock_button");
+        Assert.True(StartUp.Until(() => Game.Sington().GameStatus == GameStatus.UGC && StartUp.Shown(Main)));
+        uint before = StageAreaModel.Sington().GetStageDataBySID(1).StarRate;
+        Assert.Equal(1u, before & 5u);
+        Mgr.BattleMode = EnumBattleMode.BATTLE_MODE_STAGE;
+        Mgr.StageId = 1;
+        Mgr.PStageData = StageAreaModel.Sington().GetStageDataBySID(1);
+        SendMsgMgr.Sington().SendStageBegin(1, 0);
+        Assert.True(StartUp.Until(BattleStarted, 1800));
+        RewardModel.Sington().SetRewardStar(3);
+        Mgr.WinBattle(Mgr.GetRewardStartRate());
+        Assert.True(StartUp.Until(() => StartUp.Shown(Victory + "CurrencyRewards")));
+        uint won = RewardModel.Sington().Star;
+        Assert.Equal(4u, won & 5u);
+        SendMsgMgr.Sington().SendGetStageAreaInfo();
+        Assert.True(StartUp.Until(() => StageAreaModel.Sington().GetStageDataBySID(1).StarRate == (before | won)));
     }
 }
