@@ -2,15 +2,14 @@
 // PlayerStore. A role's ships, wisps and battle array live in its Account; its harbour guards here.
 // Costs come from the rows the client reads too (templates folder): a ship's hire cost from
 // dataconfig_ship_base.bytes (gold), its attribute and skill upgrades and its promotion from
-// dataconfig_ship_progression.bytes (grog; gold, to the promo_target row's level), a skill's
-// level-up from skill_trees.pb's levelup_consume (grog), a wisp's level-up from wisps.pb's
-// level_curves (grog), a monster slot from monster_slots.pb (pearls). SHIP_INFO lists the role's
-// ships (the captain hired, with its class's attributes and skills) and, for hire, one ship of each
-// other class in classes.pb whose ship base row has a cost; a new role gets one wisp of each
-// wisps.pb row. It answers SHIP_INFO, HIRING_EXPLORER, EXPLORER_UPGRADE (an attribute or skill up
-// to the ship's level), EXPLORER_PROMOTION, SET_WISP, LEVELUP_WISP, BUY_WISP_SLOTS (no row gives
-// its price here: free), LVLUP_SKILL, SET_BATTLE_ARRAY, PLACE_GUARD, MOVE_GUARD, REMOVE_GUARD and
-// BUY_MONSTER_SLOTS; a short purse, an unknown id or a level at its cap gets the Result the client shows.
+// dataconfig_ship_progression.bytes (grog; gold, to the promo_target row's level), a wisp's
+// level-up from wisps.pb's level_curves (grog), a monster slot from monster_slots.pb (pearls).
+// SHIP_INFO lists the role's ships (the captain hired, with its class's attributes and skills)
+// and, for hire, one ship of each other class in classes.pb whose ship base row has a cost; a new
+// role gets one wisp of each wisps.pb row. It answers SHIP_INFO, HIRING_EXPLORER,
+// EXPLORER_UPGRADE (an attribute or skill up to the ship's level), EXPLORER_PROMOTION, SET_WISP,
+// LEVELUP_WISP, SET_BATTLE_ARRAY, PLACE_GUARD, MOVE_GUARD, REMOVE_GUARD and BUY_MONSTER_SLOTS; a
+// short purse, an unknown id or a level at its cap gets the Result the client shows.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -55,18 +54,24 @@ namespace StandInServer
                     Client.ExplorerUpgrade e = req.explorer_upgrade;
                     Ship s = e == null ? null : a.Ships.Find(o => o.id == e.id && o.status == Hired);
                     if (s == null) return Fail(Result.RET_NO_SHIP_SID);
-                    Func<uint, SHIP_PROGRESSION> row = level => Progression(o => o.explorer_id == s.tid && o.level == level);
+                    Func<uint, SHIP_PROGRESSION> row = level => Progression(o => o.explorer_id == s.tid && o.level == level)
+                        ?? new SHIP_PROGRESSION();
                     Result r;
-                    if (e.passive_1_id != 0) r = Raise(a, s, () => s.passive_1_level, v => s.passive_1_level = v, l => row(l) == null ? 0 : row(l).passive_upgrade_1_cost);
-                    else if (e.passive_2_id != 0) r = Raise(a, s, () => s.passive_2_level, v => s.passive_2_level = v, l => row(l) == null ? 0 : row(l).passive_upgrade_2_cost);
-                    else if (e.skill_1 != 0 && s.skill_1 != null) r = Raise(a, s, () => s.skill_1.level, v => s.skill_1.level = v, l => row(l) == null ? 0 : row(l).skill_upgrade_1_cost);
-                    else if (e.skill_2 != 0 && s.skill_2 != null && s.skill_2.is_unlock != 0) r = Raise(a, s, () => s.skill_2.level, v => s.skill_2.level = v, l => row(l) == null ? 0 : row(l).skill_upgrade_2_cost);
+                    if (e.passive_1_id != 0)
+                        r = Raise(a, s, () => s.passive_1_level, v => s.passive_1_level = v, l => row(l).passive_upgrade_1_cost);
+                    else if (e.passive_2_id != 0)
+                        r = Raise(a, s, () => s.passive_2_level, v => s.passive_2_level = v, l => row(l).passive_upgrade_2_cost);
+                    else if (e.skill_1 != 0 && s.skill_1 != null)
+                        r = Raise(a, s, () => s.skill_1.level, v => s.skill_1.level = v, l => row(l).skill_upgrade_1_cost);
+                    else if (e.skill_2 != 0 && s.skill_2 != null && s.skill_2.is_unlock != 0)
+                        r = Raise(a, s, () => s.skill_2.level, v => s.skill_2.level = v, l => row(l).skill_upgrade_2_cost);
                     else r = Result.RET_SKILL_LOCKED;
                     return r != Result.RET_OK ? Fail(r) : new Server { cur_grog = new Server.CurGrog { grog = a.Role.grog } };
                 }
                 case COMMAND.CMD_C2G_EXPLORER_PROMOTION:
                 {
-                    Ship s = req.explorer_promotion == null ? null : a.Ships.Find(o => o.id == req.explorer_promotion.id && o.status == Hired);
+                    Ship s = req.explorer_promotion == null ? null
+                        : a.Ships.Find(o => o.id == req.explorer_promotion.id && o.status == Hired);
                     if (s == null) return Fail(Result.RET_NO_SHIP_SID);
                     SHIP_PROGRESSION now = Progression(o => o.explorer_id == s.tid && o.level == s.level);
                     SHIP_PROGRESSION next = now == null ? null : Progression(o => o.ID == now.promo_target);
@@ -91,7 +96,8 @@ namespace StandInServer
                 case COMMAND.CMD_C2G_LEVELUP_WISP:
                 {
                     Wisp w = req.levelup_wisp == null ? null : a.Wisps.Find(o => o.sid == req.levelup_wisp.sid);
-                    WispTemplate t = w == null ? null : Rows<WispTemplateList>("wisps.pb")?.wisp_templates.FirstOrDefault(o => o.id == w.tid);
+                    WispTemplate t = w == null ? null
+                        : Rows<WispTemplateList>("wisps.pb")?.wisp_templates.FirstOrDefault(o => o.id == w.tid);
                     if (t == null) return Fail(Result.RET_GID_NOT_FOUND);
                     uint cost = w.level >= 1 && w.level <= t.level_curves.Count ? t.level_curves[(int)w.level - 1].grog_cost : 0;
                     if (cost == 0) return Fail(Result.RET_UNDEFINED_ERROR);
@@ -100,26 +106,12 @@ namespace StandInServer
                     w.level++;
                     return new Server { levelup_wisp = new Server.LevelupWisp { level = w.level } };
                 }
-                case COMMAND.CMD_C2G_BUY_WISP_SLOTS:
-                    a.Role.wisp_slot++;
-                    return new Server { buy_wisp_slot = new Server.BuyWispSlot { wisp_slot = a.Role.wisp_slot, pearl = a.Role.zen } };
-                case COMMAND.CMD_C2G_LVLUP_SKILL:
-                {
-                    uint tid = req.lvlup_skill == null ? 0 : req.lvlup_skill.skill_tid;
-                    Ship s = a.Ships.Find(o => o.status == Hired && ((o.skill_1 != null && o.skill_1.id == tid) || (o.skill_2 != null && o.skill_2.id == tid && o.skill_2.is_unlock != 0)));
-                    if (s == null) return Fail(Result.RET_SKILL_LOCKED);
-                    Skill skill = s.skill_1 != null && s.skill_1.id == tid ? s.skill_1 : s.skill_2;
-                    SkillTreeTemplate tree = Rows<SkillTreeTemplateList>("skill_trees.pb")?.skill_tree_templates.FirstOrDefault(o => o.class_id == s.tid);
-                    GlobalSkill g = tree == null ? null : tree.global_skill_1 != null && tree.global_skill_1.id == tid ? tree.global_skill_1 : tree.global_skill_2;
-                    SkillTreeLevelupConsume c = g == null ? null : g.levelup_consume.FirstOrDefault(o => o.level == skill.level);
-                    Result r = Raise(a, s, () => skill.level, v => skill.level = v, l => c == null ? 0 : c.consume_sp, c != null);
-                    return r != Result.RET_OK ? Fail(r) : new Server { lvlup_skill = new Server.LvlupSkill { remain_grog = a.Role.grog, skill = skill } };
-                }
                 case COMMAND.CMD_C2G_SET_BATTLE_ARRAY:
                 {
                     BattleArray b = req.battle_array;
                     if (b == null) return Fail(Result.RET_MISSING_FIELD);
-                    if (b.units.Any(u => u.ship != 0 && !a.Ships.Any(o => o.id == u.ship && o.status == Hired))) return Fail(Result.RET_NO_SHIP_SID);
+                    if (b.units.Any(u => u.ship != 0 && !a.Ships.Any(o => o.id == u.ship && o.status == Hired)))
+                        return Fail(Result.RET_NO_SHIP_SID);
                     a.BattleArray.units.Clear();
                     a.BattleArray.units.AddRange(b.units);
                     if (b.wisp != null) a.BattleArray.wisp = b.wisp;
@@ -145,22 +137,25 @@ namespace StandInServer
                 }
                 case COMMAND.CMD_C2G_BUY_MONSTER_SLOTS:
                 {
-                    MonsterSlotTemplate t = Rows<MonsterSlotTemplateList>("monster_slots.pb")?.monster_slot_templates.FirstOrDefault(o => o.dock_level == a.Role.dock_level);
+                    MonsterSlotTemplate t = Rows<MonsterSlotTemplateList>("monster_slots.pb")?.monster_slot_templates
+                        .FirstOrDefault(o => o.dock_level == a.Role.dock_level);
                     if (t == null) return Fail(Result.RET_UNDEFINED_ERROR);
                     if (a.Role.zen < t.pearl) return Fail(Result.RET_PEARL_NOT_ENOUGH);
                     a.Role.zen -= t.pearl;
                     a.Role.monster_slot += t.num;
-                    return new Server { buy_monster_slot = new Server.BuyMonsterSlot { monster_slot = a.Role.monster_slot, pearl = a.Role.zen } };
+                    return new Server
+                    {
+                        buy_monster_slot = new Server.BuyMonsterSlot { monster_slot = a.Role.monster_slot, pearl = a.Role.zen }
+                    };
                 }
             }
             return Fail(Result.RET_UNKOWN_COMMAND);
         }
 
-        /// <summary>One level more for an attribute or skill: refused at the ship's level (or with
-        /// no row to pay from), or when the grog is short.</summary>
-        private static Result Raise(Account a, Ship s, Func<uint> level, Action<uint> set, Func<uint, uint> cost, bool row = true)
+        /// <summary>One level more for an attribute or skill: refused at the ship's level, or when the grog is short.</summary>
+        private static Result Raise(Account a, Ship s, Func<uint> level, Action<uint> set, Func<uint, uint> cost)
         {
-            if (!row || level() >= s.level) return Result.RET_SHIP_NEED_LEVELUP;
+            if (level() >= s.level) return Result.RET_SHIP_NEED_LEVELUP;
             uint c = cost(level());
             if (a.Role.grog < c) return Result.RET_GROG_NOT_ENOUGH;
             a.Role.grog -= c;

@@ -43,7 +43,7 @@ namespace StandInServer
         private ulong mNextShipId = 1;
 
         /// <summary>The version GET_PROTOVERSION reports; the client expects 10102.</summary>
-        public uint ProtoVersion = 10102;
+        private const uint ProtoVersion = 10102;
 
         /// <summary>Reads one request body, answers it and returns the serialized reply body.</summary>
         public byte[] Handle(Session session, ushort opcode, byte[] body)
@@ -61,7 +61,8 @@ namespace StandInServer
                     GameServer.Log.WriteLine("GameServer: " + op + " body unreadable: " + e.Message);
                 }
                 Server reply = request == null ? Fail(Result.RET_PROTO_PARSE_ERROR) : Answer(session, op, request);
-                GameServer.Log.WriteLine("GameServer: " + (session.Account != null ? session.Account.Name : "-") + " " + op + " -> " + reply.result);
+                GameServer.Log.WriteLine("GameServer: " + (session.Account != null ? session.Account.Name : "-") + " " + op + " -> " +
+                    reply.result);
 
                 MemoryStream ms = new MemoryStream();
                 Ser.Serialize(ms, reply);
@@ -131,7 +132,6 @@ namespace StandInServer
                 case COMMAND.CMD_C2G_REVENGE_SCOUT:
                 case COMMAND.CMD_C2G_REVENGE_ATTACK:
                 case COMMAND.CMD_C2G_REVENGE_END:
-                case COMMAND.CMD_C2G_REMOVE_SHIELD:
                     return withRole(() => AnswerPvp(a, op, req));
                 case COMMAND.CMD_C2G_BUILD_INFO:
                 case COMMAND.CMD_C2G_CREATE_BUILD:
@@ -141,21 +141,17 @@ namespace StandInServer
                 case COMMAND.CMD_C2G_CANCLE_BC:
                 case COMMAND.CMD_C2G_STAT_BC:
                 case COMMAND.CMD_C2G_COLLECT_BUILD:
-                case COMMAND.CMD_C2G_BUY_TOOLKIT:
                     return withRole(() => AnswerUgc(a, op, req));
                 case COMMAND.CMD_C2G_STAGE_BEGIN:
                 case COMMAND.CMD_C2G_BATTLE_BEGIN:
                 case COMMAND.CMD_C2G_STAGE_END:
-                case COMMAND.CMD_C2G_USE_CAPTAIN_SKILL:
                 case COMMAND.CMD_C2G_BUY_RESUME_STAGE:
                 case COMMAND.CMD_C2G_HELPER_SHIP_RECOMMEND:
-                case COMMAND.CMD_C2G_FRIEND_SHIP_STATUS:
                 case COMMAND.CMD_C2G_GET_STAGE_FRIEND_RANKING:
                     return withRole(() => AnswerPve(a, op, req));
                 case COMMAND.CMD_C2G_MARKET_INFO:
                 case COMMAND.CMD_C2G_BUY_MARKET_ITEM:
                 case COMMAND.CMD_C2G_CHECK_MARKET_ORDER:
-                case COMMAND.CMD_C2G_BUY_RECHARGE_STAMINA:
                     return withRole(() => AnswerShop(a, op, req));
                 case COMMAND.CMD_C2G_SHIP_INFO:
                 case COMMAND.CMD_C2G_HIRING_EXPLORER:
@@ -163,8 +159,6 @@ namespace StandInServer
                 case COMMAND.CMD_C2G_EXPLORER_PROMOTION:
                 case COMMAND.CMD_C2G_SET_WISP:
                 case COMMAND.CMD_C2G_LEVELUP_WISP:
-                case COMMAND.CMD_C2G_BUY_WISP_SLOTS:
-                case COMMAND.CMD_C2G_LVLUP_SKILL:
                 case COMMAND.CMD_C2G_SET_BATTLE_ARRAY:
                 case COMMAND.CMD_C2G_PLACE_GUARD:
                 case COMMAND.CMD_C2G_MOVE_GUARD:
@@ -174,16 +168,12 @@ namespace StandInServer
                 case COMMAND.CMD_C2G_FRIEND_INFO:
                 case COMMAND.CMD_C2G_SEND_FRIEND_REQUEST:
                 case COMMAND.CMD_C2G_GET_FRIEND_REQUESTS:
-                case COMMAND.CMD_C2G_GET_FRIEND_REQUESTS_SIZE:
                 case COMMAND.CMD_C2G_ACCEPT_FRIEND_REQUEST:
                 case COMMAND.CMD_C2G_REJECT_FRIEND_REQUEST:
                 case COMMAND.CMD_C2G_REMOVE_FRIEND:
                 case COMMAND.CMD_C2G_REWARD_AS_HELPER_INFO:
                 case COMMAND.CMD_C2G_RECIEVE_REWARD_AS_HELPER:
                 case COMMAND.CMD_C2G_BUY_FRIEND_SHIP:
-                case COMMAND.CMD_C2G_BIND_SOCIAL:
-                case COMMAND.CMD_C2G_UNBIND_SOCIAL:
-                case COMMAND.CMD_C2G_MERGE_SOCIAL_INFO:
                     return withRole(() => AnswerFriends(a, op, req));
                 case COMMAND.CMD_C2G_ACHIEVEMENT_INFO:
                 case COMMAND.CMD_C2G_GET_ACHIEVEMENT_REWARD:
@@ -191,12 +181,10 @@ namespace StandInServer
                 case COMMAND.CMD_C2G_GET_TUTORIAL_REWARD:
                 case COMMAND.CMD_C2G_GUIDE_MESSAGE_INFO:
                 case COMMAND.CMD_C2A_SET_NICKNAME:
-                case COMMAND.CMD_C2G_ROLE_SET_NICKNAME:
                     return withRole(() => AnswerGuide(a, op, req));
                 case COMMAND.CMD_C2G_EVENT_BEGIN:
                 case COMMAND.CMD_C2G_EVENT_BATTLE_BEGIN:
                 case COMMAND.CMD_C2G_EVENT_END:
-                case COMMAND.CMD_C2G_GET_EVENT_FRIEND_RANKING:
                     return withRole(() => AnswerEvent(a, op, req));
                 default:
                     return Fail(Result.RET_UNKOWN_COMMAND);
@@ -238,11 +226,14 @@ namespace StandInServer
             if (mAccounts.Values.Any(o => o.Role != null && o.Role.nickname == nickname)) return Fail(Result.RET_NICKNAME_NAMETAKEN);
 
             uint now = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            dataconfig.UNIVERSAL u = Universal();
             a.Role = new Role
             {
                 id = a.Uid, nickname = nickname, level = 1, base_level = 1, seaport = c.seaport_id, scene = 1,
-                gold = 1000, max_gold = 5000, grog = 500, max_grog = 2000, stamina = 20, max_stamina = 20,
-                max_ships = 20, max_friends = 50, dock_level = 1, wisp_slot = 2, create_time = now, stamina_timer = now,
+                gold = u.init_gold, grog = u.init_grog, stamina = u.init_max_stamina, max_stamina = u.init_max_stamina,
+                // No row or client code gives these maxima and counts: plain numbers.
+                max_gold = 5000, max_grog = 2000, max_ships = 20, max_friends = 50, dock_level = 1, wisp_slot = 2,
+                create_time = now, stamina_timer = now,
             };
             Ship captain = new Ship { id = mNextShipId++, uid = a.Uid, tid = c.class_id, level = 1 };
             a.Ships.Add(captain);
@@ -256,7 +247,10 @@ namespace StandInServer
         private static Server.LoginInfo LoginInfo(Account a)
         {
             bool hasRole = a != null && a.Role != null;
-            return new Server.LoginInfo { login_status = hasRole ? Server.LoginInfo.LoginStatus.kOK : Server.LoginInfo.LoginStatus.kNotExist };
+            return new Server.LoginInfo
+            {
+                login_status = hasRole ? Server.LoginInfo.LoginStatus.kOK : Server.LoginInfo.LoginStatus.kNotExist
+            };
         }
 
         private static Server NoRole(Account a)
@@ -282,6 +276,12 @@ namespace StandInServer
             {
                 return Ser.Deserialize(s, null, typeof(T)) as T;
             }
+        }
+
+        /// <summary>The one row of dataconfig_universal (the role's first gold, grog and stamina, PvP's attacks).</summary>
+        private dataconfig.UNIVERSAL Universal()
+        {
+            return Table<dataconfig.UNIVERSAL_ARRAY>("dataconfig_universal.bytes").items.FirstOrDefault() ?? new dataconfig.UNIVERSAL();
         }
 
         /// <summary>The same table, empty when the file is missing.</summary>

@@ -14,7 +14,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Text;
-using System.Threading;
 
 namespace StandInServer
 {
@@ -35,32 +34,13 @@ namespace StandInServer
 
         public void Start(int port)
         {
-            mListener = new TcpListener(IPAddress.Loopback, port);
-            mListener.Start();
+            mListener = GameServer.Listen(port, "TemplateHttpServer", Serve);
             Port = ((IPEndPoint)mListener.LocalEndpoint).Port;
-            new Thread(AcceptLoop) { IsBackground = true, Name = "TemplateHttpServer" }.Start();
         }
 
         public void Stop()
         {
             if (mListener != null) mListener.Stop();
-        }
-
-        private void AcceptLoop()
-        {
-            while (true)
-            {
-                TcpClient c;
-                try
-                {
-                    c = mListener.AcceptTcpClient();
-                }
-                catch (Exception e) when (e is SocketException || e is ObjectDisposedException || e is InvalidOperationException)
-                {
-                    return;
-                }
-                new Thread(() => Serve(c)) { IsBackground = true }.Start();
-            }
         }
 
         private void Serve(TcpClient c)
@@ -76,7 +56,8 @@ namespace StandInServer
                     {
                         body = Get(Uri.UnescapeDataString(request[1].Split('?')[0]).TrimStart('/'));
                     }
-                    GameServer.Log.WriteLine("GameServer: HTTP " + string.Join(" ", request.Take(2)) + " -> " + (body != null ? "200" : "404"));
+                    GameServer.Log.WriteLine("GameServer: HTTP " + string.Join(" ", request.Take(2)) + " -> " +
+                        (body != null ? "200" : "404"));
                     string head = (body != null ? "HTTP/1.1 200 OK" : "HTTP/1.1 404 Not Found") +
                         "\r\nContent-Type: application/octet-stream\r\nContent-Length: " + (body != null ? body.Length : 0) +
                         "\r\nConnection: close\r\n\r\n";
@@ -96,7 +77,8 @@ namespace StandInServer
             if (parts.Length > 2 && parts[0] == "client")
             {
                 string platform = parts[0] + "/" + parts[1] + "/";
-                return parts[2] == "assetindex.html" && parts.Length == 3 ? Index(mClientFolder, "", " 0 0 1 {0} {1} 0 0") : File(mClientFolder, path.Substring(platform.Length));
+                return parts[2] == "assetindex.html" && parts.Length == 3 ? Index(mClientFolder, "", " 0 0 1 {0} {1} 0 0")
+                    : File(mClientFolder, path.Substring(platform.Length));
             }
             if (!path.StartsWith(Prefix, StringComparison.Ordinal)) return null;
             string rel = path.Substring(Prefix.Length);
@@ -105,10 +87,8 @@ namespace StandInServer
 
         private static byte[] File(string folder, string rel)
         {
-            if (folder == null || !Directory.Exists(folder)) return null;
-            string full = Path.GetFullPath(Path.Combine(folder, rel));
-            if (!full.StartsWith(folder + Path.DirectorySeparatorChar, StringComparison.Ordinal) || !System.IO.File.Exists(full)) return null;
-            return System.IO.File.ReadAllBytes(full);
+            string full = folder == null ? null : Path.Combine(folder, rel);
+            return full == null || !System.IO.File.Exists(full) ? null : System.IO.File.ReadAllBytes(full);
         }
 
         // Each file of the folder under its served prefix, with its md5 and size in the line's format.
@@ -131,7 +111,7 @@ namespace StandInServer
         {
             StringBuilder sb = new StringBuilder();
             int b;
-            while (sb.Length < 8192 && (b = s.ReadByte()) >= 0)
+            while ((b = s.ReadByte()) >= 0)
             {
                 sb.Append((char)b);
                 if (sb.Length >= 4 && sb.ToString(sb.Length - 4, 4) == "\r\n\r\n") break;

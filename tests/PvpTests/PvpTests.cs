@@ -92,16 +92,13 @@ public class PvpTests
         Assert.True(StartUp.Until(() => Game.Sington().GameStatus == GameStatus.UGC));
     }
 
-    // The attacked harbour has a shield: no one is left to match ("no opponent", RET_UID_NOT_FOUND)
-    // until bob drops it.
+    // The attacked harbour has a shield: no one is left to match ("no opponent", RET_UID_NOT_FOUND).
     [Fact]
     public void C_ShieldKeepsTheDefenderOutOfMatchmaking()
     {
         Assert.True(StartUp.Ask(Bob, COMMAND.CMD_C2G_ROLE_INFO, new Client()).role_info.role.shield_duration > 0);
         Client match = new Client { pvp_match = new Client.PVPMatch { pvp_id = 1 } };
         Assert.Equal((int)Result.RET_UID_NOT_FOUND, StartUp.Ask(Alice, COMMAND.CMD_C2G_PVP_MATCH, match).result);
-        StartUp.Ask(Bob, COMMAND.CMD_C2G_REMOVE_SHIELD, new Client());
-        Assert.Equal(Bob.Account.Uid, StartUp.Ask(Alice, COMMAND.CMD_C2G_PVP_MATCH, match).pvp_match.battle.pvp_info.defender_uid);
     }
 
     // Bob's revenge on alice takes at most the gold she has, and a log is revenged once only.
@@ -116,6 +113,7 @@ public class PvpTests
         StartUp.Ask(Bob, COMMAND.CMD_C2G_REVENGE_END, new Client { revenge_end = new Client.PVPRevengeEnd { sid = sid, gold = 1000000 } });
         Assert.Equal(new[] { 0u, bobGold + aliceGold }, new[] { Gold(Alice), Gold(Bob) });
         Assert.True(Logs(Bob).defend_logs.Single(l => l.sid == sid).revenged);
+        Assert.Equal(0ul, Logs(Bob).attack_logs.Single().detail_id);   // no battle recorded: no replay offered
         Assert.Equal(PVPRevengeStatus.kPVPRevengeAttacked, StartUp.Ask(Bob, COMMAND.CMD_C2G_REVENGE_SCOUT, scout).revenge_scout.status);
     }
 }
