@@ -7,9 +7,10 @@ using PririVia;
 
 /// <summary>
 /// Opens and hides the views named in FrameDefine. A name that AUIManager knows is shown through
-/// it; any other name is a FireGui frame whose GuiHandler gets the ViewParam, and the frame is
-/// loaded through GuiMgr and, once loaded, opened (GuiHandler.OnOpenFrame and StartNetData) and
-/// shown (its ViewManagerBase.Show). Also owns the UI
+/// it; any other name is a FireGui frame whose GuiHandler gets the ViewParam and asks for the view's
+/// data (StartNetData); once the data came (EndNetData) the frame is loaded through GuiMgr, opened
+/// (GuiHandler.OnOpenFrame) and shown (its ViewManagerBase.Show). A hidden frame is let go, so the
+/// next open loads it afresh. Also owns the UI
 /// root, the UI camera, the screen shield and the loading of icon textures.
 /// </summary>
 public class UIManager : MonoBehaviour
@@ -35,10 +36,8 @@ public class UIManager : MonoBehaviour
 
     /// <summary>Views opened and not hidden since (both kinds), in opening order.</summary>
     private List<string> mOpenViews = new List<string>();
-    /// <summary>Frames asked to open whose prefab has not loaded yet.</summary>
+    /// <summary>Frames asked to open whose data or prefab has not come yet.</summary>
     private List<string> mLoadingViews = new List<string>();
-    /// <summary>Views put away by OnHideAllView, shown again by UnlockAllHidedView.</summary>
-    private List<string> mLockedViews = new List<string>();
     /// <summary>Latest icon path asked for each texture, so an older load cannot overwrite a newer one.</summary>
     private Dictionary<UITexture, string> mIconRequests = new Dictionary<UITexture, string>();
 
@@ -104,7 +103,6 @@ public class UIManager : MonoBehaviour
         {
             return;
         }
-        mLockedViews.Remove(name);
         if (IsAUIView(name))
         {
             AddOpen(name);
@@ -127,9 +125,11 @@ public class UIManager : MonoBehaviour
         }
         handler.Param = param;
         AddOpen(name);
-        GuiMgr.Sington().OpenFrame(name);
+        handler.StartNetData();
         if (IsLoaded(handler))
         {
+            // Open already (not hidden since): shown again at once.
+            GuiMgr.Sington().OpenFrame(name);
             ShowLoaded(name, handler);
         }
         else if (!mLoadingViews.Contains(name))
@@ -150,7 +150,6 @@ public class UIManager : MonoBehaviour
         }
         mOpenViews.Remove(name);
         mLoadingViews.Remove(name);
-        mLockedViews.Remove(name);
         if (IsAUIView(name))
         {
             AUIManager.Sington().Show(name, false, null);
@@ -186,7 +185,6 @@ public class UIManager : MonoBehaviour
         {
             if (name != FrameDefine.UISceneLoading) HideView(name);
         }
-        mLockedViews.Clear();
         AUIManager aui = AUIManager.Sington();
         if (aui != null)
         {
@@ -194,35 +192,24 @@ public class UIManager : MonoBehaviour
         }
     }
 
-    /// <summary>
-    /// Puts every visible view except the scene loading view away until UnlockAllHidedView; a view
-    /// opened or hidden in between leaves the list.
-    /// </summary>
+    /// <summary>Hides every visible view except the scene loading view, as a scene load begins.</summary>
     public void OnHideAllView()
     {
         foreach (string name in VisibleViews())
         {
-            if (name == FrameDefine.UISceneLoading || mLockedViews.Contains(name))
-            {
-                continue;
-            }
-            HideView(name);
-            mLockedViews.Add(name);
+            if (name != FrameDefine.UISceneLoading) HideView(name);
         }
     }
 
+    /// <summary>
+    /// The load has ended. The views it hid stay closed: the new scene opens its own (Game.OnLoadLevel,
+    /// UgcMgr, SceneModeUgcEditor.Start) and UISceneLoadingHander the being-attacked view.
+    /// </summary>
     public void UnlockAllHidedView()
     {
-        List<string> locked = new List<string>(mLockedViews);
-        mLockedViews.Clear();
-        foreach (string name in locked)
-        {
-            GuiHandler handler = GetHandler(name);
-            OpenView(name, handler != null ? handler.Param : null);
-        }
     }
 
-    /// <summary>True while the view has been asked to open and its prefab is still loading.</summary>
+    /// <summary>True while the view has been asked to open and its data or prefab has not come yet.</summary>
     public bool IsLoading(string name)
     {
         return name != null && mLoadingViews.Contains(name);
@@ -353,6 +340,11 @@ public class UIManager : MonoBehaviour
                 mLoadingViews.Remove(name);
                 continue;
             }
+            if (!handler.UpdateData)
+            {
+                continue;   // its data has not come (EndNetData)
+            }
+            GuiMgr.Sington().OpenFrame(name);
             if (IsLoaded(handler))
             {
                 mLoadingViews.Remove(name);
@@ -404,8 +396,6 @@ public class UIManager : MonoBehaviour
             go.transform.parent = uiRoot;
         }
         handler.OnOpenFrame();
-        // The handler starts listening and asks the server for the view's data.
-        handler.StartNetData();
         ViewManagerBase viewManager = go.GetComponent<ViewManagerBase>();
         if (viewManager != null)
         {
@@ -417,17 +407,26 @@ public class UIManager : MonoBehaviour
         }
     }
 
+    /// <summary>Hides the frame and lets it go, as ViewManagerBase.DestroyView does: no listening, no instance.</summary>
     private static void HideFrame(string name, GuiHandler handler)
     {
+        GameObject go = null;
         if (IsLoaded(handler))
         {
-            ViewManagerBase viewManager = handler.Frame.GameObject.GetComponent<ViewManagerBase>();
+            go = handler.Frame.GameObject;
+            ViewManagerBase viewManager = go.GetComponent<ViewManagerBase>();
             if (viewManager != null)
             {
                 viewManager.HideView();
             }
         }
         GuiMgr.Sington().HideFrame(name);
+        handler.UnBindListener();
+        GuiMgr.Sington().DestroyFrame(name);
+        if (go != null)
+        {
+            Object.Destroy(go);
+        }
     }
 
     private void SetInputEnabled(bool enabled)

@@ -26,7 +26,7 @@ public class FriendsTests
     {
         host.Execute("type " + Login + "user_id_input \"bob\"");
         host.Execute("click " + Login + "load_aws_button");
-        Assert.True(StartUp.Until(() => StartUp.Shown(Main)));
+        Assert.True(StartUp.Settled());
         ulong bob = Bob().Uid;
         Assert.Equal(0, Role(Alice, "alice", "Alice").result);
         Assert.Equal(0, StartUp.Ask(Alice, COMMAND.CMD_C2G_SEND_FRIEND_REQUEST, new Client { send_friend_request = new Client.SendFriendRequest { uid = bob } }).result);
@@ -80,10 +80,10 @@ public class FriendsTests
         Assert.Equal(gold + 70, RoleModel.Sington().Gold);
         Assert.Equal(gold + 70, Bob().Role.gold);
 
-        // Nothing left to collect: the view the main menu opens closes again once the reply is in.
+        // Nothing left to collect: the view the main menu opens stays closed once the reply is in.
         UIManager.Instance.OpenView(FrameDefine.UIFriendRewardsView);
-        Assert.True(StartUp.Shown(Rewards + "collect_button"));
-        Assert.True(StartUp.Until(() => !StartUp.Shown(Rewards + "collect_button")));
+        Assert.True(StartUp.Until(StartUp.Answered));
+        Assert.False(StartUp.Shown(Rewards + "collect_button"));
     }
 
     // The guide's connect step: Facebook never signs in here, so a connect ends in the failure text

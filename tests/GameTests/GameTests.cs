@@ -261,8 +261,7 @@ public class GameTests
     }
 
     // Job 3 (as far as views exist): a dialog opens through UIManager (loading, then shown with
-    // its text), hides; hide-all puts the login view away until it is opened again, and a scene
-    // load's hide / unlock brings back the views it hid.
+    // its text), hides; hide-all puts the login view away until it is opened again.
     [Fact]
     public void ViewsOpenLoadShowAndHide()
     {
@@ -280,12 +279,6 @@ public class GameTests
         Assert.True(GameStart.Until(() => !GameStart.Shown(Login)));
         UIManager.Instance.OpenView(FrameDefine.UILogin);
         Assert.True(GameStart.Until(() => GameStart.Shown(Login)));
-
-        // A scene load puts the views away and brings the same ones back.
-        UIManager.Instance.OnHideAllView();
-        Assert.True(GameStart.Until(() => !GameStart.Shown(Login) && !GameStart.Shown("UIManager/UIDebugEntrance")));
-        UIManager.Instance.UnlockAllHidedView();
-        Assert.True(GameStart.Until(() => GameStart.Shown(Login) && GameStart.Shown("UIManager/UIDebugEntrance")));
         Assert.False(GameStart.Shown(dialog));
     }
 

@@ -817,8 +817,6 @@ namespace PririVia
                 if (le.IntParam0 == 0)
                 {
                     mCanUpdateSeverData = true;
-                    // The reply rebuilt the map's pages: the islands take the new ones.
-                    if (mAdventrueControl != null) mAdventrueControl.PAdventureData = StageAreaModel.Sington().PAdventureMapData;
                     SendMsgMgr.Sington().SendGetFriendInfo();
                 }
             }

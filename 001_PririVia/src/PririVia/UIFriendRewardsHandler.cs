@@ -131,8 +131,8 @@ namespace PririVia
         public override void UIHandleEvent(EventDef ev, LogicEvent le)
         {
             base.UIHandleEvent(ev, le);
-            // An empty reward list or a failed request hides this screen (UIManager opens it
-            // before its data) and goes straight to the harbor attacked info dialog.
+            // An empty reward list or a failed request skips this screen and goes straight to the
+            // harbor attacked info dialog.
             if (ev == EventDef.HELPER_SHIP_REWARD_RESPONSE)
             {
                 if (le.IntParam0 == 0)
@@ -141,17 +141,14 @@ namespace PririVia
                     if (dataList.Count >= 1)
                     {
                         EndInitData();
-                        InitView();
                     }
                     else
                     {
-                        Hide();
                         EventMgr.Sington().FireEvent(EventDef.OPEN_HARBOR_ATTACTED_INFO_DIALOG);
                     }
                 }
                 else
                 {
-                    Hide();
                     EventMgr.Sington().FireEvent(EventDef.OPEN_HARBOR_ATTACTED_INFO_DIALOG);
                 }
             }

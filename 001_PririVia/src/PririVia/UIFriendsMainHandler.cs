@@ -351,14 +351,17 @@ namespace PririVia
             {
                 if (le.IntParam0 == 0)
                 {
-                    // The first completion ends the net-data phase; the frame is already open
-                    // (UIManager opens it before its data), so every completion redraws in place.
+                    // The first completion ends the net-data phase and the frame then opens
+                    // through OnOpenFrame. Later completions redraw in place.
                     if (mEnterView)
                     {
                         EndInitData();
                         mEnterView = false;
                     }
-                    InitView();
+                    else
+                    {
+                        InitView();
+                    }
                 }
                 else
                 {

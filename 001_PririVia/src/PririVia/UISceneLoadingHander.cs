@@ -123,7 +123,6 @@ namespace PririVia
         public void CloseView()
         {
             UIManager.Instance.HideView(FrameDefine.UISceneLoading);
-            UnBindListener();
             CameraAttachManager.Singtion().InitCameraPosition();
         }
         /// <summary>

@@ -520,9 +520,6 @@ namespace PririVia
                         if (this.mWillOpenShopView)
                         {
                             this.EndInitData();
-                            // The view opened before its data came (UIManager.ShowLoaded): the
-                            // list is drawn now.
-                            this.InitView(this.mTabViewType);
                         }
                         else
                         {
