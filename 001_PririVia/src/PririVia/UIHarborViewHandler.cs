@@ -679,6 +679,7 @@ namespace PririVia
             UgcMgr.Sington().CloseAllBuildingFootprint();
             UgcMgr.Sington().CloseAllBuildingFpNoSelected(true);
             EventMgr.Sington().FireEvent(EventDef.UGC_REAL_PUT_OBJ_CANCEL);
+            Hide();
         }
 
         private void OnClickBuildButtonCallBack(GameObject obj)
