@@ -30,8 +30,7 @@ public class EventTests
         if (!StartUp.Shown(StartUp.Login + "/LoginNode")) return;
         host.Execute("type " + StartUp.Login + "/LoginNode/user_id_input \"eve\"");
         host.Execute("click " + StartUp.Login + "/LoginNode/load_aws_button");
-        Assert.True(StartUp.Until(() => Game.Sington().GameStatus == GameStatus.UGC && RoleModel.Sington().Gold > 0));
-        host.Frames(30);
+        Assert.True(StartUp.Settled());
     }
 
     private void Begin(string line)

@@ -31,6 +31,7 @@ public class FleetTests
     {
         host.Execute("type " + StartUp.Login + "/LoginNode/user_id_input \"fleet\"");
         host.Execute("click " + StartUp.Login + "/LoginNode/load_aws_button");
+        Assert.True(StartUp.Settled());
         Click("UIManager/UIGameMainView(Clone)/bottom_buttons_region/FleetImageButtonRegion/Fleet_Image_Button");
         Assert.True(StartUp.Until(() => RoleModel.Sington().Gold > 0));
         uint gold = RoleModel.Sington().Gold, cost = TemplateInfoModel.Sington().GetShipProgression(6, 1).promo_cost;

@@ -30,6 +30,7 @@ public class GuideTests
     {
         host.Execute("type " + StartUp.Login + "/LoginNode/user_id_input \"gina\"");
         host.Execute("click " + StartUp.Login + "/LoginNode/load_aws_button");
+        Assert.True(StartUp.Settled());
         Assert.True(StartUp.Until(() => StartUp.Shown(Npc + "tapContinueButton")));
         Assert.Equal("Welcome aboard, captain! Tap to go on.", host.Find(Npc + "DialogText").GetComponent<UILabel>().text);
         host.Execute("click " + Npc + "tapContinueButton");

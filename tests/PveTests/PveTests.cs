@@ -57,7 +57,7 @@ public class PveTests
 
         host.Execute("type " + StartUp.Login + "/LoginNode/user_id_input \"pve\"");
         host.Execute("click " + StartUp.Login + "/LoginNode/load_aws_button");
-        Assert.True(StartUp.Until(() => StartUp.Shown(Main) && RoleModel.Sington().Gold > 0));
+        Assert.True(StartUp.Settled());
         uint gold = RoleModel.Sington().Gold;
 
         Click(Main + "/bottom_buttons_region/AdvMapImageButtonRegion/AdvMap_Image_Button");
@@ -83,6 +83,9 @@ public class PveTests
         Click(Victory + "Button_Navegation/bottom_left_region/game_pve_reward_dock_button");
         string label = Main + "/role_gold_label";
         Assert.True(StartUp.Until(() => StartUp.Shown(label) && host.Find(label).GetComponent<UILabel>().text == RoleModel.Sington().Gold.ToString()));
+        // Docked, the battle's view stays closed.
+        Assert.True(StartUp.Settled());
+        Assert.False(StartUp.Shown("UIManager/UIBattleFieldNew(Clone)") || UIManager.Instance.IsLoading(FrameDefine.UIBattleFieldNew));
     }
 
     // Rules

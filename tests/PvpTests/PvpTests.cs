@@ -42,10 +42,12 @@ public class PvpTests
         host.Execute("type " + StartUp.Login + "/LoginNode/user_id_input \"alice\"");
         host.Execute("click " + StartUp.Login + "/LoginNode/load_aws_button");
         // A role's login reads the GM config, whose in-game cheats open the PvP button.
-        Assert.True(StartUp.Until(() => StartUp.Shown(Main + "bottom_buttons_region/PvP_Image_Button") && RoleModel.Sington().debugInGameCheats));
+        Assert.True(StartUp.Settled());
         host.Execute("click " + Main + "bottom_buttons_region/PvP_Image_Button");
         Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/UIMatchmakingView(Clone)/bottom_scout_button")));
         Assert.Equal("250", host.Find("UIManager/UIMatchmakingView(Clone)/match_cost_label").GetComponent<UILabel>().text);
+        // The view shows once PVP_STATUS answered: none of the stand-in's 5 attacks used.
+        Assert.Equal("5", host.Find("UIManager/UIMatchmakingView(Clone)/left_times_label").GetComponent<UILabel>().text);
         host.Execute("click UIManager/UIMatchmakingView(Clone)/bottom_scout_button");
         Assert.True(StartUp.Until(() => StartUp.Shown(Scout + "AttackButton")));
         Assert.Equal("bob", host.Find(Scout + "player_nick_name").GetComponent<UILabel>().text);
@@ -73,7 +75,7 @@ public class PvpTests
         LoadingProcessManager.Sington().BeforeStartLoading(Game.Sington().LoadUGCLevel);
         Assert.True(StartUp.Until(() => Game.Sington().GameStatus == GameStatus.UGC && StartUp.Shown(Main + "Battle_Log_Image_Button")));
         UIManager.Instance.OpenView(FrameDefine.UIBattleLogView, null);
-        // The view is built before BATTLE_LOG_INFO answers; its tabs list what came.
+        // The view is built once BATTLE_LOG_INFO answered; its tabs list what came.
         Assert.True(StartUp.Until(() => StartUp.Shown(Log + "attacks_tab") && BattleLogModel.Sington().PBattleLogAttackedDataList.Count == 1));
         host.Execute("click " + Log + "attacks_tab");
         string row = Log + "log_list/listRoot/log_row_00/";

@@ -90,7 +90,7 @@ public class ShopTests : IDisposable
             host.Execute("type " + Login + "user_id_input \"shopper\"");
             host.Execute("click " + Login + "load_aws_button");
         }
-        Assert.True(StartUp.Until(() => StartUp.Shown(Main + "bottom_buttons_region/Shop_Image_Button") && RoleModel.Sington().Gold > 0));
+        Assert.True(StartUp.Settled());
         if (!StartUp.Shown(Shop + "shop_list/listRoot/shop_item_00")) host.Execute("click " + Main + "bottom_buttons_region/Shop_Image_Button");
         Assert.True(StartUp.Until(() => StartUp.Shown(Shop + "shop_list/listRoot/shop_item_00")));
     }

@@ -1,9 +1,9 @@
 // Jobs 3, 4, 15 and 18 from the program's start, right after Job2's login (the class runs in name
 // order; the names put them before Job2's rejected login, which takes the connection): the main
-// menu UgcMgr opens once the harbour's buildings arrive; typed taps select the base through
-// FingerGestures, the raycast and UgcMgr, and upgrade it through the main menu and the building
-// dialog, answered by the server stand-in; a new building from the edit menu's build menu; the
-// settings view; the debug console's log view.
+// menu UgcMgr opens once the harbour's buildings arrive; the edit menu and its Back; typed taps
+// select the base through FingerGestures, the raycast and UgcMgr, and upgrade it through the main
+// menu and the building dialog, answered by the server stand-in; a new building from the edit
+// menu's build menu; the settings view; the debug console's log view.
 using System.IO;
 using PririVia;
 using UnityEngine;
@@ -27,6 +27,17 @@ public partial class StartTests
         Assert.True(StartUp.Shown(MainMenu + "/bottom_buttons_region/Shop_Image_Button"));
         Assert.Equal(RoleModel.Sington().Nickname, host.Find(MainMenu + "/PlayerNameNode/PlayerNameNodeName").GetComponent<UILabel>().text);
         Assert.Equal("1", host.Find(MainMenu + "/PlayerNameNode/PlayerNameNodeLevel").GetComponent<UILabel>().text);
+    }
+
+    // Job 3: Edit opens the edit menu; its Back closes it, and the main menu is up alone.
+    [Fact]
+    public void Job2_Login_Job3_EditThenBackReturnsToMainMenu()
+    {
+        const string Edit = "UIManager/UIMainMenuExView(Clone)";
+        host.Execute("click " + MainMenu + "/bottom_buttons_region/Edit_Image_Button");
+        Assert.True(StartUp.Until(() => StartUp.Shown(Edit + "/bottom_right_region/Back_Image_Button")));
+        host.Execute("click " + Edit + "/bottom_right_region/Back_Image_Button");
+        Assert.True(StartUp.Until(() => !StartUp.Shown(Edit) && StartUp.Shown(MainMenu + "/bottom_buttons_region/Edit_Image_Button")));
     }
 
     // Job 4: tap the base, tap upgrade, confirm in the dialog: the server takes the gold and the

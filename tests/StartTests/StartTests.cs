@@ -1,5 +1,6 @@
 // Jobs 1 and 2 from the program's start against the game server stand-in (StartUp), in order:
-// the login view, a player's login through it into the home harbour, then a rejected login.
+// the login view, a player's login through it into the home harbour (the harbour's jobs follow
+// it), a log out and a login again, then a rejected login.
 using System.IO;
 using PririVia;
 using pxprotocol;
@@ -30,11 +31,32 @@ public partial class StartTests
     {
         host.Execute("type " + Login + "/LoginNode/user_id_input \"alice\"");
         host.Execute("click " + Login + "/LoginNode/load_aws_button");
-        Assert.True(StartUp.Until(() => Game.Sington().GameStatus == GameStatus.UGC));
+        Assert.True(StartUp.Settled());
 
         PlayerStore.Session session = new PlayerStore.Session();
         StartUp.Ask(session, COMMAND.CMD_C2A_LOGIN, new Client { login = new Client.Login { account = "alice" } });
         Assert.Equal(Server.LoginInfo.LoginStatus.kOK, StartUp.Ask(session, COMMAND.CMD_C2G_LOGIN, new Client()).login_info.login_status);
+    }
+
+    // Job 2's log out (the debug console's logout) and a login again: the main menu is built afresh.
+    // The first login made the role and asked no GM config; this one reads it, and UIGameMainControl's
+    // Awake opens the PvP button for its in-game cheats: the button opens the matchmaking view.
+    [Fact]
+    public void Job2_Login_LogoutAndLoginAgainBuildMainMenuAfresh()
+    {
+        Assert.False(RoleModel.Sington().debugInGameCheats);
+        if (!StartUp.Shown("UIManager/UIDebugCommand")) host.Execute("click UIManager/UIDebugEntrance/Button");
+        Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/UIDebugCommand/Input")));
+        // The console keeps its last line: backspaces clear it first.
+        host.Execute("type UIManager/UIDebugCommand/Input \"" + new string('\b', 20) + "logout\\n\"");
+        Assert.True(StartUp.Until(() => StartUp.Shown(Login + "/LoginNode/user_id_input")
+            && !StartUp.Shown("UIManager/UISceneLoadingView(Clone)")));
+        // The field shows the last id: backspaces clear it first.
+        host.Execute("type " + Login + "/LoginNode/user_id_input \"" + new string('\b', 20) + "alice\"");
+        host.Execute("click " + Login + "/LoginNode/load_aws_button");
+        Assert.True(StartUp.Settled());
+        host.Execute("click UIManager/UIGameMainView(Clone)/bottom_buttons_region/PvP_Image_Button");
+        Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/UIMatchmakingView(Clone)/bottom_scout_button")));
     }
 
     // Job 2's failure path: the server refuses the account name (result 5); the client shows

@@ -65,6 +65,21 @@ static class StartUp
         return (pxprotocol.Server)ser.Deserialize(new MemoryStream(reply), null, typeof(pxprotocol.Server));
     }
 
+    /// <summary>
+    /// Runs frames until the harbour has settled after a login, as a player waits for it: the main view
+    /// up, the scene loading view gone and every request sent answered.
+    /// </summary>
+    public static bool Settled()
+    {
+        return Until(() => Shown("UIManager/UIGameMainView(Clone)") && !Shown("UIManager/UISceneLoadingView(Clone)") && Answered());
+    }
+
+    /// <summary>Whether no request waits for its reply.</summary>
+    public static bool Answered()
+    {
+        return PririVia.RPCMgr.Sington().ServerSock.mTimeoutData.Count == 0;
+    }
+
     /// <summary>Runs frames until the condition holds (at most max frames, 1/30 s each).</summary>
     public static bool Until(Func<bool> done, int max = 900)
     {
