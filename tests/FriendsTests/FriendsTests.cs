@@ -146,7 +146,7 @@ public class FriendsTests
         // The field keeps the last account's name: backspaces clear it first.
         host.Execute("type " + Login + "user_id_input \"" + new string('\b', 20) + account + "\"");
         host.Execute("click " + Login + "load_aws_button");
-        Assert.True(StartUp.Until(() => StartUp.Shown(Main) && RoleModel.Sington().Gold > 0));
+        Assert.True(StartUp.Settled());
     }
 
     private void Console(string line)
