@@ -17,11 +17,11 @@ public class StageBattleTests
     private void StartStage()
     {
         Mgr.BattleMode = EnumBattleMode.BATTLE_MODE_STAGE;
-        Mgr.StageId = 1;
+        Mgr.StageId = 2;   // stage 1 opens with its story; stage 2 ships the same rows without one
         Battle.BattleArray array = new Battle.BattleArray();
         for (uint i = 1; i <= 2; i++)
             array.units.Add(new Battle.BattleArray.Unit { type = i == 1 ? Battle.BattleArray.Unit.Type.CAPTAIN : Battle.BattleArray.Unit.Type.SAILOR, ship = new pxprotocol.Ship { id = i, tid = 1, level = 1 } });
-        Server reply = new Server { stage_begin = new Server.StageBegin { id = 1, battle = new Battle
+        Server reply = new Server { stage_begin = new Server.StageBegin { id = 2, battle = new Battle
         {
             general_info = new Battle.General { seed = 7, battle_array = array },
             stage_info = new Battle.StageType(),
@@ -77,7 +77,7 @@ public class StageBattleTests
 
         Assert.True(mOver);
         Client.StageEnd end = LastStageEnd();
-        Assert.Equal(1u, end.stage_id);
+        Assert.Equal(2u, end.stage_id);
         Assert.Equal((uint)EnumDef.BattleResult.BATTLERESULT_SUCCESS, end.stage_result);
         Assert.Equal(3u, end.star_rate);
         Assert.Equal(150u, end.score);

@@ -1,5 +1,5 @@
 // Starts the program once for the battle tests: a copy of GameData as the Unity data root (its
-// templates hold stage 1's monsters, sea grid and drops), the host example running Main, the
+// templates hold stage 2's monsters, sea grid and drops), the host example running Main, the
 // templates loaded as the login does, and the client connected to the game server stand-in (an unconnected send logs the player out).
 using System;
 using System.IO;

@@ -1,7 +1,8 @@
 // Job 5 and 7 from the program's start (StartUp): a player whose friends have roles logs in, opens
-// the adventure map, picks stage 1 and a friend's captain as helper, sinks the stage's enemies
-// and sees the rewards; then the rules that rest on it: the stamina spent and the next stage
-// opened, and the continue refused without pearls. The class runs in name order.
+// the adventure map, picks stage 1 and a friend's captain as helper, taps through the stage's
+// story, sinks the stage's enemies and sees the rewards; then the rules that rest on it: the
+// stamina spent and the next stage opened, and the continue refused without pearls. The class
+// runs in name order.
 using PririVia;
 using pxprotocol;
 using StandInServer;
@@ -13,6 +14,7 @@ public class PveTests
     private const string Main = "UIManager/UIGameMainView(Clone)";
     private const string Dialog = "UIManager/UIAdventurePlayDialogView(Clone)/";
     private const string Victory = "UIManager/AUIGameRewardViewEx/game_pve_victory_region/";
+    private const string Story = "UIManager/UIBattleStoryView(Clone)/";
     private readonly Host host = StartUp.Host;
     private static ulong sFriend;
 
@@ -68,7 +70,12 @@ public class PveTests
         Assert.Equal("pvefriend", host.Find(Dialog + "adventure_level_details_region/ally_friends_region/ally_list/listRoot/ship_helper_00/ship_helper_region/friend_name_Label").GetComponent<UILabel>().text);
         Click(Dialog + "adventure_level_details_region/selected_ally_button");
         Click("UIManager/UIAdventurePlaySelectView/Btn_PLAY");
-        Assert.True(StartUp.Until(BattleStarted, 1800));
+        // Stage 1's story (stage/dialog/dialogs_1.xml) holds the battle until its skip is tapped.
+        Assert.True(StartUp.Until(() => StartUp.Shown(Story + "skip_btn"), 1800));
+        Assert.Equal("Pirates ahead! Sink them all, captain. Tap to set sail.", host.Find(Story + "story_text").GetComponent<UILabel>().text);
+        Assert.False(Mgr.IsBattleStarted);
+        Click(Story + "skip_btn");
+        Assert.True(StartUp.Until(BattleStarted, 300));   // before the story's 30 seconds are up
         Assert.Equal(sFriend, StageInfoModel.Sington().BattleHelpInfo.uid);
 
         foreach (MonsterSpawnData d in MonsterSpawnModel.Sington().MonsterSpawnList) d.MonsterCtrl.LoseHp(1000f, 1u);
@@ -100,21 +107,24 @@ public class PveTests
     [Fact]
     public void C_TheContinueIsRefusedWithoutPearls()
     {
-        Mgr.BattleMode = EnumBattleMode.BATTLE_MODE_STAGE;
-        Mgr.StageId = 2;
-        Mgr.PStageData = StageAreaModel.Sington().GetStageDataBySID(2);
-        SendMsgMgr.Sington().SendStageBegin(2, 0);
+        Click(Main + "/bottom_buttons_region/AdvMapImageButtonRegion/AdvMap_Image_Button");
+        Click("UIManager/UIAdventureNewView(Clone)/map_drag_region/map_index01_region/stage_land_region");
+        Click(Dialog + "adventure_stage_list_region/stage_list/listRoot/stage_item_01/enter_button");
+        Click(Dialog + "adventure_level_details_region/selected_ally_button");
+        Click("UIManager/UIAdventurePlaySelectView/Btn_PLAY");
         Assert.True(StartUp.Until(BattleStarted, 1800));
+        Assert.Equal(2u, Mgr.StageId);
         foreach (ShipController ship in ActorCtrlMgr.Sington().FleetCtrl.ShipCtrlList.ToArray())
             if (ship.isCaptainShip) Mgr.LoseShip(ship);
-        Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/UIResumeGameView(Clone)/resume_battle_btn")));
         Assert.Equal(0u, RoleModel.Sington().Pearl);
 
-        // Asked anyway, the server refuses it: the battle stays paused, the offer open.
-        SendMsgMgr.Sington().SendBuyResumeStage(2);
-        StartUp.Until(() => false, 60);
+        // The continue costs 10 pearls: the client's own check offers the shop instead, and the
+        // battle stays paused with the offer open.
+        Click("UIManager/UIResumeGameView(Clone)/resume_battle_btn");
+        Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/UIModalDialogView(Clone)/center_msg_label")));
+        Assert.Equal("You need 10 pearls to sail on.", host.Find("UIManager/UIModalDialogView(Clone)/center_msg_label").GetComponent<UILabel>().text);
         Assert.True(BattleInfoModel.Sington().IsBattleInPause() && !Mgr.IsBattleEnded);
-        Assert.True(StartUp.Shown("UIManager/UIResumeGameView(Clone)/resume_battle_btn"));
+        Click("UIManager/UIModalDialogView(Clone)/dlg_close_button");
 
         Click("UIManager/UIResumeGameView(Clone)/give_up_btn");
         Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/AUIGameRewardViewEx/game_pve_Fail_region")));
