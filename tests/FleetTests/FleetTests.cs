@@ -1,7 +1,8 @@
 // Job 9, the fleet, from the program's start against the game server stand-in (StartUp), in name
 // order: a player logs in and opens Fleet from the main menu, promotes and upgrades the captain,
-// levels its skill, hires a second ship, levels and equips a wisp, and places a harbour guard;
-// then the cost and cap rules the view and its requests rest on.
+// levels its skill, hires a second ship and places a harbour guard; then the cost and cap rules
+// the view and its requests rest on; last the captain is promoted past level 50, and a wisp
+// levelled and equipped.
 using System.Linq;
 using PririVia;
 using Xunit;
@@ -63,23 +64,6 @@ public class FleetTests
         Assert.Equal(gold - TemplateInfoModel.Sington().GetShipBase(2).cost, RoleModel.Sington().Gold);
     }
 
-    // The wisp slot opens above level 50 (no stage raises a ship here, so the test lifts the
-    // captain's level in the client): level the first wisp, then equip it.
-    [Fact]
-    public void D_LevelAndEquipWisp()
-    {
-        Click(View + "FleetCharacter/grid/explorerItem1");
-        Ship(6).level = 51;
-        (AUIManager.Sington().Get(FrameDefine.UICharacterUpgradeView) as AUICharacterUpgradeView).UpdateView();
-        Click(View + "Wisp/WispNone");
-        Click(View + "PopUp_WispSelect/wisp_package_grid/WispPackageItem1");
-        ulong sid = WispModel.Sington().mListWisp[0].wisp.sid;
-        Click(View + "PopUp_WispSelect/WispUpgradeTotalButton/WispUpgradeButton");
-        Assert.True(StartUp.Until(() => WispModel.Sington().GetWisp(sid).GetLevel() == 2));
-        Click(View + "PopUp_WispSelect/WispEquipButton");
-        Assert.True(StartUp.Until(() => Ship(6).wisp_sid == sid));
-    }
-
     // A guard placed in the harbour comes back in the ship info's guards.
     [Fact]
     public void E_PlaceGuard()
@@ -114,5 +98,27 @@ public class FleetTests
         StartUp.Until(() => false, 60);
         Assert.Equal(2u, Ship(6).passive_1_level);
         Assert.Equal(grog, RoleModel.Sington().Grog);
+    }
+
+    // The captain's other attribute and skill caught up with level 2, its level-2 row promotes it
+    // to level 51, past the wisp slot's lock: the first wisp is levelled, then equipped.
+    [Fact]
+    public void H_PromotePastFiftyThenLevelAndEquipWisp()
+    {
+        Click(View + "FleetCharacter/grid/explorerItem1");
+        Click(Skills + "Attribute2/Buttons/ButtonActive/ButtonBGPassive2");
+        Assert.True(StartUp.Until(() => Ship(6).passive_2_level == 2));
+        Click(Skills + "GlobalSkill2/Buttons/ButtonActive/ButtonBGSkill2");
+        Assert.True(StartUp.Until(() => Ship(6).skill_2.level == 2));
+        Assert.True(StartUp.Shown(View + "Wisp/WispLocked"));
+        Click(View + "RightCenter/Promote/ButtonPromote");
+        Assert.True(StartUp.Until(() => Ship(6).level == 51));
+        Click(View + "Wisp/WispNone");
+        Click(View + "PopUp_WispSelect/wisp_package_grid/WispPackageItem1");
+        ulong sid = WispModel.Sington().mListWisp[0].wisp.sid;
+        Click(View + "PopUp_WispSelect/WispUpgradeTotalButton/WispUpgradeButton");
+        Assert.True(StartUp.Until(() => WispModel.Sington().GetWisp(sid).GetLevel() == 2));
+        Click(View + "PopUp_WispSelect/WispEquipButton");
+        Assert.True(StartUp.Until(() => Ship(6).wisp_sid == sid));
     }
 }
