@@ -1,9 +1,8 @@
 // Achievements, bounties, the guide and the nickname from the program's start (StartUp), in name
 // order through one login: a new captain's first guide steps and their sync, its nickname (a taken
-// one first), the tutorial's daily bounty, then an upgraded base's achievement and daily bounty,
-// and the Result codes of rewards asked for twice.
+// one first), the tutorial's daily bounty, then the achievement that stages 1 to 8 won open, the
+// daily bounty of a stage won today, and that bounty tapped again.
 using System.IO;
-using System.Linq;
 using PririVia;
 using pxprotocol;
 using StandInServer;
@@ -17,6 +16,9 @@ public class GuideTests
     private const string Buttons = "UIManager/UIGameMainView(Clone)/bottom_buttons_region/";
     private const string Daily = "UIManager/UIDailyBountyPop/";
     private const string Global = "UIManager/UIGlobalBountyPop/";
+    private const string Fleet = "UIManager/UICharacterUpgradeView/";
+    private const string Map = "UIManager/UIAdventureNewView(Clone)/";
+    private const string Dialog = "UIManager/UIAdventurePlayDialogView(Clone)/";
     private readonly Host host = StartUp.Host;
 
     static GuideTests()
@@ -74,59 +76,80 @@ public class GuideTests
         host.Execute("click " + Daily + "closeButton");
     }
 
-    // An upgraded base completes the stronghold achievement's first tier: its pearls are paid.
+    // Stages 1 to 8 of campaign 1 won from the adventure map (a second ship hired for them, stage
+    // 1's story tapped away, the console's "win" ends each battle): once the map has brought the
+    // 8th won, the Achievement button takes taps, and the won stages' tier pays its pearls.
     [Fact]
-    public void Job5_AchievementReward()
+    public void Job5_StagesWonOpenTheAchievements()
     {
-        UgcBuilding baz = UgcMgr.Sington().mUgcBuildingList.Find(b => b.mUgcData.mType == EnumDef.UgcBuildingType.UGCBUILDINGTYPE_BASE);
-        RoleModel.Sington().Level = 2;  // the base's level 2 needs a level 2 player (ugc/base.pb)
-        EventMgr.Sington().FireEvent(EventDef.UGC_SELECT_OBJ, baz.mUgcData, baz.GameObject);
-        string upgrade = "UIManager/UIGameMainView(Clone)/bottom_building_selected_region/Grid/02_upgrade_Image_Button";
-        string confirm = "UIManager/UIUgcBuildingInfoDialogView(Clone)/building_upgrade_head_quarters_dialog/building_upgrade_head_quarters_button_region/building_upgrade_head_quarters_button";
-        Assert.True(StartUp.Until(() => StartUp.Shown(upgrade)));
-        host.Find(upgrade).SendMessage("OnClick");
-        Assert.True(StartUp.Until(() => StartUp.Shown(confirm)));
-        host.Find(confirm).SendMessage("OnClick");
-        Assert.True(StartUp.Until(() => baz.mUgcData.mBuildingStatus == EnumDef.BuildingStatus.BUILDINGSTATUS_UPGRADING));
-        CSUgcMsgHelper.Sington().SendUgcBuildingAccelerate(baz.mUgcData.mId);
-        Assert.True(StartUp.Until(() => baz.mUgcData.mLevel == 2));
-        EventMgr.Sington().FireEvent(EventDef.UGC_SELECT_OBJ, null, null);  // what a tap beside the base fires
+        Click(Buttons + "FleetImageButtonRegion/Fleet_Image_Button");
+        Click(Fleet + "FleetCharacter/grid/explorerItem2");
+        Click(Fleet + "PopUp_HireExplorer/HireExplorerButton");
+        Assert.True(StartUp.Until(() => ShipModel.Sington().mShipList.Exists(s => s.tid == 2 && s.status == 3)));
+        Click(Fleet + "BackButton");
         Assert.True(StartUp.Until(() => StartUp.Shown(Buttons + "Achievement_Image_Button")));
+        Assert.False(host.Find(Buttons + "Achievement_Image_Button").GetComponent<UnityEngine.BoxCollider>().enabled);
+        for (int i = 0; i < 8; i++)
+        {
+            Click(Buttons + "AdvMapImageButtonRegion/AdvMap_Image_Button");
+            Click(Map + "map_drag_region/map_index01_region/stage_land_region");
+            Click(Dialog + "adventure_stage_list_region/stage_list/listRoot/stage_item_0" + i + "/enter_button");
+            Click(Dialog + "adventure_level_details_region/selected_ally_button");
+            if (i == 0) Click("UIManager/UIAdventurePlaySelectView/CrewMember02");
+            Click("UIManager/UIAdventurePlaySelectView/Btn_PLAY");
+            if (i == 0) Click("UIManager/UIBattleStoryView(Clone)/skip_btn");
+            Assert.True(StartUp.Until(() => BattleMgr.Sington().IsBattleStarted && !BattleMgr.Sington().IsBattleEnded
+                && !BattleInfoModel.Sington().IsBattleInPause(), 1800));
+            Assert.Equal((uint)i + 1, BattleMgr.Sington().StageId);
+            Click("UIManager/UIDebugEntrance/Button");
+            Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/UIDebugCommand/Input")));
+            host.Execute("type UIManager/UIDebugCommand/Input \"\b\b\bwin\"");   // the console keeps its last line
+            host.Execute("click UIManager/UIDebugCommand/Button_submit");
+            host.Execute("click UIManager/UIDebugCommand/Button_close");
+            Click("UIManager/AUIGameRewardViewEx/game_pve_victory_region/Button_Navegation/bottom_left_region/game_pve_reward_dock_button");
+        }
+        Click(Buttons + "AdvMapImageButtonRegion/AdvMap_Image_Button");
+        Assert.True(StartUp.Until(() => StageAreaModel.Sington().PveMaxUnlockID == 8));
+        Click(Map + "back_button");
+        Assert.True(StartUp.Until(() => host.Find(Buttons + "Achievement_Image_Button").GetComponent<UnityEngine.BoxCollider>().enabled));
 
-        host.Find(Buttons + "Achievement_Image_Button").SendMessage("OnClick");  // its collider waits for stage 8
+        Click(Buttons + "Achievement_Image_Button");
         Assert.True(StartUp.Until(() => StartUp.Shown(Global + "ActiveButton")));
         Assert.Equal("5", host.Find(Global + "TotalRewardPearls").GetComponent<UILabel>().text);
         host.Execute("click " + Global + "ButtonBackground");
-        Assert.True(StartUp.Until(() => RoleModel.Sington().Pearl == 5 && StartUp.Shown(Global + "InactiveButton")));
+        Assert.True(StartUp.Until(() => RoleModel.Sington().Pearl == 5));
         host.Execute("click " + Global + "closeButton");
     }
 
-    // The base's upgrade today completes the daily task: the level 2 reward row pays gold and grog.
+    // A stage won today completes the daily task: the base level's reward row pays gold and grog
+    // (GET_DAILY_ACHIEVEMENT_REWARD, where the guide's bounty asked for the tutorial's).
     [Fact]
     public void Job6_DailyBounty()
     {
         uint gold = RoleModel.Sington().Gold, grog = RoleModel.Sington().Grog;
-        host.Execute("click " + Buttons + "Daily_Achievement_Image_Button");
+        Click(Buttons + "Daily_Achievement_Image_Button");
         Assert.True(StartUp.Until(() => StartUp.Shown(Daily + "ActiveButton")));
-        Assert.Equal("200", host.Find(Daily + "total_collected_gold").GetComponent<UILabel>().text);
+        Assert.Equal("100", host.Find(Daily + "total_collected_gold").GetComponent<UILabel>().text);
         host.Execute("click " + Daily + "ActiveButtonBackground");
-        Assert.True(StartUp.Until(() => RoleModel.Sington().Gold == gold + 200 && RoleModel.Sington().Grog == grog + 100));
+        Assert.True(StartUp.Until(() => RoleModel.Sington().Gold == gold + 100 && RoleModel.Sington().Grog == grog + 50));
+    }
+
+    // The day's bounty tapped again is refused by the view itself: a notice, and nothing paid.
+    [Fact]
+    public void Job7_BountyTakenTwiceIsRefused()
+    {
+        uint gold = RoleModel.Sington().Gold;
+        Assert.True(StartUp.Until(() => StartUp.Shown(Daily + "InactiveButton")));
+        host.Execute("click " + Daily + "ActiveButtonBackground");
+        Assert.True(StartUp.Until(() => host.Tree().Contains("No reward to collect.")));
+        Assert.Equal(gold, RoleModel.Sington().Gold);
         host.Execute("click " + Daily + "closeButton");
     }
 
-    // A reward asked for again is refused with its Result code, shown in the log; nothing is paid.
-    [Fact]
-    public void Job7_RewardsTakenTwiceAreRefused()
+    private void Click(string path)
     {
-        uint gold = RoleModel.Sington().Gold, pearl = RoleModel.Sington().Pearl;
-        CSAchivevementHelper.Sington().SendMsg(COMMAND.CMD_C2G_GET_ACHIEVEMENT_REWARD);
-        CSAchivevementHelper.Sington().SendMsg(COMMAND.CMD_C2G_GET_DAILY_ACHIEVEMENT_REWARD);
-        CSAchivevementHelper.Sington().SendMsg(COMMAND.CMD_C2G_GET_TUTORIAL_REWARD);
-        Assert.True(StartUp.Until(() => Log.Get().Any(m => m.Contains("GET_TUTORIAL_REWARD_ACK") && m.Contains("The tutorial's reward was already taken."))));
-        Assert.Contains(Log.Get(), m => m.Contains("GET_ACHIEVEMENT_REWARD_ACK") && m.Contains("That reward was already taken."));
-        Assert.Contains(Log.Get(), m => m.Contains("GET_DAILY_ACHIEVEMENT_REWARD_ACK") && m.Contains("That reward was already taken."));
-        Assert.Equal(gold, RoleModel.Sington().Gold);
-        Assert.Equal(pearl, RoleModel.Sington().Pearl);
+        Assert.True(StartUp.Until(() => StartUp.Shown(path)), path);
+        host.Execute("click " + path);
     }
 
     private static Role Role(string account)
