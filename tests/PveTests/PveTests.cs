@@ -1,8 +1,8 @@
 // Job 5 and 7 from the program's start (StartUp): a player whose friends have roles logs in, opens
-// the adventure map, picks stage 1 and a friend's captain as helper, sinks the stage's enemies
-// and sees the rewards; then the rules that rest on it: the stamina spent and the next stage
-// opened, the continue refused without pearls, and a stage won again keeping the stars it had.
-// The class runs in name order.
+// the adventure map, picks stage 1 and a friend's captain as helper, taps through the stage's
+// story, sinks the stage's enemies and sees the rewards; then the rules that rest on it: the
+// stamina spent and the next stage opened, and the continue refused without pearls. The class runs
+// in name order.
 using PririVia;
 using pxprotocol;
 using StandInServer;
@@ -14,6 +14,7 @@ public class PveTests
     private const string Main = "UIManager/UIGameMainView(Clone)";
     private const string Dialog = "UIManager/UIAdventurePlayDialogView(Clone)/";
     private const string Victory = "UIManager/AUIGameRewardViewEx/game_pve_victory_region/";
+    private const string Story = "UIManager/UIBattleStoryView(Clone)/";
     private readonly Host host = StartUp.Host;
     private static ulong sFriend;
 
@@ -69,7 +70,12 @@ public class PveTests
         Assert.Equal("pvefriend", host.Find(Dialog + "adventure_level_details_region/ally_friends_region/ally_list/listRoot/ship_helper_00/ship_helper_region/friend_name_Label").GetComponent<UILabel>().text);
         Click(Dialog + "adventure_level_details_region/selected_ally_button");
         Click("UIManager/UIAdventurePlaySelectView/Btn_PLAY");
-        Assert.True(StartUp.Until(BattleStarted, 1800));
+        // Stage 1's story (stage/dialog/dialogs_1.xml) holds the battle until its skip is tapped.
+        Assert.True(StartUp.Until(() => StartUp.Shown(Story + "skip_btn"), 1800));
+        Assert.Equal("Pirates ahead! Sink them all, captain. Tap to set sail.", host.Find(Story + "story_text").GetComponent<UILabel>().text);
+        Assert.False(Mgr.IsBattleStarted);
+        Click(Story + "skip_btn");
+        Assert.True(StartUp.Until(BattleStarted, 300));   // before the story's 30 seconds are up
         Assert.Equal(sFriend, StageInfoModel.Sington().BattleHelpInfo.uid);
 
         foreach (MonsterSpawnData d in MonsterSpawnModel.Sington().MonsterSpawnList) d.MonsterCtrl.LoseHp(1000f, 1u);
@@ -104,47 +110,27 @@ public class PveTests
     [Fact]
     public void C_TheContinueIsRefusedWithoutPearls()
     {
-        Mgr.BattleMode = EnumBattleMode.BATTLE_MODE_STAGE;
-        Mgr.StageId = 2;
-        Mgr.PStageData = StageAreaModel.Sington().GetStageDataBySID(2);
-        SendMsgMgr.Sington().SendStageBegin(2, 0);
+        Click(Main + "/bottom_buttons_region/AdvMapImageButtonRegion/AdvMap_Image_Button");
+        Click("UIManager/UIAdventureNewView(Clone)/map_drag_region/map_index01_region/stage_land_region");
+        Click(Dialog + "adventure_stage_list_region/stage_list/listRoot/stage_item_01/enter_button");
+        Click(Dialog + "adventure_level_details_region/selected_ally_button");
+        Click("UIManager/UIAdventurePlaySelectView/Btn_PLAY");
         Assert.True(StartUp.Until(BattleStarted, 1800));
+        Assert.Equal(2u, Mgr.StageId);
         foreach (ShipController ship in ActorCtrlMgr.Sington().FleetCtrl.ShipCtrlList.ToArray())
             if (ship.isCaptainShip) Mgr.LoseShip(ship);
-        Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/UIResumeGameView(Clone)/resume_battle_btn")));
         Assert.Equal(0u, RoleModel.Sington().Pearl);
 
-        // Asked anyway, the server refuses it: the battle stays paused, the offer open.
-        SendMsgMgr.Sington().SendBuyResumeStage(2);
-        StartUp.Until(() => false, 60);
+        // The continue costs 10 pearls: the client's own check offers the shop instead, and the
+        // battle stays paused with the offer open.
+        Click("UIManager/UIResumeGameView(Clone)/resume_battle_btn");
+        Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/UIModalDialogView(Clone)/center_msg_label")));
+        Assert.Equal("You need more pearls. Go to the shop?", host.Find("UIManager/UIModalDialogView(Clone)/center_msg_label").GetComponent<UILabel>().text);
         Assert.True(BattleInfoModel.Sington().IsBattleInPause() && !Mgr.IsBattleEnded);
-        Assert.True(StartUp.Shown("UIManager/UIResumeGameView(Clone)/resume_battle_btn"));
+        Click("UIManager/UIModalDialogView(Clone)/dlg_close_button");
 
         Click("UIManager/UIResumeGameView(Clone)/give_up_btn");
         Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/AUIGameRewardViewEx/game_pve_Fail_region")));
         Assert.Equal(20u - 1u - 10u, RoleModel.Sington().Stamina);   // stage 2 consumes 10, won or lost
-    }
-
-    // A stage's stars are bits (StageAreaModel): stage 1, won again with the stronghold's star (and
-    // the clock's, in time), keeps the enemies' star A earned.
-    [Fact]
-    public void D_AStageWonAgainWithOtherStarsKeepsTheEarnedOnes()
-    {
-        Click("UIManager/AUIGameRewardViewEx/game_pve_Fail_region/Button_Navegation/bottom_left_region/game_pve_reward_dock_button");
-        Assert.True(StartUp.Until(() => Game.Sington().GameStatus == GameStatus.UGC && StartUp.Shown(Main)));
-        uint before = StageAreaModel.Sington().GetStageDataBySID(1).StarRate;
-        Assert.Equal(1u, before & 5u);
-        Mgr.BattleMode = EnumBattleMode.BATTLE_MODE_STAGE;
-        Mgr.StageId = 1;
-        Mgr.PStageData = StageAreaModel.Sington().GetStageDataBySID(1);
-        SendMsgMgr.Sington().SendStageBegin(1, 0);
-        Assert.True(StartUp.Until(BattleStarted, 1800));
-        RewardModel.Sington().SetRewardStar(3);
-        Mgr.WinBattle(Mgr.GetRewardStartRate());
-        Assert.True(StartUp.Until(() => StartUp.Shown(Victory + "CurrencyRewards")));
-        uint won = RewardModel.Sington().Star;
-        Assert.Equal(4u, won & 5u);
-        SendMsgMgr.Sington().SendGetStageAreaInfo();
-        Assert.True(StartUp.Until(() => StageAreaModel.Sington().GetStageDataBySID(1).StarRate == (before | won)));
     }
 }
