@@ -48,7 +48,7 @@ public class FriendsTests
         Assert.True(StartUp.Until(() => StartUp.Shown(Victory + "Leaderboard/BG_Frame/CloseButton")));
         Click(PopUp + "friend_request_button");
         Assert.True(StartUp.Until(() => Requests().Any()));
-        Assert.Equal(Label(Main + "/PlayerNameNode/PlayerNameNodeName"), Requests()[0].friend_ui.nickname);
+        Assert.Equal(RoleModel.Sington().Nickname, Requests()[0].friend_ui.nickname);
         Assert.False(StartUp.Shown(PopUp + "friend_request_button"));
     }
 
