@@ -50,7 +50,8 @@ namespace StandInServer
                     {
                         array.units.Add(new Battle.BattleArray.Unit
                         {
-                            type = u.type == BattleArray.Unit.Type.MAIN ? Battle.BattleArray.Unit.Type.CAPTAIN : Battle.BattleArray.Unit.Type.SAILOR,
+                            type = u.type == BattleArray.Unit.Type.MAIN
+                                ? Battle.BattleArray.Unit.Type.CAPTAIN : Battle.BattleArray.Unit.Type.SAILOR,
                             ship = a.Ships.FirstOrDefault(s => s.id == u.ship),
                         });
                     }
@@ -61,7 +62,10 @@ namespace StandInServer
                         Battle.EventType.Wave wave = new Battle.EventType.Wave { wave_id = w.wave };
                         foreach (EventWaveTemplate.Monster m in w.monster)
                             for (uint i = 0; i < Math.Max(1u, m.required_num); i++)
-                                wave.wave_monsters.Add(new Battle.EventType.Wave.WaveMonster { type = 1, monster_generator = new BattleMonsterGenerator { monster_id = m.monster_id } });
+                                wave.wave_monsters.Add(new Battle.EventType.Wave.WaveMonster
+                                {
+                                    type = 1, monster_generator = new BattleMonsterGenerator { monster_id = m.monster_id },
+                                });
                         info.waves.Add(wave);
                     }
                     return new Server { event_begin = new Server.EventBegin { id = b.eid, battle = new Battle
@@ -83,7 +87,8 @@ namespace StandInServer
                     if (play == null || play.Eid != e.eid) return Fail(Result.RET_CUR_EVENT_ID_ERROR);
                     mEventPlays.Remove(a.Uid);
                     uint objectives = Math.Min(e.obj_count, 3u);
-                    EventTemplate.Reward won = e.result == 0 ? Table<EventTemplateList>("event/events.pb").event_templates.First(t => t.id == play.Eid).reward : null;
+                    EventTemplate.Reward won = e.result == 0
+                        ? Table<EventTemplateList>("event/events.pb").event_templates.First(t => t.id == play.Eid).reward : null;
                     ServerReward reward = e.reward == null ? new ServerReward()
                         : new ServerReward { exp = e.reward.exp, gold = e.reward.gold, grog = e.reward.grog };
                     reward.exp += won != null ? won.exp : 0;
@@ -104,7 +109,10 @@ namespace StandInServer
                     {
                         role = a.Role, reward = reward,
                         // Each objective reached sets its star bit: the client opens one chest for each.
-                        result = new Server.EventEnd.Result { time_used = Now() - play.Started, star_rate = (1u << (int)objectives) - 1, score = e.score },
+                        result = new Server.EventEnd.Result
+                        {
+                            time_used = Now() - play.Started, star_rate = (1u << (int)objectives) - 1, score = e.score,
+                        },
                     } };
                 }
             }
@@ -150,7 +158,8 @@ namespace StandInServer
             PoolProbabilityTemplate p = Table<PoolProbabilityTemplateList>("event/pool_probability.pb").pool_probability_templates
                 .FirstOrDefault(o => o.event_id == eid && o.difficulty == difficulty && o.objective == objective);
             MainRewardPoolTemplate row = p == null || p.main_reward.Count == 0 ? null
-                : Table<MainRewardPoolTemplateList>("event/main_reward_pool.pb").main_reward_pool_templates.FirstOrDefault(o => o.main_reward_rating == p.main_reward[0].rating);
+                : Table<MainRewardPoolTemplateList>("event/main_reward_pool.pb").main_reward_pool_templates
+                    .FirstOrDefault(o => o.main_reward_rating == p.main_reward[0].rating);
             if (row == null || row.@object == null) return chest;
             pxtemplate.Object o2 = row.@object;
             // EnumDef.ObjectType: 1 monster, 3 gold, 4 pearl, 5 grog, 6 wisp.

@@ -21,7 +21,8 @@ namespace StandInServer
     {
         // Requests waiting for their receiver, and the helper rewards not yet collected, by role uid.
         private readonly Dictionary<ulong, List<FriendRequest>> mFriendRequests = new Dictionary<ulong, List<FriendRequest>>();
-        private readonly Dictionary<ulong, List<Server.RewardAsHelperInfo.Reward>> mHelperRewards = new Dictionary<ulong, List<Server.RewardAsHelperInfo.Reward>>();
+        private readonly Dictionary<ulong, List<Server.RewardAsHelperInfo.Reward>> mHelperRewards =
+            new Dictionary<ulong, List<Server.RewardAsHelperInfo.Reward>>();
         private ulong mNextFriendRequestSeq = 1;
 
         private Server AnswerFriends(Account a, COMMAND op, Client req)
@@ -103,14 +104,18 @@ namespace StandInServer
                 case COMMAND.CMD_C2G_BUY_FRIEND_SHIP:
                 {
                     pxtemplate.MarketTemplateList markets = Rows<pxtemplate.MarketTemplateList>("markets.pb");
-                    pxtemplate.MarketTemplate pick = markets == null ? null : markets.market_templates.FirstOrDefault(m => m.market_type == 3 && m.item_enum == 1);
+                    pxtemplate.MarketTemplate pick = markets == null ? null
+                        : markets.market_templates.FirstOrDefault(m => m.market_type == 3 && m.item_enum == 1);
                     uint cost = pick == null ? 0 : (uint)pick.currency_value;
                     if (a.Role.zen < cost) return Fail(Result.RET_PEARL_NOT_ENOUGH);
                     a.Role.zen -= cost;
                     Server.HelperShipRecommend helpers = new Server.HelperShipRecommend();
                     foreach (Account f in a.Friends.Select(Role).Where(f => f != null))
                         helpers.helpers.Add(new Helper { uid = f.Uid, type = Helper.HelperType.kFriend, friend_ui = FriendUI(f) });
-                    return new Server { buy_friend_ship = new Server.BuyFriendShip { pearl = a.Role.zen, helper_ship_recommend = helpers } };
+                    return new Server
+                    {
+                        buy_friend_ship = new Server.BuyFriendShip { pearl = a.Role.zen, helper_ship_recommend = helpers },
+                    };
                 }
             }
             return Fail(Result.RET_UNKOWN_COMMAND);
@@ -130,7 +135,10 @@ namespace StandInServer
             bool friend = owner.Friends.Contains(user.Uid);
             Rewards(owner.Uid).Add(new Server.RewardAsHelperInfo.Reward
             {
-                helpee = new Helpee { uid = user.Uid, type = friend ? Helper.HelperType.kFriend : Helper.HelperType.kStranger, friend_ui = FriendUI(user) },
+                helpee = new Helpee
+                {
+                    uid = user.Uid, type = friend ? Helper.HelperType.kFriend : Helper.HelperType.kStranger, friend_ui = FriendUI(user),
+                },
                 time = Now(), reward_type = 2, gold = row == null ? 0 : (friend ? row.friend_gold_reward : row.ally_gold_reward),
             });
         }
@@ -169,7 +177,10 @@ namespace StandInServer
         {
             BattleArray.Unit main = f.BattleArray.units.FirstOrDefault(u => u.type == BattleArray.Unit.Type.MAIN);
             Ship captain = main == null ? null : f.Ships.FirstOrDefault(s => s.id == main.ship);
-            return new FriendUISpec { nickname = f.Role.nickname, base_level = f.Role.base_level, captain_level = captain == null ? 0 : captain.level };
+            return new FriendUISpec
+            {
+                nickname = f.Role.nickname, base_level = f.Role.base_level, captain_level = captain == null ? 0 : captain.level,
+            };
         }
     }
 }

@@ -31,16 +31,25 @@ namespace StandInServer
                     Client.StageBegin b = req.stage_begin;
                     if (b == null) return Fail(Result.RET_MISSING_FIELD);
                     if (FindStage(a, b.stage_id) == null) return Fail(Result.RET_GID_NOT_FOUND);
-                    if (a.Role.stamina < StageRow(b.stage_id).consume_stamina) return Fail(Result.RET_UNDEFINED_ERROR);   // no stamina result exists
+                    // No Result tells of too little stamina.
+                    if (a.Role.stamina < StageRow(b.stage_id).consume_stamina) return Fail(Result.RET_UNDEFINED_ERROR);
                     Account owner = b.helper == a.Uid ? null : Role(b.helper);
                     mStageRuns[a.Uid] = new KeyValuePair<uint, ulong>(b.stage_id, owner != null ? owner.Uid : 0);
                     Battle.BattleArray array = new Battle.BattleArray();
                     foreach (BattleArray.Unit u in a.BattleArray.units)
-                        array.units.Add(new Battle.BattleArray.Unit { type = u.type == BattleArray.Unit.Type.MAIN ? Battle.BattleArray.Unit.Type.CAPTAIN : Battle.BattleArray.Unit.Type.SAILOR, ship = a.Ships.First(s => s.id == u.ship) });
+                        array.units.Add(new Battle.BattleArray.Unit
+                        {
+                            type = u.type == BattleArray.Unit.Type.MAIN
+                                ? Battle.BattleArray.Unit.Type.CAPTAIN : Battle.BattleArray.Unit.Type.SAILOR,
+                            ship = a.Ships.First(s => s.id == u.ship),
+                        });
                     Battle battle = new Battle
                     {
                         general_info = new Battle.General { seed = (uint)System.Environment.TickCount, battle_array = array },
-                        stage_info = new Battle.StageType { helper = owner == null ? null : new BattleHelper { uid = owner.Uid, ship = Captain(owner) } },
+                        stage_info = new Battle.StageType
+                        {
+                            helper = owner == null ? null : new BattleHelper { uid = owner.Uid, ship = Captain(owner) },
+                        },
                     };
                     return new Server { stage_begin = new Server.StageBegin { id = b.stage_id, battle = battle } };
                 }
@@ -55,9 +64,8 @@ namespace StandInServer
                     Server.HelperShipRecommend r = new Server.HelperShipRecommend();
                     foreach (Account f in mAccounts.Values.Where(o => o.Role != null && o != a).OrderBy(o => !a.Friends.Contains(o.Uid)))
                     {
-                        Ship c = Captain(f);
                         Helper.HelperType type = a.Friends.Contains(f.Uid) ? Helper.HelperType.kFriend : Helper.HelperType.kStranger;
-                        r.helpers.Add(new Helper { uid = f.Uid, type = type, friend_ui = new FriendUISpec { nickname = f.Role.nickname, base_level = f.Role.base_level, captain_level = c.level } });
+                        r.helpers.Add(new Helper { uid = f.Uid, type = type, friend_ui = FriendUI(f) });
                     }
                     return new Server { helper_ship_recommend = r };
                 }
@@ -68,7 +76,8 @@ namespace StandInServer
                     foreach (Account f in Friends(a))
                     {
                         Stage s = FindStage(f, id);
-                        if (s != null && s.score > 0) list.friends.Add(new Server.FriendRankingList.Friend { uid = (uint)f.Uid, score = s.score });
+                        if (s != null && s.score > 0)
+                            list.friends.Add(new Server.FriendRankingList.Friend { uid = (uint)f.Uid, score = s.score });
                     }
                     return new Server { friend_ranking_list = list };
                 }
@@ -89,7 +98,9 @@ namespace StandInServer
             a.Role.stamina = a.Role.stamina > stamina ? a.Role.stamina - stamina : 0;
 
             ClientReward drops = e.reward ?? new ClientReward();
-            dataconfig.STAGE_REWARD row = won ? Table<dataconfig.STAGE_REWARD_ARRAY>("dataconfig_stage_reward.bytes").items.FirstOrDefault(r => r.id == e.stage_id) : null;
+            dataconfig.STAGE_REWARD row = won
+                ? Table<dataconfig.STAGE_REWARD_ARRAY>("dataconfig_stage_reward.bytes").items.FirstOrDefault(r => r.id == e.stage_id)
+                : null;
             ServerReward reward = new ServerReward { gold = drops.gold, grog = drops.grog, exp = drops.exp };
             if (row != null) { reward.gold += row.gold; reward.grog += row.grog; reward.exp += row.exp; }
             a.Role.gold = System.Math.Min(a.Role.max_gold, a.Role.gold + reward.gold);
@@ -131,7 +142,8 @@ namespace StandInServer
 
         private pxtemplate.StageTemplate StageRow(uint id)
         {
-            return Table<pxtemplate.StageTemplateList>("stages.pb").stage_templates.FirstOrDefault(t => t.id == id) ?? new pxtemplate.StageTemplate();
+            return Table<pxtemplate.StageTemplateList>("stages.pb").stage_templates.FirstOrDefault(t => t.id == id)
+                ?? new pxtemplate.StageTemplate();
         }
 
         private IEnumerable<Account> Friends(Account a)

@@ -96,7 +96,11 @@ namespace StandInServer
                     return a == null ? Fail(Result.RET_UID_NOT_FOUND) : AnswerClientConfig(a, op, req);
                 case COMMAND.CMD_C2G_CREATE_ROLE_TIMESTAMP:
                     // A role not made yet has no creation time: 0, as for a new account.
-                    return a == null ? Fail(Result.RET_UID_NOT_FOUND) : new Server { create_role_timestamp = new Server.CreateRoleTimestamp { timestamp = a.Role != null ? a.Role.create_time : 0 } };
+                    if (a == null) return Fail(Result.RET_UID_NOT_FOUND);
+                    return new Server
+                    {
+                        create_role_timestamp = new Server.CreateRoleTimestamp { timestamp = a.Role != null ? a.Role.create_time : 0 },
+                    };
                 case COMMAND.CMD_C2G_ROLE_INFO:
                     return withRole(() => new Server { role_info = new Server.RoleInfo { role = a.Role } });
                 case COMMAND.CMD_C2G_GET_BATTLE_ARRAY:
