@@ -157,8 +157,8 @@ public class CameraAttachManager : MonoBehaviour {
 			return;
 		}
 		
-		// The camera stays put until loading and the terrain tiles (when the map has any) have finished.
-		if (LoadingProcessManager.Sington().IsLoading() || (TerrainTiles.Sington() != null && !TerrainTiles.Sington().isLoadFinished))
+		// The camera stays put until loading and the terrain tiles have finished.
+		if (LoadingProcessManager.Sington().IsLoading() || !TerrainTiles.Sington().isLoadFinished)
 			return;
 		
 		if (mUpdateDockCamera)

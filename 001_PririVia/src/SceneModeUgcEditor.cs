@@ -343,7 +343,8 @@ public class SceneModeUgcEditor : SceneModeBase
             {
                 CameraAttachManager.Singtion().PlayCameraAni(CAMERA_ANI_TYPE.UgcIdle);
             }
-            // 执行主菜单到base的camera动画 (from the dolly's camera once CameraAttachManager found it)
+            // 执行主菜单到base的camera动画
+            // UGCCameraDolly is a scene object, and scenes are not written: without it the defaults stay.
             if (null != CameraAttachManager.Singtion().mBuildingDollyCameraFOV)
             {
                 enterUgcPos = CameraAttachManager.Singtion().mBuildingDollyCameraFOV.transform.localPosition;

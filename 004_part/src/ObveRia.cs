@@ -554,11 +554,11 @@ public partial class ObveRia : MonoBehaviour
             case SUB_CMD_SET_HTTP_ENABLE:
                 {
                     // Each call flips m_bUseHttp, so two calls restore the earlier state. Turning
-                    // it on sets up the SDK manager when Start has not.
+                    // it on runs SingletonHolder, as Start does when it is set.
                     m_bUseHttp = !m_bUseHttp;
                     if (m_bUseHttp)
                     {
-                        if (sdkManager == null) SingletonHolder();
+                        SingletonHolder();
                         strInfo = "Use new ID System!";
                     }
                     else

@@ -389,8 +389,8 @@ namespace FireGui
 		public void SetVisible(bool bVisible)
 		{
             // Returns early on an unchanged value, so "OnFrameShow" fires only on a
-            // hidden-to-visible transition; a frame a load animation showed (UIAnimation activates
-            // its owner) still hides.
+            // hidden-to-visible transition.
+            // A frame a load animation showed (UIAnimation activates its owner) still hides.
             if (mVisible == bVisible && (mGameObject == null || mGameObject.activeSelf == bVisible)) return;
 			mVisible = bVisible;
 			

@@ -407,10 +407,10 @@ namespace PririVia
 		public void MoveCameraToTarget( Vector3 beginTargetPos, Vector3 endTargetPos, float time)
 		{
 			// Vector3.zero means "start from where the dolly is now", so a real begin position at
-			// the world origin cannot be requested. Without a dolly (InitCameraProps) the move is
-			// skipped by the updates.
+			// the world origin cannot be requested.
 			if (beginTargetPos != Vector3.zero)
 				mCurrentPos = beginTargetPos;
+			// BattleCameraDolly is a scene object, and scenes are not written: without it the updates skip the move.
 			else if (mBattleDollyObject != null)
 				mCurrentPos = mBattleDollyObject.transform.position;
 			

@@ -602,8 +602,7 @@ namespace PririVia
             else if (BattleMgr.Sington().BattleMode == EnumBattleMode.BATTLE_MODE_EVENT)
             {
                 BattleMgr.Sington().BattleMode = EnumBattleMode.BATTLE_MODE_EVENT;
-                // An event begun from the debug console has no difficulty data: its id and
-                // difficulty stay as they are.
+                // An event begun from the debug console has no difficulty data: its id and difficulty stay.
                 if (BattleMgr.Sington().PDefficultyData != null)
                 {
                     BattleMgr.Sington().StageId = BattleMgr.Sington().PDefficultyData.PEventData.ID;

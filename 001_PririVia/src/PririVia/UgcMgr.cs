@@ -2370,7 +2370,7 @@ namespace PririVia
                 LoadingProcessManager.Sington().mPreLoadUI = true;
                 UIManager.Instance.OpenView(FrameDefine.UIGameMain);
 
-                if (GuideMgr.Sington().IsGuiding && GuideMgr.Sington().CurrentGuideInfo != null && GuideMgr.Sington().CurrentGuideInfo.item.command == "guide_click_button")
+                if (GuideMgr.Sington().IsGuiding && GuideMgr.Sington().CurrentGuideInfo.item.command == "guide_click_button")
                 {
                     GuideMgr.Sington().ShowGuideNpc();
                     GuideMgr.Sington().RemoveGuideUI();
