@@ -67,14 +67,19 @@ namespace PririVia
         /// </summary>
         private void OnReceiveComplete(System.IAsyncResult ar)
         {
+            // Close clears mSocket and ends a pending receive, as a reset by the peer does.
+            Socket socket = mSocket;
             int iNumberOfBytesReceived = 0;
             try
             {
-                iNumberOfBytesReceived = mSocket.EndReceive(ar);
+                if (socket != null)
+                    iNumberOfBytesReceived = socket.EndReceive(ar);
             }
-            catch (System.Exception)
+            catch (ObjectDisposedException)
             {
-                // Closed meanwhile (Close clears mSocket) or reset by the peer: reading stops.
+            }
+            catch (SocketException)
+            {
             }
             byte[] theBuffer = ar.AsyncState as byte[];
 
