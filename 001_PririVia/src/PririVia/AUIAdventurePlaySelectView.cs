@@ -239,7 +239,7 @@ namespace PririVia
                     ShowItem("Social_Portrait", false);
                     ShowItem("Social_GameCenter", false);
                     ShowItem("Social_GameCenter_icon", false);
-                    if (networkBindings == (uint)EnumDef.SocialNetworkType.SOCIAL_NETWORK_TYPE_FACEBOOK
+                    if (networkBindings == (uint)EnumDef.FriendNetworkConnection.FRIENDNETWORKCONNECTION_FACEBOOK
                         || networkBindings == (uint)EnumDef.SocialNetworkType.SOCIAL_NETWORK_TYPE_MIX)
                         ShowItem("Social_Facebook", true);
                     else

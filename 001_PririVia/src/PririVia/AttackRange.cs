@@ -13,13 +13,6 @@ namespace PririVia
     /// </summary>
     public class AttackRange : FireEntity
     {
-        // A skill's search range types (EnumDef.SkillNS_Perform_SearchRangeType): ring, wedge,
-        // a ship of the fleet, the caster itself.
-        public const uint AR_CIRCLE = (uint)EnumDef.SkillNS_Perform_SearchRangeType.SKILLNS_PERFORM_SEARCHRANGETYPE_RING;
-        public const uint AR_SECTOR = (uint)EnumDef.SkillNS_Perform_SearchRangeType.SKILLNS_PERFORM_SEARCHRANGETYPE_WEDGE;
-        public const uint AR_ONLY_TARGET = (uint)EnumDef.SkillNS_Perform_SearchRangeType.SKILLNS_PERFORM_SEARCHRANGETYPE_FLEET;
-        public const uint AR_PICKUP = (uint)EnumDef.SkillNS_Perform_SearchRangeType.SKILLNS_PERFORM_SEARCHRANGETYPE_SELF;
-
         private bool mShow = false;
 
         private float mTagCurrAlpha = 1.0f;

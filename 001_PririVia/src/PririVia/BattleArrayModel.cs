@@ -178,7 +178,7 @@ namespace PririVia
             // previous battle's blocks.
             mBlocksInBattle = null;
             var stageId = BattleMgr.Sington().StageId;
-            if (BattleInfoModel.Sington().battleBeginType == EnumBattleBeginType.BATTLE_BEGIN_TYPE_NORMAL ||
+            if (BattleInfoModel.Sington().battleBeginType == EnumBattleBeginType.BATTLE_BGEIN_TYPE_STAGE ||
                BattleInfoModel.Sington().battleBeginType == EnumBattleBeginType.BATTLE_BEGIN_TYPE_TESTLEVEL)
             {
                 mBlocksInBattle = TemplateInfoModel.Sington().GetStageBlockTemplate(stageId);
@@ -207,7 +207,7 @@ namespace PririVia
             // null.
             listGrounds = null;
             var stageId = BattleMgr.Sington().StageId;
-            if (BattleInfoModel.Sington().battleBeginType == EnumBattleBeginType.BATTLE_BEGIN_TYPE_NORMAL ||
+            if (BattleInfoModel.Sington().battleBeginType == EnumBattleBeginType.BATTLE_BGEIN_TYPE_STAGE ||
                BattleInfoModel.Sington().battleBeginType == EnumBattleBeginType.BATTLE_BEGIN_TYPE_TESTLEVEL)
             {
                 listGrounds = TemplateInfoModel.Sington().GetStageGroundTemplate(stageId);

@@ -106,7 +106,7 @@ namespace PririVia
 
                 // The battle type is read again for every generator, so it must not change during
                 // this call.
-                if(BattleInfoModel.Sington().battleBeginType == EnumBattleBeginType.BATTLE_BEGIN_TYPE_NORMAL ||
+                if(BattleInfoModel.Sington().battleBeginType == EnumBattleBeginType.BATTLE_BGEIN_TYPE_STAGE ||
                     BattleInfoModel.Sington().battleBeginType == EnumBattleBeginType.BATTLE_BEGIN_TYPE_TESTLEVEL)
                 {
                     // Normal and test stages overwrite the generator's placement and flags from
@@ -520,7 +520,7 @@ namespace PririVia
             // Only stage and event battles have gates; PvP and others leave null.
             mBattleGatesList = null;
             var stageId = BattleMgr.Sington().StageId;
-            if (BattleInfoModel.Sington().battleBeginType == EnumBattleBeginType.BATTLE_BEGIN_TYPE_NORMAL ||
+            if (BattleInfoModel.Sington().battleBeginType == EnumBattleBeginType.BATTLE_BGEIN_TYPE_STAGE ||
                 BattleInfoModel.Sington().battleBeginType == EnumBattleBeginType.BATTLE_BEGIN_TYPE_TESTLEVEL)
             {
                 mBattleGatesList = TemplateInfoModel.Sington().GetStageGateGeneratorTemplate(stageId);

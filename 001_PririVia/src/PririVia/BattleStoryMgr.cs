@@ -55,7 +55,7 @@ namespace PririVia
         public void ReceiveStageBeginData()
         {
             StoryNpcs.Clear();
-            if (BattleInfoModel.Sington().battleBeginType == EnumBattleBeginType.BATTLE_BEGIN_TYPE_NORMAL ||
+            if (BattleInfoModel.Sington().battleBeginType == EnumBattleBeginType.BATTLE_BGEIN_TYPE_STAGE ||
                 BattleInfoModel.Sington().battleBeginType == EnumBattleBeginType.BATTLE_BEGIN_TYPE_TESTLEVEL)
             {
                 //普通关卡开始后的剧情事件

@@ -50,10 +50,6 @@ public enum EnumBattleBeginType
 	BATTLE_BEGIN_TYPE_TESTLEVEL              ,       
 	BATTLE_BEGIN_TYPE_PVP	                 ,    
 	BATTLE_BEGIN_TYPE_REVENGE                ,
-	// Other names the code gives the stage battle.
-	BATTLE_BEGIN_TYPE_STAGE = BATTLE_BGEIN_TYPE_STAGE,
-	BATTLE_BEGIN_TYPE_NORMAL = BATTLE_BGEIN_TYPE_STAGE,
-	BATTLE_BEGIN_TYPE_STAGECAMPAIGN = BATTLE_BGEIN_TYPE_STAGE,
 }
 public enum EnumBattleEndType
 {

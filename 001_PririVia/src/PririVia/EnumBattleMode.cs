@@ -7,10 +7,5 @@ namespace PririVia {
         BATTLE_MODE_STAGE,
         BATTLE_MODE_EVENT,
         BATTLE_MODE_PVP,
-        // Other names the code gives the stage (PvE) battle.
-        BATTLE_MODE_PVE = BATTLE_MODE_STAGE,
-        BATTLE_MODE_PVE_NORMAL = BATTLE_MODE_STAGE,
-        BATTLE_MODE_CLASSIC = BATTLE_MODE_STAGE,
-        BATTLE_MODE_COMMON = BATTLE_MODE_STAGE,
     }
 }

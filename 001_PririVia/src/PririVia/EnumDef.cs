@@ -1081,22 +1081,12 @@ namespace PririVia
 	}
 
 	/// <summary>
-	/// Sum of a friend's network binding types (FriendNetworkConnection numbers): Facebook alone, or
-	/// Facebook and the in-game account together.
+	/// Sum of a friend's network binding types (FriendNetworkConnection numbers): Facebook and the
+	/// in-game account together (Facebook alone is FRIENDNETWORKCONNECTION_FACEBOOK).
 	/// </summary>
 	public enum SocialNetworkType
 	{
-		SOCIAL_NETWORK_TYPE_FACEBOOK = FriendNetworkConnection.FRIENDNETWORKCONNECTION_FACEBOOK,
 		SOCIAL_NETWORK_TYPE_MIX = FriendNetworkConnection.FRIENDNETWORKCONNECTION_INGAME + (int)FriendNetworkConnection.FRIENDNETWORKCONNECTION_FACEBOOK,
-	}
-
-	/// <summary>
-	/// Where FleetController plays its heal and victory effects. AddEffectToActor takes the number as
-	/// the attach node (BuffAttachNodeType); BelowHigh is the body node, below the head.
-	/// </summary>
-	public enum EffectPlayQueue
-	{
-		BelowHigh = BuffAttachNodeType.BUFFATTACHNODETYPE_BODY,
 	}
 
 	public enum WispType

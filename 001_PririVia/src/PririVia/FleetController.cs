@@ -813,7 +813,7 @@ namespace PririVia
 		}
 
 		public void PlayVictoryEffect(){
-			uint queueNum = (uint)EnumDef.EffectPlayQueue.BelowHigh;
+			uint queueNum = (uint)EnumDef.BuffAttachNodeType.BUFFATTACHNODETYPE_BODY;
 			uint victoryCelebrateEffect = SystemInfoModel.Sington().victoryCelebrateVfx;
 			if (mShipCtrlList.Count > 0)
 			{
@@ -967,7 +967,7 @@ namespace PririVia
 											// LoseHp.
 											ctrl.LoseHp(-1.0f * mHealInfo.eachHealValue, FactionInBattle);
 											
-											uint queueNum = (uint)EnumDef.EffectPlayQueue.BelowHigh;
+											uint queueNum = (uint)EnumDef.BuffAttachNodeType.BUFFATTACHNODETYPE_BODY;
 											ctrl.AddNoRedundantEffectToActor(
 												mHealInfo.healArtId,
 												true,
@@ -984,7 +984,7 @@ namespace PririVia
 									ctrl = mHealInfo.shipCtrl;
 									ctrl.LoseHp(-1.0f * mHealInfo.eachHealValue, FactionInBattle);
 									
-										uint queueNum = (uint)EnumDef.EffectPlayQueue.BelowHigh;
+										uint queueNum = (uint)EnumDef.BuffAttachNodeType.BUFFATTACHNODETYPE_BODY;
 										ctrl.AddNoRedundantEffectToActor(
 											mHealInfo.healArtId,
 											true,
@@ -1926,7 +1926,8 @@ namespace PririVia
 
 			if ( skill != null && skill.mSkillConfig.type == (uint)EnumDef.SkillType.SKILLTYPE_NS)
 			{
-				if (skill.mSkillConfig.ns_perform_search_range_search_range_type == AttackRange.AR_CIRCLE)
+				if (skill.mSkillConfig.ns_perform_search_range_search_range_type
+					== (uint)EnumDef.SkillNS_Perform_SearchRangeType.SKILLNS_PERFORM_SEARCHRANGETYPE_RING)
 				{
 					shootDistance = skill.GetCurValue(SkillValueType.ns_perform_search_range_ring_option_1_max_radius, uint.MaxValue);
 					// Integer division: 3 targets give 120 degrees and 7 targets give 51 degrees,
@@ -1938,7 +1939,8 @@ namespace PririVia
 						this.ShootAtPosition(target, skill, mShipCtrlList[0]);
 					}
 				}
-				else if (skill.mSkillConfig.ns_perform_search_range_search_range_type == AttackRange.AR_SECTOR)
+				else if (skill.mSkillConfig.ns_perform_search_range_search_range_type
+					== (uint)EnumDef.SkillNS_Perform_SearchRangeType.SKILLNS_PERFORM_SEARCHRANGETYPE_WEDGE)
 				{
 					shootDistance = skill.GetCurValue(SkillValueType.ns_perform_search_range_wedge_option_2_max_radius, uint.MaxValue);
 					
@@ -1977,7 +1979,8 @@ namespace PririVia
 						ShootAtPosition(target, skill, mShipCtrlList[0]);
 					}
 				}
-				else if (skill.mSkillConfig.ns_perform_search_range_search_range_type == AttackRange.AR_ONLY_TARGET)
+				else if (skill.mSkillConfig.ns_perform_search_range_search_range_type
+					== (uint)EnumDef.SkillNS_Perform_SearchRangeType.SKILLNS_PERFORM_SEARCHRANGETYPE_FLEET)
 				{
 					this.mSearchList.Clear();
 					SearchControllerInFleet(skill);
@@ -2129,8 +2132,10 @@ namespace PririVia
 					
                     bool needUseRingTarget = false;
                     // Only-target and pickup skills always use the ring target.
-                    if (skill.mSkillConfig.ns_perform_search_range_search_range_type == AttackRange.AR_ONLY_TARGET
-                        || skill.mSkillConfig.ns_perform_search_range_search_range_type == AttackRange.AR_PICKUP)
+                    if (skill.mSkillConfig.ns_perform_search_range_search_range_type
+                            == (uint)EnumDef.SkillNS_Perform_SearchRangeType.SKILLNS_PERFORM_SEARCHRANGETYPE_FLEET
+                        || skill.mSkillConfig.ns_perform_search_range_search_range_type
+                            == (uint)EnumDef.SkillNS_Perform_SearchRangeType.SKILLNS_PERFORM_SEARCHRANGETYPE_SELF)
                     {
                         //严格要求必须是bottle指定目标
                         needUseRingTarget = true;

@@ -31,7 +31,7 @@ namespace PririVia
             // helpers.
             Release();
 
-            if (mode != EnumBattleMode.BATTLE_MODE_CLASSIC &&
+            if (mode != EnumBattleMode.BATTLE_MODE_STAGE &&
                 mode != EnumBattleMode.BATTLE_MODE_EVENT)
             {
                 return;
@@ -50,7 +50,7 @@ namespace PririVia
             ClientConfig.Instance().SetGlobalSkillHelperShowTimes(mode, id, mShowTimes);
 
             // init
-            if (mode == EnumBattleMode.BATTLE_MODE_CLASSIC)
+            if (mode == EnumBattleMode.BATTLE_MODE_STAGE)
             {
                 pxtemplate.StageGlobalSkillHelperTemplateList stageGSHTemplateList = LoadTemplateMgr.Instance().Load(typeof(pxtemplate.StageGlobalSkillHelperTemplateList)) as pxtemplate.StageGlobalSkillHelperTemplateList;
                 if (stageGSHTemplateList != null)

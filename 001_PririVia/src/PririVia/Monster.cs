@@ -14,20 +14,6 @@ namespace PririVia
         {
         }
 
-        // Position under the monsters root, which the sinking animation lowers.
-        public Vector3 GetLocalPosition()
-        {
-            return GameObject != null ? GameObject.transform.localPosition : Vector3.zero;
-        }
-
-        public void SetLocalPosition(Vector3 pos)
-        {
-            if (GameObject != null)
-            {
-                GameObject.transform.localPosition = pos;
-            }
-        }
-
         // 动作组件
         public AnimComponent mAnimScript = null;
 

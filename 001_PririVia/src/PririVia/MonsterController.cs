@@ -588,9 +588,9 @@ namespace PririVia
             if ((mMonster != null) && (mMonster.transform != null) && (BattleMgr.Sington().Timer - mDeadTimer >= 0.7f))
             {
                 float sinkSpeed = 5.0f;
-                Vector3 newPos = mMonster.GetLocalPosition();
+                Vector3 newPos = mMonster.GetPosition();
                 newPos.y -= BattleMgr.Sington().FrameDeltaTime * sinkSpeed;
-                mMonster.SetLocalPosition(newPos);
+                mMonster.SetPosition(newPos);
             }
         }
 
@@ -952,7 +952,7 @@ namespace PririVia
 
         private Vector3 GetNextPosition()
         {
-            Vector3 newPos = mMonster.GetLocalPosition();
+            Vector3 newPos = mMonster.GetPosition();
             float speed = mBattleProp.TotalSpeed;
             if (mMoveStatus == EnumMonsterMoveStatus.RANDOM_MOVE)
             {

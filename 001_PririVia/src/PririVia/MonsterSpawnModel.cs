@@ -80,7 +80,7 @@ namespace PririVia
         public void RefreshFleet()
         {
             uint stageId = BattleMgr.Sington().StageId;
-            if ((BattleInfoModel.Sington().battleBeginType == EnumBattleBeginType.BATTLE_BEGIN_TYPE_STAGE) || (BattleInfoModel.Sington().battleBeginType == EnumBattleBeginType.BATTLE_BEGIN_TYPE_TESTLEVEL))
+            if ((BattleInfoModel.Sington().battleBeginType == EnumBattleBeginType.BATTLE_BGEIN_TYPE_STAGE) || (BattleInfoModel.Sington().battleBeginType == EnumBattleBeginType.BATTLE_BEGIN_TYPE_TESTLEVEL))
             {
                 StageFleetTemplate template = TemplateInfoModel.Sington().GetStageFleetTemplate(stageId);
                 if ((template != null) && (template.stage_fleet != null))
@@ -154,7 +154,7 @@ namespace PririVia
             this.mSnakeMonsterSpawnList.Clear();
             SnakeMonsterSpawnData data2 = null;
             uint stageId = BattleMgr.Sington().StageId;
-            if ((BattleInfoModel.Sington().battleBeginType == EnumBattleBeginType.BATTLE_BEGIN_TYPE_STAGE) || (BattleInfoModel.Sington().battleBeginType == EnumBattleBeginType.BATTLE_BEGIN_TYPE_TESTLEVEL))
+            if ((BattleInfoModel.Sington().battleBeginType == EnumBattleBeginType.BATTLE_BGEIN_TYPE_STAGE) || (BattleInfoModel.Sington().battleBeginType == EnumBattleBeginType.BATTLE_BEGIN_TYPE_TESTLEVEL))
             {
                 StageMonsterGeneratorTemplate template = TemplateInfoModel.Sington().GetStageMonsterGeneratorTemplate(stageId);
                 if (template != null)

@@ -34,7 +34,7 @@ namespace PririVia
             this.mPickupsList = null;
             this.eventGemsList = null;
             uint stageId = BattleMgr.Sington().StageId;
-            if ((BattleInfoModel.Sington().battleBeginType == EnumBattleBeginType.BATTLE_BEGIN_TYPE_STAGE) || (BattleInfoModel.Sington().battleBeginType == EnumBattleBeginType.BATTLE_BEGIN_TYPE_TESTLEVEL))
+            if ((BattleInfoModel.Sington().battleBeginType == EnumBattleBeginType.BATTLE_BGEIN_TYPE_STAGE) || (BattleInfoModel.Sington().battleBeginType == EnumBattleBeginType.BATTLE_BEGIN_TYPE_TESTLEVEL))
             {
                 // Stage and test-level battles load no event gems, so eventGemsList stays null.
                 this.mPickupsList = TemplateInfoModel.Sington().GetStagePresetPickupTemplate(stageId);
@@ -74,7 +74,7 @@ namespace PririVia
             // stage has headquarter_destroy data.
             this.stageGemsList = null;
             this.stageNormalDropsList = null;
-            if ((BattleInfoModel.Sington().battleBeginType == EnumBattleBeginType.BATTLE_BEGIN_TYPE_STAGE) || (BattleInfoModel.Sington().battleBeginType == EnumBattleBeginType.BATTLE_BEGIN_TYPE_TESTLEVEL))
+            if ((BattleInfoModel.Sington().battleBeginType == EnumBattleBeginType.BATTLE_BGEIN_TYPE_STAGE) || (BattleInfoModel.Sington().battleBeginType == EnumBattleBeginType.BATTLE_BEGIN_TYPE_TESTLEVEL))
             {
                 uint stageId = BattleMgr.Sington().StageId;
                 StageTemplate template = TemplateInfoModel.Sington().GetStageTemplate(stageId);

@@ -288,7 +288,7 @@ namespace PririVia
 
             uint stageId = BattleMgr.Sington ().StageId;
             // 如果是战役关或测试玩法关, 刷新为关卡配置表数据
-            if(BattleInfoModel.Sington().battleBeginType == EnumBattleBeginType.BATTLE_BEGIN_TYPE_STAGECAMPAIGN 
+            if(BattleInfoModel.Sington().battleBeginType == EnumBattleBeginType.BATTLE_BGEIN_TYPE_STAGE 
 				|| BattleInfoModel.Sington().battleBeginType == EnumBattleBeginType.BATTLE_BEGIN_TYPE_TESTLEVEL)
             {
                 StageTemplate_General stageTemp = TemplateInfoModel.Sington().GetStageTemplate_General(stageId);

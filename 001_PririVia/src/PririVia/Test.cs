@@ -391,7 +391,7 @@ namespace PririVia
 
             // Normal and test-level battles read stage generators; event battles read event
             // generators. Any other begin type leaves the list null and spawns no traps.
-            if (BattleInfoModel.Sington().battleBeginType == EnumBattleBeginType.BATTLE_BEGIN_TYPE_NORMAL ||
+            if (BattleInfoModel.Sington().battleBeginType == EnumBattleBeginType.BATTLE_BGEIN_TYPE_STAGE ||
                 BattleInfoModel.Sington().battleBeginType == EnumBattleBeginType.BATTLE_BEGIN_TYPE_TESTLEVEL)
             {
                 trapGeneratorList = TemplateInfoModel.Sington().GetStageTrapGenTemplate(mapId);

@@ -176,11 +176,11 @@ namespace PririVia
             bool isValid = false;
             // Common battle mode counts as a stage, event mode as an event, and PvP mode as a
             // battle, matching the TipTemplate valid.* fields.
-            if (currStatus == GameStatus.BATTLE_BEGIN && currMode == EnumBattleMode.BATTLE_MODE_COMMON)
+            if (currStatus == GameStatus.BATTLE_BEGIN && currMode == EnumBattleMode.BATTLE_MODE_STAGE)
             {
                 isValid = tip.validIntoStage;
             }
-            else if (currStatus == GameStatus.BATTLE_END && currMode == EnumBattleMode.BATTLE_MODE_COMMON)
+            else if (currStatus == GameStatus.BATTLE_END && currMode == EnumBattleMode.BATTLE_MODE_STAGE)
             {
                 isValid = tip.validOutStage;
             }

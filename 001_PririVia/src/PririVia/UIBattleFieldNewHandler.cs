@@ -120,7 +120,7 @@ namespace PririVia
                 mBattleFiledScript.timeLabel.supportEncoding = true;
             }
 
-            if (BattleMgr.Sington().BattleMode == EnumBattleMode.BATTLE_MODE_PVE)
+            if (BattleMgr.Sington().BattleMode == EnumBattleMode.BATTLE_MODE_STAGE)
             {
                 // DefeatType 2 and 3 both use the boss objective layout; every other PVE defeat
                 // type uses the regular stage layout.
@@ -220,7 +220,7 @@ namespace PririVia
         }
         private void OnClickAgainButtonCallBack(GameObject obj)
         {
-            if (BattleMgr.Sington().BattleMode == EnumBattleMode.BATTLE_MODE_PVE)
+            if (BattleMgr.Sington().BattleMode == EnumBattleMode.BATTLE_MODE_STAGE)
             {
                 SendMsgMgr.Sington().SendStageBegin(BattleMgr.Sington().StageId, 0ul);
             }
