@@ -36,8 +36,8 @@ namespace PririVia
         /// <param name="nickname"></param>
         public void SendSetNickName(string nickname)
         {
-            // Uses the account server's CMD_C2A_SET_NICKNAME opcode; SetNickName sends the same nickname field with the
-            // game server's CMD_C2G_ROLE_SET_NICKNAME opcode.
+            // Uses the account server's CMD_C2A_SET_NICKNAME opcode; SetNickName sends the same
+            // nickname field with the game server's CMD_C2G_ROLE_SET_NICKNAME opcode.
             mOpcode = (int)pxprotocol.COMMAND.CMD_C2A_SET_NICKNAME;
 
             Client msg = new Client();

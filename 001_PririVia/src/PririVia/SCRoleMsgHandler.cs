@@ -39,7 +39,10 @@ namespace PririVia
         {
             // The new role comes with the reply; the main view shows its name and level when it opens.
             if (server.result == 0 && server.role_info != null)
+            {
                 RoleModel.Sington().RefreshRoleModel(server.role_info.role);
+            }
+
             LogicEvent createRole = new LogicEvent();
             createRole.Event = EventDef.CREATE_ROLE_RESPONSE;
             createRole.IntParam0 = server.result;

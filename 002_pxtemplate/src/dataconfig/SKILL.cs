@@ -4,56 +4,6 @@ namespace dataconfig
 {
 	public partial class SKILL : global::ProtoBuf.IExtensible
 	{
-		/// <summary>
-		/// Each field starts at its type's default, so a freshly constructed instance reads as zero
-		/// everywhere until the deserializer overwrites it. Zero must therefore be a usable "not
-		/// set" value for every enum-like code below.
-		/// </summary>
-		/// <summary>
-		/// The long runs of fields sharing an ns_perform, ns_fly or ns_reach prefix are one flat
-		/// record. Grouping lives only in the names, so a new field must copy the full prefix of
-		/// its group or it will not sort next to its siblings.
-		/// </summary>
-		/// <summary>
-		/// This type code sits next to three alternative groups (ring option 1, wedge option 2,
-		/// fleet option 3). All three groups are always present on the object, whichever type is
-		/// chosen, so readers cannot tell the active shape from which fields are non-zero.
-		/// </summary>
-		/// <summary>
-		/// From here on most tunables come as a triple of initial, increase_per_level and
-		/// increase_per_level_square. Keep all three together when adding, renaming or reordering,
-		/// because the triple shares one naming pattern that any level-scaling code would have to
-		/// follow.
-		/// </summary>
-		/// <summary>
-		/// The front and back angles are separate floats with no sign restriction in the type. A
-		/// negative or very large angle is stored as given.
-		/// </summary>
-		/// <summary>
-		/// This count type selects how the multi_num fields that follow are read. Those fields keep
-		/// their values even when another count type is chosen.
-		/// </summary>
-		/// <summary>
-		/// The object count is a float, not an integer, so a per-level growth can produce fractions
-		/// such as 2.5. Whatever turns it into a number of targets has to decide how to round.
-		/// </summary>
-		/// <summary>
-		/// The cooldown milestones are whole-number levels and whole-number cooldowns (uint). The
-		/// base cooldown above is a float, so the two ways of expressing a cooldown do not share a
-		/// unit precision.
-		/// </summary>
-		/// <summary>
-		/// Milestones come as four fixed level/cooldown pairs rather than a list. Adding a fifth
-		/// means new fields, and an unused pair stays at zero.
-		/// </summary>
-		/// <summary>
-		/// This and the other is_ flags below are uint, not bool, so any non-zero value can appear
-		/// in data. Compare against zero rather than against 1 when reading them.
-		/// </summary>
-		/// <summary>
-		/// This bullet-type code picks between the straight (option 3), jump (option 4) and
-		/// magnetic (option 5) groups that follow. All groups remain populated side by side.
-		/// </summary>
 		private float _ns_fly_straight_bullet_option_3_max_fly_distance_increase_per_level_square = default(float);
 		/// <summary>
 		/// Pass-through counts are floats for the same reason as the object count. Fractional
@@ -137,40 +87,6 @@ namespace dataconfig
 		/// </summary>
 		private float _ns_reach_bullet_reach_explosion_option_2_explosion_radius_initial_1 = default(float);
 		private float _ns_reach_bullet_reach_explosion_option_2_explosion_radius_increase_per_level_1 = default(float);
-		/// <summary>
-		/// Each reach-stage block opens with an is_valid flag followed by faction and object-type
-		/// filters. The rest of the block keeps its values even when the flag is zero.
-		/// </summary>
-		/// <summary>
-		/// Damage is described as a ratio plus two flat additions, each with its own level triple.
-		/// That makes nine numbers for one damage formula, and heal mirrors the same layout below.
-		/// </summary>
-		/// <summary>
-		/// This field breaks the initial / per_level / per_level_square triple pattern of its
-		/// neighbours. Leave its name and position as they stand, because renaming changes the
-		/// serialized member.
-		/// </summary>
-		/// <summary>
-		/// This flag sits beside the per-tick values. It is stored independently of calculate_cycle
-		/// and total_calculate_times.
-		/// </summary>
-		/// <summary>
-		/// Over-time damage has three growth terms per tick: ratio increase, plus increase and
-		/// total increase. Each is a separate level triple alongside the base per-tick ratio and
-		/// plus.
-		/// </summary>
-		/// <summary>
-		/// The cycle length and total tick count are both floats. A fractional tick count is
-		/// representable and has to be rounded by whoever consumes it.
-		/// </summary>
-		/// <summary>
-		/// The first, second and self buff blocks are field-for-field identical apart from the
-		/// prefix. A change to one should be mirrored in the other two to keep them aligned.
-		/// </summary>
-		/// <summary>
-		/// A single attribute type code applies to both the percent and the flat value triples
-		/// below. Both can be non-zero at the same time.
-		/// </summary>
 		private float _ns_reach_self_buff_effect_percent_increase_per_level_square_1 = default(float);
 		private float _ns_reach_self_buff_effect_value_initial_1 = default(float);
 		private float _ns_reach_self_buff_effect_value_increase_per_level_1 = default(float);
