@@ -2,14 +2,16 @@ using PririVia;
 using UnityEngine;
 
 /// <summary>
-/// The player's Facebook link: signing in through the Facebook stand-in, the link the server
-/// keeps (bind / unbind replies), and posts. The stand-in has no signed-in account, so sign-in
-/// and posting answer false and the account is bound only after the server confirms a bind.
+/// The player's Facebook link: signing in and posting through the Facebook SDK (FB), and the link
+/// the server keeps (bind / unbind replies). A signed-in account is bound only after the server
+/// confirms the bind.
 /// </summary>
 public class CFaceBookAccessManager
 {
     /// <summary>Social network code of Facebook in BIND_SOCIAL / UNBIND_SOCIAL (FriendsMgr sends 2).</summary>
     private const uint FACEBOOK_SOCIAL_TYPE = 2;
+    /// <summary>What the login asks Facebook for: the profile, the friends and posting.</summary>
+    private const string PERMISSIONS = "public_profile,user_friends,publish_actions";
 
     private static CFaceBookAccessManager sSingle = null;
 
@@ -35,27 +37,36 @@ public class CFaceBookAccessManager
     /// <summary>Signs in to Facebook and binds the account; the callback gets the result.</summary>
     public void ConnectFaceBook(CFaceBookAccessManagerCallBack callBack)
     {
-        // No Facebook account is signed in on this client, so there is nothing to bind.
-        Debug.Log("Facebook: not signed in");
-        Answer(callBack, false);
+        Init(delegate
+        {
+            FB.Login(PERMISSIONS, delegate(FBResult result) { Bind(result, callBack); });
+        });
     }
 
-    /// <summary>Signs in with a saved user id and access token; the callback gets the result.</summary>
+    /// <summary>
+    /// Signs in with a saved user id and access token: they serve while the SDK still holds that
+    /// account's session. The callback gets the result.
+    /// </summary>
     public void ConnectFaceBook(string userId, string token, CFaceBookAccessManagerCallBack callBack)
     {
-        if (string.IsNullOrEmpty(userId) || string.IsNullOrEmpty(token))
+        Init(delegate
         {
-            Answer(callBack, false);
-            return;
-        }
-        // A saved token can only be used once Facebook accepts it, and no account is signed in.
-        Debug.Log("Facebook: saved token not accepted, not signed in");
-        Answer(callBack, false);
+            if (FB.IsLoggedIn && FB.UserId == userId)
+            {
+                Bind(null, callBack);
+            }
+            else
+            {
+                Debug.Log("Facebook: saved session of " + userId + " not signed in");
+                Answer(callBack, false);
+            }
+        });
     }
 
     /// <summary>Closes the local Facebook session; the server link is kept.</summary>
     public void OnlyLogOut()
     {
+        FB.Logout();
         mBound = false;
         mBindCallBack = null;
     }
@@ -75,15 +86,26 @@ public class CFaceBookAccessManager
         mUnBindCallBack = onServerResult;
         CSFriendMsgHelper.Sington().SendPlatformUnBind(RoleModel.Sington().FaceBookUseID, FACEBOOK_SOCIAL_TYPE);
         mBindCallBack = null;
+        FB.Logout();
         Answer(onLogOut, true);
     }
 
-    /// <summary>Posts to the player's Facebook feed; needs a signed-in account.</summary>
+    /// <summary>Posts to the player's Facebook feed through the SDK's feed dialog.</summary>
     public void PostMessageFacebook(string name, string caption, string description, CFaceBookAccessManagerCallBack callBack,
         string actionName, string picture, string reference, string link)
     {
-        Debug.Log("Facebook: cannot post \"" + name + "\", not signed in");
-        Answer(callBack, false);
+        Init(delegate
+        {
+            FB.Feed(string.Empty, link, name, caption, description, picture, string.Empty, actionName, string.Empty, reference, null,
+                delegate(FBResult result)
+                {
+                    if (!string.IsNullOrEmpty(result.Error))
+                    {
+                        Debug.Log("Facebook: cannot post \"" + name + "\", " + result.Error);
+                    }
+                    Answer(callBack, string.IsNullOrEmpty(result.Error));
+                });
+        });
     }
 
     /// <summary>The server's answer to a bind request.</summary>
@@ -108,6 +130,35 @@ public class CFaceBookAccessManager
         CFaceBookAccessManagerCallBack callBack = mUnBindCallBack;
         mUnBindCallBack = null;
         Answer(callBack, success);
+    }
+
+    /// <summary>The SDK is set up once, before its first call.</summary>
+    private static void Init(InitDelegate onReady)
+    {
+        if (FB.IsInitialized)
+        {
+            onReady();
+        }
+        else
+        {
+            FB.Init(onReady);
+        }
+    }
+
+    /// <summary>
+    /// After a login: a signed-in account is bound on the server, whose reply answers the
+    /// callback; otherwise the callback gets false at once.
+    /// </summary>
+    private void Bind(FBResult login, CFaceBookAccessManagerCallBack callBack)
+    {
+        if (!FB.IsLoggedIn)
+        {
+            Debug.Log("Facebook: " + (login != null && !string.IsNullOrEmpty(login.Error) ? login.Error : "login cancelled"));
+            Answer(callBack, false);
+            return;
+        }
+        mBindCallBack = callBack;
+        CSFriendMsgHelper.Sington().SendCFaceBookAccessManager(FB.UserId, FACEBOOK_SOCIAL_TYPE, FB.AccessToken);
     }
 
     private static void Answer(CFaceBookAccessManagerCallBack callBack, bool result)
