@@ -24,10 +24,6 @@ namespace UnityEngine
     {
     }
 
-    public class Motion : Object
-    {
-    }
-
     public sealed class AnimationState : TrackedReference
     {
         internal float StartTime;

@@ -82,11 +82,6 @@ namespace UnityEngine
             set { mAspect = value; }
         }
 
-        public void ResetAspect()
-        {
-            mAspect = -1f;
-        }
-
         // Camera space as Unity gives it: right-handed, looking down -z.
         public Matrix4x4 worldToCameraMatrix
         {

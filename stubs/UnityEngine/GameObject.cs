@@ -101,12 +101,6 @@ namespace UnityEngine
             else PlayerLoop.Deactivate(this);
         }
 
-        public void SetActiveRecursively(bool state)
-        {
-            SetActive(state);
-            foreach (Transform child in mTransform.ChildList) child.gameObject.SetActiveRecursively(state);
-        }
-
         // ---- components ----
 
         public Component AddComponent(Type componentType)
@@ -301,21 +295,6 @@ namespace UnityEngine
         public void SendMessage(string methodName, SendMessageOptions options)
         {
             SendMessage(methodName, null, options);
-        }
-
-        public void BroadcastMessage(string methodName, object parameter = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            bool any = Broadcast(methodName, parameter);
-            if (!any && options == SendMessageOptions.RequireReceiver)
-                Debug.LogError("BroadcastMessage " + methodName + " has no receiver!");
-        }
-
-        private bool Broadcast(string methodName, object parameter)
-        {
-            bool any = PlayerLoop.SendTo(this, methodName, parameter);
-            foreach (Transform child in mTransform.ChildList.ToArray())
-                if (child.gameObject.activeInHierarchy) any |= child.gameObject.Broadcast(methodName, parameter);
-            return any;
         }
 
         // ---- finding ----

@@ -19,7 +19,6 @@ namespace UnityEngine
         public Vector2 position { get; internal set; }
         public Vector2 deltaPosition { get; internal set; }
         public float deltaTime { get; internal set; }
-        public int tapCount { get; internal set; }
         public TouchPhase phase { get; internal set; }
     }
 
@@ -92,7 +91,7 @@ namespace UnityEngine
         public static void FeedTouch(int fingerId, Vector2 position, TouchPhase phase)
         {
             int i = sTouches.FindIndex(t => t.fingerId == fingerId);
-            Touch touch = i >= 0 ? sTouches[i] : new Touch { fingerId = fingerId, tapCount = 1 };
+            Touch touch = i >= 0 ? sTouches[i] : new Touch { fingerId = fingerId };
             touch.deltaPosition = i >= 0 ? position - touch.position : Vector2.zero;
             touch.position = position;
             touch.phase = phase;

@@ -17,7 +17,6 @@ namespace UnityEngine
             public MonoBehaviour Owner;
             public string Method;
             public float Time;
-            public float Repeat;
         }
 
         private sealed class DestroyEntry
@@ -269,21 +268,19 @@ namespace UnityEngine
                 if (!sInvokes.Contains(e)) continue;
                 if (e.Owner.mDestroyed) { sInvokes.Remove(e); continue; }
                 if (Time.time < e.Time) continue;
-                if (e.Repeat > 0f) e.Time += e.Repeat;
-                else if (e.Repeat == 0f) e.Time = Time.time + Time.deltaTime;
-                else sInvokes.Remove(e);
+                sInvokes.Remove(e);
                 Call(e.Owner, e.Method, null);
             }
         }
 
-        internal static void AddInvoke(MonoBehaviour owner, string method, float delay, float repeat)
+        internal static void AddInvoke(MonoBehaviour owner, string method, float delay)
         {
             if (!HasMethod(owner, method))
             {
                 Debug.LogError("Trying to Invoke method: " + owner.GetType().Name + "." + method + " couldn't be called.");
                 return;
             }
-            sInvokes.Add(new InvokeEntry { Owner = owner, Method = method, Time = Time.time + delay, Repeat = repeat });
+            sInvokes.Add(new InvokeEntry { Owner = owner, Method = method, Time = Time.time + delay });
         }
 
         internal static void CancelInvoke(MonoBehaviour owner, string method)

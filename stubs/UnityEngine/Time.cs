@@ -6,9 +6,7 @@ namespace UnityEngine
         private static float sTimeScale = 1f;
 
         public static float deltaTime { get; private set; }
-        public static float unscaledDeltaTime { get; private set; }
         public static float time { get; private set; }
-        public static float unscaledTime { get; private set; }
         public static float smoothDeltaTime { get; private set; }
         public static int frameCount { get; private set; }
         public static float fixedDeltaTime = 0.02f;
@@ -23,8 +21,6 @@ namespace UnityEngine
 
         internal static void Advance(float dt)
         {
-            unscaledDeltaTime = dt;
-            unscaledTime += dt;
             deltaTime = dt * sTimeScale;
             time += deltaTime;
             smoothDeltaTime = frameCount == 0 ? deltaTime : smoothDeltaTime + (deltaTime - smoothDeltaTime) * 0.2f;

@@ -77,30 +77,6 @@ namespace UnityEngine
             return ChildList[index];
         }
 
-        public int GetSiblingIndex()
-        {
-            return mParent == null ? 0 : mParent.ChildList.IndexOf(this);
-        }
-
-        public void SetAsLastSibling()
-        {
-            if (mParent == null) return;
-            mParent.ChildList.Remove(this);
-            mParent.ChildList.Add(this);
-        }
-
-        public void SetAsFirstSibling()
-        {
-            if (mParent == null) return;
-            mParent.ChildList.Remove(this);
-            mParent.ChildList.Insert(0, this);
-        }
-
-        public void DetachChildren()
-        {
-            foreach (Transform c in ChildList.ToArray()) c.parent = null;
-        }
-
         // Finds a child by name or by a "a/b/c" path below this transform, inactive ones included.
         public Transform Find(string name)
         {
