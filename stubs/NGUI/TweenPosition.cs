@@ -1,37 +1,11 @@
 // Replacement for NGUI's TweenPosition: tweens the object's local position from 'from' to 'to'.
 using UnityEngine;
 
-public class TweenPosition : UITweener
+public class TweenPosition : TweenVector3<TweenPosition>
 {
-    public Vector3 from;
-    public Vector3 to;
-
-    private Vector3 value
+    protected override Vector3 value
     {
         get { return transform.localPosition; }
         set { transform.localPosition = value; }
-    }
-
-    protected override void OnUpdate(float factor, bool isFinished)
-    {
-        value = from * (1f - factor) + to * factor;
-    }
-
-    public static TweenPosition Begin(GameObject go, float duration, Vector3 pos)
-    {
-        TweenPosition comp = Begin<TweenPosition>(go, duration);
-        comp.from = comp.value;
-        comp.to = pos;
-        if (duration <= 0f)
-        {
-            comp.Sample(1f, true);
-            comp.enabled = false;
-        }
-        return comp;
-    }
-
-    public override void SetEndToCurrentValue()
-    {
-        to = value;
     }
 }

@@ -4,7 +4,19 @@ using UnityEngine;
 
 public abstract class GestureRecognizer : FGComponent
 {
-    protected abstract int GetRequiredFingerCount();
+    // How far (pixels) a finger may move before a tap or a long press fails, or a drag begins.
+    [SerializeField] protected float MoveTolerance = 5f;
+
+    // One finger, unless a recognizer asks for more.
+    protected virtual int GetRequiredFingerCount()
+    {
+        return 1;
+    }
+
+    protected bool Moved(FingerGestures.Finger finger)
+    {
+        return (finger.Position - finger.StartPosition).magnitude > MoveTolerance;
+    }
 
     protected override void OnEnable()
     {
@@ -18,18 +30,12 @@ public abstract class GestureRecognizer : FGComponent
 public class TapGestureRecognizer : GestureRecognizer
 {
     [SerializeField] private float MaxDuration = 0.5f;
-    [SerializeField] private float MoveTolerance = 5f;
 
     private bool mTracking;
     private bool mFailed;
     private float mStartTime;
 
     public event EventDelegate<TapGestureRecognizer> OnTap;
-
-    protected override int GetRequiredFingerCount()
-    {
-        return 1;
-    }
 
     protected override void OnUpdate(FingerGestures.IFingerList touches)
     {
@@ -50,7 +56,7 @@ public class TapGestureRecognizer : GestureRecognizer
         if (touches.Count != required || Time.time - mStartTime > MaxDuration) mFailed = true;
         for (int i = 0; i < touches.Count && !mFailed; i++)
         {
-            if ((touches[i].Position - touches[i].StartPosition).magnitude > MoveTolerance) mFailed = true;
+            if (Moved(touches[i])) mFailed = true;
         }
     }
 }
@@ -59,18 +65,12 @@ public class TapGestureRecognizer : GestureRecognizer
 public class LongPressGestureRecognizer : GestureRecognizer
 {
     [SerializeField] private float Duration = 1f;
-    [SerializeField] private float MoveTolerance = 5f;
 
     private bool mTracking;
     private bool mDone;
     private float mStartTime;
 
     public event EventDelegate<LongPressGestureRecognizer> OnLongPress;
-
-    protected override int GetRequiredFingerCount()
-    {
-        return 1;
-    }
 
     protected override void OnUpdate(FingerGestures.IFingerList touches)
     {
@@ -86,7 +86,7 @@ public class LongPressGestureRecognizer : GestureRecognizer
             mStartTime = Time.time;
         }
         if (mDone) return;
-        if ((touches[0].Position - touches[0].StartPosition).magnitude > MoveTolerance)
+        if (Moved(touches[0]))
         {
             mDone = true;
             return;
@@ -103,7 +103,6 @@ public class LongPressGestureRecognizer : GestureRecognizer
 // (MoveDelta, in pixels since the last frame) and ends when the finger lifts.
 public class DragGestureRecognizer : GestureRecognizer
 {
-    [SerializeField] private float MoveTolerance = 5f;
 
     private bool mActive;
     private Vector2 mLastPos;
@@ -113,11 +112,6 @@ public class DragGestureRecognizer : GestureRecognizer
     public event EventDelegate<DragGestureRecognizer> OnDragBegin;
     public event EventDelegate<DragGestureRecognizer> OnDragMove;
     public event EventDelegate<DragGestureRecognizer> OnDragEnd;
-
-    protected override int GetRequiredFingerCount()
-    {
-        return 1;
-    }
 
     protected override void OnUpdate(FingerGestures.IFingerList touches)
     {
@@ -134,7 +128,7 @@ public class DragGestureRecognizer : GestureRecognizer
         FingerGestures.Finger f = touches[0];
         if (!mActive)
         {
-            if ((f.Position - f.StartPosition).magnitude <= MoveTolerance) return;
+            if (!Moved(f)) return;
             mActive = true;
             mLastPos = f.Position;
             MoveDelta = f.Position - f.StartPosition;
