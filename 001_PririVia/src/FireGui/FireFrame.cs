@@ -390,8 +390,7 @@ namespace FireGui
 		{
             // Returns early on an unchanged value, so "OnFrameShow" fires only on a
             // hidden-to-visible transition.
-            // A frame a load animation showed (UIAnimation activates its owner) still hides.
-            if (mVisible == bVisible && (mGameObject == null || mGameObject.activeSelf == bVisible)) return;
+            if (mVisible == bVisible) return;
 			mVisible = bVisible;
 			
 			// Before loading, only the flag is stored; OnLoadRes applies it later.
