@@ -77,8 +77,6 @@ namespace PririVia
             // objVal1 holds a boxed BUILDING_IFNO_DIALOG set by OpenDialog. Unboxing it straight
             // to int only works while that enum's underlying type is int.
             mBuildingInfoDialog = (BUILDING_IFNO_DIALOG)(int)Param.objVal1;
-            // The frame is kept and shown again: the panels of the last building go first.
-            mUgcBuildingInfoControl.CloseAllBuildingInfoDialog();
             // With a null building no branch runs, so the frame opens with none of the sub-dialogs
             // shown. A dialog value that matches no branch gives the same result, including the
             // default BUILDING_DIALOG_COUNT.
