@@ -21,13 +21,9 @@ public class EventTests
 
     private void Console(string line)
     {
-        if (!StartUp.Shown("UIManager/UIDebugCommand"))
-        {
-            host.Execute("click UIManager/UIDebugEntrance/Button");
-            host.Frames(5);
-        }
-        // The console keeps its last line: backspaces clear it first.
-        host.Execute("type UIManager/UIDebugCommand/Input \"" + new string('\b', 40) + line + "\"");
+        if (!StartUp.Shown("UIManager/UIDebugCommand")) host.Execute("click UIManager/UIDebugEntrance/Button");
+        Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/UIDebugCommand/Input")));
+        host.Execute("type UIManager/UIDebugCommand/Input \"" + line + "\"");
         host.Execute("click UIManager/UIDebugCommand/Button_submit");
     }
 

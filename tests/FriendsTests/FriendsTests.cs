@@ -143,8 +143,7 @@ public class FriendsTests
     private void LogIn(string account)
     {
         Assert.True(StartUp.Until(() => StartUp.Shown(Login + "user_id_input")));
-        // The field keeps the last account's name: backspaces clear it first.
-        host.Execute("type " + Login + "user_id_input \"" + new string('\b', 20) + account + "\"");
+        host.Execute("type " + Login + "user_id_input \"" + account + "\"");
         host.Execute("click " + Login + "load_aws_button");
         Assert.True(StartUp.Settled());
     }
@@ -153,8 +152,7 @@ public class FriendsTests
     {
         if (!StartUp.Shown("UIManager/UIDebugCommand")) Click("UIManager/UIDebugEntrance/Button");
         Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/UIDebugCommand/Input")));
-        // The console keeps its last line: backspaces clear it first.
-        host.Execute("type UIManager/UIDebugCommand/Input \"" + new string('\b', 20) + line + "\"");
+        host.Execute("type UIManager/UIDebugCommand/Input \"" + line + "\"");
         host.Execute("click UIManager/UIDebugCommand/Button_submit");
     }
 

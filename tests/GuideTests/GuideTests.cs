@@ -104,7 +104,7 @@ public class GuideTests
             Assert.Equal((uint)i + 1, BattleMgr.Sington().StageId);
             Click("UIManager/UIDebugEntrance/Button");
             Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/UIDebugCommand/Input")));
-            host.Execute("type UIManager/UIDebugCommand/Input \"\b\b\bwin\"");   // the console keeps its last line
+            host.Execute("type UIManager/UIDebugCommand/Input \"win\"");
             host.Execute("click UIManager/UIDebugCommand/Button_submit");
             host.Execute("click UIManager/UIDebugCommand/Button_close");
             Click("UIManager/AUIGameRewardViewEx/game_pve_victory_region/Button_Navegation/bottom_left_region/game_pve_reward_dock_button");

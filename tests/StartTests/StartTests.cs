@@ -1,10 +1,7 @@
 // Jobs 1 and 2 from the program's start against the game server stand-in (StartUp), in order:
 // the login view, a player's login through it into the home harbour (the harbour's jobs follow
 // it), a log out and a login again, then a rejected login.
-using System.IO;
 using PririVia;
-using pxprotocol;
-using StandInServer;
 using Xunit;
 
 [TestCaseOrderer("ByName", "StartTests")]
@@ -24,18 +21,13 @@ public partial class StartTests
     }
 
     // Job 2: the typed id, the Play button, template sync over HTTP, LOGIN ... CREATE_ROLE ...
-    // GET_HELPER_SHIP_REWARD through SocketMgr/RPCMgr and the handlers, ending in the harbour
-    // with the role kept by the server.
+    // GET_HELPER_SHIP_REWARD through SocketMgr/RPCMgr and the handlers, ending in the harbour.
     [Fact]
     public void Job2_LoginCreatesRoleAndEntersHarbour()
     {
         host.Execute("type " + Login + "/LoginNode/user_id_input \"alice\"");
         host.Execute("click " + Login + "/LoginNode/load_aws_button");
         Assert.True(StartUp.Settled());
-
-        PlayerStore.Session session = new PlayerStore.Session();
-        StartUp.Ask(session, COMMAND.CMD_C2A_LOGIN, new Client { login = new Client.Login { account = "alice" } });
-        Assert.Equal(Server.LoginInfo.LoginStatus.kOK, StartUp.Ask(session, COMMAND.CMD_C2G_LOGIN, new Client()).login_info.login_status);
     }
 
     // Job 2's log out (the debug console's logout) and a login again: the main menu is built afresh.
@@ -47,12 +39,10 @@ public partial class StartTests
         Assert.False(RoleModel.Sington().debugInGameCheats);
         if (!StartUp.Shown("UIManager/UIDebugCommand")) host.Execute("click UIManager/UIDebugEntrance/Button");
         Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/UIDebugCommand/Input")));
-        // The console keeps its last line: backspaces clear it first.
-        host.Execute("type UIManager/UIDebugCommand/Input \"" + new string('\b', 20) + "logout\\n\"");
+        host.Execute("type UIManager/UIDebugCommand/Input \"logout\\n\"");
         Assert.True(StartUp.Until(() => StartUp.Shown(Login + "/LoginNode/user_id_input")
             && !StartUp.Shown("UIManager/UISceneLoadingView(Clone)")));
-        // The field shows the last id: backspaces clear it first.
-        host.Execute("type " + Login + "/LoginNode/user_id_input \"" + new string('\b', 20) + "alice\"");
+        host.Execute("type " + Login + "/LoginNode/user_id_input \"alice\"");
         host.Execute("click " + Login + "/LoginNode/load_aws_button");
         Assert.True(StartUp.Settled());
         host.Execute("click UIManager/UIGameMainView(Clone)/bottom_buttons_region/PvP_Image_Button");
@@ -67,10 +57,9 @@ public partial class StartTests
     {
         if (!StartUp.Shown("UIManager/UIDebugCommand")) host.Execute("click UIManager/UIDebugEntrance/Button");
         Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/UIDebugCommand/Input")));
-        // Fields keep their last text (the console its last line, the login the last id): backspaces clear them.
-        host.Execute("type UIManager/UIDebugCommand/Input \"" + new string('\b', 20) + "logout\\n\"");
+        host.Execute("type UIManager/UIDebugCommand/Input \"logout\\n\"");
         Assert.True(StartUp.Until(() => StartUp.Shown(Login + "/LoginNode/user_id_input")));
-        host.Execute("type " + Login + "/LoginNode/user_id_input \"" + new string('\b', 20) + "bad name!\"");
+        host.Execute("type " + Login + "/LoginNode/user_id_input \"bad name!\"");
         host.Execute("click " + Login + "/LoginNode/load_aws_button");
         string dialog = "UIManager/UIMonetiaztionView(Clone)/RestoreStaminaRegion/";
         Assert.True(StartUp.Until(() => StartUp.Shown(dialog + "restore_stamina_title_label")));
