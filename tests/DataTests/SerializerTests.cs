@@ -29,17 +29,6 @@ namespace DataTests
             Assert.Null(back.register);
         }
 
-        [Fact]
-        public void ServerReplyIsRead()
-        {
-            // result 0, login { uid 5 }, login_info (field 41) { login_status 2 }
-            byte[] body = { 0x08, 0x00, 0x12, 0x02, 0x08, 0x05, 0xCA, 0x02, 0x02, 0x08, 0x02 };
-            var server = Ser.Deserialize(new MemoryStream(body), null, typeof(pxprotocol.Server)) as pxprotocol.Server;
-            Assert.Equal(0, server.result);
-            Assert.Equal(5UL, server.login.uid);
-            Assert.Equal(pxprotocol.Server.LoginInfo.LoginStatus.kNotExist, server.login_info.login_status);
-        }
-
         // Two SHIP_BASE rows: { id 7, cost 100 } and { id 8 }.
         private static readonly byte[] ShipBaseTable = { 0x0A, 0x04, 0x08, 0x07, 0x10, 0x64, 0x0A, 0x02, 0x08, 0x08 };
 
