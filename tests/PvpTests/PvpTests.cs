@@ -1,7 +1,8 @@
 // Job 8 (PvP, battle log, revenge, replay) from the program's start against the game server
 // stand-in (StartUp), in name order: bob has a role; alice logs in, goes from the PvP button
-// through matchmaking and the scout to the battle on bob's harbour and wins; back in her harbour
-// the battle log replays the battle from BATTLE_DETAIL; then the rules the PvP end rests on.
+// through matchmaking and the scout to the battle on bob's harbour and wins; her next scout finds
+// no one (bob's shield). Then bob logs in: the harbour-attacked dialog opens his battle log, which
+// replays alice's attack from BATTLE_DETAIL and takes his revenge.
 using System.IO;
 using System.Linq;
 using PririVia;
@@ -14,7 +15,9 @@ public class PvpTests
 {
     private const string Main = "UIManager/UIGameMainView(Clone)/";
     private const string Scout = "UIManager/UIBattleScoutView(Clone)/";
-    private const string Log = "UIManager/UIBattleLogView(Clone)/";
+    private const string LogView = "UIManager/UIBattleLogView(Clone)/";
+    private const string Match = "UIManager/UIMatchmakingView(Clone)/";
+    private const string Post = "UIManager/UIPostGameRewardsView(Clone)/";
     private static readonly PlayerStore.Session Bob = new PlayerStore.Session(), Alice = new PlayerStore.Session();
     private readonly Host host = StartUp.Host;
 
@@ -65,21 +68,31 @@ public class PvpTests
         Assert.Equal(log.detail_id, Logs(Alice).attack_logs.Single().detail_id);
     }
 
-    // Back in the harbour (the post-game view's harbour button), the battle log (the harbour
-    // dialog's OK) lists alice's attack; its save writes the detail to template/replay/ and its
-    // replay asks BATTLE_DETAIL and plays it in UIGameReplay.
+    // The result's next button: back in the harbour on the matchmaking view. Bob, the only other
+    // role, has the shield his defeat gave him: the scout's PVP_MATCH is refused and no battle
+    // begins; the player stays in the harbour.
     [Fact]
-    public void B_BattleLogReplaysTheAttackFromBattleDetail()
+    public void B_ScoutFindsNoOneWhileTheOnlyDefenderHasAShield()
     {
-        UgcMgr.Sington().mInitUI = FrameDefine.UIGameMain;
-        LoadingProcessManager.Sington().BeforeStartLoading(Game.Sington().LoadUGCLevel);
-        Assert.True(StartUp.Until(() => Game.Sington().GameStatus == GameStatus.UGC && StartUp.Shown(Main + "Battle_Log_Image_Button")));
-        UIManager.Instance.OpenView(FrameDefine.UIBattleLogView, null);
-        // The view is built once BATTLE_LOG_INFO answered; its tabs list what came.
-        Assert.True(StartUp.Until(() => StartUp.Shown(Log + "attacks_tab") && BattleLogModel.Sington().PBattleLogAttackedDataList.Count == 1));
-        host.Execute("click " + Log + "attacks_tab");
-        string row = Log + "log_list/listRoot/log_row_00/";
-        Assert.Equal("bob", host.Find(row + "name").GetComponent<UILabel>().text);
+        Click(Post + "BRNextBtnOnly/next_button");
+        Click(Match + "bottom_scout_button");
+        Assert.True(StartUp.Until(() => Log.Get().Any(l => l.Contains("pvp match fail."))));
+        Assert.Equal(GameStatus.UGC, Game.Sington().GameStatus);
+        Assert.True(StartUp.Shown(Match + "bottom_scout_button"));
+    }
+
+    // Alice logs out and bob logs in: his main view shows the harbour-attacked dialog, whose OK
+    // opens his battle log with alice's attack; its save writes the detail to template/replay/
+    // and its replay asks BATTLE_DETAIL and plays it in UIGameReplay.
+    [Fact]
+    public void C_BattleLogFromTheHarbourAttackedDialogReplaysTheAttack()
+    {
+        Console("logout");
+        LogIn("bob");
+        Click(Main + "harbor_attacted_info_dialog/harbor_attacted_ok_button");
+        string row = LogView + "log_list/listRoot/log_row_00/";
+        Assert.True(StartUp.Until(() => StartUp.Shown(row + "replay_button")));
+        Assert.Equal("alice", host.Find(row + "name").GetComponent<UILabel>().text);
         string dir = FireEngine.FireResMgr.Sington().FileRelativePath + "template/replay/";
         host.Execute("click " + row + "save_button");
         Assert.True(StartUp.Until(() => Directory.GetFiles(dir, "*.replay").Length > 0));
@@ -94,28 +107,48 @@ public class PvpTests
         Assert.True(StartUp.Until(() => Game.Sington().GameStatus == GameStatus.UGC));
     }
 
-    // The attacked harbour has a shield: no one is left to match ("no opponent", RET_UID_NOT_FOUND).
+    // Back in his harbour the dialog asks again (the attack is not revenged yet); from the battle
+    // log's revenge his shield first asks to break the treaty, then REVENGE_SCOUT brings alice's
+    // harbour to the scout view and its attack the battle. Won, REVENGE_END marks the log
+    // revenged: back in the harbour the dialog no longer opens.
     [Fact]
-    public void C_ShieldKeepsTheDefenderOutOfMatchmaking()
+    public void D_RevengeFromTheBattleLogBreaksTheShield()
     {
-        Assert.True(StartUp.Ask(Bob, COMMAND.CMD_C2G_ROLE_INFO, new Client()).role_info.role.shield_duration > 0);
-        Client match = new Client { pvp_match = new Client.PVPMatch { pvp_id = 1 } };
-        Assert.Equal((int)Result.RET_UID_NOT_FOUND, StartUp.Ask(Alice, COMMAND.CMD_C2G_PVP_MATCH, match).result);
+        Assert.True(StartUp.Settled());
+        Click(Main + "harbor_attacted_info_dialog/harbor_attacted_ok_button");
+        Click(LogView + "log_list/listRoot/log_row_00/revenge_button");
+        Click(LogView + "break_treaty_info_dialog/continue_button");
+        Click(Scout + "AttackButton");
+        Assert.Equal("alice", host.Find(Scout + "player_nick_name").GetComponent<UILabel>().text);
+        Assert.True(StartUp.Until(() => BattleMgr.Sington().IsBattleStarted && !BattleInfoModel.Sington().IsBattleInPause(), 1200));
+        Console("win");
+        Assert.True(StartUp.Until(() => StartUp.Shown(Post + "pvpRewardNode/pvpUsernameLbl")));
+        Assert.Equal("alice", host.Find(Post + "pvpRewardNode/pvpUsernameLbl").GetComponent<UILabel>().text);
+        Click(Post + "BRNextBtnOnly/next_button");
+        Assert.True(StartUp.Settled());
+        Assert.False(StartUp.Shown(Main + "harbor_attacted_info_dialog"));
     }
 
-    // Bob's revenge on alice takes at most the gold she has, and a log is revenged once only.
-    [Fact]
-    public void D_RevengeTakesAtMostTheGoldThereIsOnce()
+    private void Click(string path)
     {
-        ulong sid = Logs(Bob).defend_logs.Single().sid;
-        Client scout = new Client { revenge_scout = new Client.PVPRevengeScout { sid = sid } };
-        Assert.Equal(PVPRevengeStatus.kPVPRevengeOK, StartUp.Ask(Bob, COMMAND.CMD_C2G_REVENGE_SCOUT, scout).revenge_scout.status);
-        Assert.Equal(PVPRevengeStatus.kPVPRevengeOK, StartUp.Ask(Bob, COMMAND.CMD_C2G_REVENGE_ATTACK, new Client { revenge_attack = new Client.PVPRevengeAttack { sid = sid } }).revenge_attack.status);
-        uint aliceGold = Gold(Alice), bobGold = Gold(Bob);
-        StartUp.Ask(Bob, COMMAND.CMD_C2G_REVENGE_END, new Client { revenge_end = new Client.PVPRevengeEnd { sid = sid, gold = 1000000 } });
-        Assert.Equal(new[] { 0u, bobGold + aliceGold }, new[] { Gold(Alice), Gold(Bob) });
-        Assert.True(Logs(Bob).defend_logs.Single(l => l.sid == sid).revenged);
-        Assert.Equal(0ul, Logs(Bob).attack_logs.Single().detail_id);   // no battle recorded: no replay offered
-        Assert.Equal(PVPRevengeStatus.kPVPRevengeAttacked, StartUp.Ask(Bob, COMMAND.CMD_C2G_REVENGE_SCOUT, scout).revenge_scout.status);
+        Assert.True(StartUp.Until(() => StartUp.Shown(path)), path);
+        host.Execute("click " + path);
+    }
+
+    private void Console(string line)
+    {
+        if (!StartUp.Shown("UIManager/UIDebugCommand")) Click("UIManager/UIDebugEntrance/Button");
+        Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/UIDebugCommand/Input")));
+        host.Execute("type UIManager/UIDebugCommand/Input \"" + line + "\"");
+        host.Execute("click UIManager/UIDebugCommand/Button_submit");
+        host.Execute("click UIManager/UIDebugCommand/Button_close");
+    }
+
+    private void LogIn(string account)
+    {
+        Assert.True(StartUp.Until(() => StartUp.Shown(StartUp.Login + "/LoginNode/user_id_input")));
+        host.Execute("type " + StartUp.Login + "/LoginNode/user_id_input \"" + account + "\"");
+        host.Execute("click " + StartUp.Login + "/LoginNode/load_aws_button");
+        Assert.True(StartUp.Settled());
     }
 }

@@ -67,11 +67,13 @@ static class StartUp
 
     /// <summary>
     /// Runs frames until the harbour has settled after a login, as a player waits for it: the main view
-    /// up, the scene loading view gone and every request sent answered.
+    /// up, the scene loading view gone, every request sent answered and the camera's move over (taps
+    /// are not taken while it moves).
     /// </summary>
     public static bool Settled()
     {
-        return Until(() => Shown("UIManager/UIGameMainView(Clone)") && !Shown("UIManager/UISceneLoadingView(Clone)") && Answered());
+        return Until(() => Shown("UIManager/UIGameMainView(Clone)") && !Shown("UIManager/UISceneLoadingView(Clone)") && Answered()
+            && Host.Find("UIManager/UICamera").GetComponent<UICamera>().enabled);
     }
 
     /// <summary>Whether no request waits for its reply.</summary>
