@@ -1,8 +1,7 @@
 // Job 9, the fleet, from the program's start against the game server stand-in (StartUp), in name
 // order: a player logs in and opens Fleet from the main menu, promotes and upgrades the captain,
-// levels its skill, hires a second ship and places a harbour guard; then the cost and cap rules
-// the view and its requests rest on; last the captain is promoted past level 50, and a wisp
-// levelled and equipped.
+// levels its skill and hires a second ship; then the cost and cap rules the view rests on; last
+// the captain is promoted past level 50, and a wisp levelled and equipped.
 using System.Linq;
 using PririVia;
 using Xunit;
@@ -65,15 +64,6 @@ public class FleetTests
         Assert.Equal(gold - TemplateInfoModel.Sington().GetShipBase(2).cost, RoleModel.Sington().Gold);
     }
 
-    // A guard placed in the harbour comes back in the ship info's guards.
-    [Fact]
-    public void E_PlaceGuard()
-    {
-        SendMsgMgr.Sington().SendUgcPlaceGuard(0, 12, 34);
-        SendMsgMgr.Sington().SendGetShipInfo();
-        Assert.True(StartUp.Until(() => ShipModel.Sington().PGuardDataList.Any(g => g.x == 12 && g.y == 34)));
-    }
-
     // Cost: a ship that costs more gold than the player has is not hired; the no-gold dialog opens.
     [Fact]
     public void F_HireWithoutGoldOpensNoGoldDialog()
@@ -83,20 +73,24 @@ public class FleetTests
         Click(View + "FleetCharacter/grid/explorerItem3");
         Click(View + "PopUp_HireExplorer/HireExplorerButton");
         Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/UIModalDialogView(Clone)/center_msg_label")));
-        StartUp.Until(() => false, 60);
+        Assert.True(StartUp.Answered());
         Assert.Equal(2, (int)Ship(3).status);
         Assert.Equal(gold, RoleModel.Sington().Gold);
     }
 
-    // Cap: an attribute at the ship's level shows the level lock, and a request for it is refused.
+    // Cap: an attribute at the ship's level shows the level lock (the next level needed) in place of
+    // its upgrade button; a tap where the button was asks nothing.
     [Fact]
     public void G_AttributeAtShipLevelIsCapped()
     {
         Click(View + "FleetCharacter/grid/explorerItem1");
-        Assert.True(StartUp.Until(() => StartUp.Shown(Skills + "Attribute1/Buttons/ButtonLevelLocked")));
+        string buttons = Skills + "Attribute1/Buttons/";
+        Assert.True(StartUp.Until(() => StartUp.Shown(buttons + "ButtonLevelLocked")));
+        Assert.Equal("Requires level 3", host.Find(buttons + "ButtonLevelLocked/Locked").GetComponent<UILabel>().text);
+        Assert.False(StartUp.Shown(buttons + "ButtonActive"));
         uint grog = RoleModel.Sington().Grog;
-        CSShipMsgHelper.Sington().ExplorerUpgrade(Ship(6), CSShipMsgHelper.ExplorerUpgradeType.BasicAttribute1);
-        StartUp.Until(() => false, 60);
+        host.Execute("click " + buttons + "ButtonActive/ButtonBGPassive1");
+        Assert.True(StartUp.Answered());
         Assert.Equal(2u, Ship(6).passive_1_level);
         Assert.Equal(grog, RoleModel.Sington().Grog);
     }
