@@ -97,21 +97,22 @@ public class PveTests
 
     // Rules
 
+    // The adventure map (its STAGE_AREA_INFO) lists stage 2, which the win opened, on the island.
     [Fact]
     public void B_TheWonStageSpentItsStaminaAndOpenedTheNextStage()
     {
         Assert.Equal(20u - 1u, RoleModel.Sington().Stamina);   // stages.pb: stage 1 consumes 1
-        SendMsgMgr.Sington().SendGetStageAreaInfo();
-        Assert.True(StartUp.Until(() => StageAreaModel.Sington().GetStageDataBySID(2) != null));
+        Click(Main + "/bottom_buttons_region/AdvMapImageButtonRegion/AdvMap_Image_Button");
+        Click("UIManager/UIAdventureNewView(Clone)/map_drag_region/map_index01_region/stage_land_region");
+        Assert.True(StartUp.Until(() => StartUp.Shown(Dialog + "adventure_stage_list_region/stage_list/listRoot/stage_item_01")));
         Assert.True(StageAreaModel.Sington().GetStageDataBySID(2).StageOpenStage);
         Assert.True(StageAreaModel.Sington().GetStageDataBySID(1).StarRate > 0);
     }
 
+    // Stage 2 from the list B opened.
     [Fact]
     public void C_TheContinueIsRefusedWithoutPearls()
     {
-        Click(Main + "/bottom_buttons_region/AdvMapImageButtonRegion/AdvMap_Image_Button");
-        Click("UIManager/UIAdventureNewView(Clone)/map_drag_region/map_index01_region/stage_land_region");
         Click(Dialog + "adventure_stage_list_region/stage_list/listRoot/stage_item_01/enter_button");
         Click(Dialog + "adventure_level_details_region/selected_ally_button");
         Click("UIManager/UIAdventurePlaySelectView/Btn_PLAY");
