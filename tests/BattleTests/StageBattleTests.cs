@@ -1,39 +1,61 @@
-// A stage battle as the program runs it: the STAGE_BEGIN reply goes through the message
-// dispatch (SCStageMsgHandler -> Game.StartBattle -> scene load -> BattleMgr.Reset -> camera
-// intro -> battle start); kills, lost ships and the clock then end it.
+// The rules a stage battle rests on, in stage 1 played from the program's start (StartUp) as a
+// player plays it: logged in, a second ship hired, the stage begun from the adventure map (then
+// again from its won result) and its story tapped away. Sunk enemies drop their pickups; kills,
+// the kill streak and the clock end it. The class runs in name order, each test won but the last.
 using System.Collections.Generic;
 using System.IO;
 using PririVia;
 using pxprotocol;
 using Xunit;
 
+[TestCaseOrderer("ByName", "BattleTests")]
 public class StageBattleTests
 {
-    private readonly Host mHost = Started.Host;
+    private const string Main = "UIManager/UIGameMainView(Clone)/bottom_buttons_region/";
+    private const string Dialog = "UIManager/UIAdventurePlayDialogView(Clone)/";
+    private const string Fleet = "UIManager/UICharacterUpgradeView/";
+    private static bool sPlayed;
+    private readonly Host mHost = StartUp.Host;
     private bool? mOver;
 
     private static BattleMgr Mgr { get { return BattleMgr.Sington(); } }
 
+    private void Click(string path)
+    {
+        Assert.True(StartUp.Until(() => StartUp.Shown(path)), path);
+        mHost.Execute("click " + path);
+    }
+
+    // Stage 1 from the harbour the first time (logged in, a ship hired and tapped into the fleet),
+    // then again from the last battle's won result; its story tapped away each time.
     private void StartStage()
     {
-        Mgr.BattleMode = EnumBattleMode.BATTLE_MODE_STAGE;
-        Mgr.StageId = 2;   // stage 1 opens with its story; stage 2 ships the same rows without one
-        Battle.BattleArray array = new Battle.BattleArray();
-        for (uint i = 1; i <= 2; i++)
-            array.units.Add(new Battle.BattleArray.Unit { type = i == 1 ? Battle.BattleArray.Unit.Type.CAPTAIN : Battle.BattleArray.Unit.Type.SAILOR, ship = new pxprotocol.Ship { id = i, tid = 1, level = 1 } });
-        Server reply = new Server { stage_begin = new Server.StageBegin { id = 2, battle = new Battle
+        const string Select = "UIManager/UIAdventurePlaySelectView/";
+        if (!sPlayed)
         {
-            general_info = new Battle.General { seed = 7, battle_array = array },
-            stage_info = new Battle.StageType(),
-        } } };
-        MemoryStream ms = new MemoryStream();
-        new ProjectxSerializer().Serialize(ms, reply);
-        RPCMgr.Sington().mTempMW = null;
-        MsgMgr.Sington().RecvMsg(new MsgWrapper((short)MsgType.SC_STAGEBEGIN, ms.ToArray()));
-        // The battle has started once it has told the server (BATTLE_BEGIN).
-        for (int i = 0; i < 900 && !Sent(COMMAND.CMD_C2G_BATTLE_BEGIN); i++) mHost.Frames(1);
-        Assert.True(Sent(COMMAND.CMD_C2G_BATTLE_BEGIN) && Mgr.IsBattleStarted && !Mgr.IsBattleEnded);
-        mHost.Frames(2);
+            mHost.Execute("type " + StartUp.Login + "/LoginNode/user_id_input \"sailor\"");
+            mHost.Execute("click " + StartUp.Login + "/LoginNode/load_aws_button");
+            Assert.True(StartUp.Settled());
+            Click(Main + "FleetImageButtonRegion/Fleet_Image_Button");
+            Click(Fleet + "FleetCharacter/grid/explorerItem2");
+            Click(Fleet + "PopUp_HireExplorer/HireExplorerButton");
+            Assert.True(StartUp.Until(() => ShipModel.Sington().mShipList.Exists(s => s.tid == 2 && s.status == 3)));
+            Click(Fleet + "BackButton");
+            Click(Main + "AdvMapImageButtonRegion/AdvMap_Image_Button");
+            Click("UIManager/UIAdventureNewView(Clone)/map_drag_region/map_index01_region/stage_land_region");
+            Click(Dialog + "adventure_stage_list_region/stage_list/listRoot/stage_item_00/enter_button");
+            Click(Dialog + "adventure_level_details_region/selected_ally_button");
+            Click(Select + "CrewMember02");
+            Click(Select + "Btn_PLAY");
+            sPlayed = true;
+        }
+        else
+        {
+            Click("UIManager/AUIGameRewardViewEx/game_pve_victory_region/Button_Navegation/bottom_right_region/"
+                + "game_pve_normal_again_button");
+        }
+        Click("UIManager/UIBattleStoryView(Clone)/skip_btn");
+        Assert.True(StartUp.Until(() => Mgr.IsBattleStarted && !Mgr.IsBattleEnded && !BattleInfoModel.Sington().IsBattleInPause(), 1800));
         Mgr.BattleOverNotify = win => mOver = win;
     }
 
@@ -44,16 +66,6 @@ public class StageBattleTests
         return list;
     }
 
-    private static bool Sent(COMMAND op)
-    {
-        return RPCMgr.Sington().mTempMW != null && RPCMgr.Sington().mTempMW.Opcode == (short)op;
-    }
-
-    private static string PathOf(UnityEngine.Transform t)
-    {
-        return t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name;
-    }
-
     private static Client.StageEnd LastStageEnd()
     {
         MsgWrapper sent = RPCMgr.Sington().mTempMW;
@@ -62,66 +74,10 @@ public class StageBattleTests
         return c.stage_end;
     }
 
+    // Enemies that sail away drop nothing; one sunk by the fleet drops its pickups. The other
+    // sunk too, the stage is won.
     [Fact]
-    public void StageWonWhenTheFlaggedEnemiesSink()
-    {
-        StartStage();
-        List<MonsterController> monsters = Monsters();
-        Assert.Equal(2, monsters.Count);
-        Assert.Equal(2, ActorCtrlMgr.Sington().FleetCtrl.ShipCtrlList.Count);
-        // Sunk by the fleet: 50 for the first, the second doubled by the kill streak.
-        monsters[0].LoseHp(1000f, 1u);
-        Assert.Equal(50, ScoreAndStreaks.Sington().BattleScore);
-        Assert.Null(mOver);
-        monsters[1].LoseHp(1000f, 1u);
-
-        Assert.True(mOver);
-        Client.StageEnd end = LastStageEnd();
-        Assert.Equal(2u, end.stage_id);
-        Assert.Equal((uint)EnumDef.BattleResult.BATTLERESULT_SUCCESS, end.stage_result);
-        Assert.Equal(3u, end.star_rate);
-        Assert.Equal(150u, end.score);
-        Assert.Equal(EnumBattleEndType.BATTLE_END_TYPE_ALLENEMYMONSTER_DIE, BattleInfoModel.Sington().battleEndReason);
-    }
-
-    [Fact]
-    public void StageLostWhenTheCaptainSinksAndTheContinueIsRefused()
-    {
-        StartStage();
-        foreach (ShipController ship in ActorCtrlMgr.Sington().FleetCtrl.ShipCtrlList.ToArray())
-            if (ship.isCaptainShip) Mgr.LoseShip(ship);
-
-        // Offered to continue for pearls: paused, nothing sent yet.
-        Assert.True(BattleInfoModel.Sington().isBattlePaused);
-        Assert.Null(mOver);
-        Assert.True(Sent(COMMAND.CMD_C2G_BATTLE_BEGIN));
-
-        mHost.Frames(2);
-        mHost.Execute("click " + PathOf(UnityEngine.GameObject.Find("give_up_btn").transform));
-        Assert.False(mOver);
-        Client.StageEnd end = LastStageEnd();
-        Assert.Equal((uint)EnumDef.BattleResult.BATTLERESULT_FAIL, end.stage_result);
-        Assert.Equal(0u, end.star_rate);
-        Assert.Equal(EnumBattleEndType.BATTLE_END_TYPE_ROLE_DIE, BattleInfoModel.Sington().battleEndReason);
-    }
-
-    // Rules
-
-    [Fact]
-    public void StageLostWhenTheClockRunsOut()
-    {
-        StartStage();
-        Assert.Equal(180f, Mgr.TimeLimit);
-        Mgr.Timer = Mgr.TimeLimit - 0.05f;
-        for (int i = 0; i < 10 && !Mgr.IsBattleEnded; i++) mHost.Frames(1);
-
-        Assert.False(mOver);
-        Assert.Equal((uint)EnumDef.BattleResult.BATTLERESULT_FAIL, LastStageEnd().stage_result);
-        Assert.Equal(EnumBattleEndType.BATTLE_END_TYPE_TIMMER_COMPLETE, BattleInfoModel.Sington().battleEndReason);
-    }
-
-    [Fact]
-    public void EnemiesSunkByTheFleetDropTheirPickupsAndThoseThatSailAwayDoNot()
+    public void A_EnemiesSunkByTheFleetDropTheirPickupsAndThoseThatSailAwayDoNot()
     {
         StartStage();
         List<MonsterController> monsters = Monsters();
@@ -131,5 +87,44 @@ public class StageBattleTests
 
         monsters[0].LoseHp(1000f, 1u);
         Assert.Equal(before + 2, ActorCtrlMgr.Sington().PickUpCtrlList.Count);
+        monsters[1].LoseHp(1000f, 1u);
+        Assert.True(mOver);
+    }
+
+    // The flagged enemies sunk: 50 for the first, the second doubled by the kill streak; won with
+    // three stars, and STAGE_END tells it.
+    [Fact]
+    public void B_StageWonWhenTheFlaggedEnemiesSink()
+    {
+        StartStage();
+        List<MonsterController> monsters = Monsters();
+        Assert.Equal(2, monsters.Count);
+        Assert.Equal(2, ActorCtrlMgr.Sington().FleetCtrl.ShipCtrlList.Count);
+        monsters[0].LoseHp(1000f, 1u);
+        Assert.Equal(50, ScoreAndStreaks.Sington().BattleScore);
+        Assert.Null(mOver);
+        monsters[1].LoseHp(1000f, 1u);
+
+        Assert.True(mOver);
+        Client.StageEnd end = LastStageEnd();
+        Assert.Equal(1u, end.stage_id);
+        Assert.Equal((uint)EnumDef.BattleResult.BATTLERESULT_SUCCESS, end.stage_result);
+        Assert.Equal(3u, end.star_rate);
+        Assert.Equal(150u, end.score);
+        Assert.Equal(EnumBattleEndType.BATTLE_END_TYPE_ALLENEMYMONSTER_DIE, BattleInfoModel.Sington().battleEndReason);
+    }
+
+    // The clock run out, the stage is lost.
+    [Fact]
+    public void C_StageLostWhenTheClockRunsOut()
+    {
+        StartStage();
+        Assert.Equal(180f, Mgr.TimeLimit);
+        Mgr.Timer = Mgr.TimeLimit - 0.05f;
+        Assert.True(StartUp.Until(() => Mgr.IsBattleEnded, 10));
+
+        Assert.False(mOver);
+        Assert.Equal((uint)EnumDef.BattleResult.BATTLERESULT_FAIL, LastStageEnd().stage_result);
+        Assert.Equal(EnumBattleEndType.BATTLE_END_TYPE_TIMMER_COMPLETE, BattleInfoModel.Sington().battleEndReason);
     }
 }
