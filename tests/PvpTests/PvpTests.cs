@@ -2,7 +2,8 @@
 // stand-in (StartUp), in name order: bob has a role; alice logs in, goes from the PvP button
 // through matchmaking and the scout to the battle on bob's harbour and wins; her next scout finds
 // no one (bob's shield). Then bob logs in: the harbour-attacked dialog opens his battle log, which
-// replays alice's attack from BATTLE_DETAIL and takes his revenge.
+// replays alice's attack from BATTLE_DETAIL and takes his revenge. Last alice logs in again, and
+// her client config (job 15) comes back.
 using System.IO;
 using System.Linq;
 using PririVia;
@@ -14,6 +15,7 @@ using Xunit;
 public class PvpTests
 {
     private const string Main = "UIManager/UIGameMainView(Clone)/";
+    private const string Daily = Main + "bottom_buttons_region/Daily_Achievement_Image_Button/";
     private const string Scout = "UIManager/UIBattleScoutView(Clone)/";
     private const string LogView = "UIManager/UIBattleLogView(Clone)/";
     private const string Match = "UIManager/UIMatchmakingView(Clone)/";
@@ -46,6 +48,10 @@ public class PvpTests
         host.Execute("click " + StartUp.Login + "/LoginNode/load_aws_button");
         // A role's login reads the GM config, whose in-game cheats open the PvP button.
         Assert.True(StartUp.Settled());
+        // The daily bounty's view opened clears its badge (E: kept in her client config).
+        Assert.True(StartUp.Shown(Daily + "DailyAchievementNew"));
+        Click(Daily);
+        Click("UIManager/UIDailyBountyPop/closeButton");
         host.Execute("click " + Main + "bottom_buttons_region/PvP_Image_Button");
         Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/UIMatchmakingView(Clone)/bottom_scout_button")));
         Assert.Equal("250", host.Find("UIManager/UIMatchmakingView(Clone)/match_cost_label").GetComponent<UILabel>().text);
@@ -89,6 +95,7 @@ public class PvpTests
     {
         Console("logout");
         LogIn("bob");
+        Assert.True(StartUp.Shown(Daily + "DailyAchievementNew"));   // his client config holds no daily view opened
         Click(Main + "harbor_attacted_info_dialog/harbor_attacted_ok_button");
         string row = LogView + "log_list/listRoot/log_row_00/";
         Assert.True(StartUp.Until(() => StartUp.Shown(row + "replay_button")));
@@ -127,6 +134,16 @@ public class PvpTests
         Click(Post + "BRNextBtnOnly/next_button");
         Assert.True(StartUp.Settled());
         Assert.False(StartUp.Shown(Main + "harbor_attacted_info_dialog"));
+    }
+
+    // Job 15: alice's client config, saved as her battle began, comes back at her next login (bob's,
+    // between, held none): the daily bounty's badge she cleared stays cleared.
+    [Fact]
+    public void E_ClientConfigComesBackAtTheNextLogin()
+    {
+        Console("logout");
+        LogIn("alice");
+        Assert.False(StartUp.Shown(Daily + "DailyAchievementNew"));
     }
 
     private void Click(string path)

@@ -73,7 +73,7 @@ public partial class StartTests
     }
 
     // Job 15: music and sound off in the settings view: AudioManager stops them, PlayerPrefs
-    // keeps them for the next start, and the client config saved to the server comes back.
+    // keeps them for the next start (the client config's round trip is PvpTests').
     [Fact]
     public void Job2_Login_Job5_SettingsKept()
     {
@@ -87,12 +87,6 @@ public partial class StartTests
         Assert.True(AudioManager.Sington().ListenerGO.GetComponent<AudioSource>().mute);
         RoleModel.Sington().GetSettingParas();  // what the next start's login view reads
         Assert.False(RoleModel.Sington().enableMusic || RoleModel.Sington().enableSound);
-
-        ClientConfig.Instance().mLastOpenDailyTaskTime = 1234;
-        ClientConfig.Instance().Save();
-        ClientConfig.Instance().mLastOpenDailyTaskTime = 0;
-        CSSystemMsgHelper.Sington().SendMsg(pxprotocol.COMMAND.CMD_C2G_GET_CLIENT_CONFIG);
-        Assert.True(StartUp.Until(() => ClientConfig.Instance().mLastOpenDailyTaskTime == 1234));
         host.Execute("click " + Settings + "Music_OFF_Image_Button");
         host.Execute("click " + Settings + "Sound_OFF_Image_Button");
         host.Execute("click " + Settings + "close_button");
