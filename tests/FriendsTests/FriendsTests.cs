@@ -130,10 +130,12 @@ public class FriendsTests
         if (!again) Click(Select + "CrewMember02/CrewMember02CharacterPortrait");
     }
 
-    // Plays the picked stage and sinks its enemies through the debug console: the victory pop-up opens.
+    // Plays the picked stage (its story tapped away) and sinks its enemies through the debug console:
+    // the victory pop-up opens.
     private void Win()
     {
         Click(Select + "Btn_PLAY");
+        Click("UIManager/UIBattleStoryView(Clone)/skip_btn");
         Assert.True(StartUp.Until(() => BattleMgr.Sington().IsBattleStarted && !BattleMgr.Sington().IsBattleEnded
             && !BattleInfoModel.Sington().IsBattleInPause(), 1800));
         Console("killall");
