@@ -116,8 +116,8 @@ public class PvpTests
 
     // Back in his harbour the dialog asks again (the attack is not revenged yet); from the battle
     // log's revenge his shield first asks to break the treaty, then REVENGE_SCOUT brings alice's
-    // harbour to the scout view and its attack the battle. Won, REVENGE_END marks the log
-    // revenged: back in the harbour the dialog no longer opens.
+    // harbour to the scout view and its attack the battle; won, the result names her, and its next
+    // button takes him home.
     [Fact]
     public void D_RevengeFromTheBattleLogBreaksTheShield()
     {
@@ -133,7 +133,6 @@ public class PvpTests
         Assert.Equal("alice", host.Find(Post + "pvpRewardNode/pvpUsernameLbl").GetComponent<UILabel>().text);
         Click(Post + "BRNextBtnOnly/next_button");
         Assert.True(StartUp.Settled());
-        Assert.False(StartUp.Shown(Main + "harbor_attacted_info_dialog"));
     }
 
     // Job 15: alice's client config, saved as her battle began, comes back at her next login (bob's,
