@@ -7,6 +7,7 @@ using System.IO;
 using PririVia;
 using pxprotocol;
 using Xunit;
+using static StartUp;
 
 [TestCaseOrderer("ByName", "BattleTests")]
 public class StageBattleTests
@@ -19,12 +20,6 @@ public class StageBattleTests
     private bool? mOver;
 
     private static BattleMgr Mgr { get { return BattleMgr.Sington(); } }
-
-    private void Click(string path)
-    {
-        Assert.True(StartUp.Until(() => StartUp.Shown(path)), path);
-        mHost.Execute("click " + path);
-    }
 
     // Stage 1 from the harbour the first time (logged in, a ship hired and tapped into the fleet),
     // then again from the last battle's won result; its story tapped away each time.

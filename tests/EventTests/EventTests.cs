@@ -8,6 +8,7 @@ using PririVia;
 using pxprotocol;
 using StandInServer;
 using Xunit;
+using static StartUp;
 
 [TestCaseOrderer("ByName", "EventTests")]
 public class EventTests
@@ -18,20 +19,6 @@ public class EventTests
     private readonly Host host = StartUp.Host;
 
     private static EventsBattle Waves { get { return EventsBattle.Sington(); } }
-
-    private void Console(string line)
-    {
-        if (!StartUp.Shown("UIManager/UIDebugCommand")) host.Execute("click UIManager/UIDebugEntrance/Button");
-        Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/UIDebugCommand/Input")));
-        host.Execute("type UIManager/UIDebugCommand/Input \"" + line + "\"");
-        host.Execute("click UIManager/UIDebugCommand/Button_submit");
-    }
-
-    private void Click(string path)
-    {
-        Assert.True(StartUp.Until(() => StartUp.Shown(path)), path);
-        host.Execute("click " + path);
-    }
 
     private void LogIn()
     {

@@ -5,6 +5,7 @@
 using System.Linq;
 using PririVia;
 using Xunit;
+using static StartUp;
 
 [TestCaseOrderer("ByName", "FleetTests")]
 public class FleetTests
@@ -16,12 +17,6 @@ public class FleetTests
     private static pxprotocol.Ship Ship(uint tid)
     {
         return ShipModel.Sington().mShipList.First(s => s.tid == tid);
-    }
-
-    private void Click(string path)
-    {
-        Assert.True(StartUp.Until(() => StartUp.Shown(path)), path);
-        host.Execute("click " + path);
     }
 
     // Log in, Fleet: the captain (class 6, level 1, its row promotes) shows the promote panel;

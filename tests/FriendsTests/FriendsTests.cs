@@ -8,6 +8,7 @@ using PririVia;
 using pxprotocol;
 using StandInServer;
 using Xunit;
+using static StartUp;
 
 [TestCaseOrderer("ByName", "FriendsTests")]
 public class FriendsTests
@@ -148,20 +149,6 @@ public class FriendsTests
         host.Execute("type " + Login + "user_id_input \"" + account + "\"");
         host.Execute("click " + Login + "load_aws_button");
         Assert.True(StartUp.Settled());
-    }
-
-    private void Console(string line)
-    {
-        if (!StartUp.Shown("UIManager/UIDebugCommand")) Click("UIManager/UIDebugEntrance/Button");
-        Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/UIDebugCommand/Input")));
-        host.Execute("type UIManager/UIDebugCommand/Input \"" + line + "\"");
-        host.Execute("click UIManager/UIDebugCommand/Button_submit");
-    }
-
-    private void Click(string path)
-    {
-        Assert.True(StartUp.Until(() => StartUp.Shown(path)), path);
-        host.Execute("click " + path);
     }
 
     private string Label(string path)

@@ -7,6 +7,7 @@ using PririVia;
 using pxprotocol;
 using StandInServer;
 using Xunit;
+using static StartUp;
 
 [TestCaseOrderer("ByName", "GuideTests")]
 public class GuideTests
@@ -145,12 +146,6 @@ public class GuideTests
         Assert.True(StartUp.Until(() => host.Tree().Contains("No reward to collect.")));
         Assert.Equal(gold, RoleModel.Sington().Gold);
         host.Execute("click " + Daily + "closeButton");
-    }
-
-    private void Click(string path)
-    {
-        Assert.True(StartUp.Until(() => StartUp.Shown(path)), path);
-        host.Execute("click " + path);
     }
 
     private static Role Role(string account)

@@ -7,6 +7,7 @@ using PririVia;
 using pxprotocol;
 using StandInServer;
 using Xunit;
+using static StartUp;
 
 [TestCaseOrderer("ByName", "PveTests")]
 public class PveTests
@@ -19,12 +20,6 @@ public class PveTests
     private static ulong sFriend;
 
     private static BattleMgr Mgr { get { return BattleMgr.Sington(); } }
-
-    private void Click(string path)
-    {
-        Assert.True(StartUp.Until(() => StartUp.Shown(path)), path);
-        host.Execute("click " + path);
-    }
 
     private static bool BattleStarted()
     {

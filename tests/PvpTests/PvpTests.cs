@@ -10,6 +10,7 @@ using PririVia;
 using pxprotocol;
 using StandInServer;
 using Xunit;
+using static StartUp;
 
 [TestCaseOrderer("ByName", "PvpTests")]
 public class PvpTests
@@ -145,18 +146,9 @@ public class PvpTests
         Assert.False(StartUp.Shown(Daily + "DailyAchievementNew"));
     }
 
-    private void Click(string path)
-    {
-        Assert.True(StartUp.Until(() => StartUp.Shown(path)), path);
-        host.Execute("click " + path);
-    }
-
     private void Console(string line)
     {
-        if (!StartUp.Shown("UIManager/UIDebugCommand")) Click("UIManager/UIDebugEntrance/Button");
-        Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/UIDebugCommand/Input")));
-        host.Execute("type UIManager/UIDebugCommand/Input \"" + line + "\"");
-        host.Execute("click UIManager/UIDebugCommand/Button_submit");
+        StartUp.Console(line);
         host.Execute("click UIManager/UIDebugCommand/Button_close");
     }
 

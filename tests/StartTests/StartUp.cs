@@ -82,6 +82,22 @@ static class StartUp
         return PririVia.RPCMgr.Sington().ServerSock.mTimeoutData.Count == 0;
     }
 
+    /// <summary>Taps the object once it is shown.</summary>
+    public static void Click(string path)
+    {
+        Xunit.Assert.True(Until(() => Shown(path)), path);
+        Host.Execute("click " + path);
+    }
+
+    /// <summary>Types the line into the debug console, opened by its Debug button, and submits it.</summary>
+    public static void Console(string line)
+    {
+        if (!Shown("UIManager/UIDebugCommand")) Click("UIManager/UIDebugEntrance/Button");
+        Xunit.Assert.True(Until(() => Shown("UIManager/UIDebugCommand/Input")));
+        Host.Execute("type UIManager/UIDebugCommand/Input \"" + line + "\"");
+        Host.Execute("click UIManager/UIDebugCommand/Button_submit");
+    }
+
     /// <summary>Runs frames until the condition holds (at most max frames, 1/30 s each).</summary>
     public static bool Until(Func<bool> done, int max = 900)
     {
