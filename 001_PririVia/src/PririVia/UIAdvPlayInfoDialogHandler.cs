@@ -103,7 +103,6 @@ namespace PririVia
                         _OnEventItemClickCallBack = Param.returnObjCallBack;
                         var title = Param.strVal1;
                         mAdvPlayDialogControl.OpenEventListDialog(eventsData, StageAreaModel.Sington().PAdventureMapData.RoleAllStarCount, title);
-                        PlayAnimation("UIAdventurePlayDialogView_StageList_OnLoad");
                         EnableMapDrag(false);
                     }
                     else if (tagType == "eventInfo")
