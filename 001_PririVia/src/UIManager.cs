@@ -344,7 +344,10 @@ public class UIManager : MonoBehaviour
             {
                 continue;   // its data has not come (EndNetData)
             }
-            GuiMgr.Sington().OpenFrame(name);
+            if (!handler.Frame.IsVisible())
+            {
+                GuiMgr.Sington().OpenFrame(name);   // once: a refused load (CanOpenView) is not asked again
+            }
             if (IsLoaded(handler))
             {
                 mLoadingViews.Remove(name);

@@ -25,14 +25,9 @@ namespace StandInServer
         private TemplateHttpServer mHttp;
         private readonly List<TcpClient> mClients = new List<TcpClient>();
 
-        public PlayerStore Players { get; private set; }
+        public PlayerStore Players { get; } = new PlayerStore();
         public int Port { get; private set; }
         public int HttpPort { get; private set; }
-
-        public GameServer(PlayerStore players = null)
-        {
-            Players = players ?? new PlayerStore();
-        }
 
         /// <summary>
         /// Port 0 picks a free port (read it back from Port / HttpPort). A negative httpPort runs
