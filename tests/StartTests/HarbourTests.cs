@@ -97,9 +97,7 @@ public partial class StartTests
     [Fact]
     public void Job2_Login_Job6_LogViewSaves()
     {
-        host.Execute("click UIManager/UIDebugEntrance/Button");
-        Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/UIDebugCommand/Input")));
-        host.Execute("type UIManager/UIDebugCommand/Input \"log\\n\"");
+        StartUp.Console("log");
         Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/UILog/ButtonSave")));
         Assert.Contains("game Login success", host.Find("UIManager/UILog/panel/Label_panel").GetComponent<UILabel>().text);
         host.Execute("click UIManager/UILog/ButtonSave");

@@ -37,9 +37,7 @@ public partial class StartTests
     public void Job2_Login_LogoutAndLoginAgainBuildMainMenuAfresh()
     {
         Assert.False(RoleModel.Sington().debugInGameCheats);
-        if (!StartUp.Shown("UIManager/UIDebugCommand")) host.Execute("click UIManager/UIDebugEntrance/Button");
-        Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/UIDebugCommand/Input")));
-        host.Execute("type UIManager/UIDebugCommand/Input \"logout\\n\"");
+        StartUp.Console("logout");
         Assert.True(StartUp.Until(() => StartUp.Shown(Login + "/LoginNode/user_id_input")
             && !StartUp.Shown("UIManager/UISceneLoadingView(Clone)")));
         host.Execute("type " + Login + "/LoginNode/user_id_input \"alice\"");
@@ -55,9 +53,7 @@ public partial class StartTests
     [Fact]
     public void Job2_RejectedAccountShowsLoginError()
     {
-        if (!StartUp.Shown("UIManager/UIDebugCommand")) host.Execute("click UIManager/UIDebugEntrance/Button");
-        Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/UIDebugCommand/Input")));
-        host.Execute("type UIManager/UIDebugCommand/Input \"logout\\n\"");
+        StartUp.Console("logout");
         Assert.True(StartUp.Until(() => StartUp.Shown(Login + "/LoginNode/user_id_input")));
         host.Execute("type " + Login + "/LoginNode/user_id_input \"bad name!\"");
         host.Execute("click " + Login + "/LoginNode/load_aws_button");
