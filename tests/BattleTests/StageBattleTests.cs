@@ -109,11 +109,22 @@ public class StageBattleTests
         Assert.Equal(EnumBattleEndType.BATTLE_END_TYPE_ALLENEMYMONSTER_DIE, BattleInfoModel.Sington().battleEndReason);
     }
 
-    // The clock run out, the stage is lost.
+    // The pause view's retreat asks first (its close goes back to the menu); the clock run out,
+    // the stage is lost and the defeat tells it.
     [Fact]
     public void C_StageLostWhenTheClockRunsOut()
     {
+        const string Pause = "UIManager/UIPauseView/";
         StartStage();
+        Click("UIManager/UIBattleFieldNew(Clone)/startButtonNode/start_button");
+        Click("UIManager/UIBattleFieldNew(Clone)/mPauseButton");
+        Click(Pause + "PauseMenu/pauseview_exit_button");
+        Assert.True(StartUp.Until(() => StartUp.Shown(Pause + "backnode/exit_battle_button")));
+        Assert.Equal("Retreat?", Label(Pause + "backnode/pauseview_title_label"));
+        Assert.Equal("Leave the battle? The stage will be lost.", Label(Pause + "backnode/pauseview_desc_label"));
+        Click(Pause + "backnode/close_button");
+        Click(Pause + "PauseMenu/pauseview_resume_button");
+        Assert.True(StartUp.Until(() => !BattleInfoModel.Sington().IsBattleInPause()));
         Assert.Equal(180f, Mgr.TimeLimit);
         Mgr.Timer = Mgr.TimeLimit - 0.05f;
         Assert.True(StartUp.Until(() => Mgr.IsBattleEnded, 10));
@@ -121,5 +132,14 @@ public class StageBattleTests
         Assert.False(mOver);
         Assert.Equal((uint)EnumDef.BattleResult.BATTLERESULT_FAIL, LastStageEnd().stage_result);
         Assert.Equal(EnumBattleEndType.BATTLE_END_TYPE_TIMMER_COMPLETE, BattleInfoModel.Sington().battleEndReason);
+        const string Fail = "UIManager/AUIGameRewardViewEx/game_pve_Fail_region/";
+        Assert.True(StartUp.Until(() => StartUp.Shown(Fail + "ToolTips/Description")));
+        Assert.Equal("Time ran out", Label(Fail + "PvpTopNode/titleLabel01"));
+        Assert.Equal("The enemy held out until the clock ran down.", Label(Fail + "ToolTips/Description"));
+    }
+
+    private string Label(string path)
+    {
+        return mHost.Find(path).GetComponent<UILabel>().text;
     }
 }

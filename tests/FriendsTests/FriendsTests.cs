@@ -47,6 +47,11 @@ public class FriendsTests
         // With the high scores open too, the tap still reaches the pop-up's button.
         Click(Victory + "Star_Window/HighScoreButton");
         Assert.True(StartUp.Until(() => StartUp.Shown(Victory + "Leaderboard/BG_Frame/CloseButton")));
+        // The high scores: the stage's ten made-up players and alice.
+        string grid = Victory + "Leaderboard/friend_rank_list/friend_rank_list_grid";
+        Assert.Equal(11, host.Find(grid).transform.childCount);
+        Assert.Equal("Salty Sam", Label(grid + "/player0/FriendPosition/FriendNameLabel"));
+        Assert.Equal("Add friend", Label(PopUp + "friend_request_button/friend_request_label"));
         Click(PopUp + "friend_request_button");
         Assert.True(StartUp.Until(() => Requests().Any()));
         Assert.Equal(RoleModel.Sington().Nickname, Requests()[0].friend_ui.nickname);

@@ -38,6 +38,7 @@ public class GuideTests
         Assert.Equal("Welcome aboard, captain! Tap to go on.", host.Find(Npc + "DialogText").GetComponent<UILabel>().text);
         host.Execute("click " + Npc + "tapContinueButton");
         Assert.True(StartUp.Until(() => Role("gina").guide_stat == 900 && StartUp.Shown(Nick + "done_button")));
+        Assert.False(StartUp.Shown(Nick + "taken_error"));
     }
 
     // Another captain's name is refused with result 1: the notice and the button tell it.
@@ -49,6 +50,7 @@ public class GuideTests
         host.Execute("click " + Nick + "done_button");
         Assert.True(StartUp.Until(() => host.Find(Nick + "done_button/label").GetComponent<UILabel>().text == "Name Taken"));
         Assert.Contains(host.Tree().Split('\n'), l => l.Contains("That name is taken."));
+        Assert.True(StartUp.Shown(Nick + "taken_error"));
     }
 
     // A free name typed over the refused one (the input's change clears the refusal) is the role's,

@@ -116,14 +116,18 @@ public class PvpTests
     }
 
     // Back in his harbour the dialog asks again (the attack is not revenged yet); from the battle
-    // log's revenge his shield first asks to break the treaty, then REVENGE_SCOUT brings alice's
-    // harbour to the scout view and its attack the battle; won, the result names her, and its next
-    // button takes him home.
+    // log's revenge his shield first asks to break the treaty (the dialog's close shuts it, the
+    // revenge asks again), then REVENGE_SCOUT brings alice's harbour to the scout view and its
+    // attack the battle; won, the result names her, and its next button takes him home.
     [Fact]
     public void D_RevengeFromTheBattleLogBreaksTheShield()
     {
         Assert.True(StartUp.Settled());
         Click(Main + "harbor_attacted_info_dialog/harbor_attacted_ok_button");
+        Click(LogView + "log_list/listRoot/log_row_00/revenge_button");
+        Assert.Equal("Continue", host.Find(LogView + "break_treaty_info_dialog/continue_button/label").GetComponent<UILabel>().text);
+        Click(LogView + "break_treaty_info_dialog/close_button");
+        Assert.True(StartUp.Until(() => !StartUp.Shown(LogView + "break_treaty_info_dialog")));
         Click(LogView + "log_list/listRoot/log_row_00/revenge_button");
         Click(LogView + "break_treaty_info_dialog/continue_button");
         Click(Scout + "AttackButton");
