@@ -37,7 +37,8 @@ public class UIBuildingUpgradeControl : MonoBehaviour
             building_level_label.text = (levelFormat != null && levelFormat.Contains("{0}")) ? levelFormat.Replace("{0}", level) : level;
         }
         Refresh();
-        if (mFinished)
+        // A bar shown on a selected building at no work (no PUpgradeTime) has nothing to finish.
+        if (mFinished && PUpgradeTime > 0)
         {
             Finish();
         }
