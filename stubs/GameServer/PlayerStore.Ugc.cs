@@ -7,11 +7,11 @@
 // folder, and times go out as the client reads them (seconds left of a build, seconds gone of an
 // upgrade). It answers what 001 CSUgcMsgHelper sends, with the fields SCUgcMsgHandler and UgcModel
 // read: BUILD_INFO, CREATE_BUILD (pays the gold, places a packed building), MOVE_BUILD,
-// UPGRADE_BUILD (pays the gold, starts the timer), ACCELERATE_BC (ends the timer now for the
-// pearls the client shows), CANCEL_BC (refunds the gold), STAT_BC and COLLECT_BUILD (a gold mine
-// or winery yields its level row's yield_speed since its last collect, up to the row's
-// tmp_store_max and the role's maximum; other buildings have nothing to collect). A timer that
-// has run out finishes the work.
+// UPGRADE_BUILD (pays the gold, starts the timer), ACCELERATE_BC (ends the timer now for a pearl
+// a started minute left, as the client prices it; RET_PEARL_NOT_ENOUGH without them), CANCEL_BC
+// (refunds the gold), STAT_BC and COLLECT_BUILD (a gold mine or winery yields its level row's
+// yield_speed since its last collect, up to the row's tmp_store_max and the role's maximum; other
+// buildings have nothing to collect). A timer that has run out finishes the work.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -98,9 +98,10 @@ namespace StandInServer
                     Building b = req.accelerate_bc == null ? null : harbour.FirstOrDefault(o => o.Id == req.accelerate_bc.id);
                     if (b == null) return Fail(req.accelerate_bc == null ? Result.RET_MISSING_FIELD : Result.RET_GID_NOT_FOUND);
                     if (b.Status != Creating && b.Status != Upgrading) return Fail(Result.RET_UNDEFINED_ERROR);
-                    // A pearl a started minute left (Global.TimeMonetizationFormula); the guide's step asks it
-                    // without the pearls (UIHarborViewHandler), so a short purse pays what it has.
-                    a.Role.zen -= Math.Min(a.Role.zen, ((b.Timer > now ? b.Timer - now : 0) + 59) / 60);
+                    // A pearl a started minute left (Global.TimeMonetizationFormula).
+                    uint price = ((b.Timer > now ? b.Timer - now : 0) + 59) / 60;
+                    if (a.Role.zen < price) return Fail(Result.RET_PEARL_NOT_ENOUGH);
+                    a.Role.zen -= price;
                     b.Timer = now;
                     Finish(a, b, now);
                     Server.AccelerateBC r = new Server.AccelerateBC { id = b.Id, type = b.Type, status = b.Status };
