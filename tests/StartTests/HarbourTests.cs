@@ -6,6 +6,7 @@
 // menu's build menu; the settings view; the debug console's log view.
 using System.IO;
 using PririVia;
+using pxprotocol;
 using UnityEngine;
 using Xunit;
 
@@ -15,6 +16,7 @@ public partial class StartTests
     private const string Grid = MainMenu + "/bottom_building_selected_region/Grid/";
     private const string Dialog = "UIManager/UIUgcBuildingInfoDialogView(Clone)/building_upgrade_head_quarters_dialog/building_upgrade_head_quarters_button_region/building_upgrade_head_quarters_button";
     private const string Settings = "UIManager/UISettingView/";
+    private const string SpeedUp = "UIManager/UIMonetiaztionView(Clone)/RestoreStaminaRegion/";
 
     // Job 3: BUILD_INFO's base and dock are built into the harbour and the main menu opens with
     // its buttons and the new role's name and level.
@@ -29,24 +31,39 @@ public partial class StartTests
         Assert.Equal("1", host.Find(MainMenu + "/PlayerNameNode/PlayerNameNodeLevel").GetComponent<UILabel>().text);
     }
 
-    // Job 3: Edit opens the edit menu; its Back closes it, and the main menu is up alone.
+    // Job 3: Edit opens the edit menu; its Build opens the build menu, whose close button takes the
+    // tap (the Debug button is not over it); the edit menu's Back closes it, and the main menu is up
+    // alone.
     [Fact]
     public void Job2_Login_Job3_EditThenBackReturnsToMainMenu()
     {
-        const string Edit = "UIManager/UIMainMenuExView(Clone)";
+        const string Edit = "UIManager/UIMainMenuExView(Clone)", Build = "UIManager/UIUgcMainView(Clone)";
         host.Execute("click " + MainMenu + "/bottom_buttons_region/Edit_Image_Button");
         Assert.True(StartUp.Until(() => StartUp.Shown(Edit + "/bottom_right_region/Back_Image_Button")));
+        host.Execute("click " + Edit + "/bottom_left_region/Build_Image_Button");
+        Assert.True(StartUp.Until(() => StartUp.Shown(Build + "/close_button")));
+        host.Execute("click " + Build + "/close_button");
+        Assert.True(StartUp.Until(() => !StartUp.Shown(Build)));
+        Assert.False(StartUp.Shown("UIManager/UIDebugCommand"));
         host.Execute("click " + Edit + "/bottom_right_region/Back_Image_Button");
         Assert.True(StartUp.Until(() => !StartUp.Shown(Edit) && StartUp.Shown(MainMenu + "/bottom_buttons_region/Edit_Image_Button")));
     }
 
     // Job 4: tap the base, tap upgrade, confirm in the dialog: the server takes the gold and the
-    // base is upgrading; speed up ends it; the next level costs more than is left, and the
+    // base is upgrading, its bar counting the time left; speed up is priced from that time (a pearl
+    // a started minute) and paid from the pearl pack alice bought on her phone (the role read
+    // after the upgrade brings them), and ends it; the next level costs more than is left, and the
     // client shows the not-enough-gold dialog instead of asking.
     [Fact]
     public void Job2_Login_Job4_TapBaseToUpgrade()
     {
         Assert.True(StartUp.Until(() => StartUp.Shown(MainMenu) && RoleModel.Sington().Gold > 0));
+        StandInServer.PlayerStore.Session phone = new StandInServer.PlayerStore.Session();
+        StartUp.Ask(phone, COMMAND.CMD_C2A_LOGIN, new Client { login = new Client.Login { account = "alice" } });
+        ulong order = StartUp.Ask(phone, COMMAND.CMD_C2G_BUY_MARKET_ITEM, new Client
+            { buy_market_item = new Client.BuyMarketItem { market_type = 1, item_enum = 1 } }).buy_market_item.server_order_sid;
+        StartUp.Ask(phone, COMMAND.CMD_C2G_CHECK_MARKET_ORDER, new Client { check_market_order = new Client.CheckMarketOrder
+            { order_sid = order, receipt = "{\"productId\":\"pearls_100\",\"developerPayload\":\"" + order + "\",\"purchaseState\":0}" } });
         UgcBuilding baz = UgcMgr.Sington().mUgcBuildingList.Find(b => b.mUgcData.mType == EnumDef.UgcBuildingType.UGCBUILDINGTYPE_BASE);
         uint gold = RoleModel.Sington().Gold;
         string tapBase = "click UgcBuildingRoot/" + baz.GameObject.name;
@@ -55,14 +72,20 @@ public partial class StartTests
         host.Execute("click " + Grid + "02_upgrade_Image_Button");
         Assert.True(StartUp.Until(() => StartUp.Shown(Dialog)));
         host.Execute("click " + Dialog);
-        Assert.True(StartUp.Until(() => baz.mUgcData.mBuildingStatus == EnumDef.BuildingStatus.BUILDINGSTATUS_UPGRADING && RoleModel.Sington().Gold == gold - 500));
+        Assert.True(StartUp.Until(() => baz.mUgcData.mBuildingStatus == EnumDef.BuildingStatus.BUILDINGSTATUS_UPGRADING
+            && RoleModel.Sington().Gold == gold - 500 && RoleModel.Sington().Pearl == 100));
 
         host.Execute("click " + Grid + "04_speed_up_Image_Button");
-        Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/UIMonetiaztionView(Clone)/RestoreStaminaRegion/restore_stamina_button")));
-        host.Execute("click UIManager/UIMonetiaztionView(Clone)/RestoreStaminaRegion/restore_stamina_button");
-        Assert.True(StartUp.Until(() => UgcMgr.Sington().mUgcBuildingList.Exists(b => b.mUgcData.mType == EnumDef.UgcBuildingType.UGCBUILDINGTYPE_BASE && b.mUgcData.mLevel == 2)));
-
-        host.Execute(tapBase);
+        Assert.True(StartUp.Until(() => StartUp.Shown(SpeedUp + "restore_stamina_button")));
+        UIBuildingUpgradeControl bar = baz.GameObject.GetComponentInChildren<UIBuildingUpgradeControl>();
+        int price = Global.TimeMonetizationFormula((int)bar.RemainTime);
+        Assert.True(bar.RemainTime > 0 && price > 0);
+        Assert.Equal("Finish the work now for " + price + " pearls?", host.Find(SpeedUp + "restore_stamina_center_msg_label").GetComponent<UILabel>().text);
+        host.Execute("click " + SpeedUp + "restore_stamina_button");
+        Assert.True(StartUp.Until(() => RoleModel.Sington().Pearl == 100 - price && UgcMgr.Sington().mUgcBuildingList.Exists(b =>
+            b.mUgcData.mType == EnumDef.UgcBuildingType.UGCBUILDINGTYPE_BASE && b.mUgcData.mLevel == 2)));
+        // The base stays selected after the speed-up.
+        Assert.True(StartUp.Until(() => StartUp.Shown(Grid + "02_upgrade_Image_Button")));
         host.Execute("click " + Grid + "02_upgrade_Image_Button");
         Assert.True(StartUp.Until(() => StartUp.Shown(Dialog)));
         host.Execute("click " + Dialog);
