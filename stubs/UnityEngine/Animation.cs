@@ -1,6 +1,8 @@
 // Stand-in for the Unity engine: Animation (legacy) and Animator (Mecanim). Nothing moves: they
 // keep which state plays and since when. Clip art is missing here, so a clip asked for by name is
-// a blank placeholder of length 0 (a played state ends at once unless it loops).
+// a blank placeholder of length 0 (a played state ends at once unless it loops). An Animator's
+// controller may be a text asset (".controller" under Resources) naming the states whose clip keys
+// the object's active flag, a line "STATE active false": the flag is left so once the state ends.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -145,7 +147,20 @@ namespace UnityEngine
 
     public class RuntimeAnimatorController : Object
     {
+        internal readonly Dictionary<int, bool> ActiveAtEnd = new Dictionary<int, bool>();
+
         public virtual AnimationClip[] animationClips { get { return new AnimationClip[0]; } }
+
+        internal static RuntimeAnimatorController Parse(string name, string text)
+        {
+            RuntimeAnimatorController c = new RuntimeAnimatorController { name = name };
+            foreach (string line in text.Split('\n'))
+            {
+                string[] w = line.Trim().Split(' ');
+                if (w.Length == 3 && w[1] == "active" && !w[0].StartsWith("#")) c.ActiveAtEnd[Animator.StringToHash(w[0])] = bool.Parse(w[2]);
+            }
+            return c;
+        }
     }
 
     public sealed class AnimationClipPair
@@ -227,8 +242,12 @@ namespace UnityEngine
             return unchecked((int)~crc);
         }
 
+        // The state is over as soon as it is asked about (its clip has no length); a clip that keys
+        // the active flag has then written its last key, as in Unity at a clip's end.
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
         {
+            bool active;
+            if (runtimeAnimatorController != null && runtimeAnimatorController.ActiveAtEnd.TryGetValue(mStateHash, out active)) gameObject.SetActive(active);
             return new AnimatorStateInfo { nameHash = mStateHash, normalizedTime = mStartNormalized, length = 0f, loop = false };
         }
 

@@ -3,7 +3,7 @@
 // holding its main asset. What a file becomes depends on its content or extension:
 //   a prefab layout (.prefab, or text whose first line starts with "object ") -> GameObject
 //   .png/.jpg (or PNG/JPEG bytes) -> Texture2D; .wav/.ogg/.mp3 -> AudioClip; .mat -> Material;
-//   anything else -> TextAsset.
+//   .controller -> RuntimeAnimatorController (Animation.cs); anything else -> TextAsset.
 // A typed load of art that is missing gives a blank placeholder of that type.
 using System;
 using System.Collections.Generic;
@@ -133,6 +133,8 @@ namespace UnityEngine
                     return new AudioClip { name = name, length = WavLength(bytes) };
                 case ".mat":
                     return new Material((Shader)null) { name = name };
+                case ".controller":
+                    return RuntimeAnimatorController.Parse(name, Encoding.UTF8.GetString(bytes));
                 default:
                     return FromBytes(name, bytes);
             }
