@@ -181,7 +181,10 @@ public class Host
             mOut.WriteLine(path + " is not on screen");
             return;
         }
-        Touch(pos, TouchPhase.Began);
+        // A finger already down moves there (a drag) instead of coming down again.
+        bool held = false;
+        foreach (Touch t in Input.touches) if (t.fingerId == 0) held = true;
+        Touch(pos, held ? TouchPhase.Moved : TouchPhase.Began);
         Frames(1);
     }
 
