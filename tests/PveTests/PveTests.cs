@@ -1,8 +1,8 @@
 // Job 5 and 7 from the program's start (StartUp): a player whose friends have roles logs in, opens
-// the adventure map, picks stage 1 and a friend's captain as helper, taps through the stage's
-// story, sinks the stage's enemies and sees the rewards; then the rules that rest on it: the
-// stamina spent and the next stage opened, and the continue refused without pearls. The class runs
-// in name order.
+// the adventure map, picks stage 1 and the second friend's captain as helper, taps through the
+// stage's story, sinks the stage's enemies and sees the rewards; then the rules that rest on it: the
+// stamina spent and the next stage opened, the continue refused without pearls, and the map dragged
+// and left by its back button. The class runs in name order.
 using PririVia;
 using pxprotocol;
 using StandInServer;
@@ -43,7 +43,7 @@ public class PveTests
                 roles[i].Account.Friends.Add(roles[0].Account.Uid);
             }
         }
-        sFriend = roles[1].Account.Uid;
+        sFriend = roles[2].Account.Uid;
         // The player's second ship, hired and in the fleet (what the fleet view would do).
         pxprotocol.Ship hire = StartUp.Ask(roles[0], COMMAND.CMD_C2G_SHIP_INFO, new Client()).ship_info.ships.Find(o => o.status == 2);
         StartUp.Ask(roles[0], COMMAND.CMD_C2G_HIRING_EXPLORER, new Client { hiring_explorer = new Client.HiringExplorer { id = hire.id } });
@@ -60,9 +60,14 @@ public class PveTests
         Click(Main + "/bottom_buttons_region/AdvMapImageButtonRegion/AdvMap_Image_Button");
         Click("UIManager/UIAdventureNewView(Clone)/map_drag_region/map_index01_region/stage_land_region");
         Click(Dialog + "adventure_stage_list_region/stage_list/listRoot/stage_item_00/enter_button");
-        // The friend's captain is offered; tapped, it is the helper.
-        Click(Dialog + "adventure_level_details_region/ally_friends_region/ally_list/listRoot/ship_helper_00");
-        Assert.Equal("pvefriend", host.Find(Dialog + "adventure_level_details_region/ally_friends_region/ally_list/listRoot/ship_helper_00/ship_helper_region/friend_name_Label").GetComponent<UILabel>().text);
+        // The friends' captains are offered; the second, tapped over the map's island, is the helper.
+        Click(Dialog + "adventure_level_details_region/ally_friends_region/ally_list/listRoot/ship_helper_01");
+        Assert.Equal("pvefriend2", host.Find(Dialog + "adventure_level_details_region/ally_friends_region/ally_list/listRoot/ship_helper_01/ship_helper_region/friend_name_Label").GetComponent<UILabel>().text);
+        Click(Dialog + "adventure_level_details_region/selected_ally_button");
+        // The select view's Back, over the map's back button, closes the select view alone.
+        Click("UIManager/UIAdventurePlaySelectView/BackButton");
+        Assert.True(StartUp.Until(() => !StartUp.Shown("UIManager/UIAdventurePlaySelectView")));
+        Assert.True(StartUp.Shown(Dialog + "adventure_level_details_region"));
         Click(Dialog + "adventure_level_details_region/selected_ally_button");
         Click("UIManager/UIAdventurePlaySelectView/Btn_PLAY");
         // Stage 1's story (stage/dialog/dialogs_1.xml) holds the battle until its skip is tapped.
@@ -72,6 +77,7 @@ public class PveTests
         Click(Story + "skip_btn");
         Assert.True(StartUp.Until(BattleStarted, 300));   // before the story's 30 seconds are up
         Assert.Equal(sFriend, StageInfoModel.Sington().BattleHelpInfo.uid);
+        Assert.True(BattleArrayModel.Sington().HelperShipInBattle);
 
         foreach (MonsterSpawnData d in MonsterSpawnModel.Sington().MonsterSpawnList) d.MonsterCtrl.LoseHp(1000f, 1u);
         Assert.True(StartUp.Until(() => StartUp.Shown(Victory + "CurrencyRewards")));
@@ -80,7 +86,7 @@ public class PveTests
         Assert.True(RewardModel.Sington().Gold >= 100);
         Assert.Equal(gold + RewardModel.Sington().Gold, RoleModel.Sington().Gold);
         // The helper's owner is rewarded for it.
-        Assert.Single(StartUp.Ask(roles[1], COMMAND.CMD_C2G_REWARD_AS_HELPER_INFO, new Client()).reward_as_helper_info.rewards);
+        Assert.Single(StartUp.Ask(roles[2], COMMAND.CMD_C2G_REWARD_AS_HELPER_INFO, new Client()).reward_as_helper_info.rewards);
 
         Click(Victory + "Button_Navegation/bottom_left_region/game_pve_reward_dock_button");
         string label = Main + "/role_gold_label";
@@ -128,5 +134,29 @@ public class PveTests
         Click("UIManager/UIResumeGameView(Clone)/give_up_btn");
         Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/AUIGameRewardViewEx/game_pve_Fail_region")));
         Assert.Equal(20u - 1u - 10u, RoleModel.Sington().Stamina);   // stage 2 consumes 10, won or lost
+    }
+
+    // From C's lost stage the player docks and opens the map: it is dragged, and its back takes it
+    // off the screen, so the Fleet button under the map's back button opens the fleet.
+    [Fact]
+    public void D_TheMapDragsAndItsBackLeavesTheFleetButtonFree()
+    {
+        Click("UIManager/AUIGameRewardViewEx/game_pve_Fail_region/Button_Navegation/bottom_left_region/game_pve_reward_dock_button");
+        Assert.True(StartUp.Settled());
+        Click(Main + "/bottom_buttons_region/AdvMapImageButtonRegion/AdvMap_Image_Button");
+        const string Map = "UIManager/UIAdventureNewView(Clone)/";
+        Assert.True(StartUp.Until(() => StartUp.Shown(Map + "map_drag_region")));
+        // A finger drags the sea 400 points right: the map with its islands follows, as far as
+        // its drag control lets it (200).
+        var map = host.Find(Map + "map_drag_region").transform;
+        host.Execute("press " + Map + "map_drag_region");
+        host.Execute("press " + Map + "adventure_all_star_count_label");
+        host.Execute("release");
+        Assert.True(StartUp.Until(() => map.localPosition.x > 199f));
+
+        Click(Map + "back_button");
+        Assert.True(StartUp.Until(() => !StartUp.Shown(Map) && StartUp.Shown(Main)));
+        Click(Main + "/bottom_buttons_region/FleetImageButtonRegion/Fleet_Image_Button");
+        Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/UICharacterUpgradeView")));
     }
 }
