@@ -4,7 +4,7 @@
 // and SCShopMsgHandler read: STAGE_BEGIN (an open stage of the account's StageAreas, with enough
 // stamina; the fleet is the battle array, the helper the chosen role's captain), BATTLE_BEGIN,
 // STAGE_END (stars, score and drops as the client sends them; a win adds the stage's reward row
-// (dataconfig_stage_reward) and opens the next stage of stage_lists.pb; the stage's
+// (dataconfig_stage_reward), with a chest of its object_N_* for each star N won, and opens the next stage of stage_lists.pb; the stage's
 // consume_stamina (stages.pb) is spent), BUY_RESUME_STAGE (10 pearls, the price
 // UIResumeGameHandler asks), HELPER_SHIP_RECOMMEND (the other roles' captains: friends first, the
 // rest as strangers), GET_STAGE_FRIEND_RANKING (the friends' scores on the stage; the client adds
@@ -103,6 +103,24 @@ namespace StandInServer
                 : null;
             ServerReward reward = new ServerReward { gold = drops.gold, grog = drops.grog, exp = drops.exp };
             if (row != null) { reward.gold += row.gold; reward.grog += row.grog; reward.exp += row.exp; }
+            if (row != null)
+            {
+                // A chest for each objective met (star bit N: the row's object_N_*), each item at its prob;
+                // the client lights star N for chest N.
+                if ((e.star_rate & 1) != 0) reward.obj_1 = Chest(row.object_1_monster_id, row.object_1_monster_num, row.object_1_monster_prob,
+                    row.object_1_wisp_id, row.object_1_wisp_num, row.object_1_wisp_prob, row.object_1_gold_num, row.object_1_gold_prob,
+                    row.object_1_grog_num, row.object_1_grog_prob, row.object_1_pearl_num, row.object_1_pearl_prob);
+                if ((e.star_rate & 2) != 0) reward.obj_2 = Chest(row.object_2_monster_id, row.object_2_monster_num, row.object_2_monster_prob,
+                    row.object_2_wisp_id, row.object_2_wisp_num, row.object_2_wisp_prob, row.object_2_gold_num, row.object_2_gold_prob,
+                    row.object_2_grog_num, row.object_2_grog_prob, row.object_2_pearl_num, row.object_2_pearl_prob);
+                if ((e.star_rate & 4) != 0) reward.obj_3 = Chest(row.object_3_monster_id, row.object_3_monster_num, row.object_3_monster_prob,
+                    row.object_3_wisp_id, row.object_3_wisp_num, row.object_3_wisp_prob, row.object_3_gold_num, row.object_3_gold_prob,
+                    row.object_3_grog_num, row.object_3_grog_prob, row.object_3_pearl_num, row.object_3_pearl_prob);
+                foreach (ServerReward.Objective o in new[] { reward.obj_1, reward.obj_2, reward.obj_3 }.Where(o => o != null))
+                {
+                    a.Role.gold += o.gold_num; a.Role.grog += o.grog_num; a.Role.zen += o.pearl_num;
+                }
+            }
             a.Role.gold = System.Math.Min(a.Role.max_gold, a.Role.gold + reward.gold);
             a.Role.grog = System.Math.Min(a.Role.max_grog, a.Role.grog + reward.grog);
             a.Role.exp += reward.exp;
@@ -121,6 +139,21 @@ namespace StandInServer
                 role = a.Role, reward = reward,
                 result = new Server.StageEnd.Result { star_rate = e.star_rate, score = e.score, is_highest_score = won && highest },
             } };
+        }
+
+        private readonly System.Random mChestRoll = new System.Random();
+
+        /// <summary>A chest of a stage reward row's objective: each item it holds when its prob is rolled.</summary>
+        private ServerReward.Objective Chest(uint monster, uint monsterNum, float monsterProb, uint wisp, uint wispNum, float wispProb,
+            uint gold, float goldProb, uint grog, float grogProb, uint pearl, float pearlProb)
+        {
+            ServerReward.Objective o = new ServerReward.Objective();
+            if (mChestRoll.NextDouble() < monsterProb) { o.monster_tid = monster; o.monster_num = monsterNum; }
+            if (mChestRoll.NextDouble() < wispProb) { o.wisp_tid = wisp; o.wisp_num = wispNum; }
+            if (mChestRoll.NextDouble() < goldProb) o.gold_num = gold;
+            if (mChestRoll.NextDouble() < grogProb) o.grog_num = grog;
+            if (mChestRoll.NextDouble() < pearlProb) o.pearl_num = pearl;
+            return o;
         }
 
         /// <summary>The stage after id in stage_lists.pb (the next campaign's first after a campaign's last).</summary>

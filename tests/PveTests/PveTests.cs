@@ -75,6 +75,9 @@ public class PveTests
 
         foreach (MonsterSpawnData d in MonsterSpawnModel.Sington().MonsterSpawnList) d.MonsterCtrl.LoseHp(1000f, 1u);
         Assert.True(StartUp.Until(() => StartUp.Shown(Victory + "CurrencyRewards")));
+        // A star a met objective: the enemies sunk and the clock; stage 1 has no base to sink.
+        for (int i = 1; i <= 3; i++)
+            Assert.Equal(i < 3, StartUp.Shown(Victory + "Star_Window/pve_victory_stars_region/GameObject0" + i + "/first_star_sprite"));
         // The stage's reward row (dataconfig_stage_reward: 100 gold, 50 grog) plus what was picked up.
         Assert.Equal(RewardModel.Sington().Gold.ToString(), host.Find(Victory + "CurrencyRewards/currency_pve_victory_reward02_coin_region/reward_coin_value").GetComponent<UILabel>().text);
         Assert.True(RewardModel.Sington().Gold >= 100);
