@@ -91,6 +91,8 @@ namespace PririVia
         public void OnPvpDataReceived(PVPType data)
         {
             battleBuildingInfo = data.building_generators;
+            // The drop rows (pvp_rewards.pb) OnBuildingHpLosed reads.
+            rewardsList = (LoadTemplateMgr.Instance().Load(typeof(pxtemplate.PvpRewardTemplateList)) as pxtemplate.PvpRewardTemplateList).pvp_reward_templates;
             resBuildingFactor.Clear();
             CalculateMaxResourceCanSteal();
         }
