@@ -45,6 +45,10 @@ public class PvpTests
             StartUp.Ask(p.s, COMMAND.CMD_C2A_LOGIN, new Client { login = new Client.Login { account = p.name } });
             StartUp.Ask(p.s, COMMAND.CMD_C2G_CREATE_ROLE, new Client { create_role = new Client.CreateRole { nickname = p.name, class_id = 1, seaport_id = 1 } });
         }
+        // Bob's gold mine and winery, built from his build menu's packed ones: 500 gold and 500 grog left in them.
+        foreach (Server.BuildUnlock u in StartUp.Ask(Bob, COMMAND.CMD_C2G_BUILD_INFO, new Client()).build_info.build_unlocks)
+            foreach (ulong id in u.new_buildings.goldmines.Select(o => o.id).Concat(u.new_buildings.wineries.Select(o => o.id)))
+                StartUp.Ask(Bob, COMMAND.CMD_C2G_CREATE_BUILD, new Client { create_build = new Client.CreateBuild { id = id, x = 10 * (float)id, y = 10 } });
         host.Execute("type " + StartUp.Login + "/LoginNode/user_id_input \"alice\"");
         host.Execute("click " + StartUp.Login + "/LoginNode/load_aws_button");
         // A role's login reads the GM config, whose in-game cheats open the PvP button.
@@ -61,17 +65,27 @@ public class PvpTests
         host.Execute("click UIManager/UIMatchmakingView(Clone)/bottom_scout_button");
         Assert.True(StartUp.Until(() => StartUp.Shown(Scout + "AttackButton")));
         Assert.Equal("bob", host.Find(Scout + "player_nick_name").GetComponent<UILabel>().text);
+        Assert.Equal("200", host.Find(Scout + "max_gold_label").GetComponent<UILabel>().text);   // the level 1 base's cap (ugc/base.pb)
         host.Execute("click " + Scout + "AttackButton");
         // The attack point is taken when the choice's countdown runs out.
-        Assert.True(StartUp.Until(() => BattleMgr.Sington().IsBattleStarted, 1200));
+        Assert.True(StartUp.Until(() => BattleMgr.Sington().IsBattleStarted && StartUp.Shown("UIManager/UIBattleFieldNew(Clone)"), 1200));
 
-        uint bobGold = Gold(Bob);
-        BattleMgr.Sington().GamePickGold = 120;
-        BattleMgr.Sington().WinBattle(7);
-        Assert.True(StartUp.Until(() => Gold(Bob) == bobGold - 120));
-        Assert.True(StartUp.Until(() => RoleModel.Sington().Gold == 1000 - 250 + 120));
+        uint bobGold = Gold(Bob), bobGrog = StartUp.Ask(Bob, COMMAND.CMD_C2G_ROLE_INFO, new Client()).role_info.role.grog;
+        // His gold mine and winery sunk (his base left standing: its fall ends the battle): the loot
+        // they drop, up to the base's caps, flies to the fleet. Then the battle is won.
+        foreach (MonsterController store in ActorCtrlMgr.Sington().CreatureCtrlDic.Values.OfType<MonsterController>()
+            .Where(m => m.BuildingType == 8 || m.BuildingType == 9).ToList())
+            store.LoseHp(20000, 1, 1f);
+        Assert.True(StartUp.Until(() => BattleMgr.Sington().GamePickGold == 200 && BattleMgr.Sington().GamePickGrog == 200));
+        Console("win");
+        // The result counts the loot up to what PVP_END moved.
+        Assert.True(StartUp.Until(() => StartUp.Shown(Post + "pvpRewardNode/pvpGoldRewardLbl")
+            && host.Find(Post + "pvpRewardNode/pvpGoldRewardLbl").GetComponent<UILabel>().text == "200"));
+        Assert.True(StartUp.Until(() => Gold(Bob) == bobGold - 200));
+        Assert.Equal(bobGrog - 200, StartUp.Ask(Bob, COMMAND.CMD_C2G_ROLE_INFO, new Client()).role_info.role.grog);
+        Assert.True(StartUp.Until(() => RoleModel.Sington().Gold == 1000 - 250 + 200));
         BattleLog log = Logs(Bob).defend_logs.Single();
-        Assert.Equal(new object[] { "alice", 120u, true, 3u }, new object[] { log.attacker_name, log.gold, log.is_attacker_win, log.star });
+        Assert.Equal(new object[] { "alice", 200u, 200u, true, 3u }, new object[] { log.attacker_name, log.gold, log.grog, log.is_attacker_win, log.star });
         Assert.Equal(log.detail_id, Logs(Alice).attack_logs.Single().detail_id);
     }
 
