@@ -66,6 +66,8 @@ public class FleetTests
         uint gold = RoleModel.Sington().Gold;
         Assert.True(TemplateInfoModel.Sington().GetShipBase(3).cost > gold);
         Click(View + "FleetCharacter/grid/explorerItem3");
+        // The Frigate's view is laid out past its skills, down to its stats.
+        Assert.True(StartUp.Until(() => host.Find(View + "ExplorerStats/ExplorerStatsDescription").GetComponent<UILabel>().text == "A frigate captain."));
         Click(View + "PopUp_HireExplorer/HireExplorerButton");
         Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/UIModalDialogView(Clone)/center_msg_label")));
         Assert.True(StartUp.Answered());
