@@ -10,8 +10,9 @@ namespace PririVia
     /// </summary>
     public class ReplayStream
     {
-        /// <summary>Version written by Save. Version 14 (Y kept in separate events) is still read.</summary>
-        public const int VERSION = 15;
+        /// <summary>Version written by Save: the layout every event writes (a look-at by id, a follow's
+        /// attach node, a move's ballistic flag: 19). Version 14 (Y kept in separate events) is still read.</summary>
+        public const int VERSION = 19;
         public const int MIN_VERSION = 14;
 
         public Dictionary<ulong, ReplayObjectInfo> mReplayObjectInfoDic = new Dictionary<ulong, ReplayObjectInfo>();
