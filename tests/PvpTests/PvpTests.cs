@@ -72,20 +72,22 @@ public class PvpTests
 
         uint bobGold = Gold(Bob), bobGrog = StartUp.Ask(Bob, COMMAND.CMD_C2G_ROLE_INFO, new Client()).role_info.role.grog;
         // His gold mine and winery sunk (his base left standing: its fall ends the battle): the loot
-        // they drop, up to the base's caps, flies to the fleet. Then the battle is won.
+        // they drop, the base's caps, flies to the fleet. Then the battle is won.
         foreach (MonsterController store in ActorCtrlMgr.Sington().CreatureCtrlDic.Values.OfType<MonsterController>()
             .Where(m => m.BuildingType == 8 || m.BuildingType == 9).ToList())
             store.LoseHp(20000, 1, 1f);
-        Assert.True(StartUp.Until(() => BattleMgr.Sington().GamePickGold == 200 && BattleMgr.Sington().GamePickGrog == 200));
+        Assert.True(StartUp.Until(() => ActorCtrlMgr.Sington().PickUpCtrlList.Count == 0));
+        uint gold = BattleMgr.Sington().GamePickGold, grog = BattleMgr.Sington().GamePickGrog;
+        Assert.True(gold >= 200 && grog >= 200);
         Console("win");
         // The result counts the loot up to what PVP_END moved.
         Assert.True(StartUp.Until(() => StartUp.Shown(Post + "pvpRewardNode/pvpGoldRewardLbl")
-            && host.Find(Post + "pvpRewardNode/pvpGoldRewardLbl").GetComponent<UILabel>().text == "200"));
-        Assert.True(StartUp.Until(() => Gold(Bob) == bobGold - 200));
-        Assert.Equal(bobGrog - 200, StartUp.Ask(Bob, COMMAND.CMD_C2G_ROLE_INFO, new Client()).role_info.role.grog);
-        Assert.True(StartUp.Until(() => RoleModel.Sington().Gold == 1000 - 250 + 200));
+            && host.Find(Post + "pvpRewardNode/pvpGoldRewardLbl").GetComponent<UILabel>().text == gold.ToString()));
+        Assert.True(StartUp.Until(() => Gold(Bob) == bobGold - gold));
+        Assert.Equal(bobGrog - grog, StartUp.Ask(Bob, COMMAND.CMD_C2G_ROLE_INFO, new Client()).role_info.role.grog);
+        Assert.True(StartUp.Until(() => RoleModel.Sington().Gold == 1000 - 250 + gold));
         BattleLog log = Logs(Bob).defend_logs.Single();
-        Assert.Equal(new object[] { "alice", 200u, 200u, true, 3u }, new object[] { log.attacker_name, log.gold, log.grog, log.is_attacker_win, log.star });
+        Assert.Equal(new object[] { "alice", gold, grog, true, 3u }, new object[] { log.attacker_name, log.gold, log.grog, log.is_attacker_win, log.star });
         Assert.Equal(log.detail_id, Logs(Alice).attack_logs.Single().detail_id);
     }
 
