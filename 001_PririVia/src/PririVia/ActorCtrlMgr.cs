@@ -240,7 +240,9 @@ namespace PririVia
                     mBuildingGateList[i].Update();
             }
 
-            for (int i = 0; i < mPickUpCtrlList.Count; i++)
+            // From the end: a pickup's Update may remove it, which would skip the next one (left
+            // collected but not removed, the next frame collects it again).
+            for (int i = mPickUpCtrlList.Count - 1; i >= 0; i--)
             {
                 if (mPickUpCtrlList[i] != null)
                     mPickUpCtrlList[i].Update();
