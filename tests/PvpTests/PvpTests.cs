@@ -72,13 +72,13 @@ public class PvpTests
 
         uint bobGold = Gold(Bob), bobGrog = StartUp.Ask(Bob, COMMAND.CMD_C2G_ROLE_INFO, new Client()).role_info.role.grog;
         // His gold mine and winery sunk (his base left standing: its fall ends the battle): the loot
-        // they drop, the base's caps, flies to the fleet. Then the battle is won.
+        // they drop, up to the base's caps, flies to the fleet. Then the battle is won.
         foreach (MonsterController store in ActorCtrlMgr.Sington().CreatureCtrlDic.Values.OfType<MonsterController>()
             .Where(m => m.BuildingType == 8 || m.BuildingType == 9).ToList())
             store.LoseHp(20000, 1, 1f);
         Assert.True(StartUp.Until(() => ActorCtrlMgr.Sington().PickUpCtrlList.Count == 0));
         uint gold = BattleMgr.Sington().GamePickGold, grog = BattleMgr.Sington().GamePickGrog;
-        Assert.True(gold >= 200 && grog >= 200);
+        Assert.Equal(new[] { 200u, 200u }, new[] { gold, grog });   // the level 1 base's caps
         Console("win");
         // The result counts the loot up to what PVP_END moved.
         Assert.True(StartUp.Until(() => StartUp.Shown(Post + "pvpRewardNode/pvpGoldRewardLbl")
