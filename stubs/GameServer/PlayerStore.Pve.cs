@@ -4,11 +4,12 @@
 // and SCShopMsgHandler read: STAGE_BEGIN (an open stage of the account's StageAreas, with enough
 // stamina; the fleet is the battle array, the helper the chosen role's captain), BATTLE_BEGIN,
 // STAGE_END (stars, score and drops as the client sends them; a win adds the stage's reward row
-// (dataconfig_stage_reward), with a chest of its object_N_* for each star N won, and opens the next stage of stage_lists.pb; the stage's
-// consume_stamina (stages.pb) is spent), BUY_RESUME_STAGE (10 pearls, the price
-// UIResumeGameHandler asks), HELPER_SHIP_RECOMMEND (the other roles' captains: friends first, the
-// rest as strangers), GET_STAGE_FRIEND_RANKING (the friends' scores on the stage; the client adds
-// the fake ones of dataconfig_leaderboard_fake_score_stage).
+// (dataconfig_stage_reward), with a chest of its object_N_* for each star N won, and opens the
+// next stage of stage_lists.pb; the stage's consume_stamina (stages.pb) is spent),
+// BUY_RESUME_STAGE (10 pearls, the price UIResumeGameHandler asks), HELPER_SHIP_RECOMMEND (the
+// other roles' captains: friends first, the rest as strangers), GET_STAGE_FRIEND_RANKING (the
+// friends' scores on the stage; the client adds the fake ones of
+// dataconfig_leaderboard_fake_score_stage).
 using System.Collections.Generic;
 using System.Linq;
 using pxprotocol;
