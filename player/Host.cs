@@ -182,19 +182,23 @@ public class Host
             return;
         }
         // A finger already down moves there (a drag) instead of coming down again.
-        bool held = false;
-        foreach (Touch t in Input.touches) if (t.fingerId == 0) held = true;
-        Touch(pos, held ? TouchPhase.Moved : TouchPhase.Began);
+        Touch(pos, Held() != null ? TouchPhase.Moved : TouchPhase.Began);
         Frames(1);
     }
 
     public void Release()
     {
-        Touch? held = null;
-        foreach (Touch t in Input.touches) if (t.fingerId == 0) held = t;
+        Touch? held = Held();
         if (held == null) return;
         Touch(held.Value.position, TouchPhase.Ended);
         Frames(1);
+    }
+
+    /// <summary>The finger that is down, if any.</summary>
+    private static Touch? Held()
+    {
+        foreach (Touch t in Input.touches) if (t.fingerId == 0) return t;
+        return null;
     }
 
     private static void Touch(Vector2 pos, TouchPhase phase)
