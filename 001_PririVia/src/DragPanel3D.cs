@@ -243,6 +243,13 @@ public class DragPanel3D : MonoBehaviour
                     // this call without a compile error.
                     StartCoroutine("DelayPrePosition", g);
                 }
+                else if (mDragBeginObj != null)
+                {
+                    foreach (Transform t in mDragBeginObj.GetComponentsInChildren<Transform>(true))
+                    {
+                        t.gameObject.layer = mSaveMask;
+                    }
+                }
 
                 // With no OnDragEnd subscriber, mDragBeginObj stays set, so the next drag end goes
                 // through this block again.
