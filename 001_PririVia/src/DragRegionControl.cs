@@ -36,6 +36,8 @@ public class DragRegionControl : MonoBehaviour {
 		
 	private Vector3 tagMousePosition;
 	
+	private Vector3 mPressDest;
+	
 	/// <summary>
 	/// Multiplies the pointer offset since the press; with 32, moving 2 pixels asks for 64 units,
 	/// then clamped.
@@ -71,6 +73,7 @@ public class DragRegionControl : MonoBehaviour {
 			// The offset is taken from this press point, not added up per drag event, so holding
 			// still keeps the same target.
 			tagMousePosition = Input.mousePosition;
+			mPressDest = mDest;
 		}
 		
 		CanDrag = true;
@@ -107,16 +110,16 @@ public class DragRegionControl : MonoBehaviour {
 		
 		Vector3 realMousePostion = Input.mousePosition;
 		
-		// The offset is added to the root's current position every drag event, so a held offset
-		// keeps pushing the target until it reaches a bound.
+		// The offset is added to the target held at the press, so a held offset keeps the same
+		// target.
 		Vector3 deltaValue = realMousePostion - tagMousePosition;
 		
 		deltaValue = deltaValue * mScaleValue;
 		
 		Vector3 rootPostion = moveRegionRoot.transform.localPosition;
 		
-		float tx = rootPostion.x + deltaValue.x;
-		float ty = rootPostion.y + deltaValue.y;
+		float tx = mPressDest.x + deltaValue.x;
+		float ty = mPressDest.y + deltaValue.y;
 		
 		// Equal left and right bounds lock the axis; otherwise left must be the smaller value.
 		if(moreLeftPos == moreRightPos)
