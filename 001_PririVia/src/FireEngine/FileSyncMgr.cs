@@ -457,7 +457,7 @@ namespace FireEngine
             if (istempchange)
             {
                 string retStr = string.Empty;
-                foreach (var v in mDicLocalInfo.Values)
+                foreach (var v in mDicTempInfoList.Values)
                 {
                     retStr +=  v.SerializationStr();
                 }
