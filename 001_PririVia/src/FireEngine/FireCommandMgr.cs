@@ -41,7 +41,7 @@ namespace FireEngine
                     cache.ClearCommand();
                 }
                 mCommandCacheDic.Clear();
-                mCommandCacheDic = null;
+                mCommandCacheDic = new Dictionary<uint, FireCommandCache>();
             }
 
             // After Destroy, IDs start again from 1.
