@@ -69,9 +69,8 @@ namespace FireEngine
 
         public virtual void Update()
         {
-            // Any progress, or completion, restarts the stall timer. mProgress survives a
-            // re-request, so a restarted download resets the timer only after it passes the
-            // earlier value.
+            // Any progress, or completion, restarts the stall timer. A re-request clears
+            // mProgress, so a restarted download is measured from its own start.
             if (IsDone || mWww.progress > mProgress)
             {
                 mTimer = 0;
@@ -83,6 +82,7 @@ namespace FireEngine
             {
                 ReqWWW();
                 mTimer = 0;
+                mProgress = 0;
                 FireLogger.LogWarning("dead link: " + mName);
             }
             // The timer grows after the check, so the first frame always sees 0.
