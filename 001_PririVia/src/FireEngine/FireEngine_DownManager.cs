@@ -298,6 +298,7 @@ namespace FireEngine
 				mDownStatus = DOWNSTATUS.DOWNREADY;
 				
 				string strBasePath = FireResMgr.Sington().GetWriteBaseFilePath();
+				bool bWriteFailed = false;
 				//写入文件
 				if(!updatelist[mCurrentUpdateIndex].bCompression_)
 				{
@@ -316,10 +317,11 @@ namespace FireEngine
 					catch(Exception ex)
 					{
 						Log.LogError(ex.ToString());
+						bWriteFailed = true;
 					}
 				}
 				
-			    if(dicRemoteInfoList.ContainsKey(updatelist[mCurrentUpdateIndex].strServerFilePath_))
+			    if(!bWriteFailed && dicRemoteInfoList.ContainsKey(updatelist[mCurrentUpdateIndex].strServerFilePath_))
 			    {
 					var info = updatelist[mCurrentUpdateIndex];
 			    	info = dicRemoteInfoList[info.strServerFilePath_];
@@ -333,7 +335,10 @@ namespace FireEngine
 			        }
 			    }
 
-				InsetFileInfo2TempIndex ();
+				if(!bWriteFailed)
+				{
+					InsetFileInfo2TempIndex ();
+				}
 				
 				if(DownCurrentAssetCallBack!=null)
 				{
