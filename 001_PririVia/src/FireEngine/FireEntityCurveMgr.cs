@@ -54,9 +54,13 @@ namespace FireEngine
 
 		void OnLoadCurve(string name, UnityEngine.Object obj)
 		{
+			if (mCurveDic.ContainsKey(name))
+			{
+				return;
+			}
 			// The cache keeps an instantiated copy, not the loaded asset itself.
 			UnityEngine.Object instObj = PririVia.Global.Instantiate(obj);
-			// Add throws if the same name is loaded twice before it is cached.
+			// A name already cached by an earlier completion is skipped above.
 			mCurveDic.Add(name, instObj);
 			// Copies survive scene loads. Destroy only empties the cache and leaves the objects
 			// alive.
