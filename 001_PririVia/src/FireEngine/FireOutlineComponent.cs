@@ -160,6 +160,11 @@ namespace FireEngine
             GameObject sceneobj = Entity.GameObject;
             Transform[] transforms = sceneobj.GetComponentsInChildren<Transform>();
             int oriLayer = sceneobj.layer;
+            int[] oriLayers = new int[transforms.Length];
+            for (int i = 0; i < transforms.Length; i++)
+            {
+                oriLayers[i] = transforms[i].gameObject.layer;
+            }
             sceneobj.layer = 31;
             foreach (Transform transform in transforms)
             {
@@ -195,13 +200,12 @@ namespace FireEngine
             camera.cullingMask = oriMask;
 
             sceneobj.layer = oriLayer;
-            // Anything still on layer 31 goes back to the root's original layer, so children that
-            // started on other layers end up on the root's layer.
-            foreach (Transform transform in transforms)
+            // Anything still on layer 31 goes back to the layer it had before rendering.
+            for (int i = 0; i < transforms.Length; i++)
             {
-                if (transform.gameObject.layer == 31)
+                if (transforms[i].gameObject.layer == 31)
                 {
-                    transform.gameObject.layer = oriLayer;
+                    transforms[i].gameObject.layer = oriLayers[i];
                 }
             }
 
