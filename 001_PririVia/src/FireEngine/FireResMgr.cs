@@ -461,7 +461,7 @@ namespace FireEngine
             string strPath = null;
             if (Application.platform == RuntimePlatform.IPhonePlayer)
             {
-                strPath = Application.persistentDataPath + "/Ios/";
+                strPath = Application.dataPath + "/Ios/";
                 CreateDirectory(strPath);
                 return strPath;
             }
@@ -1148,14 +1148,14 @@ namespace FireEngine
         public delegate void SceneLoadFinishCallback(string levelName);
 
         /// <summary>
-        /// The name is looked up as given, without lowercasing.
+        /// The name is lowercased for the package lookup, as in GetAsset.
         /// </summary>
         public void ReleaseAssetCallback(string assetName, FireBundleDownloadTask.AssetLoadFinishCallback func)
         {
             if (assetName == null || assetName == string.Empty)
                 return;
 
-            string bundleName = GetBundleName(assetName);
+            string bundleName = GetBundleName(assetName.ToLower());
             if (bundleName == null || bundleName == string.Empty)
                 return;
 
