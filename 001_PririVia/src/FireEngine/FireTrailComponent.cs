@@ -11,7 +11,7 @@ namespace FireEngine
 	{
 		private const float SPAWN_TIME_STEP = 0.06f;
 		/// <summary>
-		/// Compared against realtimeSinceStartup, so it is measured in seconds.
+		/// Measured in milliseconds; compared against elapsed realtimeSinceStartup converted to milliseconds.
 		/// </summary>
 		private const long EXIST_TIME = 200;
 		private float mSpawnTime;
@@ -93,7 +93,7 @@ namespace FireEngine
 			
 			// Removes at most one copy per frame, always the oldest, since the lists are kept in
 			// spawn order.
-			if(mGameObjects.Count > 0 && (Time.realtimeSinceStartup-mTimes[0]) > EXIST_TIME)
+			if(mGameObjects.Count > 0 && (Time.realtimeSinceStartup-mTimes[0]) * 1000.0f > EXIST_TIME)
 			{
 				KillTrail();
 			}
