@@ -85,6 +85,7 @@ namespace FireEngine
 			else
 			{
 				Debug.LogError("network is not know!!!!");
+				PririVia.Global.SafelyInvoke(mFinishCB, "network is not know!!!!");
 			}
 		}
 
@@ -120,6 +121,7 @@ namespace FireEngine
 			else
 			{
 				Debug.LogError("network is not know!!!!");
+				PririVia.Global.SafelyInvoke(mFinishCB, "network is not know!!!!");
 			}
 		}
 		
@@ -294,16 +296,16 @@ namespace FireEngine
 					try
 					{
 						File.WriteAllBytes(pathTo, bytes);
+						
+						if (mRemoteInfoDic.ContainsKey(mUpdateList[mUpdateCount]))
+						{
+							TemplateFileInfo subFileInfo = mRemoteInfoDic[mUpdateList[mUpdateCount]];
+							mLocalInfoDic[mUpdateList[mUpdateCount]] = subFileInfo;
+						}
 					}
 					catch(Exception e)
 					{
 						Debug.LogError(e.ToString());
-					}
-					
-					if (mRemoteInfoDic.ContainsKey(mUpdateList[mUpdateCount]))
-					{
-						TemplateFileInfo subFileInfo = mRemoteInfoDic[mUpdateList[mUpdateCount]];
-						mLocalInfoDic[mUpdateList[mUpdateCount]] = subFileInfo;
 					}
 				}
 			}
