@@ -37,14 +37,14 @@ namespace FireEngine
         }
 
         /// <summary>
-        /// Marks the element as sleeping for the duration, then sets it to running even if it was
-        /// suspended before.
+        /// Marks the element as sleeping for the duration, then sets it to running unless Suspend or
+        /// Destroy changed the state during the sleep.
         /// </summary>
         public void Sleep(int time)
         {
             mState = 2;
             Thread.Sleep(time);
-            mState = 0;
+            Interlocked.CompareExchange(ref mState, 0, 2);
         }
 
         /// <summary>
