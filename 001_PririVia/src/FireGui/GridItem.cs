@@ -52,6 +52,7 @@ namespace FireGui
             {
                 if (mFireAtlas.Name == Atlas)
                 {
+                    mSpriteName = SpriteName;
                     if (mFireAtlas.ResStatus == ResStatus.OK)
                     {
                         mUISprite.atlas = mFireAtlas.UIAtlas;
