@@ -125,10 +125,9 @@ public class LoadingProcessManager : MonoBehaviour
 			
 		    // A zero total would divide by zero; forcing it to 1 means no pushed items shows 0%,
 		    // or 100% once anything is popped.
-		    if (mTotalLoadingCount == 0)
-				mTotalLoadingCount = 1;		
+		    int total = (mTotalLoadingCount == 0) ? 1 : mTotalLoadingCount;
 	
-			float percent = (float)mLoadedCount / (float)mTotalLoadingCount ;	
+			float percent = (float)mLoadedCount / (float)total ;	
 			slh.SetProgressBar(percent);
 			// Treated as done at 98%; for example 49 of 50 loaded is exactly 0.98 and closes the
 			// screen.
