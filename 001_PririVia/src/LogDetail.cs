@@ -152,6 +152,7 @@ public class LogDetail : MonoBehaviour
         }
         
         mCurrClickRuning = false;
+        StopAllCoroutines();
         StartCoroutine(OnTextShowFinish());
     }
     

@@ -70,6 +70,11 @@ namespace UnityEngine
             PlayerLoop.StopCoroutines(this, c => c.MethodName == methodName);
         }
 
+        public void StopAllCoroutines()
+        {
+            PlayerLoop.StopCoroutines(this, c => true);
+        }
+
         public void Invoke(string methodName, float time)
         {
             PlayerLoop.AddInvoke(this, methodName, time);
