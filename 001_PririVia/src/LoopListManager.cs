@@ -325,7 +325,7 @@ public class LoopListManager : MonoBehaviour
 		{
 	        loopListItem[i].Index = loopListItem[i].Index;
 			
-			if( i >= dataList.Count)
+			if( loopListItem[i].Index >= dataList.Count)
 			{
 				loopListItem[i].gameObject.SetActive(false);
 			}
@@ -707,10 +707,9 @@ public class LoopListManager : MonoBehaviour
             loopListpre.gameObject.SetActive(true);
         }
         
-        LoopListItem tmpItem = (LoopListItem)PririVia.Global.Instantiate(loopListpre);
-        tmpItem.name =  loopListpre.name;
+        LoopListItem tmpItem = null;
 
-        LoopListSetStateBase tmpSetStateBase = tmpItem.GetComponent<LoopListSetStateBase>();
+        LoopListSetStateBase tmpSetStateBase = null;
 
         if (dontusepadding)
         {
@@ -1243,7 +1242,7 @@ public class LoopListManager : MonoBehaviour
 	{
 		foreach( LoopListItem item in loopListItem)
 		{
-			if( item != go)
+			if( item.gameObject != go)
 			{
 				item.IsSelected = false;
 			}
