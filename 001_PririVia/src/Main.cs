@@ -94,16 +94,16 @@ class Main : MonoBehaviour
 
     void OnApplicationPause(bool isPause)
     {
-        // The first pause notification is ignored once. Only later ones reach the reconnect below.
+        // The first pause notification is ignored once. Resume notifications reach the reconnect below.
         if (mIsFirstEnter && isPause)
         {
             mIsFirstEnter = false;
             return;
         }
 
-        // Runs only when isPause is true and a user ID is set. If the socket is not connecting, it
+        // Runs only when isPause is false and a user ID is set. If the socket is not connecting, it
         // is set up again before the role info request.
-        if (isPause && RoleModel.Sington().UserID != string.Empty)
+        if (!isPause && RoleModel.Sington().UserID != string.Empty)
         {
             Game.Sington().MainObj = gameObject;
             if(!SocketMgr.Sington().NetIsConnecting())
