@@ -34,7 +34,7 @@ public class ParticleAttractTimed : MonoBehaviour {
 			
 			if (ToggleKillDistance == true)
 			{
-				if ((particles[i].position - MagnetPoint.localPosition).magnitude <= KillDistance)
+				if ((particles[i].position - MagnetPoint.position).magnitude <= KillDistance)
 				{
 					// A zero lifetime removes the particle on the next simulation step.
 					particles[i].lifetime = 0.0f;
