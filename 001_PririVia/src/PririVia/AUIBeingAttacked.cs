@@ -70,6 +70,7 @@ namespace PririVia
         private void OnButtonClose(GameObject go)
         {
             Show(false);            
+            UIManager.Instance.OpenView(FrameDefine.UIGameMain, null);
         }
     }
 }
