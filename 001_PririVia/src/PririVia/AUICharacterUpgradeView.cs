@@ -961,8 +961,10 @@ namespace PririVia {
             } else {
                 UpdateBasicAttribute(mPassive1, shipInfo, shipInfo.passive_1_id, shipInfo.passive_1_level);
                 UpdateBasicAttribute(mPassive2, shipInfo, shipInfo.passive_2_id, shipInfo.passive_2_level);
-                UpdateSkill(mGlobalSkill1, shipInfo, shipInfo.skill_1.id, shipInfo.skill_1.level);
-                UpdateSkill(mGlobalSkill2, shipInfo, shipInfo.skill_2.id, shipInfo.skill_2.level);
+                if (shipInfo.skill_1 != null)
+                    UpdateSkill(mGlobalSkill1, shipInfo, shipInfo.skill_1.id, shipInfo.skill_1.level);
+                if (shipInfo.skill_2 != null)
+                    UpdateSkill(mGlobalSkill2, shipInfo, shipInfo.skill_2.id, shipInfo.skill_2.level);
             }
 
             UpdateExplorerStats();
@@ -1223,7 +1225,7 @@ namespace PririVia {
                     foundState = "ButtonActive";
                     uint cost = 0;
                     if (progression != null) {
-                        cost = (skill_id == ship.skill_1.id) ? progression.skill_upgrade_1_cost : progression.skill_upgrade_2_cost;
+                        cost = (ship.skill_1 != null && skill_id == ship.skill_1.id) ? progression.skill_upgrade_1_cost : progression.skill_upgrade_2_cost;
                     }
                     SetItemText(GetItem(buttonState, foundState), "Label", cost.ToString(), true);
                 }
