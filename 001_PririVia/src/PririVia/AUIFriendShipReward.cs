@@ -130,6 +130,11 @@ namespace PririVia
 				}
 			}
 			
+			if (boxItem.transform.parent == null)
+			{
+				boxItem.transform.parent = parent;
+			}
+
 			// Allies are every reward ship not sent by a friend. The limits shown are 2 allies, 6
 			// friends and 8 in total.
 			SetItemText("LabelAllyNum", (shipNum - friendShipNum) + "/" + 2);
