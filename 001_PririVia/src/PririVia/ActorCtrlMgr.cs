@@ -275,7 +275,8 @@ namespace PririVia
                 if (specialBulletList.Contains(mRemoveSpecialBulletList[i]))
                 {
                     specialBulletList.Remove(mRemoveSpecialBulletList[i]);
-                    mRemoveSpecialBulletList[i].Destroy();
+                    if (mRemoveSpecialBulletList[i] != null)
+                        mRemoveSpecialBulletList[i].Destroy();
                 }
             }
             mRemoveSpecialBulletList.Clear();
