@@ -196,8 +196,8 @@ namespace PririVia
 		// 判断该id是否存在
 		public static bool IsExistID(ulong id)
 		{
-			// Id 0 counts as existing, so callers that index mAssetDic with it next will throw
-			// unless 0 was loaded as a key.
+			// Id 0 counts as existing even when 0 was not loaded as a key, so the lookups below
+			// check the key as well.
 			if (id == 0)
 			{
 				return true;
@@ -208,7 +208,7 @@ namespace PririVia
 		// 通过ID获取路径
 		public static string GetAssetPathByID(ulong id)
 		{
-			if (IsExistID(id) == false)
+			if (IsExistID(id) == false || mAssetDic.ContainsKey(id) == false)
 			{
 				return "WrongPath";
 			}
@@ -218,7 +218,7 @@ namespace PririVia
 		// 检测该ID是否存在
 		public static bool GetExistStatusPathByID(ulong id)
 		{
-			if (IsExistID(id) == false)
+			if (IsExistID(id) == false || mAssetDic.ContainsKey(id) == false)
 			{
 				return false;
 			}
