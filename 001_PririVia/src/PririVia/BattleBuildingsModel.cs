@@ -320,6 +320,7 @@ namespace PririVia
                         // Static buildings are all marked as resource type, have no skills and
                         // take stats from a single global template chosen by ugc_type.
                         buildingGtor.battle_type = (uint)EnumFreightType.UM_DEVELOP_TYPE_RESOURCE;
+                        mBattleBuildingsList.Remove(bbuilding);
                         bbuilding = new ClientBattleBuilding();
                         mBattleBuildingsList.Add(bbuilding);
                         if (buildingGtor.ugc_type == (uint)EnumPropType.UGC_PLANET_FIELD_TYPE)
