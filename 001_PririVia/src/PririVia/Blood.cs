@@ -233,13 +233,13 @@ namespace PririVia
 
                 if (mBloodBarManager != null)
                 {
-                    // Colour only applies above 10000. Streaks over 10 index past the end of the
+                    // Colour only applies above 10000. Streaks over 10 reuse the last entry of the
                     // colour array.
                     if (score > 10000)
                     {
                         if (ScoreAndStreaks.Sington().StreakCount >= 2)
                         {
-                            mBloodBarManager.SetScore(MutipleColor[ScoreAndStreaks.Sington().StreakCount - 2] + "+" + score.ToString());
+                            mBloodBarManager.SetScore(MutipleColor[Math.Min(ScoreAndStreaks.Sington().StreakCount - 2, MutipleColor.Length - 1)] + "+" + score.ToString());
                         }
                         else
                         {
