@@ -548,7 +548,7 @@ namespace PririVia
 		{
 			if (selfTransform == null) return;
 			// Ripple particles under the gate only play while it is fully up.
-			ParticleSystem[] particleSystem = selfTransform.GetComponentsInChildren<ParticleSystem>();
+			ParticleSystem[] particleSystem = selfTransform.GetComponentsInChildren<ParticleSystem>(true);
 			if (particleSystem == null)
 				return;
 			foreach(ParticleSystem temp in particleSystem)
