@@ -202,11 +202,11 @@ namespace PririVia
 						// cache flag as 0 or 1, and update flag.
 						temp.SetCache(Convert.ToBoolean(Convert.ToInt32(lineVec[index++].FieldValueStr)));
 						temp.SetUpdate(Convert.ToInt32(lineVec[index++].FieldValueStr));
-						// A duplicate bundle id throws ArgumentException, which is not caught by
-						// the FormatException handler.
+						// A duplicate bundle id throws ArgumentException, which is logged by
+						// the handler below and the row is skipped.
 						mBundleDic.Add(temp.GetID(), temp);
 					}
-					catch (FormatException e)
+					catch (Exception e)
 					{
 						Debug.LogError(e.ToString());
 					}
