@@ -491,9 +491,9 @@ namespace PririVia
             if (mSkillAffectObjectType == 1)	// 技能为单体
             {
                 Controller tempCtrl = null;
+                float minDistance = 0;
                 foreach (Controller ctrl in ActorCtrlMgr.Sington().CreatureCtrlDic.Values)
                 {
-                    float minDistance = 0;
                     // The faction is resolved on each pass so that charm swaps the side being
                     // searched.
                     uint objectFaction = SpecialEffectGetSkillFaction(skill.mSkillConfig.ns_perform_object_faction);
@@ -718,10 +718,10 @@ namespace PririVia
                     }
                     else if (sortType == 3)
                     {
-                        // Here j is a list position, not a fleet index, so this compares the fleet
-                        // offset with a list slot.
+                        // Both distances are fleet offsets from this ship, for the new ship and
+                        // the listed ship.
                         float distance = Mathf.Abs(i - selfIndex);
-                        float distanceInList = Mathf.Abs(j - selfIndex);
+                        float distanceInList = Mathf.Abs(ActorCtrlMgr.Sington().FleetCtrl.GetShipIndex(mSearchList[j] as ShipController) - selfIndex);
                         if (distance < distanceInList)
                         {
                             mSearchList.Insert(j, ctrlList[i]);
