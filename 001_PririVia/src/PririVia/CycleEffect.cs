@@ -91,8 +91,8 @@ namespace PririVia
 
                 if (mSkillData.mSkillConfig.ns_reach_overtime_effect_overtime_effect_type == (uint)EnumOvertimeEffectVariety.Damage)
                 {
-                    // Computed once, while the counter is 1, so every growth exponent is 0 and the
-                    // factors multiply by 1. Every later tick reuses this same value.
+                    // Computed here while the counter is 1, so every growth exponent is 0 and the
+                    // factors multiply by 1. Every later tick recomputes the value for its index.
                     mCycleValue = GetCycleDamage();
                     // The optional immediate tick counts toward the total. With a total of 3 it
                     // leaves only two timed ticks.
@@ -147,12 +147,14 @@ namespace PririVia
             {
                 if (mSkillData.mSkillConfig.ns_reach_overtime_effect_overtime_effect_type == (uint)EnumOvertimeEffectVariety.Damage)
                 {
+                    mCycleValue = GetCycleDamage();
                     mTarget.LoseHp(mCycleValue, mOwnerFaction, 1.0f);
                     mCurTotalCalculateTimes++;
                     AddEffect(mCalculateArt);
                 }
                 else if (mSkillData.mSkillConfig.ns_reach_overtime_effect_overtime_effect_type == (uint)EnumOvertimeEffectVariety.Heal)
                 {
+                    mCycleValue = GetCycleHeal();
                     mTarget.LoseHp(-mCycleValue, mOwnerFaction, 1.0f);   // 治疗效果
                     mCurTotalCalculateTimes++;
                     AddEffect(mCalculateArt);
@@ -223,8 +225,8 @@ namespace PririVia
 
             // Attack above target defence, times the per-tick ratio, grown by the ratio factor to
             // the power of (tick - 1). For example, attack 100, defence 40 and ratio 0.5 give 30
-            // on tick 1. The result is negative when defence exceeds attack.
-            float calcAttack = (mBulletController.Prop.TotalAttack - mTarBattlePro.TotalDefence) * mDamageRatioPerTime * (float)Math.Pow((double)mDamageRatioIncreasePerTime, (double)(mCurTotalCalculateTimes - 1));
+            // on tick 1. The difference is taken as 0 when defence exceeds attack.
+            float calcAttack = Mathf.Max(0.0f, mBulletController.Prop.TotalAttack - mTarBattlePro.TotalDefence) * mDamageRatioPerTime * (float)Math.Pow((double)mDamageRatioIncreasePerTime, (double)(mCurTotalCalculateTimes - 1));
             float calcAddDamage = mDamagePlusPerTime * (float)Math.Pow((double)mDamagePlusIncreasePerTime, (double)(mCurTotalCalculateTimes - 1));
             // Flat and ratio parts are added, then scaled by the total growth factor. With tick 1
             // every Pow is 1, since Math.Pow(x, 0) is 1 even for x = 0. So 30 + 10 gives 40,
