@@ -1787,6 +1787,7 @@ namespace PririVia
 			fleetWispDefenceValue = 0.0f;
 			fleetWispSpeedRatio = 0.0f;
 			fleetReduceCollideRatio = 0.0f;
+			wispAddTargetNumber = 0;
 			//j下面列出是否有技能对船队相关的效果有影响
 			int effectIndex = WispModel.Sington().GetWispEffectIndex(0, EnumDef.WispEffectType.WISPEFFECTTYPE_ADD_FLEET_ATTACK);
 			if(effectIndex == 1)
