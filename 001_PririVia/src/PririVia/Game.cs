@@ -18,11 +18,15 @@ namespace PririVia
 		public string deviceID = string.Empty;
 		public string playerCreateTimeString = string.Empty;
 		/// <summary>
-		/// Reads the Android secure-settings ID through JNI, so constructing a Game off Android
-		/// (editor or Windows player) has no UnityPlayer activity to query.
+		/// Reads the Android secure-settings ID through JNI on Android only; off Android
+		/// (editor or Windows player) there is no UnityPlayer activity to query.
 		/// </summary>
 		public Game()
 		{
+			if (Application.platform != RuntimePlatform.Android)
+			{
+				return;
+			}
 			AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 			AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
 			AndroidJavaObject contentResolver = currentActivity.Call<AndroidJavaObject>("getContentResolver");
