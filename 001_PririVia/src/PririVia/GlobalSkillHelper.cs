@@ -15,6 +15,7 @@ namespace PririVia
         private GameObject mGO;
         private string mErrorString;
         private bool mCaptainHasSkill;
+        private UnityEngine.Object mAsset;
         private static GameObject sRoot = null;
 
         public void Init(pxtemplate.GlobalSkillHelperTemplate template)
@@ -91,6 +92,12 @@ namespace PririVia
 
         public void OnUpdateManualSkills()
         {
+           if (mGO != null && mAsset != null)
+           {
+                GameObject.Destroy(mGO);
+                OnLoad(null, mAsset);
+           }
+
            if (mGO == null)
            {
                 return;
@@ -129,6 +136,7 @@ namespace PririVia
                 return;
             }
 
+            mAsset = obj;
             mGO = Global.Instantiate(obj) as GameObject;
             if (mGO == null)
             {
@@ -169,8 +177,8 @@ namespace PririVia
                 return;
             }
 
-            // Compared against the fleet's current manual skills. This flag is only set here, so
-            // OnUpdateManualSkills reapplies the alpha from the state at load time.
+            // Compared against the fleet's current manual skills. OnUpdateManualSkills rebuilds
+            // the marker through this method, so the flag follows the current skills.
             mCaptainHasSkill = false;
             List<SkillInfo> manualSkills = ActorCtrlMgr.Sington().FleetCtrl.GetManualSkills();
             if (manualSkills != null)
