@@ -362,10 +362,11 @@ namespace PririVia
             }
             if (ev == EventDef.HOTKEY_SHOW_FRAME)
             {
-                // mFrameHide stays true after showing, so a later show hotkey reopens the frame
-                // even if it was closed some other way.
+                // mFrameHide is cleared after showing, so a later show hotkey does not reopen a
+                // frame that was closed some other way.
                 if (mFrameHide)
                 {
+                    mFrameHide = false;
                     mFrame.SetVisible(true);
                 }
                 return;
