@@ -227,9 +227,13 @@ namespace PririVia
         /// </summary>
         public void OnRoleDataRecived()
         {
-            // The role's GuideStep is used here as it comes. Any packed status bits above 10000
-            // stay in the id, so the lookup only matches plain step ids.
+            // The packed status bits above 10000 are dropped from the role's GuideStep, so the
+            // lookup sees a plain step id. The abandon mark 100000 is kept as it comes.
             mCurrentGuideId = (int)RoleModel.Sington().GuideStep;
+            if (mCurrentGuideId != 100000)
+            {
+                mCurrentGuideId = GetRealGuideIdFromRole(mCurrentGuideId);
+            }
             // GET_ROLE_INFO is wanted only once per reset. Leaving it registered would rerun the
             // restore on every later role update.
             UnRegisterEvent(EventDef.GET_ROLE_INFO);
@@ -1868,14 +1872,15 @@ namespace PririVia
             {
                 if (mCurrentGuideInfo != null && mCurrentGuideInfo.item != null && mCurrentGuideInfo.item.command == "wait_for_ugc_build_over")
                 {
-                    // OnCurrentGuideFinished may enter a step that registers this same event, and
-                    // the unregister after it would then remove that listener.
-                    OnCurrentGuideFinished();
+                    // The unregister comes first, so a next step that registers this same event
+                    // keeps its listener.
                     UnRegisterEvent(EventDef.UGC_BUILDING_CREATE_OR_UPGRADE_FINISH);
+                    OnCurrentGuideFinished();
                 }
             }
             else if (EventDef.PVP_ATTACK_BUTTON_CLICK == ev)
             {
+                UnRegisterEvent(EventDef.PVP_ATTACK_BUTTON_CLICK);
                 if (mCurrentGuideInfo != null && mCurrentGuideInfo.item != null && mCurrentGuideInfo.item.command == "click_pvp_attack_point")
                 {
                     if (m3dGuideArrow != null)
@@ -1884,7 +1889,6 @@ namespace PririVia
                     }
                     OnCurrentGuideFinished();
                 }
-                UnRegisterEvent(EventDef.PVP_ATTACK_BUTTON_CLICK);
             }
             // The blocks below react only to responses with IntParam0 0. Any other code ignores
             // them.
@@ -2344,12 +2348,12 @@ namespace PririVia
         }
 
         /// <summary>
-        /// This saves progress at reward time using preProtocol. It assumes the current step is set
-        /// whenever IsGuiding is true.
+        /// This saves progress at reward time using preProtocol. Nothing is saved when no current
+        /// step is set.
         /// </summary>
         public void SendGuideSyncInGetReward()
         {
-            if (IsGuiding)
+            if (IsGuiding && mCurrentGuideInfo != null && mCurrentGuideInfo.item != null)
             {
                 SendGuideSyncStat(mCurrentGuideInfo.item.preProtocol);
             }
