@@ -53,10 +53,12 @@ namespace PririVia
             LogicEvent ev = new LogicEvent();
             ev.Event = EventDef.LOGIN_GAME_RESPONSE;
             ev.IntParam0 = server.result;
-            // login_info is read even when result is nonzero, so a failed reply without it throws
-            // before the event is raised.
-            ev.IntParam1 = (int)(server.login_info.login_status);
-            ev.IntParam2 = (int)(server.login_info.attacked_start_time);
+            // login_info is read only when present; a failed reply may come without it.
+            if (server.login_info != null)
+            {
+                ev.IntParam1 = (int)(server.login_info.login_status);
+                ev.IntParam2 = (int)(server.login_info.attacked_start_time);
+            }
             EventMgr.Sington().PushEvent(ev);
         }
 
