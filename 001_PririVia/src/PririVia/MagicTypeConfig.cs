@@ -175,12 +175,12 @@ namespace PririVia
                 return;
             }
 
-            // The file header must declare exactly 58 columns, or nothing is loaded. Update this
+            // The file header must declare exactly 56 columns, or nothing is loaded. Update this
             // number when the row layout changes.
             Int16 colCnt = rs.ReadShort();
-            if( colCnt != 58)
+            if( colCnt != 56)
             {
-                LogWarning("col cnt invalid" + colCnt + " : " + 58);
+                LogWarning("col cnt invalid" + colCnt + " : " + 56);
                 return;
             }
 
