@@ -373,7 +373,7 @@ namespace PririVia
 
                 //attach hitch for ships in fleet
                 //ship back and ship front
-                if (memberIndex < mHitchObjectList.Count)
+                if (memberIndex <= mHitchObjectList.Count)
                 {
                     // Hitch i-1 links the back of member i-1 to the front of member i.
                     if (mHitchObjectList.Count >= memberIndex)
