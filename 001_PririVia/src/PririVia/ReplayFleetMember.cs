@@ -92,9 +92,9 @@ namespace PririVia
             }
 
             character.mGO.transform.parent = attach;
-            // The character takes the attach node's local scale so it keeps its size under a
-            // scaled parent.
-            character.SetScale(attach.localScale);
+            // The character takes the inverse of the attach node's local scale so it keeps its
+            // size under a scaled parent.
+            character.SetScale(new Vector3(1f / attach.localScale.x, 1f / attach.localScale.y, 1f / attach.localScale.z));
             character.mGO.transform.localPosition = Vector3.zero;
             character.mGO.transform.localRotation = Quaternion.LookRotation(Vector3.forward);
 
