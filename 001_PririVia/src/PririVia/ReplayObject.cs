@@ -511,6 +511,7 @@ namespace PririVia
             {
                 SetPosition(mPickUpObjectDrop.destPos);
                 mPickUpObjectDropTimer = 0;
+                mPickUpObjectDrop = null;
                 return;
             }
 
