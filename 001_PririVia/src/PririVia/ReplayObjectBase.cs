@@ -167,11 +167,14 @@ namespace PririVia
         }
 
         /// <summary>
-        /// Any previous model is destroyed first. A result is used only if its name still matches
-        /// mAssetName, so a late callback for an asset replaced by another Load is dropped.
+        /// A result is used only if its name still matches mAssetName, so a late callback for an
+        /// asset replaced by another Load is dropped and the current model kept. A matching result
+        /// destroys any previous model first.
         /// </summary>
         protected virtual void OnLoad(string strName, UnityEngine.Object obj)
         {
+            if (mAssetName == null || strName == null || !mAssetName.Equals(strName))
+                return;
             if (mGO != null)
             {
                 GameObject.Destroy(mGO);
