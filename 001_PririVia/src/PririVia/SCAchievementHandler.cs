@@ -28,9 +28,10 @@ namespace PririVia
                 return ;
 
             Server.GuideMessageInfo Server_guide_message_info = server.guide_message_info;
-            // This reads guide_message_info directly, so it throws when the reply carries no guide
-            // info, even though the count below allows for null.
-            RoleModel.Sington().AttactedNow = server.guide_message_info.is_attacked;
+            // The attacked flag is only updated when the reply carries guide info, as the count
+            // below also allows for null.
+            if (Server_guide_message_info != null)
+                RoleModel.Sington().AttactedNow = Server_guide_message_info.is_attacked;
             // The attacker name is set to this fixed string and not taken from the reply.
             RoleModel.Sington().AttackerName = "Player0178";
 
