@@ -770,9 +770,9 @@ namespace PririVia
 			}else{
 				mNormalAttackTimer =0;
 			}
-			// The begin-on-cooldown flag is read from the normal skill, not the special skill.
+			// The begin-on-cooldown flag is read from the special skill itself.
 			if(mSpecialSkill != null &&  mSpecialSkill.mSkillConfig.type == 1 //normal skill
-			   &&  mNormalSkill.mSkillConfig.ns_perform_is_cooldown_begin != 0)
+			   &&  mSpecialSkill.mSkillConfig.ns_perform_is_cooldown_begin != 0)
 			{
 				mSpecialSkillTimer = (float)mSpecialSkillCoolDown;
 			}else{
@@ -883,7 +883,7 @@ namespace PririVia
 					mNextCheckColliderWithShipTime = BattleMgr.Sington().Timer + 0.5f;
 				} else {
 					mNextCheckColliderWithShipTime = BattleMgr.Sington().Timer + 0.1f;
-					mCollideWithOtherShip = false;
+					mCollideWithOtherShip = isCollide;
 				} 
 			}
 		}
