@@ -565,7 +565,7 @@ namespace PririVia
                 {
                     // If the list is full, the last splash unit is dropped and unmarked so the
                     // direct target takes its place and the count stays at objNumber.
-                    if ( mTargetList.Count >= objNumber)
+                    if ( mTargetList.Count > 0 && mTargetList.Count >= objNumber)
                     {
                         mTargetList[mTargetList.Count-1].IsSplash = false;
                         mTargetList.RemoveAt(mTargetList.Count-1);
