@@ -108,10 +108,14 @@ namespace PririVia
                 try
                 {
                     long tick = System.DateTime.Now.Ticks;
-                    // The map is iterated without its lock. If AddSock or RemoveSock runs at the
-                    // same time, iteration throws; the catch logs it and the loop retries on its
-                    // next pass.
-                    foreach (StreamSocket socket in mSocketMap.Values)
+                    // The map is copied under its lock, so AddSock or RemoveSock may run while
+                    // the copy is iterated.
+                    List<StreamSocket> sockets;
+                    lock (((System.Collections.ICollection)mSocketMap).SyncRoot)
+                    {
+                        sockets = new List<StreamSocket>(mSocketMap.Values);
+                    }
+                    foreach (StreamSocket socket in sockets)
                     {
                         if (socket.Connected)
                         {
