@@ -285,7 +285,7 @@ namespace PririVia
         /// </summary>
         public void ApplySpecialEffectTaunt()
         {
-            if (mSkillData.mSkillConfig.ns_reach_special_effect_taunt_is_valid == 0)
+            if (mSkillData.mSkillConfig.ns_reach_special_effect_taunt_is_valid != 0)
             {
 
                 mArtId = mSkillData.mSkillConfig.ns_reach_special_effect_taunt_art;
