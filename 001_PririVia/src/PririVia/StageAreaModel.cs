@@ -167,6 +167,7 @@ namespace PririVia
                                 stagePageItemData.PStageDataList.Clear();
                             }
 
+                            stageItemIndexCount = 1;
                             foreach (Stage stage in stageList.stages)
                             {
                                 StageTemplate sTemplate = TemplateInfoModel.Sington().GetStageTemplate(stage.id);
@@ -211,10 +212,9 @@ namespace PririVia
                                 stageData.Score = stage.score;
 
 
-                                // stageItemIndexCount counts across all pages and never resets per
-                                // page. This check therefore matches only while the running count
-                                // has reached this page's stage count; without it, only the page's
-                                // last stage would become a boss stage.
+                                // stageItemIndexCount counts the stages on the current page and
+                                // restarts at 1 for each page, so only the page's last stage
+                                // becomes a boss stage.
                                 if (stageItemIndexCount >= stageList.stages.Count)
                                 {
                                     stageData.StageType = STAGE_TYPE.BOSS_STAGE;
