@@ -255,6 +255,7 @@ namespace PririVia
             GuardCostTemplate gt = null;
             // Every entry is scanned without breaking, so if several templates share a
             // guard_level, the last one wins.
+            if (guard_costs != null)
             foreach(var t in guard_costs)
             {
                 if(t.guard_level == guard_level)
