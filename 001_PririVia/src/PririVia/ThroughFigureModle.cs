@@ -209,6 +209,7 @@ namespace PririVia
 		/// on a key that is already present.
 		/// </summary>
 		private void InitThroughFigureData() {
+			pathCaches.Clear ();
 			mBuildingAvailableDic.Clear ();
 			mTutorialBuildingAvailableDic.Clear ();
 			mSnakeAvailableDic.Clear ();
