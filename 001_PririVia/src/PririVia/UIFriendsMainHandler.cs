@@ -25,6 +25,7 @@ namespace PririVia
         /// same one.
         /// </summary>
         string mTagCurrNetLinkState = string.Empty;
+        string mSocialPlatform = string.Empty;
 
         public UIFriendsMainHandler() : base()
         {
@@ -211,6 +212,7 @@ namespace PririVia
                 UserObject user = new UserObject();
                 user.mIsMyFriend = true;
                 user.mSharePlateform = socialPlatform;
+                mSocialPlatform = socialPlatform;
                 mFriendsViewManager.InitData(friendsList, user, "friends");
 
                 if (mFaceBookTitle != null)
@@ -308,6 +310,8 @@ namespace PririVia
             List<FriendsData> friendList = new List<FriendsData>();
             friendList = FriendsMgr.Sington().GameFriends;
             UserObject user = new UserObject();
+            user.mIsMyFriend = true;
+            user.mSharePlateform = mSocialPlatform;
             mFriendsViewManager.InitData(friendList, user, "friends");
         }
 
