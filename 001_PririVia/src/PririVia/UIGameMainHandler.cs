@@ -994,7 +994,7 @@ internal class UIGameMainHandler : GuiHandler
                         if (mGameMainControl != null)
                         {
                             mGameMainControl.ShowBottomBthBuildingSelected(true);
-                            mGameMainControl.OpenBottomAllButtons(buildingInfo, RoleModel.Sington().Gold, RoleModel.Sington().MaxGrog, RoleModel.Sington().Grog, RoleModel.Sington().MaxGrog);
+                            mGameMainControl.OpenBottomAllButtons(buildingInfo, RoleModel.Sington().Gold, RoleModel.Sington().MaxGold, RoleModel.Sington().Grog, RoleModel.Sington().MaxGrog);
                         }
                         SetItemText("BuildingNameNodeName", buildingInfo.mName);
                         SetItemText("BuildingNameNodeLevel", buildingInfo.mLevel);
@@ -1008,7 +1008,7 @@ internal class UIGameMainHandler : GuiHandler
                         if (mGameMainControl != null)
                         {
                             mGameMainControl.ShowBottomBthBuildingSelected(true);
-                            mGameMainControl.OpenBottomAllButtons(buildingInfo, RoleModel.Sington().Gold, RoleModel.Sington().MaxGrog, RoleModel.Sington().Grog, RoleModel.Sington().MaxGrog);
+                            mGameMainControl.OpenBottomAllButtons(buildingInfo, RoleModel.Sington().Gold, RoleModel.Sington().MaxGold, RoleModel.Sington().Grog, RoleModel.Sington().MaxGrog);
                         }
                     }
                 }
