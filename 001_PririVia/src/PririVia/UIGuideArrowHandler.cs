@@ -199,8 +199,8 @@ namespace PririVia
         {
             if (mArrowObj != null && mArrowObj.GameObject != null)
             {
-                // Resets the arrow's own position so the next show starts without a stale offset.
-                mArrowObj.GameObject.transform.position = Vector3.zero;
+                // Resets the arrow's pivot position so the next show starts without a stale offset.
+                mArrowObj.GameObject.transform.parent.position = Vector3.zero;
             }
             if (mFrame != null && mFrame.GameObject != null)
             {
