@@ -83,7 +83,11 @@ namespace PririVia
 
 		void SetupTimer()
 		{
-            // A new timer is created on every call without destroying the old one.
+            // Any running timer is destroyed before a new one is created.
+            if (mTimer != null)
+            {
+                mTimer.Destroy();
+            }
             mTimer = new FireTimer();
 			// The timer ticks every 1.5 s; ReShowFinger replays on the fourth tick, so roughly
 			// every 6 s.
