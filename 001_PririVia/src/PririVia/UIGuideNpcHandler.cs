@@ -216,8 +216,12 @@ namespace PririVia
                 {
                     mTimeCount = 0;
 
-                    // The old timer reference is dropped without destroying it before a new one is
+                    // The old timer is destroyed before a new one is
                     // made.
+                    if (mTimer != null)
+                    {
+                        mTimer.Destroy();
+                    }
                     mTimer = null;
                     mTimer = new FireTimer();
                     mTimer.Start(1.0f, TimerIncrease);
