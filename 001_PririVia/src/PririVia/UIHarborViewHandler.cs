@@ -958,9 +958,12 @@ namespace PririVia
             }
             else if (ev == EventDef.UGC_CANCEL_BUILDINGS)
             {
-                // AddComponent is called again on every cancel event, even if a control already
-                // exists, and the field then points to the newest one.
-                mUgcMainExControl = Frame.GameObject.AddComponent<UIUgcMainExControl>();
+                // The control already on the frame is reused; one is added only if none exists.
+                mUgcMainExControl = Frame.GameObject.GetComponent<UIUgcMainExControl>();
+                if (mUgcMainExControl == null)
+                {
+                    mUgcMainExControl = Frame.GameObject.AddComponent<UIUgcMainExControl>();
+                }
                 if (mUgcMainExControl != null)
                 {
                     mUgcMainExControl.InitData();
