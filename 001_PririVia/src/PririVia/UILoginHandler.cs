@@ -654,6 +654,10 @@ namespace PririVia
         /// </summary>
         void NetWorkProduceErrorCallBack(NETWORKERRORDOENTYPE errorTag)
         {
+            if (mFileSyncUpData != null)
+            {
+                mFileSyncUpData.enErrorTag_ = errorTag;
+            }
             mUpdateDescLabel.text = StringManager.Sington().GetUIString("CLICK_ANYOTHER_CONTINUE");
 
             return;
@@ -1207,8 +1211,8 @@ namespace PririVia
                 UnityEngine.Debug.LogError("status from server msg is wrong, the status is: " + mTagCurrNetLinkState );
                 mCanUpdateSeverData = true;
                 // The names compared here must match the mTagCurrNetLinkState values set in
-                // UIHandleEvent. A name with no branch here, such as "GET_HELPER_SHIP_REWARD", is
-                // logged and the gate reopens, but nothing is resent.
+                // UIHandleEvent. A name with no branch here is logged and the gate reopens, but
+                // nothing is resent.
                 if (mTagCurrNetLinkState == "GET_SHIP_INFO_RESPONSE")
                 {
                     SendMsgMgr.Sington().SendGetShipInfo();
@@ -1224,6 +1228,10 @@ namespace PririVia
                 else if (mTagCurrNetLinkState == "GET_STAGE_AREA_INFO_RESPONSE")
                 {
                     SendMsgMgr.Sington().SendGetStageAreaInfo();
+                }
+                else if (mTagCurrNetLinkState == "GET_HELPER_SHIP_REWARD")
+                {
+                    SendMsgMgr.Sington().SendGetHelperShipReward();
                 }
                 else if (mTagCurrNetLinkState == "Create_Role_Response")
                 {
