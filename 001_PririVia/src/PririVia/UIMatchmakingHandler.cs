@@ -135,11 +135,11 @@ namespace PririVia
 
         void OnClickScoutButton()
         {
-            // This only shows a notice and does not return, so the gold check below still runs
-            // when no attacks are left.
+            // When no attacks are left this shows a notice and returns before the gold check.
             if (SystemInfoModel.Sington().availablePvpCount <= 0)
             {
                 NotificationMgr.Sington().ShowText("PvP_NoAttacksLeft_Ntfctn");
+                return;
             }
             if (RoleModel.Sington().Gold >= mNeedGold)
             {
