@@ -346,12 +346,12 @@ namespace PririVia
                     var shipCard = BattleArrayModel.Sington().BattleFleetList[BattleArrayModel.Sington().BattleFleetList.Count - 1 - i];
                     var ship = shipCard.ship;
 
-                    ShipProperty shipproperty = ShipModel.Sington().ShipPropertyDic[ship.id];
-
                     if (ship == null)
                     {
                         continue;
                     }
+
+                    ShipProperty shipproperty = ShipModel.Sington().ShipPropertyDic[ship.id];
 
                     //hide the helper captain
                     if (captainGuid == ship.uid)
@@ -595,8 +595,8 @@ namespace PririVia
                     return;
                 }
 
-                // The reply is handled in UIHandleEvent under STAGE_BEGIN_RESPONSE, which advances
-                // the stage data on success.
+                // The reply is handled in UIHandleEvent under STAGE_BEGIN_RESPONSE, which keeps
+                // the stage id on the replayed stage on success.
                 SendMsgMgr.Sington().SendStageBegin(BattleMgr.Sington().StageId, 0);
             }
             else if (BattleMgr.Sington().BattleMode == EnumBattleMode.BATTLE_MODE_EVENT)
@@ -758,12 +758,11 @@ namespace PririVia
             switch (ev)
             {
                 case EventDef.STAGE_BEGIN_RESPONSE:
-                    if (le.IntParam0 == 0)
+                    if (le.IntParam0 == 0 && BattleMgr.Sington().PStageData != null)
                     {
-                        // On a successful stage begin reply the stage id and data move to the next
-                        // stage; this reads NextStageData and needs it to be present.
-                        BattleMgr.Sington().StageId = BattleMgr.Sington().PStageData.NextStageData.ID;
-                        BattleMgr.Sington().PStageData = BattleMgr.Sington().PStageData.NextStageData;
+                        // On a successful stage begin reply the stage id stays on the replayed
+                        // stage.
+                        BattleMgr.Sington().StageId = BattleMgr.Sington().PStageData.ID;
                     }
                     break;
             }
