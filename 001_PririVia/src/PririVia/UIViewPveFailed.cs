@@ -558,11 +558,13 @@ namespace PririVia
                     string strIcon = FireEngine.FireResMgr.Sington().GetBundleFileFullPathFromAssetId(template.icon);
                     if (mTextureItem != null)
                     {
+                        mTextureItem.Visible = true;
                         UIManager.Instance.SetItemIcon(strIcon, mTextureItem.Textures, false);
                     }
 
                     if (mItemCount != null)
                     {
+                        mItemCount.Visible = true;
                         mItemCount.SetText(data.monster_num.ToString());
                     }
                 }
@@ -579,12 +581,14 @@ namespace PririVia
                     string strIcon = FireEngine.FireResMgr.Sington().GetBundleFileFullPathFromAssetId(template.icon_art_id);
                     if (mTextureItem != null)
                     {
+                        mTextureItem.Visible = true;
                         UIManager.Instance.SetItemIcon(strIcon, mTextureItem.Textures, false);
                     }
                 }
 
                 if (mItemCount != null)
                 {
+                    mItemCount.Visible = true;
                     mItemCount.SetText(data.wisp_num.ToString());
                 }
             }
