@@ -271,10 +271,7 @@ namespace PririVia
         {
             get
             {
-                // mMaxLevel and mLevel are uint, so when mLevel is above mMaxLevel the subtraction
-                // wraps to a large value and passes the >= 1 test. The check only holds while
-                // mLevel <= mMaxLevel.
-                mNextAttack = (mMaxLevel - mLevel >=1) ? (mAttack + mAttackLvlupInc) : mAttack;
+                mNextAttack = (mMaxLevel > mLevel) ? (mAttack + mAttackLvlupInc) : mAttack;
                 return mNextAttack;
             }
         }
@@ -285,7 +282,7 @@ namespace PririVia
             {
                 // Linear growth. For example, attack 10 with an increment of 2, at level 3 of max
                 // 5, gives 10 + 2 × 2 = 14.
-                mMaxAttack = (mMaxLevel - mLevel >=1) ? (mAttack + (mMaxLevel - mLevel) * mAttackLvlupInc) : mAttack;
+                mMaxAttack = (mMaxLevel > mLevel) ? (mAttack + (mMaxLevel - mLevel) * mAttackLvlupInc) : mAttack;
                 return mMaxAttack;
             }
         }
@@ -297,7 +294,7 @@ namespace PririVia
         {
             get
             {
-                mNextBlood = (mMaxLevel - mLevel >= 1) ? (mBlood + mBloodLvlupInc) : mBlood;
+                mNextBlood = (mMaxLevel > mLevel) ? (mBlood + mBloodLvlupInc) : mBlood;
                 return mNextBlood;
             }
         }
@@ -308,7 +305,7 @@ namespace PririVia
             {
                 // All uint arithmetic here; a large difference times the increment can overflow
                 // silently.
-                mMaxBlood = (mMaxLevel - mLevel >= 1) ? (mBlood + (mMaxLevel - mLevel) * mBloodLvlupInc) : mBlood;
+                mMaxBlood = (mMaxLevel > mLevel) ? (mBlood + (mMaxLevel - mLevel) * mBloodLvlupInc) : mBlood;
                 return mMaxBlood;
             }
         }
@@ -321,7 +318,7 @@ namespace PririVia
         {
             get
             {
-                mNextDefence = (mMaxLevel - mLevel >= 1) ? (mDefence + mDefenceLvlupInc) : mDefence;
+                mNextDefence = (mMaxLevel > mLevel) ? (mDefence + mDefenceLvlupInc) : mDefence;
                 return mNextDefence;
             }
         }
@@ -330,7 +327,7 @@ namespace PririVia
         {
             get
             {
-                mMaxDefence = (mMaxLevel - mLevel >= 1) ? (mDefence + (mMaxLevel - mLevel) * mDefenceLvlupInc) : mDefence;
+                mMaxDefence = (mMaxLevel > mLevel) ? (mDefence + (mMaxLevel - mLevel) * mDefenceLvlupInc) : mDefence;
                 return mMaxDefence;
             }
         }
@@ -343,7 +340,7 @@ namespace PririVia
         {
             get
             {
-                mTopMaxHp = (mMaxLevel - mLevel >= 1) ? (mMaxHp + (mMaxLevel - mLevel) * mMaxHpLvlupInc) : mMaxHp;
+                mTopMaxHp = (mMaxLevel > mLevel) ? (mMaxHp + (mMaxLevel - mLevel) * mMaxHpLvlupInc) : mMaxHp;
                 return mTopMaxHp;
             }
         }
@@ -355,7 +352,7 @@ namespace PririVia
         {
             get
             {
-                mNextHitRate = (mMaxLevel - mLevel >= 1) ? (mHitRate + mHitRateLvlupInc) : mHitRate;
+                mNextHitRate = (mMaxLevel > mLevel) ? (mHitRate + mHitRateLvlupInc) : mHitRate;
                 return mNextHitRate;
             }
         }
@@ -364,7 +361,7 @@ namespace PririVia
         {
             get
             {
-                mMaxHitRate = (mMaxLevel - mLevel >= 1) ? (mHitRate + (mMaxLevel - mLevel) * mHitRateLvlupInc) : mHitRate;
+                mMaxHitRate = (mMaxLevel > mLevel) ? (mHitRate + (mMaxLevel - mLevel) * mHitRateLvlupInc) : mHitRate;
                 return mMaxHitRate;
             }
         }
@@ -375,7 +372,7 @@ namespace PririVia
         {
             get
             {
-                mNextDodgeRate = (mMaxLevel - mLevel >= 1) ? (mDodgeRate + mDodgeRateLvlupInc) : mDodgeRate;
+                mNextDodgeRate = (mMaxLevel > mLevel) ? (mDodgeRate + mDodgeRateLvlupInc) : mDodgeRate;
                 return mNextDodgeRate;
             }
         }
@@ -384,7 +381,7 @@ namespace PririVia
         {
             get
             {
-                mMaxDodgeRate = (mMaxLevel - mLevel >= 1) ? (mDodgeRate + (mMaxLevel - mLevel) * mDodgeRateLvlupInc) : mDodgeRate;
+                mMaxDodgeRate = (mMaxLevel > mLevel) ? (mDodgeRate + (mMaxLevel - mLevel) * mDodgeRateLvlupInc) : mDodgeRate;
                 return mMaxDodgeRate;
             }
         }
