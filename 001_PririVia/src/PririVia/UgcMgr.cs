@@ -2423,6 +2423,7 @@ namespace PririVia
                 if (ub.mUgcData.mType == EnumDef.UgcBuildingType.UGCBUILDINGTYPE_DOCK)
                 {
                     this.mDock = ub.GameObject;
+                    this.mFleetShipSlotList.Clear();
                     this.CreateFleet();
                     // The fleet root is parented to the dock and its local transform reset, so the
                     // fleet follows the dock's placement.
@@ -2645,11 +2646,13 @@ namespace PririVia
             }
             this.SetSelectedBeamActive(false);
             Vector3 offset = new Vector3(20, 0, 0);
-            // Starts 20 units further along, then moves another 20 in the same direction over one
+            // Starts 20 units further along, then moves back to its rest position over one
             // second.
+            mFleetRoot.transform.localPosition = mFleetRootPos;
+            float restX = mFleetRoot.transform.position.x;
             mFleetRoot.transform.localPosition = mFleetRootPos + offset;
 
-            iTween.MoveTo(mFleetRoot, iTween.Hash("x", mFleetRoot.transform.position.x + 20f, "time", 1));
+            iTween.MoveTo(mFleetRoot, iTween.Hash("x", restX, "time", 1));
         }
 
         /// <summary>
@@ -2854,6 +2857,7 @@ namespace PririVia
         {
             List<pxprotocol.BattleArray.Unit> battleArray = new List<pxprotocol.BattleArray.Unit>();
             int count = 0;
+            int firstEmpty = -1;
             // Rebuilds the whole line-up from the holder and sends it to the server; the local
             // holder is not changed here.
             for (int i = 0; i < Sington().mFleetHolderData.Count; i++)
@@ -2868,6 +2872,10 @@ namespace PririVia
                 }
                 else
                 {
+                    if (firstEmpty < 0)
+                    {
+                        firstEmpty = i;
+                    }
                     ba.ship = 0;                    
                     ba.type = i == 0 ? pxprotocol.BattleArray.Unit.Type.MAIN : pxprotocol.BattleArray.Unit.Type.SUB;
                 }
@@ -2881,9 +2889,8 @@ namespace PririVia
             pxprotocol.BattleArray.Unit b = new pxprotocol.BattleArray.Unit();
             b.ship = shipId;
             b.type =  pxprotocol.BattleArray.Unit.Type.SUB;
-            // The new ship goes into the slot at index count, the number of filled slots. This
-            // equals the first empty slot only when filled slots are packed from the front.
-            battleArray[count] = b;
+            // The new ship goes into the first empty slot.
+            battleArray[firstEmpty >= 0 ? firstEmpty : count] = b;
             CSRoleMsgHelper.Sington().SetBattleArray(battleArray);
             return true;
         }
