@@ -138,16 +138,16 @@ namespace PririVia
 				{
 					// A per-level value of 0 means the percent field is used instead. The value is
 					// init + (level-1)*step, so with init 10, step 2 and level 3 it is 14. At
-					// level 0 the uint subtraction wraps.
+					// level 0 it is treated like level 1.
 					float increaseValue =  template.wisp_effect_1.increase_per_level_value == 0 ?
 						 template.wisp_effect_1.increase_per_level_percent : template.wisp_effect_1.increase_per_level_value;
-					wispEffect1Value = (float)template.wisp_effect_1.init_value + (tmpWisp.level-1)*increaseValue;
+					wispEffect1Value = (float)template.wisp_effect_1.init_value + (tmpWisp.level > 0 ? tmpWisp.level-1 : 0)*increaseValue;
 				}
 				if(template.wisp_effect_2 != null)
 				{
 					float increaseValue =  template.wisp_effect_2.increase_per_level_value == 0 ?
 						 template.wisp_effect_2.increase_per_level_percent : template.wisp_effect_2.increase_per_level_value;
-					wispEffect2Value = (float)template.wisp_effect_2.init_value + (tmpWisp.level-1)*increaseValue;
+					wispEffect2Value = (float)template.wisp_effect_2.init_value + (tmpWisp.level > 0 ? tmpWisp.level-1 : 0)*increaseValue;
 				}
 			}
 		}
@@ -238,7 +238,7 @@ namespace PririVia
 				if(wispEffect == null) return 0;
 				float increaseValue =  wispEffect.increase_per_level_value == 0 ?
 					wispEffect.increase_per_level_percent : wispEffect.increase_per_level_value;
-				// Level 0 is treated like level 1 here, so there is no unsigned wraparound, unlike
+				// Level 0 is treated like level 1 here, so there is no unsigned wraparound, as in
 				// InitWispEffectValue.
 				float val = wispEffect.init_value + (level > 0 ?  (level - 1) : 0) * increaseValue;
 				return val;
