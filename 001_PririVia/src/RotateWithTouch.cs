@@ -1,8 +1,19 @@
 using UnityEngine;
 
 public class RotateWithTouch : MonoBehaviour {
+	private bool started;
+
 	private void Start ()
 	{
+		FingerGestures.OnDragBegin += OnFingerTouchBegin;
+		FingerGestures.OnDragMove += OnFingerMoved;
+		FingerGestures.OnDragEnd += OnFingerEnded;
+		started = true;
+	}
+
+	private void OnEnable()
+	{
+		if (!started) return;
 		FingerGestures.OnDragBegin += OnFingerTouchBegin;
 		FingerGestures.OnDragMove += OnFingerMoved;
 		FingerGestures.OnDragEnd += OnFingerEnded;
