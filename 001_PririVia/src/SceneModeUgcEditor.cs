@@ -331,9 +331,9 @@ public class SceneModeUgcEditor : SceneModeBase
         Vector3 enterUgcPos = UgcMgr.Sington().mDefaultCameraPos;
         Vector3 enterUgcAngles = UgcMgr.Sington().mDefaultCameraAngles;
 
-        // The camera animation and the position taken from the dolly camera apply only to "replay"
-        // entries. Other entries use the defaults.
-        if (enterType == "replay" && null != CameraAttachManager.Singtion())
+        // The camera animation and the position taken from the dolly camera apply only to entries
+        // with a named type. An entry without a type uses the defaults.
+        if (enterType != string.Empty && null != CameraAttachManager.Singtion())
         {
             if (enterType == "replay")
             {
