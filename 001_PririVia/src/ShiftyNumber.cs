@@ -33,7 +33,7 @@ public class ShiftyNumber : MonoBehaviour
 		char[] temp1 = curNumber.ToString().ToCharArray();
 		char[] temp2 = lastNumber.ToString().ToCharArray();
 		current 							   	 = new char[temp1.Length];
-		last 									 = new char[temp2.Length];
+		last 									 = new char[Math.Min(temp1.Length, temp2.Length)];
 		// length starts at the top digit of last, so only as many digits as lastNumber has are
 		// ever rolled.
 		length 									 = last.Length-1;
@@ -53,7 +53,7 @@ public class ShiftyNumber : MonoBehaviour
 		
 		for(int i = 0; i < last.Length;i++)
 		{
-			last[last.Length-1-i]					 = temp2[i];
+			last[i]									 = temp2[temp2.Length-1-i];
 		}
 	}
 
