@@ -189,9 +189,9 @@ public class ShipSlot : MonoBehaviour
             mShipHolder.SetActive(true);
         }
 
-        // The wake is requested after every loaded asset, not only the ship, and it reads
-        // mShipObject, so a callback that arrives before the ship model has loaded will throw.
-        if (mWillLoadShipWakeEffect)
+        // The wake is requested only when the ship model itself has loaded, because it reads
+        // mShipObject.
+        if (mWillLoadShipWakeEffect && resName == mShipResName)
         {
             LoadEffectShipWakeALL();
         }
