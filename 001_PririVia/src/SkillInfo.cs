@@ -637,7 +637,7 @@ public class SkillInfo
                         valueDiffText = (nextValue - currValue).ToString();
                         // The truncation here affects only the formatted line.
                         string diff = ((int)(nextValue - currValue)).ToString();
-                        infoContext = string.Format(infoContext, currValueText, nextValueText, diff);
+                        infoContext = string.Format(infoFormat, currValueText, nextValueText, diff);
 
                     }
                 }
@@ -652,7 +652,7 @@ public class SkillInfo
                         nextValueText = nextValue.ToString();
                         valueDiffText = (nextValue - currValue).ToString();
                         string diff = ((int)(nextValue - currValue)).ToString();
-                        infoContext = string.Format(infoContext, currValueText, nextValueText, diff);
+                        infoContext = string.Format(infoFormat, currValueText, nextValueText, diff);
 
                     }
                     break;
@@ -667,7 +667,7 @@ public class SkillInfo
                         nextValueText = nextValue.ToString();
                         valueDiffText = (nextValue - currValue).ToString();
                         string diff = ((int)(nextValue - currValue)).ToString();
-                        infoContext = string.Format(infoContext, currValueText, nextValueText, diff);
+                        infoContext = string.Format(infoFormat, currValueText, nextValueText, diff);
 
                     }
                     break;
@@ -682,7 +682,7 @@ public class SkillInfo
                         nextValueText = nextValue.ToString();
                         valueDiffText = (nextValue - currValue).ToString();
                         string diff = ((int)(nextValue - currValue)).ToString();
-                        infoContext = string.Format(infoContext, currValueText, nextValueText, diff);
+                        infoContext = string.Format(infoFormat, currValueText, nextValueText, diff);
 
                     }
                     break;
@@ -697,7 +697,7 @@ public class SkillInfo
                         nextValueText = nextValue.ToString();
                         valueDiffText = (nextValue - currValue).ToString();
                         string diff = ((int)(nextValue - currValue)).ToString();
-                        infoContext = string.Format(infoContext, currValueText, nextValueText, diff);
+                        infoContext = string.Format(infoFormat, currValueText, nextValueText, diff);
 
                     }
                     break;
@@ -712,14 +712,14 @@ public class SkillInfo
                         nextValueText = nextValue.ToString();
                         valueDiffText = (nextValue - currValue).ToString();
                         string diff = ((int)(nextValue - currValue)).ToString();
-                        infoContext = string.Format(infoContext, currValueText, nextValueText, diff);
+                        infoContext = string.Format(infoFormat, currValueText, nextValueText, diff);
 
                     }
                     break;
                 }
             case SkillIncreaseType.SKILLINCREASETYPE_SEARCHRANGE_FLEET_DISTANCE:
                 {
-                    if (mSkillConfig.type == 1 && mSkillConfig.ns_perform_search_range_search_range_type == 2)
+                    if (mSkillConfig.type == 1 && mSkillConfig.ns_perform_search_range_search_range_type == 3)
                     {
                         currValue = GetParameterValue(SkillValueType.ns_perform_search_range_fleet_option_3_distance, level);
                         nextValue = GetParameterValue(SkillValueType.ns_perform_search_range_fleet_option_3_distance, level + 1);
@@ -727,7 +727,7 @@ public class SkillInfo
                         nextValueText = nextValue.ToString();
                         valueDiffText = (nextValue - currValue).ToString();
                         string diff = ((int)(nextValue - currValue)).ToString();
-                        infoContext = string.Format(infoContext, currValueText, nextValueText, diff);
+                        infoContext = string.Format(infoFormat, currValueText, nextValueText, diff);
 
                     }
                     break;
@@ -742,7 +742,7 @@ public class SkillInfo
                         nextValueText = nextValue.ToString();
                         valueDiffText = (nextValue - currValue).ToString();
                         string diff = ((int)(nextValue - currValue)).ToString();
-                        infoContext = string.Format(infoContext, currValueText, nextValueText, diff);
+                        infoContext = string.Format(infoFormat, currValueText, nextValueText, diff);
 
                     }
                     break;
@@ -762,7 +762,7 @@ public class SkillInfo
                         nextValueText = nextValue.ToString();
                         valueDiffText = (nextValue - currValue).ToString();
                         string diff = ((int)(nextValue - currValue)).ToString();
-                        infoContext = string.Format(infoContext, currValueText, nextValueText, diff);
+                        infoContext = string.Format(infoFormat, currValueText, nextValueText, diff);
 
                     }
                     break;
@@ -777,7 +777,7 @@ public class SkillInfo
                         nextValueText = nextValue.ToString();
                         valueDiffText = (nextValue - currValue).ToString();
                         string diff = ((int)(nextValue - currValue)).ToString();
-                        infoContext = string.Format(infoContext, currValueText, nextValueText, diff);
+                        infoContext = string.Format(infoFormat, currValueText, nextValueText, diff);
 
                     }
                     break;
@@ -792,7 +792,7 @@ public class SkillInfo
                         nextValueText = nextValue.ToString();
                         valueDiffText = (nextValue - currValue).ToString();
                         string diff = ((int)(nextValue - currValue)).ToString();
-                        infoContext = string.Format(infoContext, currValueText, nextValueText, diff);
+                        infoContext = string.Format(infoFormat, currValueText, nextValueText, diff);
 
                     }
                     break;
@@ -807,7 +807,7 @@ public class SkillInfo
                         nextValueText = nextValue.ToString();
                         valueDiffText = (nextValue - currValue).ToString();
                         string diff = ((int)(nextValue - currValue)).ToString();
-                        infoContext = string.Format(infoContext, currValueText, nextValueText, diff);
+                        infoContext = string.Format(infoFormat, currValueText, nextValueText, diff);
 
                     }
                     break;
@@ -822,7 +822,7 @@ public class SkillInfo
                         nextValueText = nextValue.ToString();
                         valueDiffText = (nextValue - currValue).ToString();
                         string diff = ((int)(nextValue - currValue)).ToString();
-                        infoContext = string.Format(infoContext, currValueText, nextValueText, diff);
+                        infoContext = string.Format(infoFormat, currValueText, nextValueText, diff);
 
                     }
                     break;
@@ -837,7 +837,7 @@ public class SkillInfo
                         nextValueText = nextValue.ToString();
                         valueDiffText = (nextValue - currValue).ToString();
                         string diff = ((int)(nextValue - currValue)).ToString();
-                        infoContext = string.Format(infoContext, currValueText, nextValueText, diff);
+                        infoContext = string.Format(infoFormat, currValueText, nextValueText, diff);
 
                     }
                     break;
@@ -852,7 +852,7 @@ public class SkillInfo
                         nextValueText = nextValue.ToString();
                         valueDiffText = (nextValue - currValue).ToString();
                         string diff = ((int)(nextValue - currValue)).ToString();
-                        infoContext = string.Format(infoContext, currValueText, nextValueText, diff);
+                        infoContext = string.Format(infoFormat, currValueText, nextValueText, diff);
 
                     }
                     break;
@@ -869,7 +869,7 @@ public class SkillInfo
                         currValueText = PririVia.Global.GetPercentageString(currValue);
                         nextValueText = PririVia.Global.GetPercentageString(nextValue);
                         valueDiffText = PririVia.Global.GetPercentageString(nextValue - currValue);
-                        infoContext = string.Format(infoContext, currValueText, nextValueText, valueDiffText);
+                        infoContext = string.Format(infoFormat, currValueText, nextValueText, valueDiffText);
 
                     }
                     break;
@@ -883,7 +883,7 @@ public class SkillInfo
                         currValueText = PririVia.Global.GetPercentageString(currValue);
                         nextValueText = PririVia.Global.GetPercentageString(nextValue);
                         valueDiffText = PririVia.Global.GetPercentageString(nextValue - currValue);
-                        infoContext = string.Format(infoContext, currValueText, nextValueText, valueDiffText);
+                        infoContext = string.Format(infoFormat, currValueText, nextValueText, valueDiffText);
 
                     }
                     break;
@@ -898,7 +898,7 @@ public class SkillInfo
                         nextValueText = nextValue.ToString();
                         valueDiffText = (nextValue - currValue).ToString();
                         string diff = ((int)(nextValue - currValue)).ToString();
-                        infoContext = string.Format(infoContext, currValueText, nextValueText, diff);
+                        infoContext = string.Format(infoFormat, currValueText, nextValueText, diff);
 
                     }
                     break;
@@ -912,7 +912,7 @@ public class SkillInfo
                         currValueText = PririVia.Global.GetPercentageString(currValue);
                         nextValueText = PririVia.Global.GetPercentageString(nextValue);
                         valueDiffText = PririVia.Global.GetPercentageString(nextValue - currValue);
-                        infoContext = string.Format(infoContext, currValueText, nextValueText, valueDiffText);
+                        infoContext = string.Format(infoFormat, currValueText, nextValueText, valueDiffText);
 
                     }
                     break;
@@ -1247,10 +1247,11 @@ public class SkillInfo
                     {
                         currValue = GetParameterValue(SkillValueType.ns_reach_first_buff_effect_value, level);
                         nextValue = GetParameterValue(SkillValueType.ns_reach_first_buff_effect_value, level + 1);
-                        currValueText = PririVia.Global.GetPercentageString(currValue);
-                        nextValueText = PririVia.Global.GetPercentageString(nextValue);
-                        valueDiffText = PririVia.Global.GetPercentageString(nextValue - currValue);
-                        infoContext = string.Format(infoFormat, currValueText, nextValueText, valueDiffText);
+                        currValueText = currValue.ToString();
+                        nextValueText = nextValue.ToString();
+                        valueDiffText = (nextValue - currValue).ToString();
+                        string diff = ((int)(nextValue - currValue)).ToString();
+                        infoContext = string.Format(infoFormat, currValueText, nextValueText, diff);
 
                     }
                     break;
