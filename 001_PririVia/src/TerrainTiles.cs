@@ -303,9 +303,9 @@ public class TerrainTiles : MonoBehaviour
         }
         else
         {
-            // A prefab that fails to load still counts as finished, otherwise the completion check
-            // below would never reach mAssetDic.Count.
-            mLoadedAssetNum++;
+            // A prefab that fails to load still runs through the tile loop without a prefab, so its
+            // progress items are popped and it counts as finished for the completion check.
+            StartCoroutine(LoadTerrainTileByPrefabCo(path, null));
         }
         yield return 0;
     }
