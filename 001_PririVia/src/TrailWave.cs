@@ -79,14 +79,14 @@ public class TrailWave : MonoBehaviour
                         Mesh mesh = mSkinnedMeshRendererArray[index].sharedMesh;
                         int vCnt = mesh.vertices.Length;
                         Color[] colors = mesh.colors;
-                        if (colors == null)
+                        if (colors == null || colors.Length != vCnt)
                         {
                             colors = new Color[vCnt];
                         }
 
                         for (int i = 0; i < vCnt; ++i)
                         {
-                            Vector3 diff = mesh.vertices[i] - root;
+                            Vector3 diff = mesh.vertices[i] - mSkinnedMeshRendererArray[index].transform.InverseTransformPoint(root);
                             colors[i].r = Mathf.Clamp(diff.magnitude / 45.0f, 0.0f, 1.0f);
                         }
 
@@ -97,7 +97,7 @@ public class TrailWave : MonoBehaviour
                         Mesh mesh = mSkinnedMeshRendererArray[index].sharedMesh;
                         int vCnt = mesh.vertices.Length;
                         Color[] colors = mesh.colors;
-                        if (colors == null)
+                        if (colors == null || colors.Length != vCnt)
                         {
                             colors = new Color[vCnt];
                         }
