@@ -811,7 +811,7 @@ public class UIAdvMapAnimationControl : MonoBehaviour
 
         if (mTagCurrAdvPvPItem != null)
         {
-            Vector3 __localPosition = mTagCurrAdvPvPItem.transform.TransformPoint(mTagCurrAdvPvPItem.transform.localPosition);
+            Vector3 __localPosition = mTagCurrAdvPvPItem.transform.parent.TransformPoint(mTagCurrAdvPvPItem.transform.localPosition);
             __currItemPosition = transform.InverseTransformPoint(__localPosition);
         }
 
@@ -824,7 +824,7 @@ public class UIAdvMapAnimationControl : MonoBehaviour
         {
             if (__pvpItem != null && __pvpItem.mPvPOpenState == ITEM_STATE_TYPE.OPEN_TYPE)
             {
-                Vector3 __localPosition = __pvpItem.transform.TransformPoint(__pvpItem.transform.localPosition);
+                Vector3 __localPosition = __pvpItem.transform.parent.TransformPoint(__pvpItem.transform.localPosition);
                 __localPosition = transform.InverseTransformPoint(__localPosition);
 
                 // Skipping the current item keeps a second press from selecting the same item
@@ -932,7 +932,7 @@ public class UIAdvMapAnimationControl : MonoBehaviour
 
         if (mTagCurrAdvEventItem != null)
         {
-            Vector3 __localPosition = mTagCurrAdvEventItem.transform.TransformPoint(mTagCurrAdvEventItem.transform.localPosition);
+            Vector3 __localPosition = mTagCurrAdvEventItem.transform.parent.TransformPoint(mTagCurrAdvEventItem.transform.localPosition);
             __currItemPosition = transform.InverseTransformPoint(__localPosition);
         }
 
@@ -943,7 +943,7 @@ public class UIAdvMapAnimationControl : MonoBehaviour
         {
             if (__evItem != null && __evItem.mEventOpenState == ITEM_STATE_TYPE.OPEN_TYPE)
             {
-                Vector3 __localPosition = __evItem.transform.TransformPoint(__evItem.transform.localPosition);
+                Vector3 __localPosition = __evItem.transform.parent.TransformPoint(__evItem.transform.localPosition);
                 __localPosition = transform.InverseTransformPoint(__localPosition);
 
                 // Same rule as the PvP search: the nearest open event strictly above the current
@@ -991,7 +991,7 @@ public class UIAdvMapAnimationControl : MonoBehaviour
 
         if (mTagCurrAdvSpeEventItem != null)
         {
-            Vector3 __localPosition = mTagCurrAdvSpeEventItem.transform.TransformPoint(mTagCurrAdvSpeEventItem.transform.localPosition);
+            Vector3 __localPosition = mTagCurrAdvSpeEventItem.transform.parent.TransformPoint(mTagCurrAdvSpeEventItem.transform.localPosition);
             __currItemPosition = transform.InverseTransformPoint(__localPosition);
         }
 
@@ -1002,7 +1002,7 @@ public class UIAdvMapAnimationControl : MonoBehaviour
         {
             if (__evItem != null && __evItem.mEventOpenState == ITEM_STATE_TYPE.OPEN_TYPE)
             {
-                Vector3 __localPosition = __evItem.transform.TransformPoint(__evItem.transform.localPosition);
+                Vector3 __localPosition = __evItem.transform.parent.TransformPoint(__evItem.transform.localPosition);
                 __localPosition = transform.InverseTransformPoint(__localPosition);
 
                 if (mTagCurrAdvSpeEventItem != __evItem && __localPosition.y > __currItemPosition.y && __localPosition.y <= __rangDistance)
