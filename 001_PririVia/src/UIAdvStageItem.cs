@@ -96,13 +96,13 @@ public class UIAdvStageItem : MonoBehaviour
         adventrue_star_state_region = UIManager.FindNode(transform, "adventrue_star_state_region");
 
 
-        // GetComponent is called on this same object, so a found UIButtonColor deactivates the
-        // whole marker at Awake.
+        // GetComponent is called on this same object, so a found UIButtonColor component is
+        // disabled at Awake while the marker itself stays active.
         UIButtonColor tempButtonColor = gameObject.GetComponent<UIButtonColor>();
 
         if(tempButtonColor != null)
         {
-            tempButtonColor.gameObject.SetActive(false);
+            tempButtonColor.enabled = false;
         }
     }
 
