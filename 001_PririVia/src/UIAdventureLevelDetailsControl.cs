@@ -489,6 +489,7 @@ public class UIAdventureLevelDetailsControl : MonoBehaviour
 			// Clones keep the template's name, so the first clone can serve as the template on the
 			// next call.
 			gameObject.name = transform.name;
+			gameObject.SetActive(true);
 			list.Add(gameObject);
 		}
 		List<GameObject> list2 = new List<GameObject>();
