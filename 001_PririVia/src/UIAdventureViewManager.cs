@@ -869,7 +869,7 @@ public class UIAdventureViewManager : MonoBehaviour
 		{
 			if(stageType == "pvp")
 			{
-				mAdventureMap08Control.OpenPvPList(true);
+				mAdventureMap08Control.OpenPvPList(openState);
 			}
 			else if (stageType == "event") {
 				mAdventureMap08Control.OpenEventList(openState);
@@ -1037,7 +1037,10 @@ public class UIAdventureViewManager : MonoBehaviour
 			mAdventureMap09Control.StartMoveMapPosition();
 			// Overrides the state 3 that page 10 received above. This works only because page 10
 			// is handled before page 9.
-			mAdventureMap10Control.SetInactivityState(2);
+			if(mAdventureMap10Control != null)
+			{
+				mAdventureMap10Control.SetInactivityState(2);
+			}
 		}
 		else if(mAdventureMap09Control != null && mAdventureMap09Control.Index > index)
 		{
@@ -1210,7 +1213,10 @@ public class UIAdventureViewManager : MonoBehaviour
 			mAdventureMap09Control.OpenStageListWithMove(true);
 			// Like OpenMapByIndex, this overrides the state 3 just given to the next page. It
 			// relies on the pages running from 10 down to 1.
-			mAdventureMap10Control.SetInactivityState(2);
+			if(mAdventureMap10Control != null)
+			{
+				mAdventureMap10Control.SetInactivityState(2);
+			}
 		}
 		else if(mAdventureMap09Control != null && mAdventureMap09Control.Index > index)
 		{
