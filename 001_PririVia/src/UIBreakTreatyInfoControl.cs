@@ -117,8 +117,7 @@ public class UIBreakTreatyInfoControl : MonoBehaviour
 	
 	public void CloseBreakTreatyInfoDialog()
 	{
-		// Only the battle log path hides this object when its animation ends. The main view
-		// animation is played without a callback.
+		// Either path hides this object when its close animation ends.
 		PririVia.GuiHandler gh = GuiMgr.Sington().GetGuiHandlerByName(FrameDefine.UIBattleLogView) as GuiHandler;
 		if(gh != null && gh.IsShow())
 		{
@@ -129,7 +128,7 @@ public class UIBreakTreatyInfoControl : MonoBehaviour
 			gh = GuiMgr.Sington().GetGuiHandlerByName(FrameDefine.UIGameMain) as GuiHandler;
 			if(gh != null && gh.IsShow())
 			{
-				gh.PlayAnimation("UIGameMainView_OnBreakTreatyClose");
+				gh.PlayAnimation("UIGameMainView_OnBreakTreatyClose", new EventDelegate.Callback(Hide));
 			}
 		}
 	}
