@@ -425,7 +425,7 @@ public class UIBubbleObject : MonoBehaviour
                     }
                     else if (mBubbleType == Bubble_Type.UNIT_UP)
                     {
-                        spriteName = "HudBattleUnitRight";
+                        spriteName = "HudBattleUnitUp";
                     }
                     bool tUndo = false;
                     // An empty name means the type matched no branch. In that case the sprite
