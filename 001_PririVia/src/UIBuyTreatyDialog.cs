@@ -63,11 +63,11 @@ public class UIBuyTreatyDialog : MonoBehaviour {
 		}
 		if(buy_treaty_button_label != null)
 		{
-			buy_treaty_button_label.text 			= buy_treaty_center_message_text;
+			buy_treaty_button_label.text 			= buy_treaty_button_des_text;
 		}
 		if(buy_treaty_center_message_label != null)
 		{
-			buy_treaty_center_message_label.text 	= buy_treaty_button_des_text;
+			buy_treaty_center_message_label.text 	= buy_treaty_center_message_text;
 		}
 
 		GuiHandler uiShopView = FireGui.GuiMgr.Sington().GetGuiHandlerByName(FrameDefine.UIShopView) as GuiHandler;
