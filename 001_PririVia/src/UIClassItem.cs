@@ -125,17 +125,15 @@ public class UIClassItem : LoopListSetValue
                 }
             }
 
-            // maxSkillLevel starts at 1, not 0, so the slider division can never divide by zero;
-            // the same offset then carries into the "level/max" label, e.g. skills at 2/5 and 3/5
-            // read "5/11".
+            // maxSkillLevel starts at 0 and the slider divides by it only when it is positive;
+            // the "level/max" label shows the plain sums, e.g. skills at 2/5 and 3/5 read "5/10".
             float skillLevel = 0f;
-            float maxSkillLevel = 1f;
+            float maxSkillLevel = 0f;
 
-            // The slider is set before the skills are summed, so it always shows 0/1 = 0
-            // regardless of the class's progress.
+            // The slider is cleared here and set again once the skills are summed.
             if (mSkillSlider != null)
             {
-                mSkillSlider.value = skillLevel / maxSkillLevel;
+                mSkillSlider.value = maxSkillLevel > 0f ? skillLevel / maxSkillLevel : 0f;
             }
 
             CategoryProperty  classProperty = BasicClassModel.Sington().GetClassSkillsByClass(mClassTemplate.id);
@@ -182,6 +180,11 @@ public class UIClassItem : LoopListSetValue
                 {
                     // Totals are truncated to whole numbers for display.
                     mClassSkillLvLabel.text = ((int)skillLevel).ToString() + "/" + ((int)maxSkillLevel).ToString();
+                }
+
+                if (mSkillSlider != null)
+                {
+                    mSkillSlider.value = maxSkillLevel > 0f ? skillLevel / maxSkillLevel : 0f;
                 }
 
                 // Each refresh resets the entry to the unselected icon, so a selected entry loses
