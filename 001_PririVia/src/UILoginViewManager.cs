@@ -319,13 +319,14 @@ public class UILoginViewManager : MonoBehaviour {
                 PlayerPrefs.SetString("USERIDLIST", string.Empty);
             }
 
-            // With no roles the list is left as it was and the info bar hidden.
+            // With no roles the list is emptied and the info bar hidden.
             if(tempList.Count <= 0)
             {
                 if(mRightRoleInfoBar != null)
                 {
                     mRightRoleInfoBar.SetActive(false);
                 }
+                mLoopListManager.ShowLoopList(new ArrayList(), false,1);
                 return;
             }
 
