@@ -17,6 +17,7 @@ public class UIMapItem : MonoBehaviour
     bool mIsFirstUpdate;
     StagePage mStagePage;
     Dictionary<int, GameObject> mStageRecDic = new Dictionary<int, GameObject>();
+    List<GameObject> mStageCloneList = new List<GameObject>();
     /// <summary>
     /// Assigning a page flags a rebuild on the next Update, so the icons are refreshed after a page
     /// change.
@@ -75,6 +76,16 @@ public class UIMapItem : MonoBehaviour
                 Destroy(element.gameObject);
             }
         }
+        // Clones from the previous page are detached first so they do not count as children below.
+        for (int cloneIndex = 0; cloneIndex < mStageCloneList.Count; cloneIndex++)
+        {
+            if (mStageCloneList[cloneIndex] != null)
+            {
+                mStageCloneList[cloneIndex].transform.parent = null;
+                Destroy(mStageCloneList[cloneIndex]);
+            }
+        }
+        mStageCloneList.Clear();
         Dictionary<string, Transform> UIStageChildDictionary = new Dictionary<string, Transform>();
         for (int childIndex = 0; childIndex < UIStageListRoot.transform.childCount; childIndex++)
         {
@@ -130,6 +141,7 @@ public class UIMapItem : MonoBehaviour
                 // A clone whose Index falls outside 1 to 40 is left unparented and unnamed, and
                 // gets no position from the page.
                 GameObject tempGameObject = Global.Instantiate(UIStageObject, Vector3.one, Quaternion.identity) as GameObject;
+                mStageCloneList.Add(tempGameObject);
                 tempGameObject.SetActive(true);
                 UIStageRecItem item = tempGameObject.AddComponent<UIStageRecItem>();
                 if (item != null)
