@@ -248,6 +248,10 @@ public class UIShopCommbinObject : LoopListSetValue
 					{
 						ugc_building_item_info_button.SetActive(false);
 					}
+					if(building_info_region != null)
+					{
+						building_info_region.SetActive(false);
+					}
 				}
 			}
 		}
