@@ -141,7 +141,7 @@ public class UISkillsControl : MonoBehaviour {
 			{
 				OnClickSkillObject(mCurrSkillGameObject);
 			}
-			else if(mSkillList.Count >= 1)
+			else if(mSkillList.Count >= 1 && mTagCurrSkillIndexs.Contains(1))
 			{
 				OnClickSkillObject(mSkillList[0].gameObject);
 			}
