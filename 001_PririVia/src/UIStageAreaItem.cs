@@ -77,7 +77,7 @@ public class UIStageAreaItem : MonoBehaviour {
         }
         else
         {
-            if (tagCurrSelected)
+            if (tagCurrSelected && null != mSelectedGameObject)
             {
                 mSelectedGameObject.SetActive(false);
             }
