@@ -1258,10 +1258,13 @@ public class UgcBuildingComp : MonoBehaviour
 		size *= rangeRadius;
 
 		size.y = 1;
-		mSelectedGuard.transform.localScale = size;
-		
-		mSelectedGuard.transform.parent = this.transform;
-		mSelectedGuard.transform.localPosition = new Vector3(0, 0.5f, 0);
+		if (mSelectedGuard != null)
+		{
+			mSelectedGuard.transform.localScale = size;
+			
+			mSelectedGuard.transform.parent = this.transform;
+			mSelectedGuard.transform.localPosition = new Vector3(0, 0.5f, 0);
+		}
 
 		inLoadAttackRange = false;
 	}
