@@ -364,6 +364,11 @@ public class AudioManager : MonoBehaviour
             {
                 clipInfo.state = LOAD_STATE.FAILED;
             }
+            else if (clipInfo.state == LOAD_STATE.SUCCESS)
+            {
+                // OnLoad has already replayed the queued request, so the caller must not play it.
+                return LOAD_STATE.LOADING;
+            }
         }
         return clipInfo.state;
     }
