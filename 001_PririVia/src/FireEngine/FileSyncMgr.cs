@@ -1027,8 +1027,9 @@ namespace FireEngine
         }
 
         /// <summary>
-        /// Always deletes temp.html. It rewrites assetindex.html from the remote map only when
-        /// files were queued, so the written index reflects the server once all downloads end.
+        /// Always deletes temp.html. It rewrites assetindex.html from the local map only when
+        /// files were queued, so a file whose download or write failed keeps its earlier entry, or
+        /// none, and the next sync queues it again.
         /// </summary>
         private void StopFileDownloadInfo()
         {
@@ -1051,7 +1052,7 @@ namespace FireEngine
                 return;
             string retStr = string.Empty;
 
-  			foreach( var v in mDicRemoteInfo.Values)
+  			foreach( var v in mDicLocalInfo.Values)
 			{
 				retStr += v.SerializationStr();
             }
