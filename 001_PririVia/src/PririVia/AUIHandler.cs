@@ -537,6 +537,7 @@ namespace PririVia
                 // The copy keeps the template's name (not "(Clone)"), so the clicks registered by
                 // that name reach it below.
                 go.name = org_item_trans.gameObject.name;
+                go.SetActive(true);
                 createItemList.Add(go);
             }
 
