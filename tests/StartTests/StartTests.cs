@@ -47,6 +47,27 @@ public partial class StartTests
         Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/UIMatchmakingView(Clone)/bottom_scout_button")));
     }
 
+    // The app sent to the background and back: the resume, not the pause, asks for the role again
+    // (over a connection set up anew where it was lost).
+    [Fact]
+    public void Job2_Login_ResumeAsksForTheRoleAgain()
+    {
+        System.IO.StringWriter log = new System.IO.StringWriter();
+        StandInServer.GameServer.Log = System.IO.TextWriter.Synchronized(log);
+        try
+        {
+            host.Execute("pause");
+            host.Frames(30);
+            Assert.DoesNotContain("ROLE_INFO", log.ToString());
+            host.Execute("resume");
+            Assert.True(StartUp.Until(() => log.ToString().Contains("alice CMD_C2G_ROLE_INFO -> 0")));
+        }
+        finally
+        {
+            StandInServer.GameServer.Log = System.IO.TextWriter.Null;
+        }
+    }
+
     // Job 2's failure path: back at the login view through the console's logout, the typed id
     // "bad name!" is refused by the server (result 5); the Login Error dialog shows its message, and
     // its OK takes the player back to the login view.
