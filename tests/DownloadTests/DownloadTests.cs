@@ -1,4 +1,4 @@
-// Job 19 on a phone's path (UNITY_PLATFORM=Android) from the program's start: after the template
+// The resource download on a phone's path (UNITY_PLATFORM=Android) from the program's start: after the template
 // sync the login downloads the resource list and the changed files through FileSyncMgr from the
 // stand-in's HTTP side, then connects; a later sync fetches only a file whose md5 changed.
 using System;
@@ -23,7 +23,7 @@ public class DownloadTests
     private static string Update { get { return Application.persistentDataPath + "/Update/"; } }
 
     [Fact]
-    public void Job19_LoginDownloadsResourcesThenConnects()
+    public void A_LoginDownloadsResourcesThenConnects()
     {
         Host host = StartUp.Host;
         Assert.True(StartUp.Until(() => StartUp.Shown(Node)));   // after Google's refusal and the version fetch
@@ -38,7 +38,7 @@ public class DownloadTests
     }
 
     [Fact]
-    public void Job19_ResyncFetchesOnlyChangedFile()
+    public void B_ResyncFetchesOnlyChangedFile()
     {
         Assert.True(StartUp.Until(() => Game.Sington().GameStatus == GameStatus.UGC));
         File.AppendAllText(Application.dataRoot + "/Bin/Windows/game_version.txt", "# changed\n");

@@ -1,4 +1,4 @@
-// Job 6, event battles and waves, from the program's start against the game server stand-in
+// Event battles and waves, from the program's start against the game server stand-in
 // (StartUp): a player logs in and begins event 1 from the adventure map (its event island, the
 // event's row, a difficulty's row) or through the debug console ("event ID DIFFICULTY", the
 // game's own path), clears waves ("killall") and ends the event; the class runs in name order,

@@ -1,4 +1,4 @@
-// Job 9, the fleet, from the program's start against the game server stand-in (StartUp), in name
+// The fleet, from the program's start against the game server stand-in (StartUp), in name
 // order: a player logs in and opens Fleet from the main menu, promotes and upgrades the captain,
 // levels its skill and hires a second ship; then the cost and cap rules the view rests on; last
 // the captain is promoted past level 50, and a wisp levelled and equipped.

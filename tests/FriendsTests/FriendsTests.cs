@@ -1,4 +1,4 @@
-// Job 10 from the program's start against the game server stand-in (StartUp), in order: alice plays
+// Friends and helpers from the program's start against the game server stand-in (StartUp), in order: alice plays
 // the program, bob and carol have roles on devices of their own (StartUp.Ask). Alice plays stage 1
 // with bob's captain as a stranger's helper and asks him from the victory pop-up. She picks him
 // again; while she plays, he accepts on his device, so her pop-up asks again and the server refuses
@@ -28,7 +28,7 @@ public class FriendsTests
     // Bob's captain is offered as a stranger's; after the won stage the pop-up shows it and its
     // request reaches bob.
     [Fact]
-    public void Job10_1_RequestFromTheVictoryPopUp()
+    public void A_RequestFromTheVictoryPopUp()
     {
         Role(Bob, "bob", "Bob");
         Role(Carol, "carol", "Carol");
@@ -62,7 +62,7 @@ public class FriendsTests
     // pop-up asks again and the client logs the server's text for the refusal. Her friends view
     // then shows him.
     [Fact]
-    public void Job10_2_RequestToAFriendAlreadyRefused()
+    public void B_RequestToAFriendAlreadyRefused()
     {
         Click(Victory + "Button_Navegation/bottom_left_region/game_pve_reward_dock_button");
         PickBob(true);
@@ -86,7 +86,7 @@ public class FriendsTests
     // friend's (friend gold) from helper_gold_rewards.pb's row, counted as the view reads them;
     // collecting adds both to his gold.
     [Fact]
-    public void Job10_3_HelperRewardsCollected()
+    public void C_HelperRewardsCollected()
     {
         Console("logout");
         LogIn("bob");
@@ -106,7 +106,7 @@ public class FriendsTests
     // The guide's connect step: Facebook never signs in here, so a connect ends in the failure text
     // and no BIND_SOCIAL is sent.
     [Fact]
-    public void Job10_4_ConnectFacebookEndsNotSignedIn()
+    public void D_ConnectFacebookEndsNotSignedIn()
     {
         const string Guide = "UIManager/UIGuideConnectFacebook/";
         AUIManager.Sington().Show(FrameDefine.UIGuideConnectFacebook, true, null);

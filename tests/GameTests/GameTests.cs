@@ -17,7 +17,7 @@ public class GameTests
         host.RealTime = false;   // nothing here waits for the network
     }
 
-    // Jobs 16 and 21: music played during a recording is recorded (before and after, not), and the
+    // Music played during a recording is recorded (before and after, not), and the
     // stream written and read back keeps its events' types and times.
     [Fact]
     public void MusicPlayedWhileRecordingIsInTheReplay()
@@ -44,7 +44,7 @@ public class GameTests
         Assert.Equal(music.Select(e => e.time), readMusic.Select(e => e.time));
     }
 
-    // Job 16 error paths: an old stream version, cut data, an unknown event and a file of
+    // The replay's error paths: an old stream version, cut data, an unknown event and a file of
     // another version are refused.
     [Fact]
     public void BadReplayDataIsRefused()
@@ -78,7 +78,7 @@ public class GameTests
         Assert.Null(read);
     }
 
-    // Job 17: the Debug button opens the console; a line typed and submitted there is echoed
+    // The Debug button opens the console; a line typed and submitted there is echoed
     // and its command runs (gmon: god mode on); the close button hides the console.
     [Fact]
     public void DebugConsoleRunsTypedCommand()
@@ -94,7 +94,7 @@ public class GameTests
         RoleModel.Sington().debugGodModeOn = false;
     }
 
-    // Job 15: the client config the login reads back is this client's packing (mask, version, GZip):
+    // The client config the login reads back is this client's packing (mask, version, GZip):
     // one whose data is not GZip is refused, and what the config held is cleared.
     [Fact]
     public void ClientConfigThatIsNotGZipIsRefused()
@@ -111,7 +111,7 @@ public class GameTests
         Assert.Equal(0u, config.mLastOpenDailyTaskTime);
     }
 
-    // Job 22: with the notice view open (as a loaded level opens it), a notice shows its text
+    // With the notice view open (as a loaded level opens it), a notice shows its text
     // and is removed after its time.
     [Fact]
     public void NotificationShowsTextForItsTime()

@@ -29,7 +29,7 @@ public class GuideTests
 
     // The guide's first step greets a new captain; its next button ends the step, synced to the server.
     [Fact]
-    public void Job1_GuideFirstStepSyncs()
+    public void A_GuideFirstStepSyncs()
     {
         host.Execute("type " + StartUp.Login + "/LoginNode/user_id_input \"gina\"");
         host.Execute("click " + StartUp.Login + "/LoginNode/load_aws_button");
@@ -43,7 +43,7 @@ public class GuideTests
 
     // Another captain's name is refused with result 1: the notice and the button tell it.
     [Fact]
-    public void Job2_NicknameTakenIsRefused()
+    public void B_NicknameTakenIsRefused()
     {
         Ask(new PlayerStore.Session(), "tina", COMMAND.CMD_C2G_CREATE_ROLE, new Client { create_role = new Client.CreateRole { nickname = "Tina", class_id = 1, seaport_id = 1 } });
         host.Execute("type " + Nick + "nickname_input \"Tina\"");
@@ -56,7 +56,7 @@ public class GuideTests
     // A free name typed over the refused one (the input's change clears the refusal) is the role's,
     // and the guide goes on to the daily bounty.
     [Fact]
-    public void Job3_NicknameSet()
+    public void C_NicknameSet()
     {
         host.Execute("type " + Nick + "nickname_input \"Annie\"");
         host.Execute("click " + Nick + "done_button");
@@ -66,7 +66,7 @@ public class GuideTests
 
     // The guide's daily bounty pays the base level's daily reward row once (GET_TUTORIAL_REWARD).
     [Fact]
-    public void Job4_TutorialDailyBounty()
+    public void D_TutorialDailyBounty()
     {
         uint gold = RoleModel.Sington().Gold;
         // The guide's mask opens the button (its system is locked in the guide) for the tap.
@@ -84,7 +84,7 @@ public class GuideTests
     // 1's story tapped away, the console's "win" ends each battle): once the map has brought the
     // 8th won, the Achievement button takes taps, and the won stages' tier pays its pearls.
     [Fact]
-    public void Job5_StagesWonOpenTheAchievements()
+    public void E_StagesWonOpenTheAchievements()
     {
         Click(Buttons + "FleetImageButtonRegion/Fleet_Image_Button");
         Click(Fleet + "FleetCharacter/grid/explorerItem2");
@@ -128,7 +128,7 @@ public class GuideTests
     // A stage won today completes the daily task: the base level's reward row pays gold and grog
     // (GET_DAILY_ACHIEVEMENT_REWARD, where the guide's bounty asked for the tutorial's).
     [Fact]
-    public void Job6_DailyBounty()
+    public void F_DailyBounty()
     {
         uint gold = RoleModel.Sington().Gold, grog = RoleModel.Sington().Grog;
         Click(Buttons + "Daily_Achievement_Image_Button");
@@ -140,7 +140,7 @@ public class GuideTests
 
     // The day's bounty tapped again is refused by the view itself: a notice, and nothing paid.
     [Fact]
-    public void Job7_BountyTakenTwiceIsRefused()
+    public void G_BountyTakenTwiceIsRefused()
     {
         uint gold = RoleModel.Sington().Gold;
         Assert.True(StartUp.Until(() => StartUp.Shown(Daily + "InactiveButton")));

@@ -1,4 +1,4 @@
-// Job 5 and 7 from the program's start (StartUp): a player whose friends have roles logs in, opens
+// PvE stages and the adventure map from the program's start (StartUp): a player whose friends have roles logs in, opens
 // the adventure map, picks stage 1 and the second friend's captain as helper, taps through the
 // stage's story, sinks the stage's enemies and sees the rewards; then the rules that rest on it: the
 // stamina spent and the next stage opened, the continue refused without pearls, and the map dragged

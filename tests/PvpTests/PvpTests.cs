@@ -1,9 +1,9 @@
-// Job 8 (PvP, battle log, revenge, replay) from the program's start against the game server
+// PvP, battle log, revenge and replay from the program's start against the game server
 // stand-in (StartUp), in name order: bob has a role; alice logs in, goes from the PvP button
 // through matchmaking and the scout to the battle on bob's harbour and wins; her next scout finds
 // no one (bob's shield). Then bob logs in: the harbour-attacked dialog opens his battle log, which
 // replays alice's attack from BATTLE_DETAIL and takes his revenge. Last alice logs in again, and
-// her client config (job 15) comes back.
+// her client config comes back.
 using System.IO;
 using System.Linq;
 using PririVia;
@@ -156,7 +156,7 @@ public class PvpTests
         Assert.True(StartUp.Settled());
     }
 
-    // Job 15: alice's client config, saved as her battle began, comes back at her next login (bob's,
+    // Alice's client config, saved as her battle began, comes back at her next login (bob's,
     // between, held none): the daily bounty's badge she cleared stays cleared.
     [Fact]
     public void E_ClientConfigComesBackAtTheNextLogin()

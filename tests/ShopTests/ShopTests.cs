@@ -1,4 +1,4 @@
-// Job 12 from the program's start against the game server stand-in (StartUp), in name order: a
+// The shop from the program's start against the game server stand-in (StartUp), in name order: a
 // purchase with gold from the main menu's Shop button to the role's counters, then a pearl pack
 // bought with money through the billing stand-in, unpaid and (by the test's own call) paid, each
 // ending in the order's check (CHECK_MARKET_ORDER). The billing path is the one GameCenterManager
@@ -22,7 +22,7 @@ public class ShopTests : IDisposable
     private static bool sBilling;
     private readonly Host host = StartUp.Host;
 
-    // Job 12: Shop, the grog cellar priced in gold (markets.pb: 100 gold for 10% of the maximum
+    // Shop, the grog cellar priced in gold (markets.pb: 100 gold for 10% of the maximum
     // grog): the server takes the gold, and the shop's refresh brings both to the main view.
     [Fact]
     public void Shop1_GoldPurchaseFromShopButtonReachesRoleCounters()

@@ -1,9 +1,9 @@
-// Jobs 3, 4, 15 and 18 from the program's start, right after Job2's login (the class runs in name
-// order; the names put them before Job2's rejected login, which takes the connection): the main
-// menu UgcMgr opens once the harbour's buildings arrive; the edit menu and its Back; typed taps
-// select the base through FingerGestures, the raycast and UgcMgr, and upgrade it through the main
-// menu and the building dialog, answered by the server stand-in; a new building from the edit
-// menu's build menu; the settings view; the debug console's log view.
+// The main menu, the harbour, the settings and the log view from the program's start, right after
+// B's login (the class runs in name order; the names put them before K's rejected login, which
+// takes the connection): the main menu UgcMgr opens once the harbour's buildings arrive; the edit
+// menu and its Back; typed taps select the base through FingerGestures, the raycast and UgcMgr, and
+// upgrade it through the main menu and the building dialog, answered by the server stand-in; a new
+// building from the edit menu's build menu; the settings view; the debug console's log view.
 using System.IO;
 using PririVia;
 using pxprotocol;
@@ -18,10 +18,10 @@ public partial class StartTests
     private const string Settings = "UIManager/UISettingView/";
     private const string SpeedUp = "UIManager/UIMonetiaztionView(Clone)/RestoreStaminaRegion/";
 
-    // Job 3: BUILD_INFO's base and dock are built into the harbour and the main menu opens with
+    // BUILD_INFO's base and dock are built into the harbour and the main menu opens with
     // its buttons and the new role's name and level.
     [Fact]
-    public void Job2_Login_Job3_MainMenuOpensInHarbour()
+    public void D_MainMenuOpensInHarbour()
     {
         Assert.True(StartUp.Until(() => StartUp.Shown(MainMenu)));
         Assert.Contains(UgcMgr.Sington().mUgcBuildingList, b => b.mUgcData.mType == EnumDef.UgcBuildingType.UGCBUILDINGTYPE_DOCK);
@@ -31,11 +31,11 @@ public partial class StartTests
         Assert.Equal("1", host.Find(MainMenu + "/PlayerNameNode/PlayerNameNodeLevel").GetComponent<UILabel>().text);
     }
 
-    // Job 3: Edit opens the edit menu; its Build opens the build menu, whose close button takes the
+    // Edit opens the edit menu; its Build opens the build menu, whose close button takes the
     // tap (the Debug button is not over it); the edit menu's Back closes it, and the main menu is up
     // alone.
     [Fact]
-    public void Job2_Login_Job3_EditThenBackReturnsToMainMenu()
+    public void C_EditThenBackReturnsToMainMenu()
     {
         const string Edit = "UIManager/UIMainMenuExView(Clone)", Build = "UIManager/UIUgcMainView(Clone)";
         host.Execute("click " + MainMenu + "/bottom_buttons_region/Edit_Image_Button");
@@ -49,13 +49,13 @@ public partial class StartTests
         Assert.True(StartUp.Until(() => !StartUp.Shown(Edit) && StartUp.Shown(MainMenu + "/bottom_buttons_region/Edit_Image_Button")));
     }
 
-    // Job 4: tap the base, tap upgrade, confirm in the dialog: the server takes the gold and the
+    // Tap the base, tap upgrade, confirm in the dialog: the server takes the gold and the
     // base is upgrading, its bar counting the time left; speed up is priced from that time (a pearl
     // a started minute) and paid from the pearl pack alice bought on her phone (the role read
     // after the upgrade brings them), and ends it; the next level costs more than is left, and the
     // client shows the not-enough-gold dialog instead of asking.
     [Fact]
-    public void Job2_Login_Job4_TapBaseToUpgrade()
+    public void E_TapBaseToUpgrade()
     {
         Assert.True(StartUp.Until(() => StartUp.Shown(MainMenu) && RoleModel.Sington().Gold > 0));
         StandInServer.PlayerStore.Session phone = new StandInServer.PlayerStore.Session();
@@ -95,10 +95,10 @@ public partial class StartTests
         host.Execute("click " + MainMenu + "/MainBackButton");
     }
 
-    // Job 15: music and sound off in the settings view: AudioManager stops them, PlayerPrefs
+    // Music and sound off in the settings view: AudioManager stops them, PlayerPrefs
     // keeps them for the next start (the client config's round trip is PvpTests').
     [Fact]
-    public void Job2_Login_Job5_SettingsKept()
+    public void F_SettingsKept()
     {
         Assert.True(StartUp.Until(() => StartUp.Shown(MainMenu + "/Setting_Image_Button")));
         host.Execute("click " + MainMenu + "/Setting_Image_Button");
@@ -115,10 +115,10 @@ public partial class StartTests
         host.Execute("click " + Settings + "close_button");
     }
 
-    // Job 18: the debug console's "log" opens the log view with the game's lines; Save writes
+    // The debug console's "log" opens the log view with the game's lines; Save writes
     // them to the log file Log.cs names; Clear empties the view.
     [Fact]
-    public void Job2_Login_Job6_LogViewSaves()
+    public void G_LogViewSaves()
     {
         StartUp.Console("log");
         Assert.True(StartUp.Until(() => StartUp.Shown("UIManager/UILog/ButtonSave")));
@@ -130,11 +130,11 @@ public partial class StartTests
         host.Execute("click UIManager/UILog/Button_close");
     }
 
-    // Job 4: Edit, Build, the gold mine's row, then OK over the placed building: CREATE_BUILD
+    // Edit, Build, the gold mine's row, then OK over the placed building: CREATE_BUILD
     // takes the row's gold and the gold mine is being built; a drag moves it (MOVE_BUILD). Last:
     // the edit menu stays up.
     [Fact]
-    public void Job2_Login_Job7_BuildGoldMine()
+    public void H_BuildGoldMine()
     {
         const string Edit = "UIManager/UIMainMenuExView(Clone)/", Build = "UIManager/UIUgcMainView(Clone)/";
         uint gold = RoleModel.Sington().Gold;

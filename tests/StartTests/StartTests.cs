@@ -1,4 +1,4 @@
-// Jobs 1 and 2 from the program's start against the game server stand-in (StartUp), in order:
+// The start and the login from the program's start against the game server stand-in (StartUp), in order:
 // the login view, a player's login through it into the home harbour (the harbour's jobs follow
 // it), a log out and a login again, then a rejected login.
 using PririVia;
@@ -10,9 +10,9 @@ public partial class StartTests
     private const string Login = StartUp.Login;
     private readonly Host host = StartUp.Host;
 
-    // Job 1: the start opens the login view, and its controls are on the UI camera's screen.
+    // The start opens the login view, and its controls are on the UI camera's screen.
     [Fact]
-    public void Job1_StartOpensLoginView()
+    public void A_StartOpensLoginView()
     {
         Assert.True(StartUp.Shown(Login));
         Assert.Equal("Play", host.Find(Login + "/LoginNode/load_aws_button/label").GetComponent<UILabel>().text);
@@ -20,21 +20,21 @@ public partial class StartTests
         Assert.True(host.ScreenPosition(host.Find(Login + "/LoginNode/user_id_input"), out at));
     }
 
-    // Job 2: the typed id, the Play button, template sync over HTTP, LOGIN ... CREATE_ROLE ...
+    // The typed id, the Play button, template sync over HTTP, LOGIN ... CREATE_ROLE ...
     // GET_HELPER_SHIP_REWARD through SocketMgr/RPCMgr and the handlers, ending in the harbour.
     [Fact]
-    public void Job2_LoginCreatesRoleAndEntersHarbour()
+    public void B_LoginCreatesRoleAndEntersHarbour()
     {
         host.Execute("type " + Login + "/LoginNode/user_id_input \"alice\"");
         host.Execute("click " + Login + "/LoginNode/load_aws_button");
         Assert.True(StartUp.Settled());
     }
 
-    // Job 2's log out (the debug console's logout) and a login again: the main menu is built afresh.
+    // The log out (the debug console's logout) and a login again: the main menu is built afresh.
     // The first login made the role and asked no GM config; this one reads it, and UIGameMainControl's
     // Awake opens the PvP button for its in-game cheats: the button opens the matchmaking view.
     [Fact]
-    public void Job2_Login_LogoutAndLoginAgainBuildMainMenuAfresh()
+    public void I_LogoutAndLoginAgainBuildMainMenuAfresh()
     {
         Assert.False(RoleModel.Sington().debugInGameCheats);
         StartUp.Console("logout");
@@ -50,7 +50,7 @@ public partial class StartTests
     // The app sent to the background and back: the resume, not the pause, asks for the role again
     // (over a connection set up anew where it was lost).
     [Fact]
-    public void Job2_Login_ResumeAsksForTheRoleAgain()
+    public void J_ResumeAsksForTheRoleAgain()
     {
         System.IO.StringWriter log = new System.IO.StringWriter();
         StandInServer.GameServer.Log = System.IO.TextWriter.Synchronized(log);
@@ -68,11 +68,11 @@ public partial class StartTests
         }
     }
 
-    // Job 2's failure path: back at the login view through the console's logout, the typed id
+    // The login's failure path: back at the login view through the console's logout, the typed id
     // "bad name!" is refused by the server (result 5); the Login Error dialog shows its message, and
     // its OK takes the player back to the login view.
     [Fact]
-    public void Job2_RejectedAccountShowsLoginError()
+    public void K_RejectedAccountShowsLoginError()
     {
         StartUp.Console("logout");
         Assert.True(StartUp.Until(() => StartUp.Shown(Login + "/LoginNode/user_id_input")));
