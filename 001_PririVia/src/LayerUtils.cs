@@ -17,12 +17,3 @@ public class SZUtils
         }
     }
 }
-
-/// <summary>The same layer change under the name the harbour view uses.</summary>
-public class LorleTra
-{
-    public static void ChangeAllLayer(GameObject go, int layer)
-    {
-        SZUtils.ChangeAllLayer(go, layer);
-    }
-}

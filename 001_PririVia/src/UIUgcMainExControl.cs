@@ -740,7 +740,7 @@ public class UIUgcMainExControl : MonoBehaviour
         string effectStyle = style;
         Vector3 newFromPos = fromPos;
         // Moves the effect and its children onto the HUD's layer so it is drawn with the HUD.
-        LorleTra.ChangeAllLayer(newEffect, gameObject.layer);
+        SZUtils.ChangeAllLayer(newEffect, gameObject.layer);
         // Style strings are matched exactly. Only "gold", "grog" and "peard" play an effect, and
         // any other value is ignored once the layer change has already been applied.
         if (effectStyle == "gold")
