@@ -258,11 +258,10 @@ public class UIBloodBarManager : MonoBehaviour {
 	public void SetDebugInfoLabelValue( string text ) 
 	{
 		
-		string newText = text;
 		if( ui_debug_info_label != null ) 
 		{
 			ui_debug_info_label.transform.localScale = new Vector3( 3f , 3f , 3f );
-			ui_debug_info_label.text = newText;
+			ui_debug_info_label.text = text;
 		}
 	}
 

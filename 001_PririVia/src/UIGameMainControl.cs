@@ -991,19 +991,15 @@ public class UIGameMainControl : MonoBehaviour {
 		if (effect == null || style == string.Empty)
 			return;
 		
-		GameObject effObj = effect;
-		string effStyle = style;
-		Vector3 pos = fromPos;
-		
 		// Move the effect onto this UI's layer so the same camera renders it.
-		SZUtils.ChangeAllLayer(effObj, gameObject.layer);
+		SZUtils.ChangeAllLayer(effect, gameObject.layer);
 		
-		if (effStyle == "gold") {
-			PlayCollectGoldEffect(effObj, pos);
-		} else if (effStyle == "grog") {
-			PlayCollectGrogEffect(effObj, pos);
-		} else if (effStyle == "peard") {
-			PlayCollectPearlEffect(effObj, pos);
+		if (style == "gold") {
+			PlayCollectGoldEffect(effect, fromPos);
+		} else if (style == "grog") {
+			PlayCollectGrogEffect(effect, fromPos);
+		} else if (style == "peard") {
+			PlayCollectPearlEffect(effect, fromPos);
 		}
 	}
 	

@@ -736,24 +736,21 @@ public class UIUgcMainExControl : MonoBehaviour
         {
             return;
         }
-        GameObject newEffect = effect;
-        string effectStyle = style;
-        Vector3 newFromPos = fromPos;
         // Moves the effect and its children onto the HUD's layer so it is drawn with the HUD.
-        SZUtils.ChangeAllLayer(newEffect, gameObject.layer);
+        SZUtils.ChangeAllLayer(effect, gameObject.layer);
         // Style strings are matched exactly. Only "gold", "grog" and "peard" play an effect, and
         // any other value is ignored once the layer change has already been applied.
-        if (effectStyle == "gold")
+        if (style == "gold")
         {
-            PlayCollectGoldEffect(newEffect, newFromPos);
+            PlayCollectGoldEffect(effect, fromPos);
         }
-        else if (effectStyle == "grog")
+        else if (style == "grog")
         {
-            PlayCollectGrogEffect(newEffect, newFromPos);
+            PlayCollectGrogEffect(effect, fromPos);
         }
-        else if (effectStyle == "peard")
+        else if (style == "peard")
         {
-            PlayCollectPearlEffect(newEffect, newFromPos);
+            PlayCollectPearlEffect(effect, fromPos);
         }
     }
 

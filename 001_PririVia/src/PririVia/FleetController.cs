@@ -1430,8 +1430,7 @@ namespace PririVia
 			// Amplitude MARGIN (0.6), angular speed WMIGA (1.5) and per-ship phase offset SIGA
 			// (45) are fed straight to Mathf.Sin, which takes radians. At Timer 0, ship 0 is at 0
 			// and ship 1 at 0.6 * sin(-45 rad).
-			float timer = MARGIN * Mathf.Sin(WMIGA * BattleMgr.Sington().Timer - SIGA * index);
-			return timer;
+			return MARGIN * Mathf.Sin(WMIGA * BattleMgr.Sington().Timer - SIGA * index);
 		}
 		
 		//新手引导的时候，重置船队的位置

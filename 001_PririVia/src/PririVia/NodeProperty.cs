@@ -81,8 +81,7 @@ namespace PririVia
         {
             get
             {
-                float CurAttack = 0.0f;
-                return CurAttack;    
+                return 0.0f;    
             }
         }
 
@@ -90,8 +89,7 @@ namespace PririVia
         {
            get
            {
-               float NextAttack = 0.0f;
-               return NextAttack;
+               return 0.0f;
            }
         }
         

@@ -267,8 +267,7 @@ namespace PririVia
 
 		private float GetDeltaY(float time)
 		{
-			float zzz = Mathf.Abs(Mathf.Sin(WMIGA * time));
-			return zzz;
+			return Mathf.Abs(Mathf.Sin(WMIGA * time));
 		}
 		#endregion
 

@@ -566,8 +566,7 @@ namespace PririVia
         /// </summary>
         private float GetDeltaY(float time)
         {
-            float fVal = Mathf.Abs(Mathf.Sin(WMIGA * time));
-            return fVal;
+            return Mathf.Abs(Mathf.Sin(WMIGA * time));
         }
     }
 }

@@ -88,8 +88,7 @@ namespace PririVia
         /// </summary>
         public int GetSkillCostMana(int index)
         {
-            int tmp = 5;
-            return tmp;
+            return 5;
         }
 
         /// <summary>

@@ -116,8 +116,7 @@ namespace PririVia
 		// 获得总建筑数
 		public int GetAllBuildingCount()
 		{
-			int result = 0;
-			return result;
+			return 0;
 		}
 
 		/// <summary>
