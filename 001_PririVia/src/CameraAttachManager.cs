@@ -29,7 +29,7 @@ public class CameraAttachManager : MonoBehaviour {
 	{
 		if(mCameraAttachManager  == null)
 		{
-			GameObject TempObject = (GameObject)GameObject.Find("CameraAttachManager");
+			GameObject TempObject = GameObject.Find("CameraAttachManager");
 			if(TempObject != null)
 			{
 				mCameraAttachManager = TempObject.GetComponent<CameraAttachManager>();

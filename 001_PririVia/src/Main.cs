@@ -62,7 +62,7 @@ class Main : MonoBehaviour
             // 1.02 s gives about 45.1.
             if (mInterval >= 1.0f)
             {
-                mFps = (float)mLastFps / (float)mInterval;
+                mFps = (float)mLastFps / mInterval;
                 mLastFps = 0;
                 mInterval = 0.0f;
             }

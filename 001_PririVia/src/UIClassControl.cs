@@ -130,8 +130,8 @@ public class UIClassControl : MonoBehaviour {
 			return;
 		}
 		mLevelUpButton.SetActive(true);
-		BoxCollider boxCollider = (BoxCollider)mLevelUpButton.GetComponent<BoxCollider>();
-		UISprite mUISprite = (UISprite)mLevelUpButton.GetComponentInChildren<UISprite>();
+		BoxCollider boxCollider = mLevelUpButton.GetComponent<BoxCollider>();
+		UISprite mUISprite = mLevelUpButton.GetComponentInChildren<UISprite>();
 		if(state)
 		{
 			if(mUISprite != null)
@@ -161,8 +161,8 @@ public class UIClassControl : MonoBehaviour {
 		{
 			return;
 		}
-		BoxCollider boxCollider = (BoxCollider)mActivateButton.GetComponent<BoxCollider>();
-		UISprite mUISprite = (UISprite)mActivateButton.GetComponentInChildren<UISprite>();
+		BoxCollider boxCollider = mActivateButton.GetComponent<BoxCollider>();
+		UISprite mUISprite = mActivateButton.GetComponentInChildren<UISprite>();
 		if(state)
 		{
 			if(mUISprite != null)

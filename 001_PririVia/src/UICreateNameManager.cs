@@ -104,8 +104,8 @@ public class UICreateNameManager : MonoBehaviour {
 		// taken-error mark above is still set.
 		if(mConfirmBtn != null && mConfirmNotifyBtn != null)
 		{
-			BoxCollider col = (BoxCollider)mConfirmBtn.gameObject.GetComponent<BoxCollider>();	
-			BoxCollider col1 = (BoxCollider)mConfirmNotifyBtn.gameObject.GetComponent<BoxCollider>();
+			BoxCollider col = mConfirmBtn.gameObject.GetComponent<BoxCollider>();	
+			BoxCollider col1 = mConfirmNotifyBtn.gameObject.GetComponent<BoxCollider>();
 			if(valid == true)
 			{
 				mConfirmBtnLabel.text = "Done";

@@ -171,9 +171,9 @@ public class UISkillInfoControl : MonoBehaviour {
 			return;
 		}
 		mLevelUpButton.SetActive(true);
-		BoxCollider boxCollider = (BoxCollider)mLevelUpButton.GetComponent<BoxCollider>();
-		UISprite mUISprite = (UISprite)mLevelUpButton.GetComponentInChildren<UISprite>();
-		UILabel mUILabel = (UILabel)mLevelUpButton.GetComponentInChildren<UILabel>();
+		BoxCollider boxCollider = mLevelUpButton.GetComponent<BoxCollider>();
+		UISprite mUISprite = mLevelUpButton.GetComponentInChildren<UISprite>();
+		UILabel mUILabel = mLevelUpButton.GetComponentInChildren<UILabel>();
 		if(state)
 		{
 			if(mUILabel != null)
@@ -286,9 +286,9 @@ public class UISkillInfoControl : MonoBehaviour {
 		{
 			mActivateButton.SetActive(true);
 		}
-		BoxCollider boxCollider = (BoxCollider)mActivateButton.GetComponent<BoxCollider>();
-		UISprite mUISprite = (UISprite)mActivateButton.GetComponentInChildren<UISprite>();
-		UILabel mUILabel = (UILabel)mActivateButton.GetComponentInChildren<UILabel>();
+		BoxCollider boxCollider = mActivateButton.GetComponent<BoxCollider>();
+		UISprite mUISprite = mActivateButton.GetComponentInChildren<UISprite>();
+		UILabel mUILabel = mActivateButton.GetComponentInChildren<UILabel>();
 		if(state)
 		{
 			if(mUILabel != null)

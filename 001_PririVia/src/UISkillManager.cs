@@ -123,7 +123,7 @@ public class UISkillManager : MonoBehaviour {
 	//未激活
 	public void SetSkillActivate(bool state)
 	{
-		UITexture[] array = (UITexture[])this.gameObject.GetComponentsInChildren<UITexture>();
+		UITexture[] array = this.gameObject.GetComponentsInChildren<UITexture>();
 		foreach(UITexture uiTexture in array)
 		{
 			if(state)
@@ -135,7 +135,7 @@ public class UISkillManager : MonoBehaviour {
 				uiTexture.alpha = 0.5f;
 			}
 		}
-		UISprite[] array2 = (UISprite[])this.gameObject.GetComponentsInChildren<UISprite>();
+		UISprite[] array2 = this.gameObject.GetComponentsInChildren<UISprite>();
 		foreach(UISprite uiSprite in array2)
 		{
 			if(state)

@@ -710,11 +710,11 @@ public class UIUgcViewControl : MonoBehaviour {
 				// Each bar is the value divided by its maximum. For example, attack 30 with
 				// MaxAttack 120 gives 0.25. A maximum of zero or less is treated as 1, which
 				// avoids dividing by zero, so attack 30 would then give 30.
-				mBuildInfoAttackSlider.value = (float)(mTagUgcBuildingInfo.mAttack) / (mTagUgcBuildingInfo.MaxAttack <= 0 ? 1 : mTagUgcBuildingInfo.MaxAttack);
+				mBuildInfoAttackSlider.value = mTagUgcBuildingInfo.mAttack / (mTagUgcBuildingInfo.MaxAttack <= 0 ? 1 : mTagUgcBuildingInfo.MaxAttack);
 			}
 			if( mBuildInfoDefenseSlider != null)
 			{
-				mBuildInfoDefenseSlider.value = (float)(mTagUgcBuildingInfo.mDefence) / (mTagUgcBuildingInfo.MaxDefence <= 0 ? 1 : mTagUgcBuildingInfo.MaxDefence);
+				mBuildInfoDefenseSlider.value = mTagUgcBuildingInfo.mDefence / (mTagUgcBuildingInfo.MaxDefence <= 0 ? 1 : mTagUgcBuildingInfo.MaxDefence);
 			}
 			if( mBuildInfoExpSlider != null)
 			{
@@ -814,11 +814,11 @@ public class UIUgcViewControl : MonoBehaviour {
 
 			if( mBuildUpgradeAttackSlider != null)
 			{
-				mBuildUpgradeAttackSlider.value = (float)(mTagUgcBuildingUpgrade.mAttack) / (mTagUgcBuildingUpgrade.MaxAttack <= 0 ? 1 : mTagUgcBuildingUpgrade.MaxAttack);
+				mBuildUpgradeAttackSlider.value = mTagUgcBuildingUpgrade.mAttack / (mTagUgcBuildingUpgrade.MaxAttack <= 0 ? 1 : mTagUgcBuildingUpgrade.MaxAttack);
 			}
 			if( mBuildUpgradeDefenseSlider != null)
 			{
-				mBuildUpgradeDefenseSlider.value = (float)(mTagUgcBuildingUpgrade.mDefence) / (mTagUgcBuildingUpgrade.MaxDefence <= 0 ? 1 : mTagUgcBuildingUpgrade.MaxDefence);
+				mBuildUpgradeDefenseSlider.value = mTagUgcBuildingUpgrade.mDefence / (mTagUgcBuildingUpgrade.MaxDefence <= 0 ? 1 : mTagUgcBuildingUpgrade.MaxDefence);
 			}
 			if( mBuildUpgradeExpSlider != null)
 			{
@@ -829,11 +829,11 @@ public class UIUgcViewControl : MonoBehaviour {
 			// one scale. For example, attack 30 now and 45 next, against 120, give 0.25 and 0.375.
 			if( mBuildUpgradeNextAttackSlider != null)
 			{
-				mBuildUpgradeNextAttackSlider.value = (float)(mTagUgcBuildingUpgrade.NextAttack) / (mTagUgcBuildingUpgrade.MaxAttack <= 0 ? 1 : mTagUgcBuildingUpgrade.MaxAttack);
+				mBuildUpgradeNextAttackSlider.value = mTagUgcBuildingUpgrade.NextAttack / (mTagUgcBuildingUpgrade.MaxAttack <= 0 ? 1 : mTagUgcBuildingUpgrade.MaxAttack);
 			}
 			if( mBuildUpgradeNextDefenseSlider != null)
 			{
-				mBuildUpgradeNextDefenseSlider.value = (float)(mTagUgcBuildingUpgrade.NextDefence) / (mTagUgcBuildingUpgrade.MaxDefence <= 0 ? 1 : mTagUgcBuildingUpgrade.MaxDefence);
+				mBuildUpgradeNextDefenseSlider.value = mTagUgcBuildingUpgrade.NextDefence / (mTagUgcBuildingUpgrade.MaxDefence <= 0 ? 1 : mTagUgcBuildingUpgrade.MaxDefence);
 			}
 			if( mBuildUpgradeNextExpSlider != null)
 			{

@@ -76,7 +76,7 @@ namespace FireEngine
                 {
                     if (item is MeshRenderer || item is SkinnedMeshRenderer)
                     {
-                        if (mOldMatDic.ContainsKey((Renderer)item))
+                        if (mOldMatDic.ContainsKey(item))
                         {
                             // Highlight copies are destroyed before the saved arrays go back.
                             // Renderers that were never saved, such as those on layer 10, keep
@@ -85,7 +85,7 @@ namespace FireEngine
                             {
                                GameObject.Destroy(m);
                             }
-                            item.materials = mOldMatDic[(Renderer)item];
+                            item.materials = mOldMatDic[item];
                         }
                     }
                 }

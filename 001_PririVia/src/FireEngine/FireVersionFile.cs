@@ -133,7 +133,7 @@ namespace FireEngine
         {
             // Each row is read as: asset ID, file name, file path, then an exist flag. Only the
             // exact string "1" sets mExist; any other value clears it.
-            FireTABFile tabFile = (FireTABFile)FireTABFile.StaticOpenFromBytes(bytes);
+            FireTABFile tabFile = FireTABFile.StaticOpenFromBytes(bytes);
             for (int i = 0; i < tabFile.RowsNum; ++i)
             {
                 List<FIELD> rowData = tabFile.GetFieldsByIndex(i);
@@ -188,7 +188,7 @@ namespace FireEngine
             // Each row is read as: bundle ID, bundle name, quoted asset ID list, path, version,
             // size, cache flag, update state. The order of the index++ reads must match the column
             // order.
-            FireTABFile tabFile = (FireTABFile)FireTABFile.StaticOpenFromBytes(bytes);
+            FireTABFile tabFile = FireTABFile.StaticOpenFromBytes(bytes);
             for (int i = 0; i < tabFile.RowsNum; ++i)
             {
                 List<FIELD> rowData = tabFile.GetFieldsByIndex(i);

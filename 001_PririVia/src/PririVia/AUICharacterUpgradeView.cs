@@ -756,13 +756,13 @@ namespace PririVia {
                 if (shipInfo.passive_1_id == attributeID) {
                     dataconfig.SHIP_PROGRESSION nextShipProgression = TemplateInfoModel.Sington().GetShipProgression(shipInfo.tid, shipInfo.passive_1_level);
                     if (nextShipProgression != null) {
-                        attributeValue += (float)nextShipProgression.passive_upgrade_1_amount;
+                        attributeValue += nextShipProgression.passive_upgrade_1_amount;
                     }
                 }
                 if (shipInfo.passive_2_id == attributeID) {
                     dataconfig.SHIP_PROGRESSION nextShipProgression = TemplateInfoModel.Sington().GetShipProgression(shipInfo.tid, shipInfo.passive_2_level);
                     if (nextShipProgression != null) {
-                        attributeValue += (float)nextShipProgression.passive_upgrade_2_amount;
+                        attributeValue += nextShipProgression.passive_upgrade_2_amount;
                     }
                 }
                 SetItemText("ExplorerStatsStat" + (i + 1), (attributeID != 0) ? attributeValue.ToString() : string.Empty);
@@ -993,14 +993,14 @@ namespace PririVia {
                 // Attribute 1
                 SetItemText("Skill1Summary", StringManager.Sington().GetString("EXPLORER_BASIC_ATTRIBUTE_" + shipBase.passive1_id + "_NAME"));
                 float attributeValue = TemplateInfoModel.GetShipBasicalAttributeData(progression, (EnumDef.ShipBasicAttribute)(int)(shipBase.passive1_id));
-                attributeValue += (float)progression.passive_upgrade_1_amount;
+                attributeValue += progression.passive_upgrade_1_amount;
                 SetItemText("CurrentSkill1", attributeValue.ToString());
                 attributeValue = 0;
                 if (nextProgression != null) {
                     attributeValue = TemplateInfoModel.GetShipBasicalAttributeData(nextProgression, (EnumDef.ShipBasicAttribute)(int)(shipBase.passive1_id));
                     // The future value uses the next row's base attribute plus the current row's
                     // passive upgrade amount.
-                    attributeValue += (float)progression.passive_upgrade_1_amount;
+                    attributeValue += progression.passive_upgrade_1_amount;
                 }
                 // A future value of zero is shown as blank.
                 SetItemText("FutureSkill1", !Global.IsEqual(attributeValue, 0) ? attributeValue.ToString() : string.Empty);
@@ -1008,12 +1008,12 @@ namespace PririVia {
                 // Attribute 2                
                 SetItemText("Skill2Summary", StringManager.Sington().GetString("EXPLORER_BASIC_ATTRIBUTE_" + shipBase.passive2_id + "_NAME"));
                 attributeValue = TemplateInfoModel.GetShipBasicalAttributeData(progression, (EnumDef.ShipBasicAttribute)(int)(shipBase.passive2_id));
-                attributeValue += (float)progression.passive_upgrade_2_amount;
+                attributeValue += progression.passive_upgrade_2_amount;
                 SetItemText("CurrentSkill2", attributeValue.ToString());
                 attributeValue = 0;
                 if (nextProgression != null) {
                     attributeValue = TemplateInfoModel.GetShipBasicalAttributeData(nextProgression, (EnumDef.ShipBasicAttribute)(int)(shipBase.passive2_id));
-                    attributeValue += (float)progression.passive_upgrade_2_amount;
+                    attributeValue += progression.passive_upgrade_2_amount;
                 }
                 SetItemText("FutureSkill2", !Global.IsEqual(attributeValue, 0) ? attributeValue.ToString() : string.Empty);
             }

@@ -312,8 +312,8 @@ namespace PririVia
                         bbuilding.skill = null;
                         bbuilding.ability = buildingTemp.ability;
                         bbuilding.collide_score = 1;
-                        bbuilding.hit_score = (uint)buildingTemp.hit_score;
-                        bbuilding.kill_score = (uint)buildingTemp.kill_score;
+                        bbuilding.hit_score = buildingTemp.hit_score;
+                        bbuilding.kill_score = buildingTemp.kill_score;
                     }
                     else
                     {//非ai定义系 静态建筑
@@ -348,8 +348,8 @@ namespace PririVia
                                 bbuilding.skill = null;
                                 bbuilding.ability = baseTemplate.ability;
                                 bbuilding.collide_score = 1;
-                                bbuilding.hit_score = (uint)baseTemplate.hit_score;
-                                bbuilding.kill_score = (uint)baseTemplate.kill_score;
+                                bbuilding.hit_score = baseTemplate.hit_score;
+                                bbuilding.kill_score = baseTemplate.kill_score;
                                 // The steal caps come from the base's level curve. For example,
                                 // level 3 reads curves[2].available_to_steal_gold; the last base
                                 // processed wins.
@@ -382,8 +382,8 @@ namespace PririVia
                                 bbuilding.skill = null;
                                 bbuilding.ability = goldTemplate.ability;
                                 bbuilding.collide_score = 1;
-                                bbuilding.hit_score = (uint)goldTemplate.hit_score;
-                                bbuilding.kill_score = (uint)goldTemplate.kill_score;
+                                bbuilding.hit_score = goldTemplate.hit_score;
+                                bbuilding.kill_score = goldTemplate.kill_score;
                             }
                         }
                         else if (buildingGtor.ugc_type == (uint)EnumPropType.UGC_CELLAR_TYPE)
@@ -411,8 +411,8 @@ namespace PririVia
                                 bbuilding.skill = null;
                                 bbuilding.ability = cellarTemplate.ability;
                                 bbuilding.collide_score = 1;
-                                bbuilding.hit_score = (uint)cellarTemplate.hit_score;
-                                bbuilding.kill_score = (uint)cellarTemplate.kill_score;
+                                bbuilding.hit_score = cellarTemplate.hit_score;
+                                bbuilding.kill_score = cellarTemplate.kill_score;
                             }
                         }
                         else if (buildingGtor.ugc_type == (uint)EnumPropType.UGC_VAULT_TYPE)
@@ -440,8 +440,8 @@ namespace PririVia
                                 bbuilding.skill = null;
                                 bbuilding.ability = vaultTemplate.ability;
                                 bbuilding.collide_score = 1;
-                                bbuilding.hit_score = (uint)vaultTemplate.hit_score;
-                                bbuilding.kill_score = (uint)vaultTemplate.kill_score;
+                                bbuilding.hit_score = vaultTemplate.hit_score;
+                                bbuilding.kill_score = vaultTemplate.kill_score;
                             }
                         }
                         else if (buildingGtor.ugc_type == (uint)EnumPropType.UGC_WINERY_TYPE)
@@ -469,8 +469,8 @@ namespace PririVia
                                 bbuilding.skill = null;
                                 bbuilding.ability = wineryTemplate.ability;
                                 bbuilding.collide_score = 1;
-                                bbuilding.hit_score = (uint)wineryTemplate.hit_score;
-                                bbuilding.kill_score = (uint)wineryTemplate.kill_score;
+                                bbuilding.hit_score = wineryTemplate.hit_score;
+                                bbuilding.kill_score = wineryTemplate.kill_score;
                             }
                         }
                         else if (buildingGtor.ugc_type == (uint)EnumPropType.UGC_MILITARY_DOCK)
@@ -502,8 +502,8 @@ namespace PririVia
                                 bbuilding.skill = null;
                                 bbuilding.ability = dockTemplate.ability;
                                 bbuilding.collide_score = 1;
-                                bbuilding.hit_score = (uint)dockTemplate.hit_score;
-                                bbuilding.kill_score = (uint)dockTemplate.kill_score;
+                                bbuilding.hit_score = dockTemplate.hit_score;
+                                bbuilding.kill_score = dockTemplate.kill_score;
                             }
                         }
                     }

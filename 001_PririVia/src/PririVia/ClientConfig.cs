@@ -119,7 +119,7 @@ namespace PririVia
         private void BeforeSave(System.IO.BinaryWriter bw)
         {
             mStartPos = bw.BaseStream.Position;
-            bw.Write((int)0);
+            bw.Write(0);
         }
 
         private void AfterSave(System.IO.BinaryWriter bw)

@@ -70,7 +70,7 @@ namespace PririVia
         /// </summary>
         public List<PlayerData> InitFakePlayerDataList(uint stage_id)
         {
-            dataconfig.LEADERBOARD_FAKE_SCORE_STAGE fakeScore = (dataconfig.LEADERBOARD_FAKE_SCORE_STAGE)TemplateInfoModel.Sington().GetLeaderboardFakeScoreStage(stage_id);
+            dataconfig.LEADERBOARD_FAKE_SCORE_STAGE fakeScore = TemplateInfoModel.Sington().GetLeaderboardFakeScoreStage(stage_id);
             List<PlayerData> playerDataList = new List<PlayerData>();
 
             for(uint i = 1; i <= 10; i++)
@@ -217,7 +217,7 @@ namespace PririVia
         /// </summary>
         public List<PlayerData> GetEventRankListByEventID(EventData eventData)
         {
-            dataconfig.LEADERBOARD_FAKE_SCORE_EVENT fakeScore = (dataconfig.LEADERBOARD_FAKE_SCORE_EVENT)TemplateInfoModel.Sington().GetLeaderboardFakeScoreEvent(eventData.ID);
+            dataconfig.LEADERBOARD_FAKE_SCORE_EVENT fakeScore = TemplateInfoModel.Sington().GetLeaderboardFakeScoreEvent(eventData.ID);
             List<PlayerData> playerDataList = new List<PlayerData>();
 
             List<PlayerData> friendlist = FriendModel.Sington().GetFriendsByEventId(eventData);
@@ -573,9 +573,9 @@ namespace PririVia
                     fbObj.mFbID = friend.uid.ToString();
                     fbObj.mUserObject = friend;
                     fbObj.SetName(friend.friend_ui != null ? friend.friend_ui.nickname : string.Empty);
-                    fbObj.captain_icon = friend.friend_ui != null ? (uint)friend.friend_ui.captain_icon : 0;
+                    fbObj.captain_icon = friend.friend_ui != null ? friend.friend_ui.captain_icon : 0;
                     fbObj.captain_level = friend.friend_ui != null ? friend.friend_ui.captain_level : 0;
-                    fbObj.captain_quality = friend.friend_ui != null ? (uint)friend.friend_ui.captain_quality : 0;
+                    fbObj.captain_quality = friend.friend_ui != null ? friend.friend_ui.captain_quality : 0;
                     fbObj.mLevel = friend.friend_ui != null ? (int)friend.friend_ui.base_level : 0;
 					fbObj.mRank = i;
                     fbObj.mShareName = friend.friend_ui != null ? friend.friend_ui.nickname : string.Empty;
@@ -633,9 +633,9 @@ namespace PririVia
                     fbObj.mFbID = item.seq.ToString();
                     fbObj.connect_method = item.connect_method;
 					fbObj.SetName(item.friend_ui != null ? item.friend_ui.nickname : string.Empty);
-                    fbObj.captain_icon = item.friend_ui != null ? (uint)item.friend_ui.captain_icon : 0;
+                    fbObj.captain_icon = item.friend_ui != null ? item.friend_ui.captain_icon : 0;
                     fbObj.captain_level = item.friend_ui != null ? item.friend_ui.captain_level : 0;
-                    fbObj.captain_quality = item.friend_ui != null ? (uint)item.friend_ui.captain_quality : 0;
+                    fbObj.captain_quality = item.friend_ui != null ? item.friend_ui.captain_quality : 0;
                     fbObj.mLevel = item.friend_ui != null ? (int)item.friend_ui.base_level : 0;
 					fbObj.mRank = i;
                     fbObj.mShareName = item.friend_ui != null ? item.friend_ui.nickname : string.Empty;
@@ -688,9 +688,9 @@ namespace PririVia
                     fbObj.mFbID = string.Empty;
                     fbObj.connect_method = item.connect_method;
                     fbObj.SetName(item.friend_ui != null ? item.friend_ui.nickname : string.Empty);
-                    fbObj.captain_icon = item.friend_ui != null ? (uint)item.friend_ui.captain_icon : 0;
+                    fbObj.captain_icon = item.friend_ui != null ? item.friend_ui.captain_icon : 0;
                     fbObj.captain_level = item.friend_ui != null ? item.friend_ui.captain_level : 0;
-                    fbObj.captain_quality = item.friend_ui != null ? (uint)item.friend_ui.captain_quality : 0;
+                    fbObj.captain_quality = item.friend_ui != null ? item.friend_ui.captain_quality : 0;
                     fbObj.mLevel = item.friend_ui != null ? (int)item.friend_ui.base_level : 0;
 					fbObj.mRank = i;
                     fbObj.mShareName = item.friend_ui != null ? item.friend_ui.nickname : string.Empty;
@@ -751,9 +751,9 @@ namespace PririVia
                     fbObj.mUid = item.uid;
                     fbObj.connect_method = item.connect_method;
                     fbObj.SetName(item.friend_ui != null ? item.friend_ui.nickname : string.Empty);
-                    fbObj.captain_icon = item.friend_ui != null ? (uint)item.friend_ui.captain_icon : 0;
+                    fbObj.captain_icon = item.friend_ui != null ? item.friend_ui.captain_icon : 0;
                     fbObj.captain_level = item.friend_ui != null ? item.friend_ui.captain_level : 0;
-                    fbObj.captain_quality = item.friend_ui != null ? (uint)item.friend_ui.captain_quality : 0;
+                    fbObj.captain_quality = item.friend_ui != null ? item.friend_ui.captain_quality : 0;
                     fbObj.mLevel = item.friend_ui != null ? (int)item.friend_ui.base_level : 0;
                     fbObj.mObjectEnum = UserObject.OBJECT_ENUM.FRIEND_OBJ;
                     fbObj.mRank = i;

@@ -581,7 +581,7 @@ namespace PririVia
 			CameraAttachManager.Singtion().mUpdateDockCamera = false;
 			if(UgcMgr.Sington().mUgcGameObject != null)
 			{
-				SceneModeUgcEditor ugcMain = (SceneModeUgcEditor)UgcMgr.Sington().mUgcGameObject.GetComponent<SceneModeUgcEditor>();
+				SceneModeUgcEditor ugcMain = UgcMgr.Sington().mUgcGameObject.GetComponent<SceneModeUgcEditor>();
 				if(ugcMain != null)
 				{
 					ugcMain.SubMenuEnterUgcUICamera(true, "replay");
@@ -609,7 +609,7 @@ namespace PririVia
 			GameStatus = GameStatus.UGC;
 			if(UgcMgr.Sington().mUgcGameObject != null)
 			{
-				SceneModeUgcEditor ugcMain = (SceneModeUgcEditor)UgcMgr.Sington().mUgcGameObject.GetComponent<SceneModeUgcEditor>();
+				SceneModeUgcEditor ugcMain = UgcMgr.Sington().mUgcGameObject.GetComponent<SceneModeUgcEditor>();
 				if(ugcMain != null)
 				{
 					ugcMain.EnterSubMenuUICamera(true, "ugc");

@@ -783,11 +783,11 @@ namespace PririVia
                 {
                     // The turn interval is drawn uniformly in [min, max] seconds for the current
                     // mode, e.g. 2 to 4 with a random value of 0.5 gives 3.
-                    seconds = (mProp.maxPursueTurnSec - mProp.minPursueTurnSec) * (float)BattleMgr.Sington().RandomNumber + mProp.minPursueTurnSec;
+                    seconds = (mProp.maxPursueTurnSec - mProp.minPursueTurnSec) * BattleMgr.Sington().RandomNumber + mProp.minPursueTurnSec;
                 }
                 else
                 {
-                    seconds = (mProp.maxRandomTurnSec - mProp.minRandomTurnSec) * (float)BattleMgr.Sington().RandomNumber + mProp.minRandomTurnSec;
+                    seconds = (mProp.maxRandomTurnSec - mProp.minRandomTurnSec) * BattleMgr.Sington().RandomNumber + mProp.minRandomTurnSec;
                 }
 
                 ResetChangeDirInterval(seconds);

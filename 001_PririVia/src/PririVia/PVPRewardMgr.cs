@@ -178,7 +178,7 @@ namespace PririVia
                 if (bdg.ugc_type == (uint)UGCType.UGC_DEPOSIT_MID || bdg.ugc_type == (uint)UGCType.UGC_DEPOSIT_UPPER)
                 {
                     ResultBuilding resB = new ResultBuilding();
-                    resB.factor = (uint)((float)bdg.available_to_steal * (float)bdg.store * grogFactor);
+                    resB.factor = (uint)(bdg.available_to_steal * (float)bdg.store * grogFactor);
                     resB.ugcType = bdg.ugc_type;
                     resB.ugcId = bdg.sid;
                     resB.pickedNum = 0;
@@ -187,7 +187,7 @@ namespace PririVia
                 if (bdg.ugc_type == (uint)UGCType.UGC_BANK_MID || bdg.ugc_type == (uint)UGCType.UGC_BANK_UPPER)
                 {
                     ResultBuilding resB = new ResultBuilding();
-                    resB.factor = (uint)((float)bdg.available_to_steal * (float)bdg.store * goldFactor);
+                    resB.factor = (uint)(bdg.available_to_steal * (float)bdg.store * goldFactor);
                     resB.ugcType = bdg.ugc_type;
                     resB.ugcId = bdg.sid;
                     resB.pickedNum = 0;

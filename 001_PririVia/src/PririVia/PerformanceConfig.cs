@@ -164,7 +164,7 @@ namespace PririVia
 
             PerformanceConfig config = new PerformanceConfig(performanceID, performanceDescription, performanceNum, timeDelay1, type1, ID1, pos1, timeKeep1, timeDelay2, type2, ID2, pos2, timeKeep2, timeDelay3, type3, ID3, pos3, timeKeep3, timeDelay4, type4, ID4, pos4, timeKeep4, timeDelay5, type5, ID5, pos5, timeKeep5);
             // Id 0 is rejected, so GetConfig(0) returns null.
-            if (performanceID == (int)0)
+            if (performanceID == 0)
             {
                 LogWarning("invalid key: " + performanceID);
                 return;

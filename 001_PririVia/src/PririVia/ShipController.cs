@@ -692,9 +692,9 @@ namespace PririVia
 		private void ReplayBuffAnimation(int key)
 		{
 			ulong effectId = 0;
-			ulong artId = TemplateInfoModel.Sington().GetUniversalPropertyValue((int)key,"art");
+			ulong artId = TemplateInfoModel.Sington().GetUniversalPropertyValue(key,"art");
 			string artResPath = FireVersionFile.Sington().GetAssetByID(artId);
-			string attachName = Global.GetAttachNodeName(TemplateInfoModel.Sington().GetUniversalPropertyValue((int)key,"attach_node"));
+			string attachName = Global.GetAttachNodeName(TemplateInfoModel.Sington().GetUniversalPropertyValue(key,"attach_node"));
 			if (artResPath != null && artResPath != string.Empty && artResPath.Length != 0 && attachName != null )
 			{
 				Transform t = GetTransform(attachName);
@@ -766,7 +766,7 @@ namespace PririVia
 			if(mNormalSkill != null && mNormalSkill.mSkillConfig.type == 1 //normal skill
 			   && mNormalSkill.mSkillConfig.ns_perform_is_cooldown_begin != 0)	//cool down
 			{
-				mNormalAttackTimer = (float)mNormalAttackCoolDown;
+				mNormalAttackTimer = mNormalAttackCoolDown;
 			}else{
 				mNormalAttackTimer =0;
 			}
@@ -774,7 +774,7 @@ namespace PririVia
 			if(mSpecialSkill != null &&  mSpecialSkill.mSkillConfig.type == 1 //normal skill
 			   &&  mSpecialSkill.mSkillConfig.ns_perform_is_cooldown_begin != 0)
 			{
-				mSpecialSkillTimer = (float)mSpecialSkillCoolDown;
+				mSpecialSkillTimer = mSpecialSkillCoolDown;
 			}else{
 				mSpecialSkillTimer = 0;
 			}

@@ -245,7 +245,7 @@ namespace PririVia
             mMonsterCtrl.TypeInBattle = this.mSkillData.mSkillConfig.ns_reach_special_effect_new_skill_object_monster_type;
             mMonsterCtrl.Init();
 
-            mMonsterCtrl.Prop = (MonsterProperty)(tempProp);//怪物的基本属性
+            mMonsterCtrl.Prop = tempProp;//怪物的基本属性
             mMonsterCtrl.BattleProp = tempBattleProp;//怪物的自定义属性
             mMonsterCtrl.SetNormalSkill(tempProp.NormalAttackSkill);//怪物的一般技能
             mMonsterCtrl.SetSpecialSkill(tempProp.Skill);//怪物的特殊技能

@@ -77,7 +77,7 @@ namespace PririVia
             string str = rs.ReadString();
 
             StrConfig config = new StrConfig(id, str);
-            if (id == (int)0)
+            if (id == 0)
             {
                 LogWarning("invalid key: " + id);
                 return;

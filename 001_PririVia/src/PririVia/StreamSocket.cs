@@ -188,7 +188,7 @@ namespace PririVia
                     // GetHostEntry is caught here.
                     IPHostEntry hostEntry = Dns.GetHostEntry(ip);
 
-                    IPAddress IP = (IPAddress)hostEntry.AddressList[0];
+                    IPAddress IP = hostEntry.AddressList[0];
                     IPEndPoint iep = new IPEndPoint(IP, port);
                     Debug.Log("AWS IP: " + iep.ToString());
                     mSocket.BeginConnect(iep, new AsyncCallback(OnConnectCompleted), this);

@@ -304,9 +304,9 @@ namespace PririVia
                 listGrounds = TemplateInfoModel.Sington().mUgcGroundTemplate.grounds;
                 mapHeightData = TemplateInfoModel.Sington().mUgcTileTemplate.ugc_tile_template;
                 mEatManaArtId = (UInt32)(record.VFX_eat_mana);
-                mTerrainTileCollideDamageRatio = (float)(record.tile_lose_blood_rate);
+                mTerrainTileCollideDamageRatio = record.tile_lose_blood_rate;
                 mTerrainTileCollideDamagePlus = (float)(record.tile_lose_blood_num);
-                mMonsterCollideDamageRatio = (float)(record.monster_lose_blood_rate);
+                mMonsterCollideDamageRatio = record.monster_lose_blood_rate;
                 mMonsterCollideDamagePlus = (float)(record.monster_lose_blood_num);
                 mBottomAssetId = record.bottom_assetid;
                 mBottomHeight = record.bottom_height;

@@ -141,13 +141,13 @@ namespace PririVia
 					// level 0 it is treated like level 1.
 					float increaseValue =  template.wisp_effect_1.increase_per_level_value == 0 ?
 						 template.wisp_effect_1.increase_per_level_percent : template.wisp_effect_1.increase_per_level_value;
-					wispEffect1Value = (float)template.wisp_effect_1.init_value + (tmpWisp.level > 0 ? tmpWisp.level-1 : 0)*increaseValue;
+					wispEffect1Value = template.wisp_effect_1.init_value + (tmpWisp.level > 0 ? tmpWisp.level-1 : 0)*increaseValue;
 				}
 				if(template.wisp_effect_2 != null)
 				{
 					float increaseValue =  template.wisp_effect_2.increase_per_level_value == 0 ?
 						 template.wisp_effect_2.increase_per_level_percent : template.wisp_effect_2.increase_per_level_value;
-					wispEffect2Value = (float)template.wisp_effect_2.init_value + (tmpWisp.level > 0 ? tmpWisp.level-1 : 0)*increaseValue;
+					wispEffect2Value = template.wisp_effect_2.init_value + (tmpWisp.level > 0 ? tmpWisp.level-1 : 0)*increaseValue;
 				}
 			}
 		}
