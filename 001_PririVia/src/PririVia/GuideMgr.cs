@@ -1390,7 +1390,7 @@ namespace PririVia
                 // Skill click steps freeze the fleet and monsters in every stage except 10001.
                 // OnGuideBtnClicked undoes these flags only for manual_skill1.
                 if (mCurrentGuideInfo.item.command == "guide_click_button" &&
-                    BattleMgr.Sington().StageId != 10001 &&
+                    BattleMgr.Sington().StageId != startSceneId &&
                     mCurrentGuideInfo.item.buttonName.Contains("skill"))
                 {
                     AUIDebugCommand.fleetNoAttack = true; // don't spawn bullets
@@ -1619,7 +1619,7 @@ namespace PririVia
             }
             if (mCurrentGuideInfo != null && mCurrentGuideInfo.item.sceneId != sceneInvalid)
             {
-                if (StageAreaModel.Sington().PveMaxUnlockID != 0 && StageAreaModel.Sington().PveMaxUnlockID != 10001)
+                if (StageAreaModel.Sington().PveMaxUnlockID != 0 && StageAreaModel.Sington().PveMaxUnlockID != startSceneId)
                 {
                     // For example, with PveMaxUnlockID 3, a step for stage 4 or lower (and under
                     // 8) hides the main UI.
@@ -1642,7 +1642,7 @@ namespace PririVia
             {
                 return true;
             }
-            if (mCurrentGuideInfo != null && BattleMgr.Sington().StageId == 10001)
+            if (mCurrentGuideInfo != null && BattleMgr.Sington().StageId == startSceneId)
             {
                 return false;
             }
@@ -1906,7 +1906,7 @@ namespace PririVia
                             // Early stages (under 8) start only if they are at most one past the
                             // highest unlocked stage. With nothing unlocked, or only 10001, the
                             // step's stage is started directly.
-                            if (StageAreaModel.Sington().PveMaxUnlockID != 0 && StageAreaModel.Sington().PveMaxUnlockID != 10001)
+                            if (StageAreaModel.Sington().PveMaxUnlockID != 0 && StageAreaModel.Sington().PveMaxUnlockID != startSceneId)
                             {
                                 if (mCurrentGuideInfo.item.sceneId < 8)
                                 {
@@ -2744,7 +2744,7 @@ namespace PririVia
             {
                 return true;
             }
-            if (mCurrentGuideInfo != null && BattleMgr.Sington().StageId == 10001)
+            if (mCurrentGuideInfo != null && BattleMgr.Sington().StageId == startSceneId)
             {
                 return false;
             }
