@@ -32,8 +32,8 @@ namespace StandInServer
         // Requirement ids (EnumDef.AchievementTaskRequirements) of buildings -> UgcBuildingType.
         private static readonly Dictionary<uint, uint> BuildingRequirement = new Dictionary<uint, uint>
         {
-            { 35, 1 }, { 36, 11 }, { 37, 3 }, { 38, 12 }, { 39, 14 }, { 40, 2 }, { 41, Base }, { 42, 7 }, { 43, Winery },
-            { 44, GoldMine }, { 45, 10 },
+            { 35, 1 }, { 36, 11 }, { 37, 3 }, { 38, 12 }, { 39, 14 }, { 40, 2 }, { 41, Base }, { 42, PvpVault }, { 43, Winery },
+            { 44, GoldMine }, { 45, PvpCellar },
         };
         private const uint StagesWon = 27;
 
