@@ -443,11 +443,10 @@ public class BattlePickup
 							}
 						}
 					}
-				}
 					
 				// This preferred list is the fallback whenever the weighted pick found nothing, or
-				// when the normal list was skipped because just_drop_preferred is set. In this
-				// stage version it sits outside the probability roll.
+				// when the normal list was skipped because just_drop_preferred is set. As in the
+				// event version, it runs only after the monster passed its drop-probability roll.
 				if (!findPreferedDrop && prefDrop.drop_pickups != null)
 				{
 					
@@ -506,6 +505,7 @@ public class BattlePickup
 							}
 						}
 					}
+				}
 				}
 			}
 		}
