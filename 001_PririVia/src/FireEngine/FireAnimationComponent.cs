@@ -102,7 +102,7 @@ namespace FireEngine
             Entity.Animation.CrossFade(name, fadeLength, mode);
 
             if (entityEquipComponent != null)
-                entityEquipComponent.EquipAnimationPlay(name, mode);
+                entityEquipComponent.EquipAnimationCrossFade(name, fadeLength, mode);
         }
 
         public void PlayQueued(string name, QueueMode queue = QueueMode.CompleteOthers, PlayMode mode = PlayMode.StopSameLayer)
@@ -114,7 +114,7 @@ namespace FireEngine
             Entity.Animation.PlayQueued(name, queue, mode);
 
             if (entityEquipComponent != null)
-                entityEquipComponent.EquipAnimationPlay(name, mode);
+                entityEquipComponent.EquipAnimationPlayQueued(name, queue, mode);
         }
 
         public AnimationState this[string name]

@@ -120,8 +120,7 @@ namespace FireEngine
             {
                 Equip(info.Flag, info.Name);
             }
-            // Queued requests are consumed only once.
-            mListEquipInfo.Clear();
+            // The list is kept: the animation methods below play on the parts it names.
         }
 
         private void OnModelBuiltCallback(GameObject obj)
