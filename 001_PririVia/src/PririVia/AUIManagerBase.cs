@@ -295,8 +295,8 @@ namespace PririVia
             AUIHandler handler = Attach(name, go);
             if (handler != null)
             {
-                handler.OnBeginWorkCallBack(hinfo.paramView);
                 handler.mProtocolList = hinfo.protocolList;
+                handler.OnBeginWorkCallBack(hinfo.paramView);
                 // serializedData is null on a first load and holds the state saved by Update after
                 // an idle destroy.
                 handler.OnDeSerialize(hinfo.serializedData);
