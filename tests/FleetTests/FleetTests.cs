@@ -59,6 +59,17 @@ public class FleetTests
         Assert.Equal(gold - TemplateInfoModel.Sington().GetShipBase(2).cost, RoleModel.Sington().Gold);
     }
 
+    // The hired ship placed as a harbour guard comes back from SHIP_INFO as a guard, at its place.
+    [Fact]
+    public void D_PlacedGuardComesBackWithShipInfo()
+    {
+        ulong id = Ship(2).id;
+        SendMsgMgr.Sington().SendUgcPlaceGuard(id, 3f, 4f);
+        SendMsgMgr.Sington().SendGetShipInfo();
+        Assert.True(StartUp.Until(() => ShipModel.Sington().PGuardDataList.Count == 1));
+        Assert.Contains(ShipModel.Sington().PGuardMonsterList, s => s.ID == id && s.GuardPos == new UnityEngine.Vector3(3f, 0f, 4f));
+    }
+
     // Cost: a ship that costs more gold than the player has is not hired; the no-gold dialog opens.
     [Fact]
     public void F_HireWithoutGoldOpensNoGoldDialog()

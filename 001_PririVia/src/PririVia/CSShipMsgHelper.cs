@@ -48,13 +48,14 @@ namespace PririVia
 
 
         /// <summary>
-        /// The request carries only the x and y position.
+        /// The request carries the ship's id and its x and y position.
         /// </summary>
         public void SendPlaceGuard(ulong ship_id, float x, float y)
         {
             mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_PLACE_GUARD;
             Client msg = new Client();
             msg.place_guard = new Client.PlaceGuard();
+            msg.place_guard.monster_id = (uint)ship_id;
             msg.place_guard.x = x;
             msg.place_guard.y = y;
             SendMsg(msg);
@@ -65,6 +66,7 @@ namespace PririVia
             mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_REMOVE_GUARD;
             Client msg = new Client();
             msg.remove_guard = new Client.RemoveGuard();
+            msg.remove_guard.monster_sid = ship_id;
             SendMsg(msg);
         }
 
@@ -73,6 +75,7 @@ namespace PririVia
             mOpcode = (int)pxprotocol.COMMAND.CMD_C2G_MOVE_GUARD;
             Client msg = new Client();
             msg.move_guard = new Client.MoveGuard();
+            msg.move_guard.monster_sid = ship_id;
             msg.move_guard.x = x;
             msg.move_guard.y = y;
             SendMsg(msg);

@@ -150,6 +150,7 @@ namespace PririVia
             foreach (pxprotocol.Guard guard in guardList)
             {
                 Guard g = new Guard();
+                g.monster_sid = guard.monster_sid;
                 g.x = guard.x;
                 g.y = guard.y;
                 PGuardDataList.Add(g);
