@@ -30,6 +30,7 @@ namespace PririVia
         private int mSocketErrorCode = 0;
         private int mRecvSize = 0;
         private byte[] mSendBuffer = new byte[0x80000];
+        private volatile bool mSendPending = false;
         private Queue<MsgWrapper> mSendQueue = new Queue<MsgWrapper>();
         private Queue<MsgWrapper> mRecvQueue = new Queue<MsgWrapper>();
         private Queue<TempBuffer> mRecvdQueue = new Queue<TempBuffer>();
@@ -249,6 +250,7 @@ namespace PririVia
             lock (mSendBuffer.SyncRoot)
             {
                 Array.Clear(mSendBuffer, 0, mSendBuffer.Length);
+                mSendPending = false;
             }
         }
 
@@ -494,7 +496,7 @@ namespace PririVia
             if (mSocket == null)
                 return;
 
-            if (!mSocket.Connected)
+            if (!mSocket.Connected || mSendPending)
             {
                 return;
             }
@@ -548,12 +550,14 @@ namespace PririVia
             {
                 try
                 {
-                    // One BeginSend covers the whole batch. The next OnSend refills the same
-                    // buffer, possibly before this send has finished.
+                    // One BeginSend covers the whole batch. The next OnSend waits for it to finish
+                    // before it refills the same buffer.
+                    mSendPending = true;
                     mSocket.BeginSend(mSendBuffer, 0, nSendSize, SocketFlags.None, new System.AsyncCallback(this.OnSendCompleted), nSendSize);
                 }
                 catch (System.Net.Sockets.SocketException ex)
                 {
+                    mSendPending = false;
                     mSocket.Disconnect(false);
                     Debug.LogError("SocketError:" + ex.ToString());
                 }
@@ -563,6 +567,7 @@ namespace PririVia
         private void OnSendCompleted(System.IAsyncResult ar)
         {
             SocketError sockErr;
+            mSendPending = false;
             // A failed send drops the connection; this shows up as Connected == false in the
             // polling loop.
             mSocket.EndSend(ar, out sockErr);
