@@ -158,6 +158,7 @@ namespace PririVia
                         datas.Add(data);
                         continue;
                     }
+                    datas.Add(data);
                 }
             }
             if (this.mShopListWithNoMove)
