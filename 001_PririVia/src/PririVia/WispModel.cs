@@ -285,7 +285,7 @@ namespace PririVia
 					key = "wisp_effect_add_stamina_recovery";
 					break;
 				case WispEffectTypeEnum.WISPEFFECTTYPE_ADD_STAMINA_VALUE:
-					key = "wisp_effect_add)stamina_value";
+					key = "wisp_effect_add_stamina_value";
 					break;
 				case WispEffectTypeEnum.WISPEFFECTTYPE_PRODUCE_MORE_GOLD:
 					key = "wisp_effect_produce_more_gold";
