@@ -34,9 +34,7 @@ public class UIGuildMember : LoopListSetValue {
                 }
                 if(member_4_class_label != null)
                 {
-                    // This label is filled with the player name, the same value as the name
-                    // column.
-                    member_4_class_label.text = mUserObject.GetName();
+                    member_4_class_label.text = mUserObject.mClassLevel.ToString();
                 }
                 if(member_5_level_label != null)
                 {
