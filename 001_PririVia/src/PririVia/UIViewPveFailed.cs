@@ -600,9 +600,8 @@ namespace PririVia
                 }
             }
 
-            // Gold and grog share one count label. When both are non-zero, the gold icon and the
-            // grog icon are both shown, but the label carries the grog amount because it is
-            // assigned last.
+            // Gold, grog and pearls share one count label. Gold and grog turn on their own icons,
+            // and when several are non-zero the label carries the amount assigned last.
             if ( 0 != data.gold_num || 0 != data.grog_num || 0 != data.pearl_num)
             {
                 uint count = 0;
@@ -622,6 +621,11 @@ namespace PririVia
                         mWhiteIcon.Visible = true;
                     }
                     count = data.grog_num;
+                }
+
+                if (0 != data.pearl_num)
+                {
+                    count = data.pearl_num;
                 }
 
                 if (mIconCount != null)
