@@ -910,7 +910,8 @@ public partial class ObveRia : MonoBehaviour
         }
         GameObject obj = GetObjFromFullId(strId);
 
-        if (obj != null)
+        // An object without a collider has no position to report, as in GetGameObjectBounding.
+        if (obj != null && obj.collider != null)
         {
             // Now calculate the relative X,Y,Z position to this object			
             Camera cam = GetCameraForObject(obj);
@@ -936,8 +937,7 @@ public partial class ObveRia : MonoBehaviour
                 }
                 else if (!bUseXYZ && cliX >= 0f && cliY >= 0f)
                 {
-                    // This branch and the fallback both read obj.collider, which is null for
-                    // objects without a collider.
+                    // This branch and the fallback both read obj.collider.
                     Bounds objBound = obj.collider.bounds;
                     Vector3 targetViewPort = new Vector3(
                         cliX * (objBound.max.x - objBound.min.x) + objBound.min.x,

@@ -154,6 +154,12 @@ public class AgentTests
         byte[] m = p.Next();
         Assert.Equal(new short[] { 11, 7, 592, 288 }, new[] { S(m, 0), S(m, 2), S(m, 5), S(m, 7) });
         Assert.Equal(new byte[] { 1, 1, 1 }, new[] { m[4], m[9], m[10] });
+
+        // Root has no collider: the reply tells that there is no position.
+        p.Send((short)10, (short)8, "{scn=*,id=Root}");
+        m = p.Next();
+        Assert.Equal(new short[] { 11, 8 }, new[] { S(m, 0), S(m, 2) });
+        Assert.Equal(new byte[] { 0, 0, 0 }, new[] { m[4], m[9], m[10] });
     }
 
     [Fact]
