@@ -819,6 +819,11 @@ namespace PririVia
                     mCanUpdateSeverData = true;
                     SendMsgMgr.Sington().SendGetFriendInfo();
                 }
+                else
+                {
+                    mTagCurrNetLinkState = "STAGE_AREA_INFO_RESPONSE";
+                    UICommonHandler.OpenConnectionTimedOutDialog(OnDialogCallBack);
+                }
             }
             else if (ev == EventDef.GET_FRIEND_INFO_RESPONSE)
             {
