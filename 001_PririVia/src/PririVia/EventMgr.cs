@@ -186,10 +186,9 @@ namespace PririVia
                     }
                     catch (System.Exception e)
                     {
+                        // A failing handler is logged; the other handlers still get the event
+                        // and the drained list is cleared.
                         UnityEngine.Debug.LogError(e.ToString());
-                        // Logs and rethrows, so one failing handler aborts the rest of this
-                        // frame's dispatch and leaves the drained list uncleared.
-                        throw;
                     }
                 }
             }
