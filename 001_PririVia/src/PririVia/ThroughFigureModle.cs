@@ -251,13 +251,13 @@ namespace PririVia
 		}
 		
 		/// <summary>
-		/// start * 100 + end is computed in int before widening, and 100 is smaller than the tile
-		/// count. Different start and end pairs can therefore produce the same key.
+		/// The start index fills the high 32 bits and the end index the low ones, so each start and
+		/// end pair has its own key.
 		/// </summary>
 		private long GetPathKey(CPoint2D startPos, CPoint2D endPos) {
 			int startIndex = GetIndexKey (startPos);
 			int endIndex = GetIndexKey (endPos);
-			return startIndex * 100 + endIndex;
+			return ((long)startIndex << 32) + endIndex;
 		}
 		
 		/// <summary>
