@@ -294,7 +294,7 @@ namespace pxtemplate
             }
             private Object _unlock_id_obj_1;
             /// <summary>
-            /// Declared as Object with no further protobuf-net type information.
+            /// Object here is pxtemplate.Object (ProjectTemplate.cs), a contract class of its own.
             /// </summary>
             [ProtoMember(10, IsRequired = true, Name="unlock_id_obj_1", DataFormat = DataFormat.Default)]
             public Object unlock_id_obj_1
