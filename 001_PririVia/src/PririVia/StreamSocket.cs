@@ -250,7 +250,6 @@ namespace PririVia
             lock (mSendBuffer.SyncRoot)
             {
                 Array.Clear(mSendBuffer, 0, mSendBuffer.Length);
-                mSendPending = false;
             }
         }
 
