@@ -2,6 +2,7 @@ using UnityEngine;
 using System;
 using System.Text;
 using System.Collections.Generic;
+using System.Globalization;
 
 public partial class ObveRia : MonoBehaviour
 {
@@ -527,7 +528,7 @@ public partial class ObveRia : MonoBehaviour
     private void ProcessGetSysInfoReq(Int16 Searial, String strAttr)
     {
         byte[] msgPtr = m_SendBufPtr;
-        String strInfo = "fps=" + m_fps;
+        String strInfo = "fps=" + m_fps.ToString(CultureInfo.InvariantCulture);
 
         int index = CONTENT_START_INDEX;
         index = UTILS.SetShort_C(msgPtr, index, EN_CMD_GET_SYS_INFO_RSP);
@@ -817,24 +818,28 @@ public partial class ObveRia : MonoBehaviour
     private void CheckRegisteredEventsByFullId()
     {
         String strScene = Application.loadedLevelName;
-        if (m_EventMap.ContainsKey(strScene))
+        // Registrations for the current scene and for all scenes ("*") are both checked.
+        foreach (String strKey in new String[] { strScene, "*" })
         {
-            Dictionary<string, Int64> eventMapById = m_EventMap[strScene];
-            if (eventMapById.Count > 0)
+            if (m_EventMap.ContainsKey(strKey))
             {
-                // The keys are copied first because entries are removed from the dictionary during
-                // the loop.
-                List<string> eventIds = new List<String>(eventMapById.Keys);
-                for (int iEvent = 0; iEvent < eventIds.Count; iEvent++)
+                Dictionary<string, Int64> eventMapById = m_EventMap[strKey];
+                if (eventMapById.Count > 0)
                 {
-                    string id = eventIds[iEvent];
-                    GameObject objToCheck = GetObjFromFullId(id);
-                    if (objToCheck)
+                    // The keys are copied first because entries are removed from the dictionary
+                    // during the loop.
+                    List<string> eventIds = new List<String>(eventMapById.Keys);
+                    for (int iEvent = 0; iEvent < eventIds.Count; iEvent++)
                     {
-                        string info = "{scn=" + strScene + "}" + "{id=" + id + "}";
-                        SendEventInd((Int16)eventMapById[eventIds[iEvent]], info);
-                        eventMapById.Remove(eventIds[iEvent]);
-                        continue;
+                        string id = eventIds[iEvent];
+                        GameObject objToCheck = GetObjFromFullId(id);
+                        if (objToCheck)
+                        {
+                            string info = "{scn=" + strScene + "}" + "{id=" + id + "}";
+                            SendEventInd((Int16)eventMapById[eventIds[iEvent]], info);
+                            eventMapById.Remove(eventIds[iEvent]);
+                            continue;
+                        }
                     }
                 }
             }
@@ -885,15 +890,15 @@ public partial class ObveRia : MonoBehaviour
         String strCliX = GetAttrValue(strAttr, "cliX");
 
         if (strCliX.Length > 0)
-            cliX = float.Parse(strCliX);
+            cliX = float.Parse(strCliX, CultureInfo.InvariantCulture);
         String strCliY = GetAttrValue(strAttr, "cliY");
 
         if (strCliY.Length > 0)
-            cliY = float.Parse(strCliY);
+            cliY = float.Parse(strCliY, CultureInfo.InvariantCulture);
         String strCliZ = GetAttrValue(strAttr, "cliZ");
 
         if (strCliZ.Length > 0)
-            cliZ = float.Parse(strCliZ);
+            cliZ = float.Parse(strCliZ, CultureInfo.InvariantCulture);
 
         // find the proper object by full object ID
         UTILS.Log(String.Format("QueryObjXY info scn = {0},id = {1} ", strScene, strId)); 
@@ -941,7 +946,8 @@ public partial class ObveRia : MonoBehaviour
                     Bounds objBound = obj.collider.bounds;
                     Vector3 targetViewPort = new Vector3(
                         cliX * (objBound.max.x - objBound.min.x) + objBound.min.x,
-                        cliY * (objBound.max.y - objBound.min.y) + objBound.min.y);
+                        cliY * (objBound.max.y - objBound.min.y) + objBound.min.y,
+                        objBound.center.z);
                     scrPos = cam.WorldToScreenPoint(targetViewPort);
                 }
                 else
@@ -1091,16 +1097,16 @@ public partial class ObveRia : MonoBehaviour
         if (bUseXYZ)
         {
             objInfo = "{scn=" + Application.loadedLevelName + ",id=" + fullName
-                        + ",cliX=" + localPos.x
-                        + ",cliY=" + localPos.y
-                        + ",cliZ=" + localPos.z
+                        + ",cliX=" + localPos.x.ToString(CultureInfo.InvariantCulture)
+                        + ",cliY=" + localPos.y.ToString(CultureInfo.InvariantCulture)
+                        + ",cliZ=" + localPos.z.ToString(CultureInfo.InvariantCulture)
                         + "}";
         }
         else
         {
             objInfo = "{scn=" + Application.loadedLevelName + ",id=" + fullName
-                    + ",cliX=" + relativeX
-                    + ",cliY=" + relativeY
+                    + ",cliX=" + relativeX.ToString(CultureInfo.InvariantCulture)
+                    + ",cliY=" + relativeY.ToString(CultureInfo.InvariantCulture)
                     + "}";
         }
         return objInfo;
@@ -1178,11 +1184,10 @@ public partial class ObveRia : MonoBehaviour
         {
             nameStr = path[0];
         }
-        else if (path.Length == 2)
+        else if (path.Length == 2 && Int32.TryParse(path[1], out index))
         {
+            // A non-numeric suffix makes the id invalid, as below.
             nameStr = path[0];
-            // A non-numeric suffix makes Int32.Parse throw.
-            index = Int32.Parse(path[1]);
         }
         else
         {

@@ -69,6 +69,15 @@ public class AgentTests
     static string Text(byte[] m, int at) { return Encoding.UTF8.GetString(m, at, m.Length - at); }
     static string Scn { get { return Application.loadedLevelName; } }
 
+    // Runs the steps as on a device whose locale writes a decimal comma.
+    static void InCommaLocale(Action steps)
+    {
+        CultureInfo was = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try { steps(); }
+        finally { CultureInfo.CurrentCulture = was; }
+    }
+
     // A peer on the agent's port, once the last one has gone; the agent greets it with the
     // platform (1) and the scene (17).
     sealed class Peer : IDisposable
@@ -128,12 +137,16 @@ public class AgentTests
     }
 
     // A touch on the login view's Play button or id field goes to it, not to the view's full-screen
-    // background beneath.
+    // background beneath; the second is on a device whose locale writes a decimal comma, and the
+    // reply's numbers keep their point.
     [Fact]
     public void ReportsObjectAtXY()
     {
         using Peer p = new Peer();
-        foreach (string id in new[] { StartUp.Login + "/LoginNode/load_aws_button", StartUp.Login + "/LoginNode/user_id_input" })
+        Touch(StartUp.Login + "/LoginNode/load_aws_button");
+        InCommaLocale(() => Touch(StartUp.Login + "/LoginNode/user_id_input"));
+
+        void Touch(string id)
         {
             Vector2 at;
             Assert.True(H.ScreenPosition(H.Find(id), out at));
@@ -154,6 +167,13 @@ public class AgentTests
         byte[] m = p.Next();
         Assert.Equal(new short[] { 11, 7, 592, 288 }, new[] { S(m, 0), S(m, 2), S(m, 5), S(m, 7) });
         Assert.Equal(new byte[] { 1, 1, 1 }, new[] { m[4], m[9], m[10] });
+        // The agent's fractions read the same on a device whose locale writes a decimal comma.
+        InCommaLocale(() =>
+        {
+            p.Send((short)10, (short)9, "{scn=*,id=Root/Box,cliX=0.25,cliY=0}");
+            m = p.Next();
+        });
+        Assert.Equal(new short[] { 11, 9, 592, 288 }, new[] { S(m, 0), S(m, 2), S(m, 5), S(m, 7) });
 
         // Root has no collider: the reply tells that there is no position.
         p.Send((short)10, (short)8, "{scn=*,id=Root}");
@@ -176,6 +196,16 @@ public class AgentTests
         Assert.Equal(new short[] { 23, 9 }, new[] { S(m, 0), S(m, 2) });
         Assert.Equal("{scn=" + Scn + "}{id=Root/Later}", Text(m, 4));
         UnityEngine.Object.Destroy(later);
+        // One for all scenes ("*") fires as well.
+        p.Send((short)21, (short)12, "{scn=*,id=Root/Box}");
+        Assert.Equal(22, S(p.Next(), 0));
+        m = p.Next();
+        Assert.Equal(new short[] { 23, 12 }, new[] { S(m, 0), S(m, 2) });
+        // An id whose part after '#' is no number names no object, and the agent goes on answering.
+        p.Send((short)21, (short)13, "{scn=" + Scn + ",id=Root/Box#x}");
+        Assert.Equal(22, S(p.Next(), 0));
+        p.Send((short)24, (short)14, "{scn=" + Scn + ",id=Root/Box#x}");
+        Assert.Equal(25, S(p.Next(), 0));
 
         p.Send((short)21, (short)10, "{scn=" + Scn + ",id=Root/Never}");
         Assert.Equal(22, S(p.Next(), 0));
