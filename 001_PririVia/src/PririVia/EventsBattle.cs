@@ -282,22 +282,22 @@ namespace PririVia
 								if (monsterList.Count == 0) {
 										UnityEngine.Debug.LogError ("error, the monster number is 0 for wave :" + waveNumber);
 								}
-								for (int i = 0; i < monsterList.Count; i++) {
-										if (monsterList [i].type == 1 && monsterList [i].monster_generator != null) {
-												SetSingleMonsterForWave (monsterList [i].monster_generator);
-										} else if (monsterList [i].type == 2 && monsterList [i].snake_monster_generator != null) {
-												SetSnakeMonsterForWave (monsterList [i].snake_monster_generator);
-										}
-								}
-
 								// The drop lists are handed to PickupsModel only when wave data
-								// exists, and the pickup setup for each monster reads them.
+								// exists, before the monsters are set up: each one's pickups read them.
 								if (mWaveTemplateInfo != null) {
 										PickupsModel.Sington ().eventWaveNormalDropsList = mWaveTemplateInfo.drop_pickups;
 										PickupsModel.Sington ().eventWaveGemsList = mWaveTemplateInfo.drop_gem_probabilities;
 								} else {
 										PickupsModel.Sington ().eventWaveNormalDropsList = null;
 										PickupsModel.Sington ().eventWaveGemsList = null;
+								}
+
+								for (int i = 0; i < monsterList.Count; i++) {
+										if (monsterList [i].type == 1 && monsterList [i].monster_generator != null) {
+												SetSingleMonsterForWave (monsterList [i].monster_generator);
+										} else if (monsterList [i].type == 2 && monsterList [i].snake_monster_generator != null) {
+												SetSnakeMonsterForWave (monsterList [i].snake_monster_generator);
+										}
 								}
 						} else {
 								UnityEngine.Debug.LogError ("no valid wave data for wave: " + waveNumber);
