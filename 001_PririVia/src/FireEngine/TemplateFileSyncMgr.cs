@@ -14,6 +14,7 @@ namespace FireEngine
 		private UpdateTemplateFinishCallBack mFinishCB;
 		private int mUpdateCount;
 		private int mUpdateFileNumber;
+		private string mUpdateError;
 		
 		public string indexFileRemotePath = "http://203.0.113.10:8080/";
  		
@@ -57,6 +58,7 @@ namespace FireEngine
 			mUpdateList.Clear();
 			
 			mUpdateCount = 0;
+			mUpdateError = string.Empty;
 			mDownLoadRes = 0.0f;
 			mDownLoadTotalRes = 0.0f;
 			
@@ -311,7 +313,9 @@ namespace FireEngine
 			}
 			else
 			{
-				Debug.LogError("load remote xml file error:" + mUpdateList[mUpdateCount]);
+				// The other files are still fetched; the finish reports the failure.
+				mUpdateError = "load remote xml file error:" + mUpdateList[mUpdateCount];
+				Debug.LogError(mUpdateError);
 			}
 
 			if (mGetFileNumberCB != null)
@@ -351,7 +355,7 @@ namespace FireEngine
 			{
 				StopUpdateTemplate();
 				
-				PririVia.Global.SafelyInvoke(mFinishCB, string.Empty);
+				PririVia.Global.SafelyInvoke(mFinishCB, mUpdateError);
 			}
 		}
 		
