@@ -241,6 +241,11 @@ namespace PririVia
                 mRecvQueue.Clear();
             }
 
+            lock (((ICollection)mRecvdQueue).SyncRoot)
+            {
+                mRecvdQueue.Clear();
+            }
+
             lock (mRecvBuffer.SyncRoot)
             {
                 mRecvSize = 0;
