@@ -313,9 +313,9 @@ namespace PririVia
 							script.flagData.indicatorType = EnumIndicatorSpriteType.NONE_OBJ;
 						}
 					}
-					// The z value is kept so that the indicator's depth in the UI stays the same.
-					script.transform.localPosition = new Vector3(targetOffsetPos.x, targetOffsetPos.y, oldPos.z);
 				}
+				// The z value is kept so that the indicator's depth in the UI stays the same.
+				script.transform.localPosition = new Vector3(targetOffsetPos.x, targetOffsetPos.y, oldPos.z);
 			}
 		}
 		
