@@ -68,8 +68,8 @@ public class UIEventInfoDialogControl : MonoBehaviour
             if (mDefficultyData != null)
             {
                 #region 进行数据匹配
-                // The description, stamina and play-count texts need the event data. Gold,
-                // experience and name come from the level itself.
+                // The description, stamina and play-count texts need the event data, as does the
+                // mystery prize. Gold, experience and name come from the level itself.
                 if (PDefficultyData.PEventData != null)
                 {
                     if (event_des_label != null)
@@ -102,7 +102,7 @@ public class UIEventInfoDialogControl : MonoBehaviour
                 //神秘
                 if (event_prize_mystery_label != null)
                 {
-                    event_prize_mystery_label.text = PririVia.Common.GetNumberToString(PDefficultyData.Exp);
+                    event_prize_mystery_label.text = PririVia.Common.GetNumberToString(PDefficultyData.PEventData == null ? 0 : PDefficultyData.PEventData.RandomRewardIcon);
                 }
 
                 if (event_prize_xp_label != null)
