@@ -168,11 +168,8 @@ public class AgentTests
         Assert.Equal(new short[] { 11, 7, 592, 288 }, new[] { S(m, 0), S(m, 2), S(m, 5), S(m, 7) });
         Assert.Equal(new byte[] { 1, 1, 1 }, new[] { m[4], m[9], m[10] });
         // The agent's fractions read the same on a device whose locale writes a decimal comma.
-        InCommaLocale(() =>
-        {
-            p.Send((short)10, (short)9, "{scn=*,id=Root/Box,cliX=0.25,cliY=0}");
-            m = p.Next();
-        });
+        p.Send((short)10, (short)9, "{scn=*,id=Root/Box,cliX=0.25,cliY=0}");
+        InCommaLocale(() => m = p.Next());
         Assert.Equal(new short[] { 11, 9, 592, 288 }, new[] { S(m, 0), S(m, 2), S(m, 5), S(m, 7) });
 
         // Root has no collider: the reply tells that there is no position.
